@@ -1,0 +1,8 @@
+namespace Galtefen.Charm.Replication.Protocol.Objects
+{
+	public interface IReplicationRevisionListRequest
+	{
+		int SinceSequenceNumber { get; }
+		int BatchSize { get; }
+	}
+}

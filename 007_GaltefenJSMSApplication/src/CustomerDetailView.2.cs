@@ -1,0 +1,7 @@
+using Galtefen.JSMS.Application.Controls.BaseForms;
+
+namespace Galtefen.JSMS.Application;
+
+public partial class CustomerDetailView : DetailViewBaseForm
+{
+}

@@ -1,0 +1,175 @@
+namespace Galtefen.JSMS.Application.Inventory.InventoryRun
+{
+    partial class MoveInventoryExcelImport
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MoveInventoryExcelImport));
+            this.sbImport = new DevExpress.XtraEditors.SimpleButton();
+            this.progressPanel1 = new DevExpress.XtraWaitForm.ProgressPanel();
+            this.sbPaste = new DevExpress.XtraEditors.SimpleButton();
+            this.gcExcelImport = new DevExpress.XtraGrid.GridControl();
+            this.lineItemBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.gvExcelImport = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colxlStyleNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colxlQty = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colNotes = new DevExpress.XtraGrid.Columns.GridColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.gcExcelImport)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lineItemBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvExcelImport)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // sbImport
+            // 
+            resources.ApplyResources(this.sbImport, "sbImport");
+            this.sbImport.ImageOptions.Image = global::Galtefen.JSMS.Application.Properties.Resources.Excel_Import_24;
+            this.sbImport.Name = "sbImport";
+            this.sbImport.Click += new System.EventHandler(this.sbImport_Click);
+            // 
+            // progressPanel1
+            // 
+            resources.ApplyResources(this.progressPanel1, "progressPanel1");
+            this.progressPanel1.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.progressPanel1.Appearance.Options.UseBackColor = true;
+            this.progressPanel1.AppearanceCaption.Font = ((System.Drawing.Font)(resources.GetObject("resource.Font")));
+            this.progressPanel1.AppearanceCaption.Options.UseFont = true;
+            this.progressPanel1.AppearanceDescription.Font = ((System.Drawing.Font)(resources.GetObject("resource.Font1")));
+            this.progressPanel1.AppearanceDescription.Options.UseFont = true;
+            this.progressPanel1.BarAnimationElementThickness = 2;
+            this.progressPanel1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.progressPanel1.Name = "progressPanel1";
+            this.progressPanel1.ShowDescription = false;
+            this.progressPanel1.WaitAnimationType = DevExpress.Utils.Animation.WaitingAnimatorType.DoubleHelix;
+            // 
+            // sbPaste
+            // 
+            resources.ApplyResources(this.sbPaste, "sbPaste");
+            this.sbPaste.ImageOptions.Image = global::Galtefen.JSMS.Application.Properties.Resources.Excel_24;
+            this.sbPaste.Name = "sbPaste";
+            this.sbPaste.Click += new System.EventHandler(this.sbPaste_Click);
+            // 
+            // gcExcelImport
+            // 
+            resources.ApplyResources(this.gcExcelImport, "gcExcelImport");
+            this.gcExcelImport.DataSource = this.lineItemBindingSource;
+            this.gcExcelImport.EmbeddedNavigator.AccessibleDescription = resources.GetString("gcExcelImport.EmbeddedNavigator.AccessibleDescription");
+            this.gcExcelImport.EmbeddedNavigator.AccessibleName = resources.GetString("gcExcelImport.EmbeddedNavigator.AccessibleName");
+            this.gcExcelImport.EmbeddedNavigator.AllowHtmlTextInToolTip = ((DevExpress.Utils.DefaultBoolean)(resources.GetObject("gcExcelImport.EmbeddedNavigator.AllowHtmlTextInToolTip")));
+            this.gcExcelImport.EmbeddedNavigator.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("gcExcelImport.EmbeddedNavigator.Anchor")));
+            this.gcExcelImport.EmbeddedNavigator.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("gcExcelImport.EmbeddedNavigator.BackgroundImage")));
+            this.gcExcelImport.EmbeddedNavigator.BackgroundImageLayout = ((System.Windows.Forms.ImageLayout)(resources.GetObject("gcExcelImport.EmbeddedNavigator.BackgroundImageLayout")));
+            this.gcExcelImport.EmbeddedNavigator.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("gcExcelImport.EmbeddedNavigator.ImeMode")));
+            this.gcExcelImport.EmbeddedNavigator.MaximumSize = ((System.Drawing.Size)(resources.GetObject("gcExcelImport.EmbeddedNavigator.MaximumSize")));
+            this.gcExcelImport.EmbeddedNavigator.TextLocation = ((DevExpress.XtraEditors.NavigatorButtonsTextLocation)(resources.GetObject("gcExcelImport.EmbeddedNavigator.TextLocation")));
+            this.gcExcelImport.EmbeddedNavigator.ToolTip = resources.GetString("gcExcelImport.EmbeddedNavigator.ToolTip");
+            this.gcExcelImport.EmbeddedNavigator.ToolTipIconType = ((DevExpress.Utils.ToolTipIconType)(resources.GetObject("gcExcelImport.EmbeddedNavigator.ToolTipIconType")));
+            this.gcExcelImport.EmbeddedNavigator.ToolTipTitle = resources.GetString("gcExcelImport.EmbeddedNavigator.ToolTipTitle");
+            this.gcExcelImport.MainView = this.gvExcelImport;
+            this.gcExcelImport.Name = "gcExcelImport";
+            this.gcExcelImport.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvExcelImport});
+            // 
+            // lineItemBindingSource
+            // 
+            this.lineItemBindingSource.DataSource = typeof(Galtefen.JSMS.Business.Services.Import.ExcelClipboard.LineItem);
+            // 
+            // gvExcelImport
+            // 
+            resources.ApplyResources(this.gvExcelImport, "gvExcelImport");
+            this.gvExcelImport.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colxlStyleNumber,
+            this.colxlQty,
+            this.colNotes});
+            this.gvExcelImport.DetailHeight = 182;
+            this.gvExcelImport.FixedLineWidth = 1;
+            this.gvExcelImport.GridControl = this.gcExcelImport;
+            this.gvExcelImport.LevelIndent = 0;
+            this.gvExcelImport.Name = "gvExcelImport";
+            this.gvExcelImport.OptionsBehavior.Editable = false;
+            this.gvExcelImport.OptionsCustomization.AllowGroup = false;
+            this.gvExcelImport.OptionsView.ShowGroupPanel = false;
+            this.gvExcelImport.PreviewIndent = 0;
+            // 
+            // colxlStyleNumber
+            // 
+            resources.ApplyResources(this.colxlStyleNumber, "colxlStyleNumber");
+            this.colxlStyleNumber.FieldName = "xlStyleNumber";
+            this.colxlStyleNumber.MaxWidth = 60;
+            this.colxlStyleNumber.MinWidth = 60;
+            this.colxlStyleNumber.Name = "colxlStyleNumber";
+            this.colxlStyleNumber.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem()});
+            // 
+            // colxlQty
+            // 
+            resources.ApplyResources(this.colxlQty, "colxlQty");
+            this.colxlQty.FieldName = "xlQty";
+            this.colxlQty.MaxWidth = 40;
+            this.colxlQty.MinWidth = 40;
+            this.colxlQty.Name = "colxlQty";
+            this.colxlQty.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem()});
+            // 
+            // colNotes
+            // 
+            resources.ApplyResources(this.colNotes, "colNotes");
+            this.colNotes.FieldName = "Notes";
+            this.colNotes.MinWidth = 10;
+            this.colNotes.Name = "colNotes";
+            this.colNotes.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem()});
+            // 
+            // MoveInventoryExcelImport
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.sbImport);
+            this.Controls.Add(this.progressPanel1);
+            this.Controls.Add(this.sbPaste);
+            this.Controls.Add(this.gcExcelImport);
+            this.Name = "MoveInventoryExcelImport";
+            ((System.ComponentModel.ISupportInitialize)(this.gcExcelImport)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lineItemBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvExcelImport)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.SimpleButton sbImport;
+        private DevExpress.XtraWaitForm.ProgressPanel progressPanel1;
+        private DevExpress.XtraEditors.SimpleButton sbPaste;
+        private DevExpress.XtraGrid.GridControl gcExcelImport;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvExcelImport;
+        private DevExpress.XtraGrid.Columns.GridColumn colxlStyleNumber;
+        private DevExpress.XtraGrid.Columns.GridColumn colxlQty;
+        private DevExpress.XtraGrid.Columns.GridColumn colNotes;
+        private System.Windows.Forms.BindingSource lineItemBindingSource;
+    }
+}

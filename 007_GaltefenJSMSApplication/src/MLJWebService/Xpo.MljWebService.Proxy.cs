@@ -1,0 +1,8 @@
+namespace Galtefen.JSMS.Application.MLJWebService {
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
+    public delegate void resumeSessionCompletedEventHandler(object sender, resumeSessionCompletedEventArgs e);
+}

@@ -1,0 +1,1 @@
+namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments {}

@@ -1,0 +1,55 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Galtefen.JSMS.Application.Controls.BaseForms;
+using Galtefen.Framework.Business;
+using Galtefen.JSMS.Business;
+using Galtefen.JSMS.Business.Helpers;
+using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Services.Reports;
+
+namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
+    public partial class ReceiptPrintEmail : BaseForm {
+		AppSession _was;
+		InvoiceTransaction _trans;
+
+	    public ReceiptPrintEmail(AppSession was, InvoiceTransaction trans)	{
+            _was = was;
+            _trans = trans;
+            InitializeComponent();
+
+            // Both checks are needed. A sale may have no customer, and a customer may have no
+            // address; in either case the field stays empty for staff to type one.
+            if (_trans.invoice.customer != null && _trans.invoice.customer.email != null) {
+                txtEMail.Text = _trans.invoice.customer.email;
+            }
+        }
+
+        private void sbEmailReceipt_Click(object sender, EventArgs e)	{
+            System.Net.Mail.Attachment attachment;
+            attachment = new System.Net.Mail.Attachment(new ReportManager(_was).getReportAsPdfMemoryStream(_trans.invoice), "ExampleStoreInvoice.pdf", "application/pdf");
+
+            System.Net.Mail.MailMessage email = new System.Net.Mail.MailMessage();
+            email.Attachments.Add(attachment);
+            // The configured sender must also be a valid address, or MailAddress throws a
+            // FormatException.
+            email.From = new System.Net.Mail.MailAddress(_was.settings.system["system.receipt.email.from"]);
+            // MailAddress throws a FormatException when the typed text is empty or malformed,
+            // before anything is sent.
+            email.To.Add(new System.Net.Mail.MailAddress(txtEMail.Text));
+            email.Subject = _was.settings.system["system.receipt.email.subject"];
+            email.Body = _was.settings.system["system.receipt.email.text"];
+
+            // Send blocks the form until the SMTP server answers, and SMTP errors surface from
+            // this handler.
+            EmailHelper.getSmtpClient(_was.settings).Send(email);
+        }
+
+
+		private void simpleButton2_Click(object sender, EventArgs e) {
+		    new ReportManager(_was).PrintStoreReceipt(_trans.invoice, "");
+		}
+
+	}
+}

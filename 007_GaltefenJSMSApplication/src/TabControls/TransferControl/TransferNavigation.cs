@@ -1,0 +1,5 @@
+namespace Galtefen.JSMS.Application.TabControls.TransferControl {
+    using DevExpress.XtraNavBar;
+    using Galtefen.JSMS.Application.TabControls.SubControls;
+    using Galtefen.JSMS.Business.Helpers.DelegatesAndEvents;
+}

@@ -1,0 +1,2 @@
+namespace Galtefen.JSMS.Application.TabControls.TransferControl {
+}

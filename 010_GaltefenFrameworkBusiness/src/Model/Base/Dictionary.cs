@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+namespace Galtefen.Framework.Business.Model.Base;
+
+class Dictionary
+{
+}

@@ -1,0 +1,14 @@
+namespace Galtefen.Charm.Objects.Replication
+{
+    /// <summary>
+    /// The values are spaced by 10; Pending is 0 and is the default.
+    /// </summary>
+    public enum ReplicationV3JobState
+    {
+        Pending = 0,
+        Started = 10,
+        Paused = 20,
+        Finished = 30
+    }
+
+}

@@ -1,0 +1,50 @@
+namespace Galtefen.Charm.Objects.Specs.Store.Compliance
+{
+    /// <summary>
+    /// This selects which amount TriggerAmount is compared against, either the whole purchase or
+    /// per item, and with or without tax.
+    /// </summary>
+    public enum TriggerAppliesTo
+    {
+        PurchaseTotal = 1,
+        PurchaseTotalWithTax = 2,
+        CashPaymentTotal = 3,
+        IndividualItemAmount = 4,
+        IndividualItemAmountWithTax = 5
+    }
+
+    /// <summary>
+    /// The values rise with strictness; disallowSaleToProceed is 10.
+    /// </summary>
+    public enum TriggerActionTypes
+    {
+        justLog = 1,
+        forceComplianceResolveDialog = 2,
+        disallowSaleToProceed = 10
+    }
+
+    public interface IStoreComplianceTriggerDefinition : IIdentifiedByGid
+    {
+        bool Active { get; set; }
+
+        string Code { get; set; }
+        string Title { get; set; }
+
+        TriggerAppliesTo TriggerAppliesTo { get; set; }
+        decimal TriggerAmount { get; set; }
+        /// <summary>
+        /// When true, TriggerAmount is expressed in USD rather than in the store's currency.
+        /// </summary>
+        bool TriggerAmountIsUSD { get; set; }
+
+        /// <summary>
+        /// IncludeCustomerHistoryDays is only meaningful when IncludeCustomerHistory is true.
+        /// </summary>
+        bool IncludeCustomerHistory { get; set; }
+        int IncludeCustomerHistoryDays { get; set; }
+
+        TriggerActionTypes ActionType { get; set; }
+        string ActionSummaryText { get; set; }
+        string ActionDetailHtml { get; set; }
+    }
+}

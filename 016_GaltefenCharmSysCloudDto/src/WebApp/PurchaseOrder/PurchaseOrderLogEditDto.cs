@@ -1,0 +1,16 @@
+using System;
+
+namespace Galtefen.CharmSysCloud.Dto.WebApp.PurchaseOrder
+{
+    /// <summary>
+    /// Log entry with a non-nullable TimeStamp, which reads DateTime.MinValue when unset.
+    /// </summary>
+    public class PurchaseOrderLogEditDto : DataObjectDto
+    {
+        public DateTime TimeStamp { get; set; }
+
+        public string Message { get; set; }
+
+        public Guid Gid { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using Galtefen.JSMS.Business.Model.Data;
+
+namespace Galtefen.JSMS.Business.DataAccess
+{
+    public interface ISharedImageData
+    {
+        /// <summary>
+        /// Looks up a stored image by its SHA-1 hash.
+        /// </summary>
+        SharedImage FindImageBySHA1(string shaHash);
+    }
+}

@@ -1,0 +1,52 @@
+using Migrator;
+
+using Migrator.Framework;
+
+namespace Galtefen.JSMS.Business.Database.Changes._2014_07
+{
+    [Migration (2014, 8, 12, 1, 1, 1)]
+    public class AddMatchFieldsToProductList: Migration
+    {
+        public override void Up()
+        {
+
+			Database.ExecuteNonQuery(@"
+ALTER VIEW [dbo].[viewProductList]
+AS
+WITH Inventory(productId, Gid, qtyOnHand,qtyOnHandReserved,qtyOnOrder,qtyOnOrderReserved)
+AS (
+SELECT product.id as productId, 
+       product.Gid as gid,
+       SUM(isNull(qtyOnHand,0))			AS qtyOnHand, 
+       SUM
+(isNull(qtyOnHandReserved,0))	AS qtyOnHandReserved,
+       SUM(isNull(qtyOnOrder,0))			AS qtyOnOrder, 
+		SUM(isNull(qtyOnOrderReserved,0))	AS qtyOnOrderReserved
+FROM	dbo.Product 
+LEFT OUTER JOIN    dbo.productInventoryLog on (Product.id = dbo.productInventoryLog.productId and posted=1)
+                GROUP BY Product.id, product.Gid 
+)
+SELECT  Product.id,Product.gid, Product.bin,
+        styleNumber, vendorSku,             title, cost, price, pv.name as vendor, product.ean,product.release,
+        pd.name as Department, qtyOnHand,qtyOnHandReserved,qtyOnOrder,qtyOnOrderReserved,Active, 
+		qtyOnHand+qtyOnHandReserved as totalOnHand,			
+		((qtyOnHand + qtyOnHandReserved) * cost) as qtyTimesCost,
+		case when			(qtyOnHand + qtyOnHandReserved) < 0 then 0
+		else				((qtyOnHand + qtyOnHandReserved) * cost) 
+		END  as qtyTimesCostIgnoringNegative,
+        productType, product.LastMatchAttempt, product.LastMatchSuccess
+FROM PRODUCT
+LEFT OUTER Join ProductVendor pv on pv.id = product.vendor
+LEFT OUTER JOIN ProductDepartment pd on pd.id = product.department
+LEFT OUTER JOIN Inventory i on i.productid = product.id 
+ ");
+        }
+
+        public override void Down()
+        {
+            
+        }
+
+
+    }
+}

@@ -1,0 +1,30 @@
+using Migrator.Framework;
+using System;
+using System.Data;
+
+
+namespace Galtefen.JSMS.Business.Database.Changes._2015_04
+{
+    [Migration(2015, 05, 5, 15, 46, 0)]
+    public class AddFileNameFormatsResponse : Migration
+    {
+        #region Public Instance Methods
+
+        public override void Down()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Adds the name formats for the response files read back for sales and for returns, up to
+        /// 100 characters each.
+        /// </summary>
+        public override void Up()
+        {
+            Database.AddColumn("PanamaPrinterSettings", "SaleResponseFileNameFormat", DbType.String, 100);
+            Database.AddColumn("PanamaPrinterSettings", "ReturnResponseFileNameFormat", DbType.String, 100);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,285 @@
+using Migrator.Framework;
+
+namespace Galtefen.JSMS.Business.Database.Changes._2023_08
+{
+    /// <summary>
+    /// Set for the same day as the replication-trigger migration but at a different hour, so both
+    /// have distinct migration versions.
+    /// </summary>
+    [Migration(year: 2023, month: 8, day: 22, hour: 13, minute: 33, second: 00)]
+    public class AlterViewProductInventory : global::Migrator.Framework.Migration
+    {
+        /// <summary>
+        /// Down is empty, so rolling back leaves this history view in place.
+        /// </summary>
+        public override void Down()
+        {
+
+        }
+
+        /// <summary>
+        /// Redefines the history view as one branch per source of a posted log row. Each branch
+        /// builds its changeType label from the single text row that fnInventoryHistoryTexts
+        /// returns, joined to every row.
+        /// </summary>
+        public override void Up()
+        {
+            // UNION, not UNION ALL, removes identical rows across branches. A log row that matches
+            // two sources still shows once per matching branch. If the texts function returns no
+            // row, the cross joins empty every branch.
+            base.Database.ExecuteNonQuery(
+            @"
+
+ 
+ALTER VIEW viewProductInventoryHistory    
+ AS         
+ WITH Texts AS (         
+ select top 1 * from dbo.fnInventoryHistoryTexts()    
+ )    
+    
+    --INVENTORY RUN COMMIT    
+    SELECT pil.id,    
+           pil.productId,    
+           pil.createdTime,    
+           101 AS [changeTypeId],    
+           Texts.textInventoryRun + CAST (it.title AS NVARCHAR (200)) AS [changeType],    
+           it.modifiedBy AS createdBy,    
+           productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+           qtyOnOrder,    
+           qtyOnORderReserved,    
+           '' AS comments    
+    FROM   DBO.productInventoryLog AS pil    
+        
+       INNER JOIN    
+           DBO.InventoryTaskDetail AS itd    
+           ON pil.inventoryTaskDetailId = itd.Id    
+           INNER JOIN    
+           DBO.InventoryTask AS it    
+           ON itd.inventoryTask = it.Id    
+   CROSS JOIN TEXTS    
+               
+    WHERE  pil.posted = 1    
+    UNION    
+     
+   -- INVOICE    
+    SELECT pil.id,    
+           pil.productId,    
+           pil.createdTime,    
+           200 AS [changeTypeId],    
+     Texts.textSale + CAST (i.invoiceNumber AS NVARCHAR (200)) AS [changeType],    
+           pil.createdBy,    
+           productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+           qtyOnOrder,    
+           qtyOnORderReserved,    
+           pil.comments    
+    FROM   DBO.productInventoryLog AS pil    
+           INNER JOIN    
+           DBO.invoice AS i on pil.invoiceId = i.id    
+        
+        CROSS JOIN TEXTS    
+    WHERE  pil.posted = 1    
+    UNION    
+    -- PURCHASE ORDER    
+    SELECT pil.id,    
+           pil.productId,    
+           pil.createdTime,    
+           301 AS [changeTypeId],    
+           Texts.textOrdered + '#' + CAST (p.poNumber AS NVARCHAR (200)) + ' Submitted to Vendor' AS [changeType],    
+           p.createdBy,    
+           productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+           qtyOnOrder,    
+           qtyOnORderReserved,    
+           '' AS comments    
+    FROM   DBO.productInventoryLog AS pil    
+    
+           JOIN    
+           DBO.PurchaseOrder AS p    
+           ON pil.purchaseOrderId = p.id    
+      CROSS JOIN TEXTS    
+    WHERE  pil.posted = 1    
+    UNION    
+      -- Received ORDER (where type = 1 that is a receive order, where type = 2 that is a RTV)    
+    SELECT pil.id,    
+           pil.productId,    
+           pil.createdTime,    
+           302 AS [changeTypeId],    
+     texts.textItemsReceived + CAST (p.roNumber AS NVARCHAR (200))  AS [changeType],    
+           p.createdBy,    
+           pil.productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+           qtyOnOrder,    
+           qtyOnORderReserved,    
+           '' AS comments    
+    FROM   DBO.productInventoryLog AS pil    
+           JOIN    
+           DBO.ReceivedOrder AS p    
+           ON pil.ReceivedOrderId = p.id    
+      CROSS JOIN TEXTS    
+    WHERE  pil.posted = 1 and type = 1    
+  UNION    
+      -- Received ORDER (where type = 1 that is a receive order, where type = 2 that is a RTV)    
+    SELECT pil.id,    
+           pil.productId,    
+           pil.createdTime,    
+           302 AS [changeTypeId],    
+           texts.textItemsReturned + CAST (p.roNumber AS NVARCHAR (200))  AS [changeType],    
+           p.createdBy,    
+           pil.productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+           qtyOnOrder,    
+           qtyOnORderReserved,    
+           '' AS comments    
+    FROM   DBO.productInventoryLog AS pil    
+           JOIN    
+           DBO.ReceivedOrder AS p    
+           ON pil.ReceivedOrderId = p.id    
+      CROSS JOIN TEXTS    
+    WHERE  pil.posted = 1 and type = 2    
+    
+     
+    UNION    
+   -- Received ORDER (where type = 3 or 4 that is a store transfer)    
+    SELECT pil.id,    
+           pil.productId,    
+           pil.createdTime,    
+           302 AS [changeTypeId],    
+           texts.textInterStoreTransfer + CAST (p.roNumber AS NVARCHAR (200))   AS [changeType],    
+           p.createdBy,    
+           pil.productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+           qtyOnOrder,    
+           qtyOnORderReserved,    
+   '' AS comments    
+    FROM   DBO.productInventoryLog AS pil    
+           JOIN    
+           DBO.ReceivedOrder AS p    
+           ON pil.ReceivedOrderId = p.id    
+      CROSS JOIN TEXTS    
+    WHERE  pil.posted = 1 and type in (3,4)    
+     
+ UNION    
+   -- Received ORDER (where type = 1 that is a receive order, where type = 2 that is a RTV)    
+    SELECT pil.id,    
+           pil.productId,    
+           pil.createdTime,    
+           302 AS [changeTypeId],    
+           'OTHER? Order #' + CAST (p.roNumber AS NVARCHAR (200))   AS [changeType],    
+           p.createdBy,    
+           pil.productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+           qtyOnOrder,    
+           qtyOnORderReserved,    
+      '' AS comments    
+    FROM   DBO.productInventoryLog AS pil    
+           JOIN    
+           DBO.ReceivedOrder AS p    
+           ON pil.ReceivedOrderId = p.id    
+      CROSS JOIN TEXTS    
+    WHERE  pil.posted = 1 and type not in (1,2,3,4)    
+    
+ UNION    
+   -- ECOM ORDER (where type = 1 that is a receive order, where type = 2 that is a RTV)    
+    SELECT pil.id,    
+           pil.productId,    
+           pil.createdTime,    
+           302 AS [changeTypeId],    
+           texts.textEComOrder  + CAST (p.orderNumber AS NVARCHAR (200))   AS [changeType],    
+           p.createdBy,    
+           pil.productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+           qtyOnOrder,    
+           qtyOnORderReserved,    
+      '' AS comments    
+    FROM   DBO.productInventoryLog AS pil    
+           JOIN    
+           DBO.EComOrder AS p    
+           ON pil.eComOrderID = p.id    
+      CROSS JOIN TEXTS    
+    WHERE  pil.posted = 1      
+    
+     
+    UNION    
+    --ADJUSTMENTS    
+    SELECT pil.id,    
+         
+      pil.productId,    
+           pila.createdTime,    
+           401 AS [changeTypeId],    
+           texts.textADjustment AS [changeType],    
+           pila.createdBy,    
+           productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+           qtyOnOrder,    
+           qtyOnORderReserved,    
+           --texts.textCommet As comments,  
+		   pila.comments As comments
+    FROM   DBO.productInventoryLog AS pil    
+           INNER JOIN    
+           DBO.productInventoryAdjustment AS pila    
+           ON pil.productInventoryAdjustmentId = pila.Id    
+      CROSS JOIN TEXTS    
+    WHERE  pil.posted = 1    
+           AND pil.inventoryAdjustmentType = 401    
+    UNION    
+    SELECT pil.id,    
+           pil.productId,    
+           pila.createdTime,    
+           410 AS [changeTypeId],    
+           texts.textadjustmentother AS [changeType],    
+           pila.createdBy,    
+     productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+           qtyOnOrder,    
+           qtyOnORderReserved,    
+           pila.comments    
+    FROM   DBO.productInventoryLog AS pil    
+           INNER JOIN    
+           DBO.productInventoryAdjustment AS pila    
+           ON pil.productInventoryAdjustmentId = pila.Id    
+      CROSS JOIN TEXTS    
+    WHERE  pil.posted = 1    
+           AND pil.inventoryAdjustmentType <> 401    
+    UNION    
+    -- UNKNOWN    
+    SELECT pil.id,    
+           pil.productId,    
+           pil.createdTime,    
+           500 AS     
+[changeTypeId],    
+           texts.textUnknown AS [changeType],    
+           NULL AS createdBy,    
+           productLocationId,    
+           qtyOnHand,    
+           qtyOnHandReserved,    
+   qtyOnOrder,    
+           qtyOnORderReserved,    
+           NULL AS comments    
+    FROM   DBO.    
+productInventoryLog AS pil    
+ CROSS JOIN TEXTS    
+    WHERE  pil.posted = 1    
+           AND productInventoryAdjustmentId IS NULL    
+           AND invoiceId IS NULL    
+           AND PurchaseOrderId IS NULL    
+           AND inventoryTaskDetailId IS NULL    
+           AND receivedOrderId IS NULL    
+     AND ecomOrderID is NULL;   
+
+
+            ");
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Galtefen.JSMS.Business.DataAccess.Reports.Invoices;
+
+
+namespace Galtefen.JSMS.Business.Database.Tests
+{
+    public class TestRunner
+    {
+        /// <summary>
+        /// Only the employee performance checks are run here.
+        /// </summary>
+        public void RunTests()
+        {
+            ServiceLocator.Resolve<EmployeePerformanceReportTests>().Test();
+        }
+    }
+}

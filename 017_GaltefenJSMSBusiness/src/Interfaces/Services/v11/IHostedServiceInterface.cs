@@ -1,0 +1,9 @@
+namespace Galtefen.JSMS.Business.Interfaces.Services.v11
+{
+    public interface IHostedServiceInterface
+    {
+        string GetServiceName();
+
+        bool IsRunning();
+    }
+}

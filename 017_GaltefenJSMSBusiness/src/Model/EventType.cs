@@ -1,0 +1,22 @@
+using System;
+using Galtefen.JSMS.Business.Common.ApplicationLog;
+using DevExpress.Xpo;
+using DevExpress.Data.Filtering;
+using Galtefen.Framework.Business;
+
+namespace Galtefen.JSMS.Business.Model
+{
+    public class EventType : BaseDO
+    {
+        public EventType(Session session) : base(session) { }
+        String _description = "";
+
+        [Size(50)]
+        public String description
+        {
+            get { return _description; }
+            set { _description = value; }
+        }
+
+    }
+}

@@ -1,0 +1,32 @@
+using Galtefen.Framework.Business.Model;
+using DevExpress.Xpo;
+
+namespace Galtefen.JSMS.Business.Model
+{
+    /// <summary>
+    /// Values are explicit, so the declared order does not set the numbers: Manual is 1 and
+    /// Automatic is 2.
+    /// </summary>
+    public enum InventoryTaskType
+    {
+        Automatic = 2,
+        Manual = 1,
+        None = 0
+
+    }
+
+
+    /// <summary>
+    /// None is 0, the default for an unset field. The other states number 1 to 4 in declared order.
+    /// </summary>
+    public enum InventoryTaskStatus
+    {
+        None = 0,
+        NotStarted = 1,
+        InProgress = 2,
+        Reconciling = 3,
+        Completed = 4
+        
+    }
+
+}

@@ -1,0 +1,18 @@
+using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Business.Services.Framework.Services.Base;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using DevExpress.Xpo;
+
+namespace Galtefen.JSMS.Business.Services.DetailManagers.Generic
+{
+	/// <summary>
+	/// Transactional detail manager constrained to phone-number types; it adds nothing beyond the
+	/// base.
+	/// </summary>
+	public class PhoneManager<T> : TransactionalDetailManager<T> where T : PhoneNumber
+	{
+		public PhoneManager(AppSession app, Session xpoSession) : base(app, xpoSession)
+		{
+		}
+	}
+}
