@@ -13,7 +13,6 @@ using Galtefen.Verifone.DeviceInterface.Commands.Transactions;
 using Galtefen.Verifone.DeviceInterface.Network;
 using Galtefen.Verifone.DeviceInterface.Responses;
 using Galtefen.Verifone.DeviceInterface.Support;
-using Galtefen.Verifone.DeviceInterface.Extensions;
 
 #endregion
 
