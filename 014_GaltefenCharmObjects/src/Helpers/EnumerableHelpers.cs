@@ -3,13 +3,13 @@ using System.Linq;
 
 namespace Galtefen.Charm.Objects.Helpers
 {
-    class EnumerableHelpers
+    static class EnumerableHelpers
     {
         /// <summary>
         /// Equal counts plus set difference. Duplicates are not matched one to one: {a,a,b} and
         /// {a,b,b} return true.
         /// </summary>
-        public static bool ContainSameItems<T>(IEnumerable<T> list1, IEnumerable<T> list2)
+        public static bool ContainSameItems<T>(this IEnumerable<T> list1, IEnumerable<T> list2)
         {
             // This materializes each sequence once, so lazy inputs are not enumerated repeatedly.
             // A null argument throws.

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 
 using Galtefen.Charm.Objects.Customers;
-using Galtefen.Charm.Objects.Types;
 using Galtefen.Charm.Objects.Invoices;
 using Galtefen.Charm.Objects.Global;
 using Galtefen.Charm.Objects.Products;
-using Galtefen.Charm.Objects.Reporting;
 
 namespace Galtefen.Charm.Objects.Specs
 {

@@ -63,7 +63,7 @@ namespace Galtefen.Charm.Objects.DTO.Compliance
         /// <summary>
         /// Nested log entries are compared memberwise along with the event.
         /// </summary>
-        public System.Collections.Generic.IEnumerable<StoreComplianceEventLogDto> LogEntries { get; set; }
+        public global::System.Collections.Generic.IEnumerable<StoreComplianceEventLogDto> LogEntries { get; set; }
 
         [Obsolete("To be removed, Use ModifiedBy_MasterId")]
         public Guid? ModifiedBy { get; set; }

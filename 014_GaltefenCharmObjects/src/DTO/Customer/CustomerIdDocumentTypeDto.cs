@@ -9,7 +9,7 @@ namespace Galtefen.Charm.Objects.DTO.Customer
     /// </summary>
     public class CustomerIdDocumentTypeDto : MemberwiseEquatable<CustomerIdDocumentTypeDto>, IStoreCustomerIdDocumentType
     {
-        public System.Guid Gid { get; set; }
+        public global::System.Guid Gid { get; set; }
 
         public string Descrip { get; set; }
 

@@ -1,4 +1,3 @@
-using Galtefen.Charm.Objects.Common.Extension;
 
 namespace Galtefen.Charm.Objects.DTO.Customer
 {

@@ -68,11 +68,11 @@ namespace Galtefen.Charm.Objects.DTO.Customer
 
         //Navigation Proeprties
 
-        public System.Collections.Generic.IEnumerable<StoreCustomerAddressDto> Addresses { get; set; }
+        public global::System.Collections.Generic.IEnumerable<StoreCustomerAddressDto> Addresses { get; set; }
 
-        public System.Collections.Generic.IEnumerable<StoreCustomerPhoneNumberDto> PhoneNumbers { get; set; }
+        public global::System.Collections.Generic.IEnumerable<StoreCustomerPhoneNumberDto> PhoneNumbers { get; set; }
 
-        public System.Collections.Generic.IEnumerable<StoreCustomerTaxTypeAssignmentsDto> TaxTypeAssignments { get; set; }
+        public global::System.Collections.Generic.IEnumerable<StoreCustomerTaxTypeAssignmentsDto> TaxTypeAssignments { get; set; }
 
         //Navigation Proeprties
 
@@ -121,9 +121,9 @@ namespace Galtefen.Charm.Objects.DTO.Customer
         /// </summary>
         public CustomerRiskLevel CustomerRiskLevel { get; set; }
 
-        public System.Collections.Generic.IEnumerable<StoreCustomerMilestoneDto> Milestones { get; set; }
+        public global::System.Collections.Generic.IEnumerable<StoreCustomerMilestoneDto> Milestones { get; set; }
 
-        public System.Collections.Generic.IEnumerable<StoreCustomerWishlistItemDto> WishlistItems { get; set; }
+        public global::System.Collections.Generic.IEnumerable<StoreCustomerWishlistItemDto> WishlistItems { get; set; }
 
         /// <summary>
         /// CreditBalance is stored rather than derived here, so it is not recomputed from
@@ -135,7 +135,7 @@ namespace Galtefen.Charm.Objects.DTO.Customer
 
         public decimal CreditBalance { get; set; }
 
-        public System.Collections.Generic.IEnumerable<StoreCustomerCreditLogDto> CreditLogEntries { get; set; }
+        public global::System.Collections.Generic.IEnumerable<StoreCustomerCreditLogDto> CreditLogEntries { get; set; }
 
         public string Notes { get; set; }
 

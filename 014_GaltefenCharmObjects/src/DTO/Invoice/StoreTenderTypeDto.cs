@@ -1,6 +1,6 @@
 using System;
 using Galtefen.Charm.Objects.Global;
-using Galtefen.Charm.Objects.Invoices.InvoicePayment;
+using static Galtefen.Charm.Objects.Invoices.InvoicePayment;
 using Galtefen.Charm.Objects.Specs;
 using Galtefen.Charm.Objects.Specs.System;
 using Galtefen.Charm.Objects.Equ;

@@ -6,7 +6,7 @@ namespace Galtefen.Charm.Objects.DTO.Ipad
 {
     public class StoreSheetDto : MemberwiseEquatable<StoreSheetDto>, IIdentifiedByGid, IIdentifiedByMasterId
     {
-        public System.Guid Gid { get; set; }
+        public global::System.Guid Gid { get; set; }
         public int MasterId { get; set; }
         public bool IsVisible { get; set; }
         /// <summary>
@@ -24,7 +24,7 @@ namespace Galtefen.Charm.Objects.DTO.Ipad
         /// <summary>
         /// Kept only for compatibility.
         /// </summary>
-        [System.Obsolete("Sheets no longer use templates")]
+        [global::System.Obsolete("Sheets no longer use templates")]
         public int Template { get; set; }
 
         public IEnumerable<StoreSheetItemDto> SheetItems { get; set; }

@@ -6,7 +6,7 @@ namespace Galtefen.Charm.Objects.DTO.Ipad
     public class StoreSheetItemDto : MemberwiseEquatable<StoreSheetItemDto>, IIdentifiedByGid, IIdentifiedByMasterId
     {
         public int MasterId { get; set; }
-        public System.Guid Gid { get; set; }
+        public global::System.Guid Gid { get; set; }
         /// <summary>
         /// These give the cell position within the sheet's Rows by Cols grid.
         /// </summary>
@@ -17,6 +17,6 @@ namespace Galtefen.Charm.Objects.DTO.Ipad
         /// <summary>
         /// Nullable, so an item may have no product.
         /// </summary>
-        public System.Guid? ProductGid { get; set; }
+        public global::System.Guid? ProductGid { get; set; }
 }
 }

@@ -1,4 +1,3 @@
-using Galtefen.Charm.Objects.Enums.Core;
 using Galtefen.Charm.Objects.Equ;
 using Galtefen.Charm.Objects.Specs;
 using Galtefen.Charm.Objects.Specs.System;

@@ -1,5 +1,5 @@
 using Galtefen.Charm.Objects.Equ;
-using Galtefen.Charm.Objects.Invoices.InvoiceDetail;
+using static Galtefen.Charm.Objects.Invoices.InvoiceDetail;
 using Galtefen.Charm.Objects.Specs;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using Galtefen.Charm.Objects.Equ;
 using Galtefen.Charm.Objects.Specs;
-using Galtefen.Charm.Objects.Store.Promotions;
 using System;
 
 namespace Galtefen.Charm.Objects.Dto.Transactions

@@ -12,7 +12,12 @@ namespace Galtefen.Charm.Objects.Specs.System
         public bool CanValidate { get; set; }
         public int Weight { get; set; }
 
-        public ReplicatedEntityAttribute(ReplicatedEntityType replicatedEntityType, int weight)
+        public ReplicatedEntityAttribute()
+        {
+            this.Weight = 1;
+        }
+
+        public ReplicatedEntityAttribute(ReplicatedEntityType replicatedEntityType, int weight = 1)
         {
             this.Weight = weight;
             this.ReplicatedEntityType = replicatedEntityType;
