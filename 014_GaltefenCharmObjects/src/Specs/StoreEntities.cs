@@ -176,7 +176,28 @@ namespace System
         RolledUpInventoryDelta = 1002,
         RolledUpInventorySummary = 1003,
 
-        CustomerListView = 1010
+        CustomerListView = 1010,
+
+        // The names the replication table and the store's model use for the kinds above.
+        StoreUser = CharmStoreUser,
+        StoreGroup = CharmStoreGroup,
+        StorePurchaseOrder = PurchaseOrder,
+        StoreProductVendor = ProductVendor,
+        StoreProductLocation = ProductLocation,
+        StoreProductInventoryLog = ProductInventoryLog,
+        StoreOtherPaymentType = OtherPaymentType,
+        StoreEntityLog = EntityLog,
+        StoreInventoryTask = InventoryTask,
+        StoreReceivedOrder = ReceiveOrder,
+        StoreBook = Book,
+        StoreProduct = Product,
+        StoreCustomerIdDocumentType = CustomerIdDocumentType,
+        StoreComplianceEvent = ComplianceEvent,
+        StoreComplianceTriggerDefinition = ComplianceTriggerDefinition,
+        StorePromotion = Promotion,
+        StoreFiscalCloseoutResults = FiscalCloseoutReport,
+        StoreIsrInvoiceFiscalDocument = FiscalDocument,
+        Invoice = Transaction
     }
 }
 

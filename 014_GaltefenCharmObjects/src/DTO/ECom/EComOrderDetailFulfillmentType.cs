@@ -12,5 +12,15 @@ namespace Galtefen.Charm.Objects.DTO.ECom
         StoreCredit = 5,
         ReplacementItem = 6,
         ToBeExchanged = 7,
+        // The names the store's model, the screens and the receipts use. The initial state, a line
+        // picked from a store location and a line to exchange are the members above under other names.
+        NotSpecified = Pending,
+        PickedUpFromStore = Picked,
+        OnSite = Picked,
+        CompletedFulfillment = Picked,
+        ForExchange = ToBeExchanged,
+        Return = 8,
+        PickedUpFromStoreDmgRefund = 9,
+        DiscontinuedRefund = 10,
     }
 }
