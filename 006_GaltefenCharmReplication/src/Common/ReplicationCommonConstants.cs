@@ -7,6 +7,9 @@ namespace Galtefen.Charm.Replication.Common
     {
         Cloud = 1,
         Store = 2,
+        // The names the cloud client's endpoints and the store's validator use for the two sides.
+        CloudStore = Cloud,
+        POSTerminal = Store,
     }
     /// <summary>
     /// Which way a type syncs; definitions default to store-to-cloud.
