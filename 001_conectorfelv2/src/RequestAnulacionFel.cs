@@ -12,6 +12,10 @@ namespace conectorfelv2
     public class RequestAnulacionFel : IApifelAnulacion
     {
         private AnulacionFel anulacion_fel = new AnulacionFel();
+        /// <summary>
+        /// Address of the annulment service; the signature goes to RequestCertificacionFel.UrlFirma.
+        /// </summary>
+        public static string UrlAnulacion = "https://certificador.feel-rarp.com/fel/anulacion/v2/dte";
         public bool Datos_anulacion(string FechaHoraAnulacion, string FechaEmisionDocumentoAnular, string IDReceptor, string NITEmisor, string MotivoAnulacion, string NumeroDocumentoAAnular)
         {
             bool resultado = true;
@@ -58,7 +62,7 @@ namespace conectorfelv2
                     // This callback is process-wide and stays set for every later HTTPS request in
                     // the application, not just this one.
                     ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(TrustCertificate);
-                    WebRequest request = WebRequest.Create("https://certificador.feel-rarp.com/fel/anulacion/v2/dte");
+                    WebRequest request = WebRequest.Create(UrlAnulacion);
                     request.Method = "POST";
                     string postData = json;
                     byte[] byteArray = Encoding.UTF8.GetBytes(postData);
@@ -231,7 +235,7 @@ namespace conectorfelv2
             
             ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(TrustCertificate);
 
-            WebRequest request = WebRequest.Create("https://signer-emisores.feel.com.gt/sign_solicitud_firmas/firma_xml");
+            WebRequest request = WebRequest.Create(RequestCertificacionFel.UrlFirma);
             
             request.Method = "POST";
             

@@ -21,6 +21,12 @@ namespace conectorfelv2
     {
         public const SslProtocols _Tls12 = SslProtocols.Tls12;
         public const SecurityProtocolType Tls12 = SecurityProtocolType.Tls12;
+        /// <summary>
+        /// Addresses of the signing and certifying services. The annulment sends its signature
+        /// request to UrlFirma too; a host may point both at another server.
+        /// </summary>
+        public static string UrlFirma = "https://signer-emisores.feel.com.gt/sign_solicitud_firmas/firma_xml";
+        public static string UrlCertificacion = "https://certificador.feel-rarp.com/fel/certificacion/v2/dte";
         DocumentoFel documento_fel = new DocumentoFel();
         
         /// <summary>
@@ -612,7 +618,7 @@ namespace conectorfelv2
                     ServicePointManager.ServerCertificateValidationCallback = new
                     System.Net.Security.RemoteCertificateValidationCallback(TrustCertificate);
                     ServicePointManager.SecurityProtocol = Tls12;
-                    WebRequest request = WebRequest.Create("https://certificador.feel-rarp.com/fel/certificacion/v2/dte");
+                    WebRequest request = WebRequest.Create(UrlCertificacion);
                     request.Method = "POST";
                     string postData = json;
                     // The request file is written before sending, so it exists even if the call
@@ -801,7 +807,7 @@ namespace conectorfelv2
             ServicePointManager.ServerCertificateValidationCallback = new
                     System.Net.Security.RemoteCertificateValidationCallback(TrustCertificate);
             WebRequest request =
-                    WebRequest.Create("https://signer-emisores.feel.com.gt/sign_solicitud_firmas/firma_xml");
+                    WebRequest.Create(UrlFirma);
             request.Method = "POST";
             string postData = json;
             byte[] byteArray = Encoding.UTF8.GetBytes(postData);
