@@ -54,8 +54,10 @@ namespace Galtefen.Charm.Configuration.ConfigDataProviders
         /// </summary>
         public string GetLegacyCharmFolderRoot()
         {
-            // This is the root of the system drive plus "charm", for example C:\charm.
-            return Path.Combine(Path.GetPathRoot(Environment.SystemDirectory), _charmFolderName);
+            // This is the root of the system drive plus "charm", for example C:\charm. Mono leaves
+            // SystemDirectory empty, and there the file system's root stands for the system drive.
+            var systemDirectory = Environment.SystemDirectory;
+            return Path.Combine(systemDirectory.Length > 0 ? Path.GetPathRoot(systemDirectory) : Path.DirectorySeparatorChar.ToString(), _charmFolderName);
 
         }
 
