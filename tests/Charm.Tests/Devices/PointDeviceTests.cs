@@ -1,0 +1,75 @@
+using Charm.StandIns.VerifonePoint;
+using Galtefen.Verifone;
+using Galtefen.Verifone.DeviceInterface;
+using Galtefen.Verifone.DeviceInterface.Commands;
+using Galtefen.Verifone.DeviceInterface.Commands.Transactions;
+using Galtefen.Verifone.DeviceInterface.Support;
+using Ninject;
+using Xunit;
+
+namespace Charm.Tests.Devices
+{
+    public class PointDeviceTests
+    {
+        private static IDeviceCommandInterface CommandInterface(StandardKernel kernel, VerifonePointStandIn device, string mac = null, string macLabel = null)
+        {
+            var commands = kernel.Get<IDeviceCommandInterface>();
+            commands.DeviceConfig = new DeviceConfig
+            {
+                Address = "127.0.0.1", Port = device.Port, SecondaryPort = device.SecondaryPort, Mac = mac, MacLabel = macLabel
+            };
+            return commands;
+        }
+
+        [Fact]
+        public void RegisteredPosRunsASaleAuthorisedThenCapturedAndGrabsTheSignature()
+        {
+            using (var device = new VerifonePointStandIn { EntryCode = "4321" })
+            using (var kernel = new StandardKernel(new Module()))
+            {
+                device.Start(0, 0);
+                var register = CommandInterface(kernel, device).SecurityRegister(new SecurityRegisterCommand { EntryCode = "4321" }).Result;
+                Assert.True(register.Success(), register.ResponseText);
+
+                var commands = CommandInterface(kernel, device, register.MACKeyUnencrypted, register.MACLabel);
+                Assert.True(commands.StartSession(new StartSessionCommand { Invoice = "INV-1", Lane = 1 }).Result.Success());
+                var auth = commands.TransactionAuth(new TransactionAuthRequestCommand { TransactionAmount = 25.5m }).Result;
+                Assert.True(auth.Success(), auth.ResponseText);
+                Assert.Equal(6, auth.AuthCode.Length);
+
+                var capture = commands.TransactionCapture(new TransactionCaptureRequestCommand { TransactionAmount = 25.5m, CTroutD = auth.CTroutD }).Result;
+                Assert.True(capture.Success(), capture.ResponseText);
+                Assert.Equal(25.5m, capture.ApprovedAmount);
+                Assert.Equal(auth.AuthCode, capture.AuthCode);
+
+                var signature = commands.SignatureCapture(new SignatureCaptureCommand { DisplayText = "Sign here" }).Result;
+                Assert.True(signature.Success());
+                Assert.Equal(200, signature.SignatureImage.Width);
+                Assert.True(commands.FinishSession().Result.Success());
+                Assert.Null(commands.TestConnectivity().Result);
+            }
+        }
+
+        [Fact]
+        public void WrongEntryCodeGivesNoKeyAndOverLimitAuthIsDeclinedAndCannotBeCaptured()
+        {
+            using (var device = new VerifonePointStandIn { EntryCode = "4321", CreditLimit = 100m })
+            using (var kernel = new StandardKernel(new Module()))
+            {
+                device.Start(0, 0);
+                var refused = CommandInterface(kernel, device).SecurityRegister(new SecurityRegisterCommand { EntryCode = "1111" }).Result;
+                Assert.False(refused.Success());
+                Assert.Null(refused.MACKeyUnencrypted);
+
+                var register = CommandInterface(kernel, device).SecurityRegister(new SecurityRegisterCommand { EntryCode = "4321" }).Result;
+                var commands = CommandInterface(kernel, device, register.MACKeyUnencrypted, register.MACLabel);
+                Assert.True(commands.StartSession(new StartSessionCommand { Invoice = "INV-2" }).Result.Success());
+                var auth = commands.TransactionAuth(new TransactionAuthRequestCommand { TransactionAmount = 150m }).Result;
+                Assert.False(auth.Success());
+                var capture = commands.TransactionCapture(new TransactionCaptureRequestCommand { TransactionAmount = 150m, CTroutD = auth.CTroutD }).Result;
+                Assert.False(capture.Success());
+                commands.FinishSession().Wait();
+            }
+        }
+    }
+}
