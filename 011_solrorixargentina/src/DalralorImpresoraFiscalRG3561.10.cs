@@ -6,7 +6,6 @@ using System;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using solrorix.argentina.Estados_Fiscales_RG3561;
-using solrorix.argentina.Errores_RG3561;
 
 // ReSharper disable once CheckNamespace
 namespace solrorix.argentina

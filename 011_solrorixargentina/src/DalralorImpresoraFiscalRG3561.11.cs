@@ -382,8 +382,6 @@ namespace solrorix.argentina
             private int NumeroPos;
             private DateTime FechaInicioActividades;
             private string IngBrutos;
-            private TiposDeResponsabilidadesImpresor ResponsabilidadIVA;
-            private DateTime FechaInicioActividadesCompleta;
 
             public string getCUIT() { return this.CUIT; }
             public void setCUIT(string CUIT) { this.CUIT = CUIT; }
@@ -523,12 +521,12 @@ namespace solrorix.argentina
                 // only when present. For example, a Descripcion of "fuera de rango", a
                 // NombreParametro of "Cantidad" and a Contexto of "Item" give the message
                 // "Cantidad: fuera de rango (Item)".
-                if (parametro != null)
+                if (!string.IsNullOrEmpty(parametro))
                 {
                     answer = parametro + ": " + answer;
                 }
 
-                if (contexto != null)
+                if (!string.IsNullOrEmpty(contexto))
                 {
                     answer = answer + " (" + contexto + ")";
                 }
@@ -545,7 +543,7 @@ namespace solrorix.argentina
         /// </summary>
         protected virtual void setPrinterStatus(EstadoImpresora estado)
         {
-            setStatusPinter handler = c;
+            setStatusPinter handler = eventoImpresora;
             if (handler != null)
             {
                 handler(estado);
@@ -558,7 +556,7 @@ namespace solrorix.argentina
         /// </summary>
         protected virtual void comandoEnProceso()
         {
-            setComandoEnProceso handler = a;
+            setComandoEnProceso handler = eventoComandoEnProceso;
             if (handler != null)
             {
                 handler();
@@ -571,7 +569,7 @@ namespace solrorix.argentina
         /// </summary>
         protected virtual void comandoProcesado()
         {
-            setComandoProcesado handler = b;
+            setComandoProcesado handler = eventoComandoProcesado;
             if (handler != null)
             {
                 handler();

@@ -9,7 +9,7 @@ namespace solrorix.argentina {
         /// type's default until a setter runs: the enum's zero value for ResponsabilidadIVA and
         /// DateTime.MinValue for the date.
         /// </summary>
-        public class RespuestaConsultarDatosInicializacion {
+        public partial class RespuestaConsultarDatosInicializacion {
             private TiposDeResponsabilidadesImpresor ResponsabilidadIVA;
             /// <summary>
             /// The name says "Completa", but the type is a full DateTime. Callers comparing dates

@@ -3,7 +3,7 @@ using solrorix.argentina.Dalralor_Funcs;
 namespace solrorix.argentina
 {
     /// Impresora Fiscal Dalralor, Epson y Sweda.
-    public class DalralorImpresoraFiscalRG3561
+    public partial class DalralorImpresoraFiscalRG3561
     {        
         /// <summary>
         /// Raised when a command starts being processed, so a caller can show that the printer is

@@ -6,13 +6,6 @@ namespace solrorix.argentina
 	public partial class DalralorImpresoraFiscalRG3561
 	{
 		/// <summary>
-		/// Handler types for the public events below.
-		/// </summary>
-		public delegate void setComandoEnProceso();
-		public delegate void setComandoProcesado(ushort Estado);
-		public delegate void setStatusPinter(ushort Estado);
-
-		/// <summary>
 		/// Dates are exchanged as two-digit year, month, day, for example 240315 for the 15th of
 		/// March of a year ending in 24.
 		/// </summary>
