@@ -328,8 +328,20 @@ namespace Galtefen.CharmSysCloud.Client
             }
         }
 
-        internal async Task<TDestType> Get<TDestType>(string url, int timeoutSeconds = 600, CancellationToken token = default(CancellationToken))
+        /// <summary>
+        /// Replies kept by Get for cacheInMemorySeconds, by base address and route.
+        /// </summary>
+        private readonly System.Collections.Concurrent.ConcurrentDictionary<string, Tuple<DateTime, object>> _memoryCache = new System.Collections.Concurrent.ConcurrentDictionary<string, Tuple<DateTime, object>>();
+
+        internal async Task<TDestType> Get<TDestType>(string url, int timeoutSeconds = 600, CancellationToken token = default(CancellationToken), int cacheInMemorySeconds = 0)
         {
+            var cacheKey = Url + "|" + url + "|" + typeof(TDestType).FullName;
+            if (cacheInMemorySeconds > 0 && _memoryCache.TryGetValue(cacheKey, out var cached) && cached.Item1 > DateTime.UtcNow)
+            {
+                _logger.Trace("Get(" + url + ") from the memory cache");
+                return (TDestType)cached.Item2;
+            }
+
             Stopwatch sw = Stopwatch.StartNew();
             _logger.Trace("Get(" + url + ")");
             using (System.Net.Http.HttpClient httpClient = GetHttpClient())
@@ -338,7 +350,10 @@ namespace Galtefen.CharmSysCloud.Client
                 var task = httpClient.GetAsync(url, token);
                 var response = await task;
                 _logger.Trace($@"Returned in {sw.ElapsedMilliseconds}ms");
-                return await DeserializeResponse<TDestType>(response);
+                var result = await DeserializeResponse<TDestType>(response);
+                if (cacheInMemorySeconds > 0)
+                    _memoryCache[cacheKey] = Tuple.Create(DateTime.UtcNow.AddSeconds(cacheInMemorySeconds), (object)result);
+                return result;
             }
         }
 

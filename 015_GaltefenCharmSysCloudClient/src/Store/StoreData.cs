@@ -13,6 +13,7 @@ namespace Galtefen.CharmSysCloud.Client.Store
     {
         private StorePulling _pulling;
         private StoreReplicationV3 _replicationV3;
+        private StoreReplication _replication;
         private StoreStats _stats;
 
         public StoreData(CharmSysCloudRestInterface restInterface) : base(restInterface)
@@ -30,6 +31,7 @@ namespace Galtefen.CharmSysCloud.Client.Store
         /// harmless because each only wraps the shared rest interface.
         /// </summary>
         public StorePulling Pulling => _pulling ?? (_pulling = new StorePulling(_restInterface));
+        public StoreReplication Replication => _replication ?? (_replication = new StoreReplication(_restInterface));
         public StoreReplicationV3 ReplicationV3 => _replicationV3 ?? (_replicationV3 = new StoreReplicationV3(_restInterface));
         public StoreStats Stats => _stats ?? (_stats = new StoreStats(_restInterface));
 
