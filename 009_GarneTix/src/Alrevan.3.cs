@@ -17,7 +17,7 @@ namespace GarneTix
             {
                 // Placeholder only. It is replaced at 127 by a document sized from the template's
                 // first page, so the LETTER size and zero margins never reach the output.
-                Document document = new Document(PageSize.LETTER, 0F, 0F, 0F, 0F);
+                Document document = new Document(PageSize.Letter, 0F, 0F, 0F, 0F);
                 PdfContentByte directContent;
                 BaseFont bfTimes;
                 FieldXML value;
@@ -163,7 +163,7 @@ namespace GarneTix
                 // configured font through SetFont before they draw.
                 bfTimes = FontFactory.GetFont("Courier-Bold", 12f, 0).BaseFont;
                 directContent.SetFontAndSize(bfTimes, 9f);
-                directContent.SetColorFill(BaseColor.BLACK);
+                directContent.SetColorFill(BaseColor.Black);
                 PdfImportedPage page = writer.GetImportedPage(reader, 1);
                 directContent.AddTemplate(page, 0f, 0f);
                 // First pass over the settings file: it loads only lines starting with "FUENTE_",
@@ -330,7 +330,7 @@ namespace GarneTix
                                 }
                                 // The barcode bitmap is scaled to 52% and placed 20 points right
                                 // of the configured x. The configured y is used as is.
-                                iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(Image_PDF417, ImageFormat.Bmp);
+                                iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(ImagenBytes(Image_PDF417, ImageFormat.Bmp));
                                 image.ScalePercent(52f);
                                 image.SetAbsolutePosition((float)(Conversions.ToDouble(parametros[0]) + 20.0), Conversions.ToSingle(parametros[1]));
                                 directContent.AddImage(image);
@@ -664,6 +664,8 @@ namespace GarneTix
                 directContent.EndText();
                 writer.Flush();
                 document.Close();
+                // The LGPL port of iTextSharp does not close the stream it was handed.
+                os.Close();
             }
         }
     }

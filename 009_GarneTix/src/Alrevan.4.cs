@@ -342,48 +342,48 @@ namespace GarneTix
                 switch (text2)
                 {
                     case "NEGRO":
-                        PDF_Content.SetColorFill(BaseColor.BLACK);
+                        PDF_Content.SetColorFill(BaseColor.Black);
                         break;
                     case "AZUL":
-                        PDF_Content.SetColorFill(BaseColor.BLUE);
+                        PDF_Content.SetColorFill(BaseColor.Blue);
                         break;
                     case "CYAN":
-                        PDF_Content.SetColorFill(BaseColor.CYAN);
+                        PDF_Content.SetColorFill(BaseColor.Cyan);
                         break;
                     case "GRIS_OSCURO":
-                        PDF_Content.SetColorFill(BaseColor.DARK_GRAY);
+                        PDF_Content.SetColorFill(BaseColor.DarkGray);
                         break;
                     case "GRIS":
-                        PDF_Content.SetColorFill(BaseColor.GRAY);
+                        PDF_Content.SetColorFill(BaseColor.Gray);
                         break;
                     case "VERDE":
-                        PDF_Content.SetColorFill(BaseColor.GREEN);
+                        PDF_Content.SetColorFill(BaseColor.Green);
                         break;
                     case "GRIS_CLARO":
-                        PDF_Content.SetColorFill(BaseColor.LIGHT_GRAY);
+                        PDF_Content.SetColorFill(BaseColor.LightGray);
                         break;
                     case "MAGENTA":
-                        PDF_Content.SetColorFill(BaseColor.MAGENTA);
+                        PDF_Content.SetColorFill(BaseColor.Magenta);
                         break;
                     case "NARANJO":
-                        PDF_Content.SetColorFill(BaseColor.ORANGE);
+                        PDF_Content.SetColorFill(BaseColor.Orange);
                         break;
                     case "ROSADO":
-                        PDF_Content.SetColorFill(BaseColor.PINK);
+                        PDF_Content.SetColorFill(BaseColor.Pink);
                         break;
                     case "BLANCO":
-                        PDF_Content.SetColorFill(BaseColor.WHITE);
+                        PDF_Content.SetColorFill(BaseColor.White);
                         break;
                     case "ROJO":
-                        PDF_Content.SetColorFill(BaseColor.RED);
+                        PDF_Content.SetColorFill(BaseColor.Red);
                         break;
                     case "AMARILLO":
-                        PDF_Content.SetColorFill(BaseColor.YELLOW);
+                        PDF_Content.SetColorFill(BaseColor.Yellow);
                         break;
                     // Unknown colour names fall back to black. The fill colour is what text drawn
                     // afterwards uses.
                     default:
-                        PDF_Content.SetColorFill(BaseColor.BLACK);
+                        PDF_Content.SetColorFill(BaseColor.Black);
                         break;
                 }
             }
@@ -463,7 +463,7 @@ namespace GarneTix
                 }
                 else
                 {
-                    BarcodePDF417 barcodePDF = new BarcodePDF417();
+                    BarcodePdf417 barcodePDF = new BarcodePdf417();
                     barcodePDF.Options = 0;
                     // 8 is the highest PDF417 error-correction level. It gives the largest symbol
                     // with the most recovery data.
@@ -471,7 +471,7 @@ namespace GarneTix
                     barcodePDF.SetText(_code);
                     try
                     {
-                        Bitmap bitmap = new Bitmap(barcodePDF.CreateDrawingImage(Color.Black, Color.White));
+                        Bitmap bitmap = new Bitmap(System.Drawing.Image.FromStream(new MemoryStream(barcodePDF.CreateDrawingImage(Color.Black, Color.White).Encode(SkiaSharp.SKEncodedImageFormat.Png, 100).ToArray())));
                         if (Scale != 1)
                         {
                             // The target is the source size times Scale, e.g. 100x30 at Scale 3

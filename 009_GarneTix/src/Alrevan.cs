@@ -380,9 +380,10 @@ public partial class Alrevan
         }
         try
         {
-            // Escaping the angle brackets lets the signed TED travel as text inside the TED
-            // element, instead of as child elements of the reply.
-            text3 = text3.Replace("<", "&lt;").Replace(">", "&gt;");
+            // Escaping the ampersands and angle brackets lets the signed TED travel as text inside
+            // the TED element, instead of as child elements of the reply, and come back whole
+            // (with its own &amp;) from the element's text.
+            text3 = text3.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
         catch (Exception ex13)
         {

@@ -24,7 +24,8 @@ namespace GarneTix
                 // The name is worked out from the path split on backslashes. The same call opens
                 // the file stream below, so the recorded name and the written file stay the same.
                 mFileOutputPDF = NombrePDF(sNameFilePDF, false);
-                iTextSharp.text.pdf.PdfWriter oWriter = iTextSharp.text.pdf.PdfWriter.GetInstance(oDocument, new System.IO.FileStream(NombrePDF(sNameFilePDF, false), System.IO.FileMode.Create));
+                System.IO.FileStream oStream = new System.IO.FileStream(NombrePDF(sNameFilePDF, false), System.IO.FileMode.Create);
+                iTextSharp.text.pdf.PdfWriter oWriter = iTextSharp.text.pdf.PdfWriter.GetInstance(oDocument, oStream);
                 oDocument.Open();
                 iTextSharp.text.pdf.PdfContentByte oCB = oWriter.DirectContent;
                 oDocument.NewPage();
@@ -33,7 +34,7 @@ namespace GarneTix
                 oCB.BeginText();
                 iTextSharp.text.pdf.BaseFont bfCourier = iTextSharp.text.FontFactory.GetFont("Courier-Bold", 12, 0).BaseFont;
                 oCB.SetFontAndSize(bfCourier, 9f);
-                oCB.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                oCB.SetColorFill(iTextSharp.text.BaseColor.Black);
                 
 
                 string sLinea;
@@ -239,7 +240,7 @@ namespace GarneTix
                                 {
                                     // The 2D barcode image is drawn at 52% scale, with its x moved
                                     // 20 units right of the x in the layout line.
-                                    iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(Image_PDF417, System.Drawing.Imaging.ImageFormat.Bmp);
+                                    iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(ImagenBytes(Image_PDF417, System.Drawing.Imaging.ImageFormat.Bmp));
                                     gif.ScalePercent(52f);
                                     gif.SetAbsolutePosition((float)(Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(sFields[0]) + 20d), Microsoft.VisualBasic.CompilerServices.Conversions.ToSingle(sFields[1]));
                                     oCB.AddImage(gif);
@@ -254,6 +255,8 @@ namespace GarneTix
                 oCB.EndText();
                 oWriter.Flush();
                 oDocument.Close();
+                // The LGPL port of iTextSharp does not close the stream it was handed.
+                oStream.Close();
 
             }
 

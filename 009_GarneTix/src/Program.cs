@@ -199,7 +199,7 @@ namespace GarneTix
 
                 // The stamp image is re-encoded as BMP for iTextSharp and scaled to 71 % so it
                 // fits the narrow page between the margins.
-                var imgBarCode2 = iTextSharp.text.Image.GetInstance(Image_PDF417, System.Drawing.Imaging.ImageFormat.Bmp);
+                var imgBarCode2 = iTextSharp.text.Image.GetInstance(ImagenBytes(Image_PDF417, System.Drawing.Imaging.ImageFormat.Bmp));
                 imgBarCode2.ScalePercent(71);
 
                 // Order is the printed order: header, items, totals and footer, then the stamp,
