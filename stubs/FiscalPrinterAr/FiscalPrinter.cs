@@ -32,6 +32,7 @@ namespace FiscalPrinterAr
             public double Neto;
             public double Iva;
             public double ImpInternos;
+            public bool IIFijos;
             public double Total { get { return Neto + Iva + ImpInternos; } }
         }
 
@@ -43,25 +44,45 @@ namespace FiscalPrinterAr
             public string Estado;
             public bool Pagando;
             public double Pagado;
-            public double OtrosTributos;
-            public int CantidadOtrosTributos;
+            public readonly List<KeyValuePair<string, double>> Tributos = new List<KeyValuePair<string, double>>();
             public readonly List<Line> Lines = new List<Line>();
+            public double OtrosTributos { get { return Tributos.Sum(t => t.Value); } }
             public double Total { get { return Lines.Sum(l => l.Total) + OtrosTributos; } }
         }
 
+        /// <summary>A closed or cancelled document as the fiscal memory keeps it.</summary>
         private class Closed
         {
             public string Tipo;
+            public string Clase;
             public int Numero;
             public int Indice;
             public int Zeta;
             public int Copias;
+            public bool Cancelado;
+            public Document Documento;
         }
 
         private class Totals
         {
             public double Total, Gravado, NoGravado, Exento, Iva, Tributos;
             public int Emitidos, Cancelados;
+
+            public Totals(IEnumerable<Closed> docs)
+            {
+                foreach (Closed c in docs)
+                {
+                    if (c.Cancelado) { Cancelados++; continue; }
+                    Document d = c.Documento;
+                    Emitidos++;
+                    Total += d.Total;
+                    Iva += d.Lines.Sum(l => l.Iva);
+                    Tributos += d.OtrosTributos + d.Lines.Sum(l => l.ImpInternos);
+                    Gravado += d.Lines.Where(l => l.Condicion == "Gravado").Sum(l => l.Neto);
+                    NoGravado += d.Lines.Where(l => l.Condicion == "NoGravado").Sum(l => l.Neto);
+                    Exento += d.Lines.Where(l => l.Condicion == "Exento").Sum(l => l.Neto);
+                }
+            }
         }
 
         private class Zeta
@@ -87,11 +108,13 @@ namespace FiscalPrinterAr
         private readonly Dictionary<string, string> textoZona = new Dictionary<string, string>();
         private readonly Dictionary<int, Dictionary<string, string>> documentosAsociados = new Dictionary<int, Dictionary<string, string>>();
         private readonly Dictionary<string, int> ultimoNumero = new Dictionary<string, int>();
-        private readonly Dictionary<string, int> emitidosDia = new Dictionary<string, int>();
-        private readonly Dictionary<string, int> canceladosDia = new Dictionary<string, int>();
         private readonly List<Closed> cerrados = new List<Closed>();
         private readonly List<Zeta> zetas = new List<Zeta>();
-        private Dictionary<string, Totals> dia = NuevoDia();
+        private readonly Queue<List<KeyValuePair<string, object>>> registros = new Queue<List<KeyValuePair<string, object>>>();
+        private readonly Dictionary<string, Queue<string>> bloques = new Dictionary<string, Queue<string>>();
+        private readonly List<string> bitacora = new List<string>();
+        private readonly DateTime encendido = DateTime.Now;
+        private int cortes;
         private Document documento;
         private bool datosCliente, codigoBarras, ultimoCancelado;
         private int indiceAuditoria;
@@ -117,10 +140,8 @@ namespace FiscalPrinterAr
 
         private DateTime Ahora { get { return DateTime.Now + desfaseReloj; } }
 
-        private static Dictionary<string, Totals> NuevoDia()
-        {
-            return new Dictionary<string, Totals> { { "DF", new Totals() }, { "NC", new Totals() }, { "DNFH", new Totals() } };
-        }
+        /// <summary>The documents of the fiscal day not yet closed by a Z report.</summary>
+        private IEnumerable<Closed> Dia { get { return cerrados.Where(x => x.Zeta == zetas.Count + 1); } }
 
         /// <summary>Answers one posted command; the answer's root element is the command's name.</summary>
         public string Execute(string body)
@@ -133,6 +154,8 @@ namespace FiscalPrinterAr
             // the library's wait loop.
             if (name == "ConsultarEstadoEspera" && lastAnswer != null)
                 return lastAnswer;
+            string conexionAnterior = bitacora.Count == 0 ? "" : bitacora[bitacora.Count - 1];
+            bitacora.Add(Fecha(Ahora) + Hora(Ahora) + " " + name);
 
             var answer = new XmlDocument();
             answer.AppendChild(answer.CreateXmlDeclaration("1.0", "UTF-8", null));
@@ -143,7 +166,13 @@ namespace FiscalPrinterAr
             FiscalError error = null;
             try
             {
-                if (!Run(name, root, fields))
+                if (name == "ConsultarUltimaConexion")
+                {
+                    fields.Add(new KeyValuePair<string, object>("IdentificadorConexion", (bitacora.Count - 1).ToString(CultureInfo.InvariantCulture)));
+                    fields.Add(new KeyValuePair<string, object>("Fecha", conexionAnterior.Length < 12 ? "" : conexionAnterior.Substring(0, 6)));
+                    fields.Add(new KeyValuePair<string, object>("Hora", conexionAnterior.Length < 12 ? "000000" : conexionAnterior.Substring(6, 6)));
+                }
+                else if (!Run(name, root, fields))
                 {
                     XmlElement e = Add(ans, "Error", null);
                     Add(e, "Identificador", "ComandoDesconocido");
@@ -267,7 +296,7 @@ namespace FiscalPrinterAr
         private string EstadoInterno()
         {
             if (documento != null) return documento.Estado;
-            return dia.Values.All(t => t.Emitidos == 0 && t.Cancelados == 0) ? "InicioJornadaFiscal" : "EnJornadaFiscal";
+            return Dia.Any() ? "EnJornadaFiscal" : "InicioJornadaFiscal";
         }
 
         private static string Clase(string tipo)
@@ -292,6 +321,7 @@ namespace FiscalPrinterAr
             line.Neto = modoPrecio == "ModoPrecioBase" ? cantidad * precio : (cantidad * precio - fijos) / (1 + tasaIva + tasaII);
             line.Iva = line.Neto * tasaIva;
             line.ImpInternos = line.Neto * tasaII + fijos;
+            line.IIFijos = fijo;
             return line;
         }
 
@@ -303,32 +333,135 @@ namespace FiscalPrinterAr
             return l;
         }
 
-        private Dictionary<string, Totals> Acumular(Document d, bool cancelado)
+        private Closed Terminar(bool cancelado)
         {
-            Totals t = dia[d.Clase];
-            if (cancelado) { t.Cancelados++; return dia; }
-            t.Emitidos++;
-            t.Total += d.Total;
-            t.Iva += d.Lines.Sum(l => l.Iva);
-            t.Tributos += d.OtrosTributos + d.Lines.Sum(l => l.ImpInternos);
-            t.Gravado += d.Lines.Where(l => l.Condicion == "Gravado").Sum(l => l.Neto);
-            t.NoGravado += d.Lines.Where(l => l.Condicion == "NoGravado").Sum(l => l.Neto);
-            t.Exento += d.Lines.Where(l => l.Condicion == "Exento").Sum(l => l.Neto);
-            return dia;
-        }
-
-        private void Terminar(bool cancelado)
-        {
-            Dictionary<string, int> cuenta = cancelado ? canceladosDia : emitidosDia;
-            int n;
-            cuenta.TryGetValue(documento.Tipo, out n);
-            cuenta[documento.Tipo] = n + 1;
+            var cerrado = new Closed
+            {
+                Tipo = documento.Tipo, Clase = documento.Clase, Numero = documento.Numero, Indice = ++indiceAuditoria,
+                Zeta = zetas.Count + 1, Cancelado = cancelado, Documento = documento,
+            };
+            cerrados.Add(cerrado);
             ultimoNumero[documento.Tipo] = documento.Numero;
-            Acumular(documento, cancelado);
             ultimoCancelado = cancelado;
             datosCliente = codigoBarras = false;
             documentosAsociados.Clear();
             documento = null;
+            return cerrado;
+        }
+
+        /// <summary>
+        /// Queues the accumulator records of a query (one per document type, then the global one
+        /// when asked) and answers the first; ContinuarConsultaAcumulados answers the next ones.
+        /// </summary>
+        private void Acumulados(IEnumerable<Closed> docs, string tipo, bool global, List<KeyValuePair<string, object>> f)
+        {
+            registros.Clear();
+            List<Closed> elegidos = docs.Where(x => tipo == "" || tipo == "NoDocumento" || x.Tipo == tipo).ToList();
+            foreach (var g in elegidos.GroupBy(x => x.Tipo))
+            {
+                var r = new List<KeyValuePair<string, object>>();
+                Action<string, object> put = (k, v) => r.Add(new KeyValuePair<string, object>(k, v));
+                var t = new Totals(g);
+                string clase = g.First().Clase;
+                put("Registro", clase != "DNFH" ? "RegistroDetalladoDF" : g.Key == "Generico" ? "RegistroDetalladoDNFHNoAcum" : "RegistroDetalladoDNFH");
+                put("CodigoComprobante", g.Key); put("NumeroInicial", g.Min(x => x.Numero)); put("NumeroFinal", g.Max(x => x.Numero));
+                put("Total", R(t.Total));
+                if (clase != "DNFH")
+                {
+                    put("CantidadCancelados", t.Cancelados); put("TotalExento", R(t.Exento)); put("TotalNoGravado", R(t.NoGravado));
+                    put("TotalGravado", R(t.Gravado)); put("TotalIVA", R(t.Iva)); put("TotalTributos", R(t.Tributos));
+                    List<Document> emitidos = g.Where(x => !x.Cancelado).Select(x => x.Documento).ToList();
+                    var ivas = emitidos.SelectMany(d => d.Lines).Where(l => l.Condicion == "Gravado").GroupBy(l => l.Alicuota).ToList();
+                    for (int i = 0; i < 10; i++)
+                    {
+                        bool hay = i < ivas.Count;
+                        put("AlicuotaIVA_" + (i + 1), hay ? ivas[i].Key : 0.0);
+                        put("MontoIVA_" + (i + 1), hay ? R(ivas[i].Sum(l => l.Iva)) : 0.0);
+                        put("MontoNetoSinIVA_" + (i + 1), hay ? R(ivas[i].Sum(l => l.Neto)) : 0.0);
+                    }
+                    var tributos = emitidos.SelectMany(d => d.Tributos).GroupBy(x => x.Key).ToList();
+                    for (int i = 0; i < 11; i++)
+                    {
+                        put("CodigoTributo" + (i + 1), i < tributos.Count ? tributos[i].Key : "SinImpuestos");
+                        put("ImporteTributo" + (i + 1), i < tributos.Count ? R(tributos[i].Sum(x => x.Value)) : 0.0);
+                    }
+                }
+                registros.Enqueue(r);
+            }
+            if (global)
+            {
+                var r = new List<KeyValuePair<string, object>>();
+                Action<string, object> put = (k, v) => r.Add(new KeyValuePair<string, object>(k, v));
+                var t = new Totals(elegidos.Where(x => x.Clase != "DNFH"));
+                put("Registro", "RegistroGlobal"); put("CodigoComprobante", tipo == "" ? "NoDocumento" : tipo);
+                put("NumeroInicial", elegidos.Count == 0 ? 0 : elegidos.Min(x => x.Numero));
+                put("NumeroFinal", elegidos.Count == 0 ? 0 : elegidos.Max(x => x.Numero));
+                put("DF_CantidadCancelados", t.Cancelados); put("DF_CantidadEmitidos", t.Emitidos); put("DF_Total", R(t.Total));
+                put("DF_TotalExento", R(t.Exento)); put("DF_TotalNoGravado", R(t.NoGravado)); put("DF_TotalGravado", R(t.Gravado));
+                put("DF_TotalIVA", R(t.Iva)); put("DF_TotalTributos", R(t.Tributos));
+                put("DNFH_Total", R(new Totals(elegidos.Where(x => x.Clase == "DNFH")).Total));
+                registros.Enqueue(r);
+            }
+            SiguienteRegistro(f);
+        }
+
+        private void SiguienteRegistro(List<KeyValuePair<string, object>> f)
+        {
+            if (registros.Count == 0)
+                f.Add(new KeyValuePair<string, object>("Registro", "RegistroFinal"));
+            else
+                f.AddRange(registros.Dequeue());
+        }
+
+        /// <summary>
+        /// Queues a download (the documents or the command log as XML, base64 in blocks of 4096
+        /// characters; no compression) and answers its first block.
+        /// </summary>
+        private void Bloques(string clase, string xml, List<KeyValuePair<string, object>> f)
+        {
+            string datos = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(xml));
+            var cola = new Queue<string>();
+            for (int i = 0; i < datos.Length; i += 4096) cola.Enqueue(datos.Substring(i, Math.Min(4096, datos.Length - i)));
+            bloques[clase] = cola;
+            SiguienteBloque(clase, f);
+        }
+
+        private void SiguienteBloque(string clase, List<KeyValuePair<string, object>> f)
+        {
+            Queue<string> cola;
+            bool hay = bloques.TryGetValue(clase, out cola) && cola.Count > 0;
+            f.Add(new KeyValuePair<string, object>("Registro", hay ? "BloqueInformacion" : "BloqueFinal"));
+            f.Add(new KeyValuePair<string, object>("Informacion", hay ? cola.Dequeue() : ""));
+        }
+
+        private string Documentos(IEnumerable<Closed> docs)
+        {
+            var xml = new XmlDocument();
+            XmlElement root = xml.CreateElement("Documentos");
+            xml.AppendChild(root);
+            foreach (Closed c in docs)
+            {
+                XmlElement e = Add(root, "Documento", null);
+                e.SetAttribute("CodigoComprobante", c.Tipo);
+                e.SetAttribute("Numero", c.Numero.ToString(CultureInfo.InvariantCulture));
+                e.SetAttribute("Zeta", c.Zeta.ToString(CultureInfo.InvariantCulture));
+                e.SetAttribute("Cancelado", c.Cancelado ? "Si" : "No");
+                e.SetAttribute("Total", R(c.Documento.Total).ToString(CultureInfo.InvariantCulture));
+                e.SetAttribute("IVA", R(c.Documento.Lines.Sum(l => l.Iva)).ToString(CultureInfo.InvariantCulture));
+            }
+            return xml.OuterXml;
+        }
+
+        private List<Zeta> ZetasEntre(string tipoReporte, string desde, string hasta)
+        {
+            if (tipoReporte == "ReporteZNumero")
+            {
+                int a, b;
+                int.TryParse(desde, out a);
+                int.TryParse(hasta, out b);
+                return zetas.Where(z => z.Numero >= a && z.Numero <= b).ToList();
+            }
+            return zetas.Where(z => string.CompareOrdinal(Fecha(z.Fecha), desde) >= 0 && string.CompareOrdinal(Fecha(z.Fecha), hasta) <= 0).ToList();
         }
 
         private Dictionary<string, string> Guardado(string clave)
@@ -391,18 +524,13 @@ namespace FiscalPrinterAr
                 {
                     string tipo = Field(c, "CodigoComprobante");
                     int numero, emitidos, cancelados;
-                    if (tipo == "" || tipo == "NoDocumento")
-                    {
+                    bool todos = tipo == "" || tipo == "NoDocumento";
+                    if (todos)
                         numero = cerrados.Count == 0 ? 0 : cerrados[cerrados.Count - 1].Numero;
-                        emitidos = emitidosDia.Values.Sum();
-                        cancelados = canceladosDia.Values.Sum();
-                    }
                     else
-                    {
                         ultimoNumero.TryGetValue(tipo, out numero);
-                        emitidosDia.TryGetValue(tipo, out emitidos);
-                        canceladosDia.TryGetValue(tipo, out cancelados);
-                    }
+                    emitidos = Dia.Count(x => !x.Cancelado && (todos || x.Tipo == tipo));
+                    cancelados = Dia.Count(x => x.Cancelado && (todos || x.Tipo == tipo));
                     var aux = new List<string>();
                     if (datosCliente) aux.Add("DatosClienteAlmacenados");
                     if (codigoBarras) aux.Add("CodigoBarrasAlmacenado");
@@ -650,15 +778,14 @@ namespace FiscalPrinterAr
                     double importe = Num(c, "Importe");
                     if (importe < 0) throw new FiscalError("ParametroInvalido", "Valor fuera de rango", false, "Importe");
                     Num(c, "BaseImponible");
-                    d.OtrosTributos += importe;
-                    d.CantidadOtrosTributos++;
+                    d.Tributos.Add(new KeyValuePair<string, double>(Field(c, "Codigo"), importe));
                     d.Estado = "IngresandoOtrosTributos";
                     return true;
                 }
                 case "ConsultarCantidadIvasOtrosTributos":
                     d = ConDocumento("DF", "NC", "DNFH");
                     put("CantidadAlicuotasIVA", d.Lines.Select(x => x.Condicion + "/" + x.Alicuota).Distinct().Count());
-                    put("CantidadOtrosTributos", d.CantidadOtrosTributos);
+                    put("CantidadOtrosTributos", d.Tributos.Count);
                     return true;
                 case "ConsultarSubtotal":
                 {
@@ -696,10 +823,9 @@ namespace FiscalPrinterAr
                         if (R(d.Total - d.Pagado) > 0) throw FueraDeEstado("Falta registrar el pago");
                     }
                     int copias = Field(c, "Copias") == "" ? 0 : Int(c, "Copias");
-                    int indice = ++indiceAuditoria;
-                    cerrados.Add(new Closed { Tipo = d.Tipo, Numero = d.Numero, Indice = indice, Zeta = zetas.Count + 1 });
-                    Terminar(false);
-                    put("NumeroComprobante", d.Numero); put("CantidadDePaginas", 1 + Math.Max(0, copias)); put("IndiceAuditoria", indice);
+                    Closed cerrado = Terminar(false);
+                    cortes += 1 + Math.Max(0, copias);
+                    put("NumeroComprobante", d.Numero); put("CantidadDePaginas", 1 + Math.Max(0, copias)); put("IndiceAuditoria", cerrado.Indice);
                     return true;
                 }
                 case "Cancelar":
@@ -708,8 +834,9 @@ namespace FiscalPrinterAr
                     return true;
                 case "PedirReimpresion":
                     SinDocumento();
-                    if (cerrados.Count == 0) throw FueraDeEstado("No hay comprobante para reimprimir");
-                    put("NumeroDeCopia", ++cerrados[cerrados.Count - 1].Copias);
+                    Closed reimpreso = cerrados.LastOrDefault(x => !x.Cancelado);
+                    if (reimpreso == null) throw FueraDeEstado("No hay comprobante para reimprimir");
+                    put("NumeroDeCopia", ++reimpreso.Copias);
                     return true;
                 case "CopiarComprobante":
                 case "EnviarDocumentoCorreo":
@@ -717,17 +844,98 @@ namespace FiscalPrinterAr
                     SinDocumento();
                     string tipo = Field(c, "CodigoComprobante");
                     int numero = Int(c, "NumeroComprobante");
-                    Closed cerrado = cerrados.LastOrDefault(x => x.Tipo == tipo && x.Numero == numero);
+                    Closed cerrado = cerrados.LastOrDefault(x => !x.Cancelado && x.Tipo == tipo && x.Numero == numero);
                     if (cerrado == null) throw new FiscalError("ParametroInvalido", "Comprobante inexistente", false, "NumeroComprobante");
                     if (name == "CopiarComprobante") { put("Zeta", cerrado.Zeta); put("Indice", cerrado.Indice); }
                     return true;
                 }
 
+                case "ObtenerPrimerBloqueDocumento":
+                {
+                    string tipo = Field(c, "CodigoComprobante");
+                    int desde = Int(c, "NumeroInicial"), hasta = Int(c, "NumeroFinal");
+                    Bloques("Documento", Documentos(cerrados.Where(x => x.Tipo == tipo && x.Numero >= desde && x.Numero <= hasta)), f);
+                    return true;
+                }
+                case "ObtenerPrimerBloqueAuditoria":
+                {
+                    List<int> numeros = ZetasEntre(Field(c, "TipoReporte"), Field(c, "ZetaFechaInicial"), Field(c, "ZetaFechaFinal")).Select(z => z.Numero).ToList();
+                    if (numeros.Count == 0) throw new FiscalError("ParametroInvalido", "Sin cierres Z en el rango", false, "ZetaFechaInicial");
+                    Bloques("Auditoria", Documentos(cerrados.Where(x => numeros.Contains(x.Zeta))), f);
+                    return true;
+                }
+                case "ObtenerPrimerBloqueReporteElectronico":
+                {
+                    List<int> numeros = ZetasEntre("ReporteZFecha", Field(c, "FechaInicial"), Field(c, "FechaFinal")).Select(z => z.Numero).ToList();
+                    if (numeros.Count == 0) throw new FiscalError("ParametroInvalido", "Sin cierres Z en el rango", false, "FechaInicial");
+                    Bloques("ReporteElectronico", Documentos(cerrados.Where(x => numeros.Contains(x.Zeta))), f);
+                    return true;
+                }
+                case "ObtenerPrimerBloqueLog":
+                {
+                    var xml = new XmlDocument();
+                    XmlElement log = xml.CreateElement("Log");
+                    xml.AppendChild(log);
+                    foreach (string entrada in bitacora) Add(log, "Comando", entrada);
+                    Bloques("Log", xml.OuterXml, f);
+                    return true;
+                }
+                case "ObtenerSiguienteBloqueDocumento":
+                case "ObtenerSiguienteBloqueAuditoria":
+                case "ObtenerSiguienteBloqueReporteElectronico":
+                case "ObtenerSiguienteBloqueLog":
+                    SiguienteBloque(name.Substring("ObtenerSiguienteBloque".Length), f);
+                    return true;
+
+                case "ConsultarParametroHardware":
+                    switch (OneOf(c, "Parametro", "CargandoBateria", "NivelBateria", "UsoCabezal", "UsoPapel", "UsoCuchilla", "TiempoOperacion"))
+                    {
+                        case "UsoCuchilla": put("Unidades", "Cortes"); put("Actual", cortes); put("Acumulado", cortes); break;
+                        case "TiempoOperacion":
+                            int horas = (int)(DateTime.Now - encendido).TotalHours;
+                            put("Unidades", "Horas"); put("Actual", horas); put("Acumulado", horas); break;
+                        case "UsoPapel": put("Unidades", "Milimetros"); put("Actual", 0); put("Acumulado", 0); break;
+                        case "UsoCabezal": put("Unidades", "Caracteres"); put("Actual", 0); put("Acumulado", 0); break;
+                        default: put("Unidades", "EstadoBinario"); put("Actual", 0); put("Acumulado", 0); break;
+                    }
+                    put("Referencia", 0);
+                    return true;
+                case "ConsultarCapacidadesImpresoraFiscal":
+                {
+                    string capacidad = OneOf(c, "Capacidad", "SoportaEstacion", "SoportaComprobante", "SoportaCajon", "AnchoTotalImpresion", "AnchoRazonSocial", "AnchoTextoFiscal", "AnchoTextoVenta");
+                    string valor = capacidad == "SoportaEstacion" ? (Field(c, "Estacion") == "EstacionSlip" ? "No" : "Si")
+                        : capacidad == "SoportaComprobante" ? (Clase(Field(c, "CodigoComprobante")) != null ? "Si" : "No")
+                        : capacidad == "SoportaCajon" ? "Si"
+                        : capacidad == "AnchoTotalImpresion" ? "48" : "40";
+                    put("Valor", valor);
+                    return true;
+                }
+                case "ConsultarInformacionBloqueo":
+                    put("CodigoBloqueo", "SinBloqueo"); put("Descripcion", ""); put("Contexto", "");
+                    put("BloqueosAnteriores", 0); put("MaximaCantidadBloqueos", 0);
+                    return true;
+                // No electronic-invoice server or certificate is configured in this stand-in.
+                case "ConsultarVigenciaCertificados":
+                    put("Nombre", ""); put("FechaDesde", ""); put("HoraDesde", "000000"); put("FechaHasta", ""); put("HoraHasta", "000000");
+                    put("CRTValido", "No"); put("CadenaAFIPValida", "No");
+                    return true;
+                case "ConsultarDatosFacturaElectronica":
+                    put("CodigoAutorizacion", ""); put("TipoAutorizacion", "NO_AUTORIZADO"); put("PuntoVentaAutorizacion", datosInicializacion["NumeroPos"]);
+                    put("VigenciaDesde", ""); put("VigenciaHasta", ""); put("NumeroComprobanteAutorizado", 0);
+                    foreach (string n in new[] { "Observaciones1", "Observaciones2", "Observaciones3", "Errores1", "Errores2", "Errores3", "URLComprobante" })
+                        put(n, "");
+                    return true;
+                case "ConsultarEstadoFacturaElectronica":
+                    put("Modo", "Homologacion"); put("ComunicacionServidorLocal", "NoComprobado"); put("ComunicacionServidorAFIP", "NoComprobado");
+                    put("ServidorAFIPOperando", "NoComprobado"); put("DescripcionEstado", "Sin servidor de factura electronica");
+                    return true;
+
                 case "CerrarJornadaFiscal":
                 {
                     SinDocumento();
+                    cortes++;
                     string reporte = OneOf(c, "Reporte", "ReporteX", "ReporteZ");
-                    Totals df = dia["DF"], nc = dia["NC"], dnfh = dia["DNFH"];
+                    Totals df = new Totals(Dia.Where(x => x.Clase == "DF")), nc = new Totals(Dia.Where(x => x.Clase == "NC")), dnfh = new Totals(Dia.Where(x => x.Clase == "DNFH"));
                     DateTime ahora = Ahora;
                     put("Reporte", reporte);
                     if (reporte == "ReporteX")
@@ -750,9 +958,6 @@ namespace FiscalPrinterAr
                     }
                     put("DNFH_Total", R(dnfh.Total)); put("DNFH_CantidadEmitidos", dnfh.Emitidos);
                     zetas.Add(z);
-                    dia = NuevoDia();
-                    emitidosDia.Clear();
-                    canceladosDia.Clear();
                     ultimoCancelado = false;
                     inicioJornada = ahora;
                     return true;
@@ -775,6 +980,45 @@ namespace FiscalPrinterAr
                     int desde = Int(c, "ZetaInicial"), hasta = Int(c, "ZetaFinal");
                     if (desde < 1 || hasta > zetas.Count || desde > hasta) throw new FiscalError("ParametroInvalido", "Zeta inexistente", false, "ZetaInicial");
                     put("FechaInicial", Fecha(zetas[desde - 1].Fecha)); put("FechaFinal", Fecha(zetas[hasta - 1].Fecha));
+                    return true;
+                }
+                case "ConsultarAcumuladosComprobante":
+                {
+                    string tipo = Field(c, "CodigoComprobante");
+                    int numero = Int(c, "NumeroComprobante");
+                    List<Closed> docs = cerrados.Where(x => x.Tipo == tipo && x.Numero == numero).ToList();
+                    if (docs.Count == 0) throw new FiscalError("ParametroInvalido", "Comprobante inexistente", false, "NumeroComprobante");
+                    Acumulados(docs, tipo, false, f);
+                    return true;
+                }
+                case "ConsultarAcumuladosMemoriaDeTrabajo":
+                    Acumulados(Dia, Field(c, "CodigoComprobante"), true, f);
+                    return true;
+                case "ConsultarAcumuladosCierreZeta":
+                {
+                    string clave = Field(c, "NumeroZetaFecha");
+                    Zeta z = OneOf(c, "TipoReporte", "ReporteZNumero", "ReporteZFecha") == "ReporteZNumero"
+                        ? zetas.FirstOrDefault(x => x.Numero.ToString(CultureInfo.InvariantCulture) == clave)
+                        : zetas.LastOrDefault(x => Fecha(x.Fecha) == clave);
+                    if (z == null) throw new FiscalError("ParametroInvalido", "Zeta inexistente", false, "NumeroZetaFecha");
+                    Acumulados(cerrados.Where(x => x.Zeta == z.Numero), Field(c, "CodigoComprobante"), true, f);
+                    return true;
+                }
+                case "ContinuarConsultaAcumulados":
+                    SiguienteRegistro(f);
+                    return true;
+                case "ConsultarInformacionAritmetica":
+                {
+                    d = ConDocumento("DF", "NC", "DNFH");
+                    int indice = Int(c, "IndiceAuditoria");
+                    Line l = d.Lines.FirstOrDefault(x => x.Indice == indice);
+                    if (l == null) throw new FiscalError("ParametroInvalido", "Linea inexistente", false, "IndiceAuditoria");
+                    put("Cantidad", l.Cantidad); put("PrecioUnitarioBase", l.Neto / l.Cantidad); put("PrecioUnitarioTotal", l.Total / l.Cantidad);
+                    put("CondicionIVA", l.Condicion); put("TasaIVA", l.Alicuota); put("MontoIVA", l.Iva);
+                    put("MontoImpuestosInternos", l.ImpInternos); put("ImpuestosInternosFijos", l.IIFijos ? "Si" : "No");
+                    put("MontoBase", l.Neto); put("MontoTotal", l.Total);
+                    put("MontoIVAImpreso", R(l.Iva)); put("MontoImpuestosInternosImpreso", R(l.ImpInternos));
+                    put("MontoBaseImpreso", R(l.Neto)); put("MontoTotalImpreso", R(l.Total));
                     return true;
                 }
                 case "ConsultarCapacidadZetas":
