@@ -1,0 +1,229 @@
+// Stand-in for DevExpress XPO: LINQ queries (XPQuery) evaluated in memory over the objects that the session loads, with SQL-like null and case handling.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace DevExpress.Xpo
+{
+    public sealed class XPQuery<T> : IOrderedQueryable<T>, IQueryProvider
+    {
+        readonly bool _inTransaction;
+        readonly Expression _expression;
+
+        public XPQuery(Session session) : this(session, false) { }
+
+        public XPQuery(Session session, bool inTransaction)
+        {
+            Session = session;
+            _inTransaction = inTransaction;
+        }
+
+        public XPQuery(IDataLayer dataLayer) : this(new Session(dataLayer)) { }
+
+        XPQuery(Session session, bool inTransaction, Expression expression) : this(session, inTransaction)
+        {
+            _expression = expression;
+        }
+
+        public Session Session { get; }
+
+        public Expression Expression => _expression ?? Expression.Constant(this);
+        public Type ElementType => typeof(T);
+        public IQueryProvider Provider => this;
+
+        public IEnumerator<T> GetEnumerator() => ((IQueryProvider)this).Execute<IEnumerable<T>>(Expression).GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        IQueryable<TElement> IQueryProvider.CreateQuery<TElement>(Expression expression) => new XPQuery<TElement>(Session, _inTransaction, expression);
+
+        IQueryable IQueryProvider.CreateQuery(Expression expression)
+        {
+            var elementType = expression.Type.GetInterfaces().Concat(new[] { expression.Type })
+                .First(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>)).GetGenericArguments()[0];
+            return (IQueryable)Activator.CreateInstance(typeof(XPQuery<>).MakeGenericType(elementType),
+                BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { Session, _inTransaction, expression }, null);
+        }
+
+        TResult IQueryProvider.Execute<TResult>(Expression expression) => (TResult)Run(expression);
+
+        object IQueryProvider.Execute(Expression expression) => Run(expression);
+
+        internal IEnumerable<T> Source()
+        {
+            var ci = Session.GetClassInfo(typeof(T));
+            return Session.GetObjectsOf(ci, _inTransaction).Cast<T>();
+        }
+
+        object Run(Expression expression)
+        {
+            var rewritten = new InMemoryRewriter().Visit(expression);
+            if (typeof(IQueryable).IsAssignableFrom(rewritten.Type) || (rewritten.Type.IsGenericType && rewritten.Type.GetGenericTypeDefinition() == typeof(IEnumerable<>)))
+            {
+                var seqType = rewritten.Type;
+                var lambda = Expression.Lambda(rewritten).Compile();
+                var result = (IEnumerable)lambda.DynamicInvoke();
+                return result;
+            }
+            try
+            {
+                return Expression.Lambda(rewritten).Compile().DynamicInvoke();
+            }
+            catch (TargetInvocationException e) when (e.InnerException != null)
+            {
+                throw e.InnerException;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Turns a query over XPQuery roots into LINQ to objects: the roots become the loaded objects, a
+    /// member of a null object reads as null, and string comparisons ignore case, as in SQL Server.
+    /// </summary>
+    internal sealed class InMemoryRewriter : ExpressionVisitor
+    {
+        protected override Expression VisitConstant(ConstantExpression node)
+        {
+            if (node.Value != null && node.Type.IsGenericType && node.Type.GetGenericTypeDefinition() == typeof(XPQuery<>))
+            {
+                var source = node.Type.GetMethod("Source", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(node.Value, null);
+                var elementType = node.Type.GetGenericArguments()[0];
+                var asQueryable = typeof(Queryable).GetMethods().First(m => m.Name == "AsQueryable" && m.IsGenericMethod).MakeGenericMethod(elementType);
+                var list = typeof(Enumerable).GetMethod("ToList").MakeGenericMethod(elementType).Invoke(null, new[] { source });
+                return Expression.Constant(asQueryable.Invoke(null, new[] { list }), typeof(IQueryable<>).MakeGenericType(elementType));
+            }
+            return base.VisitConstant(node);
+        }
+
+        static bool DependsOnParameter(Expression e)
+        {
+            var finder = new ParameterFinder();
+            finder.Visit(e);
+            return finder.Found;
+        }
+
+        sealed class ParameterFinder : ExpressionVisitor
+        {
+            public bool Found;
+            protected override Expression VisitParameter(ParameterExpression node)
+            {
+                Found = true;
+                return node;
+            }
+        }
+
+        static Expression IsNull(Expression e) =>
+            Nullable.GetUnderlyingType(e.Type) != null ? Expression.Not(Expression.Property(e, "HasValue")) : (Expression)Expression.ReferenceEqual(e, Expression.Constant(null, e.Type));
+
+        static bool CanBeNull(Type t) => !t.IsValueType || Nullable.GetUnderlyingType(t) != null;
+
+        protected override Expression VisitMember(MemberExpression node)
+        {
+            var inner = Visit(node.Expression);
+            var updated = node.Update(inner);
+            if (inner == null || !CanBeNull(inner.Type) || !DependsOnParameter(inner)) return updated;
+            if (Nullable.GetUnderlyingType(inner.Type) != null && node.Member.Name == "HasValue") return updated;
+            return Expression.Condition(IsNull(inner), Expression.Default(node.Type), updated);
+        }
+
+        protected override Expression VisitUnary(UnaryExpression node)
+        {
+            var operand = Visit(node.Operand);
+            var updated = node.Update(operand);
+            if ((node.NodeType == ExpressionType.Convert || node.NodeType == ExpressionType.ConvertChecked)
+                && Nullable.GetUnderlyingType(operand.Type) != null && !CanBeNull(node.Type) && DependsOnParameter(operand))
+                return Expression.Condition(IsNull(operand), Expression.Default(node.Type), updated);
+            return updated;
+        }
+
+        static readonly MethodInfo StrEquals = typeof(InMemoryRewriter).GetMethod(nameof(EqualsIgnoreCase), BindingFlags.Static | BindingFlags.NonPublic);
+        static readonly MethodInfo StrCompare = typeof(InMemoryRewriter).GetMethod(nameof(CompareIgnoreCase), BindingFlags.Static | BindingFlags.NonPublic);
+
+        static bool EqualsIgnoreCase(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
+        static int CompareIgnoreCase(string a, string b) => string.Compare(a, b, StringComparison.OrdinalIgnoreCase);
+        static bool ContainsIgnoreCase(string s, string v) => s != null && v != null && s.IndexOf(v, StringComparison.OrdinalIgnoreCase) >= 0;
+        static bool StartsWithIgnoreCase(string s, string v) => s != null && v != null && s.StartsWith(v, StringComparison.OrdinalIgnoreCase);
+        static bool EndsWithIgnoreCase(string s, string v) => s != null && v != null && s.EndsWith(v, StringComparison.OrdinalIgnoreCase);
+
+        protected override Expression VisitBinary(BinaryExpression node)
+        {
+            var left = Visit(node.Left);
+            var right = Visit(node.Right);
+            if (left.Type == typeof(string) && right.Type == typeof(string) && (DependsOnParameter(left) || DependsOnParameter(right)))
+            {
+                if (node.NodeType == ExpressionType.Equal) return Expression.Call(StrEquals, left, right);
+                if (node.NodeType == ExpressionType.NotEqual) return Expression.Not(Expression.Call(StrEquals, left, right));
+            }
+            return node.Update(left, VisitAndConvert(node.Conversion, nameof(VisitBinary)), right);
+        }
+
+        protected override Expression VisitMethodCall(MethodCallExpression node)
+        {
+            var obj = Visit(node.Object);
+            var args = node.Arguments.Select(Visit).ToList();
+            if (obj != null && obj.Type == typeof(string) && args.Count == 1 && args[0].Type == typeof(string))
+            {
+                string helper = node.Method.Name == "Contains" ? nameof(ContainsIgnoreCase)
+                    : node.Method.Name == "StartsWith" ? nameof(StartsWithIgnoreCase)
+                    : node.Method.Name == "EndsWith" ? nameof(EndsWithIgnoreCase)
+                    : node.Method.Name == "Equals" ? nameof(EqualsIgnoreCase) : null;
+                if (helper != null)
+                    return Expression.Call(typeof(InMemoryRewriter).GetMethod(helper, BindingFlags.Static | BindingFlags.NonPublic), obj, args[0]);
+                if (node.Method.Name == "CompareTo") return Expression.Call(StrCompare, obj, args[0]);
+            }
+            if (node.Object == null && node.Method.DeclaringType == typeof(string) && node.Method.Name == "Compare" && args.Count == 2)
+                return Expression.Call(StrCompare, args[0], args[1]);
+            if (node.Object == null && node.Method.DeclaringType == typeof(string) && node.Method.Name == "Equals" && args.Count == 2 && args[0].Type == typeof(string))
+                return Expression.Call(StrEquals, args[0], args[1]);
+            var updated = node.Update(obj, args);
+            if (obj != null && CanBeNull(obj.Type) && DependsOnParameter(obj) && node.Type != typeof(void)
+                && !(Nullable.GetUnderlyingType(obj.Type) != null && (node.Method.Name == "GetValueOrDefault" || node.Method.Name == "HasValue")))
+                return Expression.Condition(IsNull(obj), Expression.Default(node.Type), updated);
+            return updated;
+        }
+    }
+
+    public static class XPQueryExtensions
+    {
+        public static XPQuery<T> Query<T>(this Session session) => new XPQuery<T>(session);
+
+        public static XPQuery<T> QueryInTransaction<T>(this Session session) => new XPQuery<T>(session, true);
+
+        static Task<TResult> Run<TResult>(Func<TResult> f)
+        {
+            try
+            {
+                return Task.FromResult(f());
+            }
+            catch (Exception e)
+            {
+                return Task.FromException<TResult>(e);
+            }
+        }
+
+        public static Task<List<T>> ToListAsync<T>(this IQueryable<T> source, CancellationToken cancellationToken = default) => Run(() => source.ToList());
+        public static Task<T[]> ToArrayAsync<T>(this IQueryable<T> source, CancellationToken cancellationToken = default) => Run(() => source.ToArray());
+        public static Task<T> FirstOrDefaultAsync<T>(this IQueryable<T> source, CancellationToken cancellationToken = default) => Run(() => source.FirstOrDefault());
+        public static Task<T> FirstOrDefaultAsync<T>(this IQueryable<T> source, Expression<Func<T, bool>> predicate, CancellationToken cancellationToken = default) => Run(() => source.FirstOrDefault(predicate));
+        public static Task<T> FirstAsync<T>(this IQueryable<T> source, CancellationToken cancellationToken = default) => Run(() => source.First());
+        public static Task<T> FirstAsync<T>(this IQueryable<T> source, Expression<Func<T, bool>> predicate, CancellationToken cancellationToken = default) => Run(() => source.First(predicate));
+        public static Task<T> SingleOrDefaultAsync<T>(this IQueryable<T> source, CancellationToken cancellationToken = default) => Run(() => source.SingleOrDefault());
+        public static Task<T> SingleOrDefaultAsync<T>(this IQueryable<T> source, Expression<Func<T, bool>> predicate, CancellationToken cancellationToken = default) => Run(() => source.SingleOrDefault(predicate));
+        public static Task<T> SingleAsync<T>(this IQueryable<T> source, CancellationToken cancellationToken = default) => Run(() => source.Single());
+        public static Task<T> SingleAsync<T>(this IQueryable<T> source, Expression<Func<T, bool>> predicate, CancellationToken cancellationToken = default) => Run(() => source.Single(predicate));
+        public static Task<bool> AnyAsync<T>(this IQueryable<T> source, CancellationToken cancellationToken = default) => Run(() => source.Any());
+        public static Task<bool> AnyAsync<T>(this IQueryable<T> source, Expression<Func<T, bool>> predicate, CancellationToken cancellationToken = default) => Run(() => source.Any(predicate));
+        public static Task<int> CountAsync<T>(this IQueryable<T> source, CancellationToken cancellationToken = default) => Run(() => source.Count());
+        public static Task<int> CountAsync<T>(this IQueryable<T> source, Expression<Func<T, bool>> predicate, CancellationToken cancellationToken = default) => Run(() => source.Count(predicate));
+        public static Task<TResult> MaxAsync<T, TResult>(this IQueryable<T> source, Expression<Func<T, TResult>> selector, CancellationToken cancellationToken = default) => Run(() => source.Max(selector));
+        public static Task<TResult> MinAsync<T, TResult>(this IQueryable<T> source, Expression<Func<T, TResult>> selector, CancellationToken cancellationToken = default) => Run(() => source.Min(selector));
+        public static Task<decimal> SumAsync<T>(this IQueryable<T> source, Expression<Func<T, decimal>> selector, CancellationToken cancellationToken = default) => Run(() => source.Sum(selector));
+        public static Task<decimal?> SumAsync<T>(this IQueryable<T> source, Expression<Func<T, decimal?>> selector, CancellationToken cancellationToken = default) => Run(() => source.Sum(selector));
+        public static Task<int> SumAsync<T>(this IQueryable<T> source, Expression<Func<T, int>> selector, CancellationToken cancellationToken = default) => Run(() => source.Sum(selector));
+        public static Task<double> SumAsync<T>(this IQueryable<T> source, Expression<Func<T, double>> selector, CancellationToken cancellationToken = default) => Run(() => source.Sum(selector));
+    }
+}
