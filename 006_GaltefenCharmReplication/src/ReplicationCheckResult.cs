@@ -13,6 +13,10 @@ namespace Galtefen.Charm.Replication
             DeleteTarget,
             UpdateRev,
             DoNothing,
+            // The names the store's endpoints use: a body to map, revision stamps only, a delete.
+            UpdateEntity = UpdateFromSource,
+            CreateEntity = UpdateRev,
+            DeleteEntity = DeleteTarget,
         }
 
         public ReplicationResultAction Action

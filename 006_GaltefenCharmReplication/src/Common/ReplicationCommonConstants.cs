@@ -7,9 +7,14 @@ namespace Galtefen.Charm.Replication.Common
     {
         Cloud = 1,
         Store = 2,
-        // The names the cloud client's endpoints and the store's validator use for the two sides.
+        // The names the cloud client's endpoints and the store's endpoints and validators use for
+        // the two sides.
         CloudStore = Cloud,
         POSTerminal = Store,
+        CLOUD = Cloud,
+        STORE = Store,
+        Object = Store,
+        StoreToCloud = Store,
     }
     /// <summary>
     /// Which way a type syncs; definitions default to store-to-cloud.
@@ -26,5 +31,9 @@ namespace Galtefen.Charm.Replication.Common
     {
         EntityByEntity = 1,
         ByReportDate = 2,
+        // The names the store's validators use: one entity type record by record, and a date
+        // range checked through daily summaries.
+        SingleEntityType = EntityByEntity,
+        Full = ByReportDate,
     }
 }

@@ -8,7 +8,11 @@ namespace Galtefen.Charm.Objects.Replication
         Pending = 0,
         Started = 10,
         Paused = 20,
-        Finished = 30
+        Finished = 30,
+        // The names the store's validators use; Aborted ends a job that can never run.
+        Created = Pending,
+        Waiting = Paused,
+        Aborted = 40
     }
 
 }

@@ -178,7 +178,8 @@ namespace System
 
         CustomerListView = 1010,
 
-        // The names the replication table and the store's model use for the kinds above.
+        // The names the replication table, the store's model, its migrations and its v2 endpoints
+        // use for the kinds above.
         StoreUser = CharmStoreUser,
         StoreGroup = CharmStoreGroup,
         StorePurchaseOrder = PurchaseOrder,
@@ -197,7 +198,42 @@ namespace System
         StorePromotion = Promotion,
         StoreFiscalCloseoutResults = FiscalCloseoutReport,
         StoreIsrInvoiceFiscalDocument = FiscalDocument,
-        Invoice = Transaction
+        Invoice = Transaction,
+        User = CharmStoreUser,
+        Group = CharmStoreGroup,
+        PURCHASE_ORDER = PurchaseOrder,
+        PURORD = PurchaseOrder,
+        PURCHASEORDERHEADER = PurchaseOrder,
+        PRODUCT_VENDOR = ProductVendor,
+        PRODUCT = Product,
+        PRODUCTMASTER = Product,
+        STORE_PRODUCT = Product,
+        ReceivedOrder = ReceiveOrder,
+        REC_Order = ReceiveOrder,
+        PRODUCT_INVENTORY_LOG = ProductInventoryLog,
+        INV_TASK = InventoryTask,
+        PRODUCT_INVENTORY_ADJUSTMENT = ProductInventoryAdjustment,
+        OTHER_PAYMENT_TYPE = OtherPaymentType,
+        BOOKING = Book,
+        ISTBOK = Book,
+        CharmInvoiceFiscalDocument = FiscalDocument,
+        ClientIdType = CustomerIdDocumentType,
+        ClientTaxType = CustomerTaxType,
+        InvoiceClass = TransactionClass,
+        InvoiceTaxTable = TaxTable,
+        InvoiceNumber = TransactionNumberingDefinition,
+        InvoiceTypeReceiptText = TransactionTypeReceiptText,
+        Municipalities = Municipality,
+        AllowedInternationalAddressCombinations = AllowedInternationalAddressCombination,
+        ForeignCurrencyPaymentExchangeRate = ForeignCurrencyExchangeRate,
+        ForeignCurrencyPaymentExchangeRateHistory = ForeignCurrencyExchangeRateHistory,
+        InvoiceUserKpiEntry = TransactionUserKpi,
+        SalesReport = RolledUpDailySales,
+        InventoryDeltaReport = RolledUpInventoryDelta,
+        InventorySummaryReport = RolledUpInventorySummary,
+
+        // The v2 replication's vendor-change notices, which no other kind stands for.
+        PRODUCT_NOTIFY_CHANGE_VENDOR = 89
     }
 }
 

@@ -9,6 +9,11 @@ namespace Galtefen.Charm.Objects.DTO.System
     {
         Idle = 1,
         Running = 2,
-        Completed = 3
+        Completed = 3,
+        // The names the store's validation job runner uses; Error ends a run that failed.
+        Created = Idle,
+        Processing = Running,
+        Finished = Completed,
+        Error = 4
     }
 }
