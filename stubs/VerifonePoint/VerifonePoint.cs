@@ -6,10 +6,11 @@
 // command, keeps one session, and runs payments against an in-memory ledger with the test card it
 // "reads": AUTH, CAPTURE (of an auth by CTROUTD, or a sale), CREDIT and VOID. A payment is declined
 // when its amount is above CreditLimit or the card fails the Luhn check. SIGNATURE_EX returns a drawn
-// BMP. STATUS, REBOOT and CANCEL answer on the secondary port.
+// BMP. STATUS, REBOOT and CANCEL answer on the secondary port. With --portal-port it also serves the
+// payment portal's reports on the same ledger (VerifonePortal.cs).
 //
 //   mono bin/VerifonePoint.exe [--port 5016] [--secondary-port 5017] [--entry-code 1234]
-//                              [--card 4111111111111111] [--limit 5000.00]
+//                              [--card 4111111111111111] [--limit 5000.00] [--portal-port 5019 --client-id 1000010000]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,7 +30,7 @@ using Org.BouncyCastle.Security;
 
 namespace Charm.StandIns.VerifonePoint
 {
-    public class VerifonePointStandIn : IDisposable
+    public partial class VerifonePointStandIn : IDisposable
     {
         public string EntryCode = new Random().Next(1000, 10000).ToString();
         public string CardNumber = "4111111111111111";
@@ -42,7 +43,7 @@ namespace Charm.StandIns.VerifonePoint
         public TextWriter Log = TextWriter.Null;
 
         class Registration { public byte[] Key; public long LastCounter = -1; }
-        class Payment { public string CTroutD, TroutD, AuthCode, Type, State; public decimal Amount; public string Invoice; public DateTime When; }
+        class Payment { public string CTroutD, TroutD, AuthCode, Type, State, Command, Card; public decimal Amount; public string Invoice; public DateTime When; }
 
         readonly object _sync = new object();
         readonly Dictionary<string, Registration> _registrations = new Dictionary<string, Registration>();
@@ -70,6 +71,7 @@ namespace Charm.StandIns.VerifonePoint
         {
             _primary?.Stop();
             _secondary?.Stop();
+            _portal?.Close();
         }
 
         void AcceptLoop(TcpListener listener, bool secondary)
@@ -291,7 +293,9 @@ namespace Charm.StandIns.VerifonePoint
             return pan.Length > 0 && sum % 10 == 0;
         }
 
-        string Media => CardNumber.StartsWith("4") ? "VISA" : CardNumber.StartsWith("5") ? "MC" : CardNumber.StartsWith("3") ? "AMEX" : CardNumber.StartsWith("6") ? "DISC" : "OTHER";
+        static string Media(string card) => card.StartsWith("4") ? "VISA" : card.StartsWith("5") ? "MC" : card.StartsWith("3") ? "AMEX" : card.StartsWith("6") ? "DISC" : "OTHER";
+
+        static string Masked(string card) => new string('*', Math.Max(0, card.Length - 4)) + card.Substring(Math.Max(0, card.Length - 4));
 
         object[] PaymentFields(Payment p)
         {
@@ -299,8 +303,8 @@ namespace Charm.StandIns.VerifonePoint
             {
                 new XElement("TRANS_SEQ_NUM", p.TroutD), new XElement("INTRN_SEQ_NUM", p.TroutD),
                 new XElement("TROUTD", p.TroutD), new XElement("CTROUTD", p.CTroutD),
-                new XElement("PAYMENT_TYPE", p.Type), new XElement("PAYMENT_MEDIA", Media),
-                new XElement("ACCT_NUM", new string('*', Math.Max(0, CardNumber.Length - 4)) + CardNumber.Substring(Math.Max(0, CardNumber.Length - 4))),
+                new XElement("PAYMENT_TYPE", p.Type), new XElement("PAYMENT_MEDIA", Media(p.Card)),
+                new XElement("ACCT_NUM", Masked(p.Card)),
                 new XElement("AUTH_CODE", p.AuthCode), new XElement("CARD_ENTRY_MODE", "SWIPED"),
                 new XElement("CARD_EXP_MONTH", CardExpMonth), new XElement("CARD_EXP_YEAR", CardExpYear),
                 new XElement("CARDHOLDER", CardHolder), new XElement("TRANS_AMOUNT", p.Amount.ToString("F2", CultureInfo.InvariantCulture)),
@@ -344,7 +348,7 @@ namespace Charm.StandIns.VerifonePoint
             var payment = new Payment
             {
                 TroutD = troutd, CTroutD = "C" + troutd, Amount = total, Invoice = _sessionInvoice, When = DateTime.Now,
-                Type = "CREDIT",
+                Type = "CREDIT", Command = command, Card = CardNumber,
                 State = command == "AUTH" ? "AUTHORIZED" : command == "CAPTURE" ? "CAPTURED" : "CREDITED",
             };
             if (total <= 0 || !Luhn(CardNumber) || (command != "CREDIT" && total > CreditLimit))
@@ -390,7 +394,7 @@ namespace Charm.StandIns.VerifonePoint
         public static void Main(string[] args)
         {
             var d = new VerifonePointStandIn { Log = Console.Out };
-            int port = 5016, secondary = 5017;
+            int port = 5016, secondary = 5017, portal = 0;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])
@@ -400,10 +404,13 @@ namespace Charm.StandIns.VerifonePoint
                     case "--entry-code": d.EntryCode = args[i + 1]; break;
                     case "--card": d.CardNumber = args[i + 1]; break;
                     case "--limit": d.CreditLimit = decimal.Parse(args[i + 1], CultureInfo.InvariantCulture); break;
+                    case "--portal-port": portal = int.Parse(args[i + 1]); break;
+                    case "--client-id": d.ClientId = args[i + 1]; break;
                 }
             }
             d.Start(port, secondary);
-            Console.WriteLine("Point device stand-in on 127.0.0.1:" + d.Port + " (secondary " + d.SecondaryPort + "), entry code " + d.EntryCode);
+            if (portal > 0) d.StartPortal(portal);
+            Console.WriteLine("Point device stand-in on 127.0.0.1:" + d.Port + " (secondary " + d.SecondaryPort + "), entry code " + d.EntryCode + (portal > 0 ? "; portal " + d.PortalUrl + " for client id " + d.ClientId : ""));
             Thread.Sleep(Timeout.Infinite);
         }
     }

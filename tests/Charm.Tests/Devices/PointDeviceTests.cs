@@ -1,9 +1,16 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Charm.StandIns.VerifonePoint;
 using Galtefen.Verifone;
 using Galtefen.Verifone.DeviceInterface;
 using Galtefen.Verifone.DeviceInterface.Commands;
 using Galtefen.Verifone.DeviceInterface.Commands.Transactions;
 using Galtefen.Verifone.DeviceInterface.Support;
+using Galtefen.Verifone.PortalInterface;
+using Galtefen.Verifone.PortalInterface.Commands;
+using Galtefen.Verifone.PortalInterface.Commands.Transactions;
 using Ninject;
 using Xunit;
 
@@ -69,6 +76,39 @@ namespace Charm.Tests.Devices
                 var capture = commands.TransactionCapture(new TransactionCaptureRequestCommand { TransactionAmount = 150m, CTroutD = auth.CTroutD }).Result;
                 Assert.False(capture.Success());
                 commands.FinishSession().Wait();
+            }
+        }
+        [Fact]
+        public void PortalRegistersTheDeviceAndItsTransactionSearchListsAnApprovedAuth()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            var port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            using (var device = new VerifonePointStandIn { ClientId = "1000010000" })
+            using (var kernel = new StandardKernel(new Module()))
+            {
+                device.StartPortal(port);
+                var portal = kernel.Get<IPortalCommandInterface>();
+                portal.Settings = new PortalInterfaceSettings { ClientId = "1000010000", DeviceSerialNumber = "SN-1", PortalUrl = device.PortalUrl };
+                var unregistered = portal.TransactionSearch(new TransactionSearchReportCommand()).Result;
+                Assert.Equal("FAILURE", unregistered.TerminationStatus);
+
+                var registration = portal.AdminPackegRegistartion(new AdminPacketRegistrationCommand()).Result;
+                Assert.True(registration.Success());
+                portal.Settings.DeviceKey = registration.DeviceKey;
+                var auth = portal.TransactionAuth(new PortalTransactionAuthRequestCommand
+                {
+                    PaymentType = "CREDIT", TransactionAmount = 12m, AcctNum = "4111111111111111", Invoice = "INV-9"
+                }).Result;
+                Assert.Equal("APPROVED", auth.Result);
+
+                var search = portal.TransactionSearch(new TransactionSearchReportCommand { StartDate = DateTime.Today, EndDate = DateTime.Today }).Result;
+                Assert.Equal(1, search.NumRecordsFound);
+                var record = search.Records.Single();
+                Assert.Equal("INV-9", record.Invoice);
+                Assert.Equal(12m, record.TransactionAmount);
+                Assert.Equal("************1111", record.AcctNum);
             }
         }
     }
