@@ -12,7 +12,9 @@ namespace Galtefen.Charm.Configuration.Config
         public enum CharmInstallTypes
         {
             Server = 1,
-            Client = 2
+            Client = 2,
+            // The name the business layer's telemetry uses.
+            SERVER = Server
         }
 
         public string ApiKey { get; set; }

@@ -7,7 +7,11 @@ namespace Galtefen.Charm.Configuration.Config
         public enum DatabaseServerTypes
         {
             MsSqlServer = 2,
-            CharmServer = 4
+            CharmServer = 4,
+            // The names the business layer uses: a SQL Server instance (location "host\charm"), and
+            // the Charm server that hands out the connection string.
+            RDS = MsSqlServer,
+            JSMS = CharmServer
         }
 
         public string DatabaseLocation { get; set; }
