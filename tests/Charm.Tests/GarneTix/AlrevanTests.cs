@@ -152,9 +152,17 @@ namespace Charm.Tests.GarneTix
             return stream.ToArray();
         }
 
+        /// <summary>A DER INTEGER in its minimal form (RSAParameters may pad with leading zeros).</summary>
         private static byte[] DerInt(byte[] value)
         {
-            return Der(0x02, (value[0] & 0x80) != 0 ? Concat(new byte[] { 0 }, value) : value);
+            int start = 0;
+            while (start < value.Length - 1 && value[start] == 0)
+            {
+                start++;
+            }
+            byte[] trimmed = new byte[value.Length - start];
+            Array.Copy(value, start, trimmed, 0, trimmed.Length);
+            return Der(0x02, (trimmed[0] & 0x80) != 0 ? Concat(new byte[] { 0 }, trimmed) : trimmed);
         }
 
         private static byte[] Der(byte tag, byte[] content)
