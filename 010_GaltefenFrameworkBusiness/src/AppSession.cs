@@ -1,7 +1,6 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Galtefen.Framework.Business;
-using Galtefen.Framework.Business.Interfaces;
 using Galtefen.Framework.Business.Model;
 using Galtefen.Framework.Business.Model.Security;
 using NLog;

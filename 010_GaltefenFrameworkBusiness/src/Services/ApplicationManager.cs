@@ -1,5 +1,4 @@
 using NLog;
-using Galtefen.Charm.Internal;
 using Galtefen.Framework.Business.Model;
  
 using DevExpress.Xpo;
@@ -12,7 +11,7 @@ namespace Galtefen.Framework.Business.Services
     {
         public string dbConnectError { get; set; }
 
-        protected Services.Application.IApplication _appDefinition;
+        protected Application.IApplication _appDefinition;
         protected Database _database;
 
         protected AppSession _systemSession;
@@ -26,13 +25,13 @@ namespace Galtefen.Framework.Business.Services
 
         public const string APPSETTING_CONNSTRING = "CSTRING";
 
-        public ApplicationManager(Services.Application.IApplication appDefinition) : this(appDefinition, false) { }
+        public ApplicationManager(Application.IApplication appDefinition) : this(appDefinition, false) { }
 
         /// <summary>
         /// onAppInitialized is virtual and runs inside this constructor. An override therefore runs
         /// before any derived constructor body has set its own fields.
         /// </summary>
-        public ApplicationManager(Services.Application.IApplication appDefinition, bool webApplication)
+        public ApplicationManager(Application.IApplication appDefinition, bool webApplication)
         {
             _webApplication = webApplication;
             _appDefinition = appDefinition;
@@ -52,7 +51,7 @@ namespace Galtefen.Framework.Business.Services
         {
             Trace.Write("Initialize Session Manager");
             Trace.Write("Checking station");
-            Services.Application.StationManager sm = new Application.StationManager(_systemSession);
+            Application.StationManager sm = new Application.StationManager(_systemSession);
             _station = sm.getThisStation();
 
             // The application definition is asked again on each pass while the station is still

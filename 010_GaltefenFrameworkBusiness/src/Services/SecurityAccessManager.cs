@@ -6,7 +6,7 @@ namespace Galtefen.Framework.Business.Services
     public class SecurityAccessManager : ISecurityAccessManager
     {
 
-        private Services.Security.SecurityData _data;
+        private Security.SecurityData _data;
         private IAppSession _appSession;
 
         public SecurityAccessManager(IAppSession appSession)
@@ -22,7 +22,7 @@ namespace Galtefen.Framework.Business.Services
         {
             using (var uow = _appSession.BeginUnitOfWork())
             {
-                Services.Security.SecurityData secData = new Security.SecurityData(uow);
+                Security.SecurityData secData = new Security.SecurityData(uow);
                 Function f = secData.getFunctionByFullName(function.fullName);
 
                 if (_appSession.user.isAdmin() || _appSession.user.isSystem())
@@ -48,7 +48,7 @@ namespace Galtefen.Framework.Business.Services
         {
             using (var uow = _appSession.BeginUnitOfWork())
             {
-                Services.Security.SecurityData secData = new Security.SecurityData(uow);
+                Security.SecurityData secData = new Security.SecurityData(uow);
                 Function f = secData.getFunctionByFullName(function.fullName);
 
                 if (user.isAdmin() || user.isSystem())

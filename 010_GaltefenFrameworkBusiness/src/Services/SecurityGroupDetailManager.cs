@@ -9,7 +9,7 @@ namespace Galtefen.Framework.Business.Services
         {
             base.initialize();
         }
-        Services.Security.SecurityData _data;
+        Security.SecurityData _data;
         public SecurityGroupDetailManager(AppSession s) : base(s) { }
 
         private List<GroupFunctionAssignmentNode> _nodes = new List<GroupFunctionAssignmentNode>();

@@ -9,6 +9,6 @@ namespace Galtefen.Framework.Business.Services
         /// <summary>
         /// Settings manager backed by the system-wide settings provider.
         /// </summary>
-        public SystemSettingsManager( IAppSession ap) : base(ap, new Services.Settings.SystemSettingsProvider(ap)) { }
+        public SystemSettingsManager( IAppSession ap) : base(ap, new Settings.SystemSettingsProvider(ap)) { }
     }
 }

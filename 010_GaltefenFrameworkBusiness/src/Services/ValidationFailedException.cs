@@ -2,7 +2,6 @@ using Galtefen.Framework.Business.Model.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Galtefen.Framework.Business.Extensions.NLogExtension;
 
 namespace Galtefen.Framework.Business.Services
 {

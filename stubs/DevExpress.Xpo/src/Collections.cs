@@ -261,6 +261,11 @@ namespace DevExpress.Xpo
         public void Remove(object value) => BaseRemove(value);
         public bool Contains(object value) => View.Contains(value);
         public int IndexOf(object value) => View.IndexOf(value);
+        public void AddRange(ICollection objects)
+        {
+            foreach (var o in objects) BaseAdd(o);
+        }
+
         public void Clear()
         {
             foreach (var o in Items.ToList()) BaseRemove(o);

@@ -1,7 +1,6 @@
 using Galtefen.Charm.Objects;
 using Galtefen.Charm.Objects.Dto;
 using Galtefen.Charm.Objects.Dto.Settings;
-using Galtefen.Charm.Objects.Idents;
 using Galtefen.Charm.Objects.Specs.System;
 using Galtefen.Framework.Business.Model.Base;
 using DevExpress.Xpo;
@@ -24,9 +23,9 @@ public class SystemSetting : Setting, IRepV3EntityReplicatedToSlave
 			Setting = setting,
 			Value = value,
 			Comments = comments,
-			CreatedBy = createdBy?.Gid,
+			CreatedByMasterId = createdBy?.id,
 			CreatedTime = createdTime.AsRepV3DateTime(),
-			ModifiedBy = modifiedBy?.Gid,
+			ModifiedByMasterId = modifiedBy?.id,
 			ModifiedTime = modifiedTime.AsRepV3DateTime()
 		};
 	}

@@ -1,5 +1,4 @@
 using System.Security.Principal;
-using static Galtefen.Framework.Business.Extensions.NLogExtension;
 
 namespace Galtefen.Framework.Business.Services.Security
 {
