@@ -111,7 +111,7 @@ namespace DevExpress.Xpo
         public event ObjectChangeEventHandler Changed;
         public event PropertyChangedEventHandler PropertyChanged;
 
-        protected virtual void AfterConstruction() { }
+        public virtual void AfterConstruction() { }
         protected virtual void OnSaving() { }
         protected virtual void OnSaved() { }
         protected virtual void OnDeleting() { }
