@@ -132,7 +132,7 @@ namespace DevExpress.Xpo
             if (IsLoading) return;
             RaiseChanged(new ObjectChangeEventArgs(_session, this, ObjectChangeReason.PropertyChanged, propertyName, oldValue, newValue));
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-            _session.OnObjectChanged(this);
+            _session.OnObjectChanged(this, propertyName, oldValue);
         }
 
         protected void OnChanged(string propertyName) => OnChanged(propertyName, null, null);

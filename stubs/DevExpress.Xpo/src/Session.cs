@@ -518,6 +518,11 @@ namespace DevExpress.Xpo
             if (TracksChanges) AddToSave(obj);
         }
 
+        internal void RemoveFromSave(PersistentBase obj)
+        {
+            if (_toSaveSet.Remove(obj)) ToSave.Remove(obj);
+        }
+
         internal void NewObjectMoved(PersistentBase obj)
         {
             if (!_newObjects.Contains(obj)) _newObjects.Add(obj);
@@ -538,10 +543,11 @@ namespace DevExpress.Xpo
             }
         }
 
-        internal void OnObjectChanged(PersistentBase obj)
+        internal void OnObjectChanged(PersistentBase obj, string propertyName, object oldValue)
         {
             if (obj.IsDeletedFlag) return;
             var recorder = ChangeRecorder;
+            (recorder as NestedUnitOfWork)?.RecordUndo(obj, propertyName, oldValue);
             if (recorder.TracksChanges) recorder.AddToSave(obj);
         }
 
@@ -607,6 +613,7 @@ namespace DevExpress.Xpo
             OnObjectDeleting(e);
             obj.CallOnDeleting();
             obj.IsDeletedFlag = true;
+            (recorder as NestedUnitOfWork)?.RecordDeleted(obj);
             obj.RaiseChanged(new ObjectChangeEventArgs(this, obj, ObjectChangeReason.Delete));
             var ci = obj.ClassInfo;
             foreach (var m in ci.Members)
@@ -1221,7 +1228,8 @@ namespace DevExpress.Xpo
 
     /// <summary>
     /// A unit of work inside another session. It shares its parent's objects; CommitChanges hands
-    /// its saves and deletes to the parent, which writes them when it commits.
+    /// its saves and deletes to the parent, which writes them when it commits, and disposing it
+    /// without a commit puts back the member values and deletions made through it.
     /// </summary>
     public class NestedUnitOfWork : UnitOfWork
     {
@@ -1256,7 +1264,7 @@ namespace DevExpress.Xpo
             var deletes = ToDelete.ToList();
             var links = Links.ToList();
             foreach (var o in saving.Where(o => o.Session == this)) o.SetSession(Parent);
-            var parentRecorder = Parent is NestedUnitOfWork || Parent.TracksChanges ? Parent : Parent;
+            var parentRecorder = Parent;
             DropChanges();
             foreach (var o in saving)
             {
@@ -1264,8 +1272,16 @@ namespace DevExpress.Xpo
                 parentRecorder.AddToSave(o);
             }
             parentRecorder.ToDelete.AddRange(deletes.Where(d => !parentRecorder.ToDelete.Contains(d)));
-            foreach (var d in deletes) parentRecorder.ToSave.Remove(d);
+            foreach (var d in deletes) parentRecorder.RemoveFromSave(d);
             parentRecorder.Links.AddRange(links);
+            if (Parent is NestedUnitOfWork outer)
+            {
+                foreach (var u in _undo) outer.RecordUndo(u.Key, u.Value.Key, u.Value.Value);
+                outer._deleted.AddRange(_deleted);
+            }
+            _undo.Clear();
+            _undone.Clear();
+            _deleted.Clear();
             if (!parentRecorder.TracksChanges) parentRecorder.Flush();
         }
 
@@ -1276,9 +1292,37 @@ namespace DevExpress.Xpo
 
         void OnObjectSavingNested(ObjectManipulationEventArgs e) => OnObjectSaving(e);
 
+        readonly List<KeyValuePair<PersistentBase, KeyValuePair<string, object>>> _undo = new List<KeyValuePair<PersistentBase, KeyValuePair<string, object>>>();
+        readonly HashSet<(PersistentBase, string)> _undone = new HashSet<(PersistentBase, string)>();
+        readonly List<PersistentBase> _deleted = new List<PersistentBase>();
+
+        internal void RecordUndo(PersistentBase obj, string propertyName, object oldValue)
+        {
+            if (propertyName != null && _undone.Add((obj, propertyName)))
+                _undo.Add(new KeyValuePair<PersistentBase, KeyValuePair<string, object>>(obj, new KeyValuePair<string, object>(propertyName, oldValue)));
+        }
+
+        internal void RecordDeleted(PersistentBase obj) => _deleted.Add(obj);
+
         internal override void OnDisposing()
         {
             Root.ActiveNested.Remove(this);
+            foreach (var d in _deleted) d.IsDeletedFlag = false;
+            for (int i = _undo.Count - 1; i >= 0; i--)
+            {
+                var obj = _undo[i].Key;
+                var member = obj.ClassInfo.FindMember(_undo[i].Value.Key);
+                if (member == null) continue;
+                obj.BeginLoading();
+                try { member.SetValue(obj, _undo[i].Value.Value); }
+                finally { obj.EndLoading(); }
+            }
+            foreach (var l in Links)
+            {
+                l.Owner.FindLoadedCollection(l.Member.Name)?.Reload();
+                l.Item.FindLoadedCollection(l.Member.AssociatedMember.Name)?.Reload();
+            }
+            DropChanges();
         }
     }
 
