@@ -53,9 +53,18 @@ namespace DevExpress.Xpo
 
         object IQueryProvider.Execute(Expression expression) => Run(expression);
 
-        internal IEnumerable<T> Source()
+        internal IEnumerable<T> Source() => Source(null);
+
+        /// <summary>The objects to query: those a SQL condition (an equality that the query's own filter also makes) selects, or all.</summary>
+        internal IEnumerable<T> Source(LambdaExpression predicate)
         {
             var ci = Session.GetClassInfo(typeof(T));
+            if (predicate != null && !_inTransaction && ci.IsPersistent && ci.KeyProperty != null)
+            {
+                var args = new List<object>();
+                var where = SqlPushDown.Translate(predicate, ci, args);
+                if (where != null) return Session.LoadObjects(ci, where, args).Cast<T>();
+            }
             return Session.GetObjectsOf(ci, _inTransaction).Cast<T>();
         }
 
@@ -86,17 +95,32 @@ namespace DevExpress.Xpo
     /// </summary>
     internal sealed class InMemoryRewriter : ExpressionVisitor
     {
+        readonly Dictionary<object, LambdaExpression> _filters = new Dictionary<object, LambdaExpression>();
+
+        static readonly HashSet<string> FilteringMethods = new HashSet<string> { "Where", "First", "FirstOrDefault", "Single", "SingleOrDefault", "Any", "Count", "LongCount" };
+
+        static bool IsRoot(Expression e) =>
+            e is ConstantExpression c && c.Value != null && c.Type.IsGenericType && c.Type.GetGenericTypeDefinition() == typeof(XPQuery<>);
+
         protected override Expression VisitConstant(ConstantExpression node)
         {
-            if (node.Value != null && node.Type.IsGenericType && node.Type.GetGenericTypeDefinition() == typeof(XPQuery<>))
+            if (IsRoot(node))
             {
-                var source = node.Type.GetMethod("Source", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(node.Value, null);
+                _filters.TryGetValue(node.Value, out var filter);
+                var source = node.Type.GetMethod("Source", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(LambdaExpression) }, null)
+                    .Invoke(node.Value, new object[] { filter });
                 var elementType = node.Type.GetGenericArguments()[0];
                 var asQueryable = typeof(Queryable).GetMethods().First(m => m.Name == "AsQueryable" && m.IsGenericMethod).MakeGenericMethod(elementType);
                 var list = typeof(Enumerable).GetMethod("ToList").MakeGenericMethod(elementType).Invoke(null, new[] { source });
                 return Expression.Constant(asQueryable.Invoke(null, new[] { list }), typeof(IQueryable<>).MakeGenericType(elementType));
             }
             return base.VisitConstant(node);
+        }
+
+        static Expression StripQuotes(Expression e)
+        {
+            while (e.NodeType == ExpressionType.Quote) e = ((UnaryExpression)e).Operand;
+            return e;
         }
 
         static bool DependsOnParameter(Expression e)
@@ -163,6 +187,9 @@ namespace DevExpress.Xpo
 
         protected override Expression VisitMethodCall(MethodCallExpression node)
         {
+            if (node.Method.DeclaringType == typeof(Queryable) && node.Arguments.Count == 2 && FilteringMethods.Contains(node.Method.Name)
+                && IsRoot(node.Arguments[0]) && StripQuotes(node.Arguments[1]) is LambdaExpression filter && filter.Parameters.Count == 1)
+                _filters[((ConstantExpression)node.Arguments[0]).Value] = filter;
             var obj = Visit(node.Object);
             var args = node.Arguments.Select(Visit).ToList();
             if (obj != null && obj.Type == typeof(string) && args.Count == 1 && args[0].Type == typeof(string))
@@ -184,6 +211,110 @@ namespace DevExpress.Xpo
                 && !(Nullable.GetUnderlyingType(obj.Type) != null && (node.Method.Name == "GetValueOrDefault" || node.Method.Name == "HasValue")))
                 return Expression.Condition(IsNull(obj), Expression.Default(node.Type), updated);
             return updated;
+        }
+    }
+
+    /// <summary>Turns the plain equalities of a query's filter into a SQL condition that narrows the rows read.</summary>
+    internal static class SqlPushDown
+    {
+        public static string Translate(LambdaExpression predicate, Metadata.XPClassInfo ci, List<object> args)
+        {
+            var conditions = new List<string>();
+            foreach (var term in Conjuncts(predicate.Body))
+            {
+                var c = Term(term, predicate.Parameters[0], ci, args);
+                if (c != null) conditions.Add(c);
+            }
+            return conditions.Count == 0 ? null : string.Join(" AND ", conditions);
+        }
+
+        static IEnumerable<Expression> Conjuncts(Expression e)
+        {
+            if (e.NodeType == ExpressionType.AndAlso)
+            {
+                var b = (BinaryExpression)e;
+                return Conjuncts(b.Left).Concat(Conjuncts(b.Right));
+            }
+            return new[] { e };
+        }
+
+        static Expression Strip(Expression e)
+        {
+            while (e.NodeType == ExpressionType.Convert || e.NodeType == ExpressionType.ConvertChecked) e = ((UnaryExpression)e).Operand;
+            return e;
+        }
+
+        static string Term(Expression term, ParameterExpression p, Metadata.XPClassInfo ci, List<object> args)
+        {
+            if (term.NodeType != ExpressionType.Equal) return null;
+            var b = (BinaryExpression)term;
+            return Side(Strip(b.Left), b.Right, p, ci, args) ?? Side(Strip(b.Right), b.Left, p, ci, args);
+        }
+
+        static Metadata.XPMemberInfo Resolve(Metadata.XPClassInfo ci, string name)
+        {
+            var m = ci.FindMember(name);
+            if (m != null && m.IsAliased) m = ci.FindMember(m.AliasExpression.Trim('[', ']'));
+            return m;
+        }
+
+        static string Side(Expression memberSide, Expression valueSide, ParameterExpression p, Metadata.XPClassInfo ci, List<object> args)
+        {
+            if (!(memberSide is MemberExpression me) || me.Expression == null) return null;
+            Metadata.XPMemberInfo column;
+            bool keyOfReference = false;
+            if (me.Expression == p)
+            {
+                column = Resolve(ci, me.Member.Name);
+            }
+            else if (Strip(me.Expression) is MemberExpression outer && outer.Expression == p)
+            {
+                column = Resolve(ci, outer.Member.Name);
+                if (column == null || !column.IsReference || Resolve(column.ReferenceType, me.Member.Name) != column.ReferenceType.KeyProperty) return null;
+                keyOfReference = true;
+            }
+            else return null;
+            if (column == null || !column.IsPersistent || column.IsDelayed || column.Converter != null) return null;
+            var type = Nullable.GetUnderlyingType(column.MemberType) ?? column.MemberType;
+            if (!keyOfReference && !column.IsReference && !(type.IsEnum || type == typeof(string) || type == typeof(int) || type == typeof(long)
+                || type == typeof(short) || type == typeof(byte) || type == typeof(bool) || type == typeof(Guid))) return null;
+            if (new ParameterFinder(p).Finds(valueSide)) return null;
+            object value;
+            try
+            {
+                value = Expression.Lambda<Func<object>>(Expression.Convert(valueSide, typeof(object))).Compile()();
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+            if (column.IsReference && !keyOfReference && value != null)
+            {
+                if (!(value is PersistentBase r) || r.IsNew) return null;
+                value = r.ClassInfo.KeyProperty.GetValue(r);
+            }
+            var name = DB.ConnectionProviderSql.Quote(column.MappingField);
+            if (value == null) return name + " IS NULL";
+            args.Add(value);
+            var collate = value is string || value is Guid ? " COLLATE NOCASE" : "";
+            return $"{name} = @p{args.Count - 1}{collate}";
+        }
+
+        sealed class ParameterFinder : ExpressionVisitor
+        {
+            readonly ParameterExpression _p;
+            bool _found;
+            public ParameterFinder(ParameterExpression p) { _p = p; }
+            public bool Finds(Expression e)
+            {
+                Visit(e);
+                return _found;
+            }
+            protected override Expression VisitParameter(ParameterExpression node)
+            {
+                _found |= node == _p;
+                return node;
+            }
         }
     }
 
