@@ -58,7 +58,7 @@ namespace DevExpress.Xpo
     public enum CollectionBindingBehavior { AllowNone = 0, AllowNew = 1, AllowRemove = 2 }
 
     /// <summary>A list of persistent objects: those of a class that fit the criteria, or an object's association collection.</summary>
-    public abstract class XPBaseCollection : Component, IBindingList, IList, ICollection, IEnumerable, ITypedList
+    public abstract class XPBaseCollection : Component, IBindingList, IList, ICollection, IEnumerable, ITypedList, ISupportInitialize
     {
         Session _session;
         List<object> _items;
@@ -83,10 +83,47 @@ namespace DevExpress.Xpo
             ObjectType = member.CollectionElementType?.ClassType;
         }
 
+        /// <summary>The session: the one set, else the one a ResolveSession handler hands in, else XpoDefault.Session.</summary>
         public Session Session
         {
-            get => _session ?? (_session = XpoDefault.Session);
+            get
+            {
+                if (_session == null && ResolveSession != null)
+                {
+                    var e = new ResolveSessionEventArgs();
+                    ResolveSession(this, e);
+                    _session = e.Session?.Session;
+                }
+                return _session ?? (_session = XpoDefault.Session);
+            }
             set { _session = value; _items = null; }
+        }
+
+        public event ResolveSessionEventHandler ResolveSession;
+
+        public string CriteriaString
+        {
+            get => CriteriaOperator.ToString(Criteria);
+            set => Criteria = CriteriaOperator.Parse(value);
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
+        /// <summary>Loads the collection and then calls the callback (with the error, if loading failed).</summary>
+        public bool LoadAsync(Helpers.AsyncLoadObjectsCallback callback)
+        {
+            Exception error = null;
+            try
+            {
+                Load();
+            }
+            catch (Exception e)
+            {
+                error = e;
+            }
+            callback?.Invoke(new ICollection[] { _items }, error);
+            return true;
         }
 
         public virtual Type ObjectType { get; set; }
@@ -497,8 +534,12 @@ namespace DevExpress.Xpo
 
 namespace DevExpress.Xpo.Helpers
 {
+    using System.Collections;
+
     public interface ISessionProvider
     {
         Session Session { get; }
     }
+
+    public delegate void AsyncLoadObjectsCallback(ICollection[] result, Exception ex);
 }

@@ -102,6 +102,7 @@ namespace DevExpress.Xpo.DB
         public IDbConnection Connection => CreateConnection();
 
         static bool _initialized;
+        static readonly HashSet<string> _walFiles = new HashSet<string>();
 
         internal static string FileOf(string connectionString)
         {
@@ -128,9 +129,20 @@ namespace DevExpress.Xpo.DB
             try
             {
                 c.Open();
+                if (!_walFiles.Contains(DatabaseFile))
+                {
+                    // Readers and one writer at a time, so that the sessions of many threads can share the file.
+                    using (var cmd = c.CreateCommand())
+                    {
+                        cmd.CommandText = "PRAGMA journal_mode=WAL";
+                        cmd.ExecuteNonQuery();
+                    }
+                    lock (_walFiles) _walFiles.Add(DatabaseFile);
+                }
             }
             catch (Exception e)
             {
+                c.Dispose();
                 throw new Exceptions.UnableToOpenDatabaseException(ConnectionString, e);
             }
             return c;

@@ -322,6 +322,24 @@ namespace DevExpress.Xpo
     {
         public static XPQuery<T> Query<T>(this Session session) => new XPQuery<T>(session);
 
+        public delegate void AsyncEnumerateCallback<T>(IEnumerable<T> result, Exception ex);
+
+        /// <summary>Runs the query and hands the result (or the error) to the callback.</summary>
+        public static void EnumerateAsync<T>(this IQueryable<T> query, AsyncEnumerateCallback<T> callback)
+        {
+            List<T> result = null;
+            Exception error = null;
+            try
+            {
+                result = query.ToList();
+            }
+            catch (Exception e)
+            {
+                error = e;
+            }
+            callback(result, error);
+        }
+
         public static XPQuery<T> QueryInTransaction<T>(this Session session) => new XPQuery<T>(session, true);
 
         static Task<TResult> Run<TResult>(Func<TResult> f)

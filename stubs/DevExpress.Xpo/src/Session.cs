@@ -134,8 +134,44 @@ namespace DevExpress.Xpo
 
         internal virtual bool TracksChanges => _inTransaction;
 
-        /// <summary>An open connection and transaction that reads and writes must use (an explicit unit of work's).</summary>
-        internal virtual SqliteTransaction OpenTransaction => null;
+        SqliteConnection _explicitConnection;
+        SqliteTransaction _explicitTransaction;
+
+        /// <summary>An open connection and transaction that reads and writes must use (an explicit transaction's).</summary>
+        internal virtual SqliteTransaction OpenTransaction => _explicitTransaction;
+
+        /// <summary>Opens a database transaction that the following commits write into, until ExplicitCommitTransaction or ExplicitRollbackTransaction.</summary>
+        public void ExplicitBeginTransaction()
+        {
+            if (Root != this) throw new InvalidOperationException("A nested unit of work has no database transaction of its own");
+            if (_explicitTransaction != null) throw new InvalidOperationException("The session is already in an explicit transaction");
+            _explicitConnection = Store.CreateConnection();
+            _explicitTransaction = _explicitConnection.BeginTransaction(true);
+        }
+
+        public void ExplicitCommitTransaction()
+        {
+            _explicitTransaction?.Commit();
+            CloseExplicitTransaction();
+        }
+
+        public void ExplicitRollbackTransaction()
+        {
+            _explicitTransaction?.Rollback();
+            CloseExplicitTransaction();
+        }
+
+        void CloseExplicitTransaction()
+        {
+            _explicitTransaction?.Dispose();
+            _explicitConnection?.Dispose();
+            _explicitTransaction = null;
+            _explicitConnection = null;
+        }
+
+        public event EventHandler AfterBeginTransaction;
+
+        protected void RaiseAfterBeginTransaction() => AfterBeginTransaction?.Invoke(this, EventArgs.Empty);
 
         internal T WithConnection<T>(Func<SqliteConnection, SqliteTransaction, T> action)
         {
@@ -565,7 +601,11 @@ namespace DevExpress.Xpo
 
         public bool InTransaction => TracksChanges;
 
-        public void BeginTransaction() => _inTransaction = true;
+        public void BeginTransaction()
+        {
+            _inTransaction = true;
+            RaiseAfterBeginTransaction();
+        }
 
         public void CommitTransaction()
         {
@@ -1163,8 +1203,13 @@ namespace DevExpress.Xpo
             base.Dispose(disposing);
         }
 
-        internal virtual void OnDisposing() { }
+        internal virtual void OnDisposing()
+        {
+            if (_explicitTransaction != null) ExplicitRollbackTransaction();
+        }
     }
+
+    public delegate void AsyncCommitCallback(Exception exception);
 
     internal sealed class LinkChange
     {
@@ -1200,7 +1245,25 @@ namespace DevExpress.Xpo
 
         internal override bool TracksChanges => true;
 
-        public virtual void CommitChanges() => Flush();
+        public virtual void CommitChanges()
+        {
+            Flush();
+            RaiseAfterBeginTransaction();
+        }
+
+        public void CommitChangesAsync(AsyncCommitCallback callback)
+        {
+            Exception error = null;
+            try
+            {
+                CommitChanges();
+            }
+            catch (Exception e)
+            {
+                error = e;
+            }
+            callback?.Invoke(error);
+        }
 
         public Task CommitChangesAsync(CancellationToken cancellationToken = default)
         {
@@ -1215,7 +1278,11 @@ namespace DevExpress.Xpo
             }
         }
 
-        public void RollbackChanges() => DropChanges();
+        public void RollbackChanges()
+        {
+            DropChanges();
+            RaiseAfterBeginTransaction();
+        }
 
         public void ReloadChangedObjects()
         {
@@ -1306,6 +1373,7 @@ namespace DevExpress.Xpo
 
         internal override void OnDisposing()
         {
+            base.OnDisposing();
             Root.ActiveNested.Remove(this);
             foreach (var d in _deleted) d.IsDeletedFlag = false;
             for (int i = _undo.Count - 1; i >= 0; i--)
@@ -1373,6 +1441,7 @@ namespace DevExpress.Xpo
                 _tx.Rollback();
                 Close();
             }
+            base.OnDisposing();
         }
     }
 }
