@@ -169,7 +169,9 @@ namespace DevExpress.Xpo.DB
 
         internal void EnsureSchema(XPClassInfo ci)
         {
-            if (ci.IsPersistent && ci.KeyProperty != null && !_checkedTables.Contains(ci.TableName))
+            bool known;
+            lock (_schemaLock) known = _checkedTables.Contains(ci.TableName);
+            if (ci.IsPersistent && ci.KeyProperty != null && !known)
                 EnsureSchema(new[] { ci });
         }
 

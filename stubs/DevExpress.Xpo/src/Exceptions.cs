@@ -76,7 +76,7 @@ namespace DevExpress.Xpo.DB
         public SelectStatementResultRow[] Rows { get; }
     }
 
-    /// <summary>The result of a query: the column names, then the rows.</summary>
+    /// <summary>The result of a query: its rows.</summary>
     public class SelectedData
     {
         public SelectedData(params SelectStatementResult[] resultSet) { ResultSet = resultSet; }

@@ -330,7 +330,7 @@ namespace DevExpress.Xpo.Metadata
             DbTypeName = Attr<DbTypeAttribute>()?.DbColumnTypeName;
             MappingField = persistent?.MapTo ?? Name;
 
-            if (typeof(XPBaseCollection).IsAssignableFrom(MemberType))
+            if (typeof(XPBaseCollection).IsAssignableFrom(MemberType) || (_association != null && IsGenericList(MemberType)))
             {
                 IsAssociationList = _association != null;
                 return;
@@ -351,6 +351,9 @@ namespace DevExpress.Xpo.Metadata
             IsKey = key != null;
             IsAutoGenerate = key?.AutoGenerate ?? false;
         }
+
+        static bool IsGenericList(Type t) =>
+            t.IsGenericType && (t.GetGenericTypeDefinition() == typeof(IList<>) || t.GetGenericTypeDefinition() == typeof(ICollection<>) || t.GetGenericTypeDefinition() == typeof(IEnumerable<>));
 
         internal static bool IsSimpleType(Type t)
         {

@@ -216,6 +216,10 @@ namespace DevExpress.Xpo
             return (XPCollection<T>)c;
         }
 
+        /// <summary>An association list as IList&lt;T&gt; (the property's name when none is given).</summary>
+        protected IList<T> GetList<T>([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) where T : class =>
+            GetCollection<T>(propertyName);
+
         protected XPCollection GetCollection(string propertyName)
         {
             if (Collections == null) Collections = new Dictionary<string, XPBaseCollection>();

@@ -1106,22 +1106,26 @@ namespace DevExpress.Xpo
             WithConnection((conn, tx) =>
             {
                 using (var cmd = SqlCommand(conn, tx, sql, parameterNames, parameterValues))
-                    return ReadAll(cmd);
+                    return ReadAll(cmd, out _);
             });
 
         /// <summary>SQLite has no stored procedures: the call goes to it as an EXEC statement and fails with its error.</summary>
         public SelectedData ExecuteSproc(string sprocName, params OperandValue[] parameters) =>
             ExecuteQuery(SprocCall(sprocName, parameters), null, parameters?.Select(p => p?.Value).ToArray());
 
+        /// <summary>The rows of the procedure's result as objects of T, each column set on the member of its name.</summary>
         public ICollection<T> GetObjectsFromSproc<T>(string sprocName, params OperandValue[] parameters)
         {
-            var data = ExecuteSproc(sprocName, parameters);
+            string[] cols = null;
+            var data = WithConnection((conn, tx) =>
+            {
+                using (var cmd = SqlCommand(conn, tx, SprocCall(sprocName, parameters), null, parameters?.Select(p => p?.Value).ToArray()))
+                    return ReadAll(cmd, out cols);
+            });
             var ci = GetClassInfo(typeof(T));
             var result = new List<T>();
-            var cols = data.ResultSet.Length > 1 ? data.ResultSet[0].Rows.Select(r => Convert.ToString(r.Values[0])).ToArray() : null;
-            var rows = data.ResultSet[data.ResultSet.Length - 1].Rows;
             var members = ci.PersistentProperties.Where(m => !m.IsReference).ToList();
-            foreach (var row in rows)
+            foreach (var row in data.ResultSet[0].Rows)
             {
                 PersistentBase.CreatingLoadedObject = true;
                 T obj;
@@ -1130,7 +1134,8 @@ namespace DevExpress.Xpo
                 var pb = (PersistentBase)(object)obj;
                 for (int i = 0; i < row.Values.Length; i++)
                 {
-                    var m = cols != null ? members.FirstOrDefault(x => string.Equals(x.MappingField, cols[i], StringComparison.OrdinalIgnoreCase)) : (i < members.Count ? members[i] : null);
+                    var m = members.FirstOrDefault(x => string.Equals(x.MappingField, cols[i], StringComparison.OrdinalIgnoreCase)
+                        || string.Equals(x.Name, cols[i], StringComparison.OrdinalIgnoreCase));
                     if (m != null) SetFromDb(pb, m, row.Values[i]);
                 }
                 pb.EndLoading();
@@ -1171,13 +1176,12 @@ namespace DevExpress.Xpo
             return cmd;
         }
 
-        static SelectedData ReadAll(SqliteCommand cmd)
+        static SelectedData ReadAll(SqliteCommand cmd, out string[] columns)
         {
             var rows = new List<SelectStatementResultRow>();
-            var columns = new List<SelectStatementResultRow>();
             using (var r = cmd.ExecuteReader())
             {
-                for (int i = 0; i < r.FieldCount; i++) columns.Add(new SelectStatementResultRow(new object[] { r.GetName(i) }));
+                columns = Enumerable.Range(0, r.FieldCount).Select(r.GetName).ToArray();
                 while (r.Read())
                 {
                     var values = new object[r.FieldCount];
@@ -1186,7 +1190,7 @@ namespace DevExpress.Xpo
                     rows.Add(new SelectStatementResultRow(values));
                 }
             }
-            return new SelectedData(new SelectStatementResult(columns), new SelectStatementResult(rows));
+            return new SelectedData(new SelectStatementResult(rows));
         }
 
         // ---------------------------------------------------------------- nesting and disposal
