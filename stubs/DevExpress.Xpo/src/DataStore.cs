@@ -85,7 +85,7 @@ namespace DevExpress.Xpo.DB
     /// </summary>
     public abstract class ConnectionProviderSql : DataStoreBase
     {
-        readonly HashSet<string> _checkedTables = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        readonly HashSet<XPClassInfo> _checkedClasses = new HashSet<XPClassInfo>();
         readonly object _schemaLock = new object();
 
         protected ConnectionProviderSql(string connectionString, AutoCreateOption autoCreateOption) : base(autoCreateOption)
@@ -154,14 +154,14 @@ namespace DevExpress.Xpo.DB
             var todo = classes.Where(c => c.IsPersistent && c.KeyProperty != null).ToList();
             lock (_schemaLock)
             {
-                if (todo.All(c => _checkedTables.Contains(c.TableName))) return;
+                if (todo.All(_checkedClasses.Contains)) return;
                 using (var conn = CreateConnection())
                 {
                     foreach (var ci in todo)
                     {
-                        if (_checkedTables.Contains(ci.TableName)) continue;
+                        if (_checkedClasses.Contains(ci)) continue;
                         foreach (var t in ci.GetTables()) EnsureTable(conn, t);
-                        _checkedTables.Add(ci.TableName);
+                        _checkedClasses.Add(ci);
                     }
                 }
             }
@@ -170,7 +170,7 @@ namespace DevExpress.Xpo.DB
         internal void EnsureSchema(XPClassInfo ci)
         {
             bool known;
-            lock (_schemaLock) known = _checkedTables.Contains(ci.TableName);
+            lock (_schemaLock) known = _checkedClasses.Contains(ci);
             if (ci.IsPersistent && ci.KeyProperty != null && !known)
                 EnsureSchema(new[] { ci });
         }

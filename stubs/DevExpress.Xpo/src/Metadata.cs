@@ -253,7 +253,7 @@ namespace DevExpress.Xpo.Metadata
                 if (m.IsKey) table.PrimaryKey = new DBPrimaryKey(new[] { m.MappingField });
             }
             yield return table;
-            foreach (var m in _members.Where(m => m.IsManyToMany))
+            foreach (var m in _members.Where(m => m.IsManyToMany && m.CollectionElementType.KeyProperty != null && m.AssociatedMember.CollectionElementType?.KeyProperty != null))
             {
                 var other = m.AssociatedMember;
                 var t = new DBTable(m.IntermediateTableName);
