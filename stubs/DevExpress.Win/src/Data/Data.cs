@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Data: sort/summary enums, the summary events, mask managers and the LINQ instant-feedback source (a plain list of the queryable's rows).
+// Stand-in for DevExpress.Data: sort/summary enums, the summary events, row reading helpers and mask settings.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -99,45 +99,6 @@ namespace DevExpress.Data.Helpers
         }
     }
 }
-
-namespace DevExpress.Data.Linq
-{
-    public class GetQueryableEventArgs : EventArgs
-    {
-        public IQueryable QueryableSource { get; set; }
-        public string KeyExpression { get; set; }
-        public object Tag { get; set; }
-        public bool AreSourceRowsThreadSafe { get; set; }
-    }
-
-    /// <summary>A data source that asks GetQueryable for its rows and lists them all.</summary>
-    public class LinqInstantFeedbackSource : Component, IListSource
-    {
-        public LinqInstantFeedbackSource() { }
-        public LinqInstantFeedbackSource(IContainer container) { container?.Add(this); }
-        public event EventHandler<GetQueryableEventArgs> GetQueryable;
-        public event EventHandler<GetQueryableEventArgs> DismissQueryable;
-        public string KeyExpression { get; set; }
-        public string DesignTimeElementType { get; set; }
-        public bool AreSourceRowsThreadSafe { get; set; }
-        public string DefaultSorting { get; set; }
-        IList list;
-        public bool ContainsListCollection => false;
-        public IList GetList()
-        {
-            if (list != null) return list;
-            var e = new GetQueryableEventArgs { KeyExpression = KeyExpression };
-            GetQueryable?.Invoke(this, e);
-            list = e.QueryableSource == null ? new ArrayList() : new ArrayList(e.QueryableSource.Cast<object>().ToList());
-            DismissQueryable?.Invoke(this, e);
-            return list;
-        }
-        public void Refresh() { list = null; }
-    }
-}
-
-namespace DevExpress.Data.Linq.Helpers { internal static class Namespace { } }
-namespace DevExpress.Data.Async.Helpers { internal static class Namespace { } }
 
 namespace DevExpress.Data.Mask
 {

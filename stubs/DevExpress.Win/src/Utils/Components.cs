@@ -272,3 +272,14 @@ namespace DevExpress.Utils.Layout
         public new void Add(TablePanelRow item) { base.Add(item); owner.Rebuild(); }
     }
 }
+
+// Namespaces the code names in using directives only.
+namespace DevExpress.Utils.MVVM { internal static class Namespace { } }
+namespace DevExpress.Utils.Extensions { internal static class Namespace { } }
+namespace DevExpress.XtraEditors.ViewInfo { internal static class Namespace { } }
+namespace DevExpress.XtraEditors.Filtering { internal static class Namespace { } }
+namespace DevExpress.XtraGrid.Rows { internal static class Namespace { } }
+namespace DevExpress.XtraGrid.Views.Grid.Handler { internal static class Namespace { } }
+namespace DevExpress.XtraGrid.Native { internal static class Namespace { } }
+namespace DevExpress.Charts { internal static class Namespace { } }
+namespace DevExpress.Printing { internal static class Namespace { } }

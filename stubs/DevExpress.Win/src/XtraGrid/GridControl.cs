@@ -130,7 +130,10 @@ namespace DevExpress.XtraGrid
         public void EndInit() { initializing = false; Rebuild(); }
         public void BeginUpdate() { initializing = true; }
         public void EndUpdate() { initializing = false; Rebuild(); }
-        public void ForceInitialize() { initializing = false; Rebuild(); }
+        /// <summary>Binds now rather than when the control is created, as the rows are otherwise read then.</summary>
+        public void ForceInitialize() { initializing = false; forced = true; Rebuild(); }
+        bool forced;
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
         public void RefreshDataSource() => Rebuild();
         public BaseView GetViewAt(Point pt) => mainView;
         public BaseView CreateView(string name) => new GridView(this);
@@ -139,7 +142,7 @@ namespace DevExpress.XtraGrid
         internal void Rebuild()
         {
             var view = View;
-            if (initializing || rebuilding || view == null || view.IsInitializing) return;
+            if (initializing || rebuilding || view == null || view.IsInitializing || !(IsHandleCreated || forced)) return;
             rebuilding = true;
             try
             {
@@ -263,7 +266,7 @@ namespace DevExpress.XtraGrid
             Grid.RowHeadersVisible = view.OptionsView.ShowIndicator;
             Grid.ColumnHeadersVisible = view.OptionsView.ShowColumnHeaders;
             Grid.AutoSizeColumnsMode = view.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            if (view.OptionsView.ColumnAutoWidth) foreach (DataGridViewColumn dc in Grid.Columns) dc.FillWeight = Math.Max(1, ((GridColumn)dc.Tag).Width);
+            if (view.OptionsView.ColumnAutoWidth) foreach (DataGridViewColumn dc in Grid.Columns) { dc.FillWeight = Math.Max(1, ((GridColumn)dc.Tag).Width); dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; }
             Grid.AutoSizeRowsMode = view.OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             if (g != null)
             {
