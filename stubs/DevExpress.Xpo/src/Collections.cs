@@ -188,8 +188,9 @@ namespace DevExpress.Xpo
             {
                 if (_member.AssociatedMember == null)
                     throw new InvalidOperationException($"The association {_member.AssociationName} of {_member.Owner.FullName}.{_member.Name} has no other end");
-                list = _member.IsManyToMany ? _session.LoadLinked(_member, _owner) : _session.LoadChildren(_member, _owner);
-                list = list.Where(o => CriteriaEvaluator.Fit(_criteria, o));
+                var children = _member.IsManyToMany ? _session.LoadLinked(_member, _owner) : _session.LoadChildren(_member, _owner);
+                _session.NestedHolding(_owner)?.Adopt(children);
+                list = children.Where(o => CriteriaEvaluator.Fit(_criteria, o));
             }
             else
             {

@@ -278,7 +278,12 @@ namespace DevExpress.Xpo
         internal List<PersistentBase> LoadObjects(XPClassInfo ci, string where, IList<object> args)
         {
             var root = Root;
-            if (root != this) return root.LoadObjects(ci, where, args);
+            if (root != this)
+            {
+                var loaded = root.LoadObjects(ci, where, args);
+                (this as NestedUnitOfWork)?.Adopt(loaded);
+                return loaded;
+            }
             if (!ci.IsPersistent) throw new CannotLoadObjectsException($"{ci.FullName} is not persistent");
             ci.Finish();
             Store.EnsureSchema(ci);
@@ -434,6 +439,7 @@ namespace DevExpress.Xpo
             if (found != null)
             {
                 if (alwaysGetFromDb) Reload(found);
+                (this as NestedUnitOfWork)?.Adopt(new[] { found });
                 return found;
             }
             LoadByKeys(classInfo, new[] { key });
@@ -569,29 +575,41 @@ namespace DevExpress.Xpo
             if (_toSaveSet.Add(obj)) ToSave.Add(obj);
         }
 
-        /// <summary>The session that records a change of an object of this session.</summary>
-        internal Session ChangeRecorder
+        /// <summary>The innermost open nested unit of work that holds the object (loaded, created or handed in through it).</summary>
+        internal NestedUnitOfWork NestedHolding(PersistentBase obj)
         {
-            get
-            {
-                var nested = Root.ActiveNested;
-                return nested.Count > 0 ? nested[nested.Count - 1] : this;
-            }
+            var nested = Root.ActiveNested;
+            for (int i = nested.Count - 1; i >= 0; i--)
+                if (nested[i].Holds(obj)) return nested[i];
+            return null;
+        }
+
+        /// <summary>
+        /// The session that records a change of the object: the nested unit of work that holds it,
+        /// else the root when it tracks changes, else the innermost open nested unit of work.
+        /// </summary>
+        internal Session RecorderFor(PersistentBase obj)
+        {
+            var holder = NestedHolding(obj);
+            if (holder != null) return holder;
+            var root = Root;
+            if (root.TracksChanges || root.ActiveNested.Count == 0) return root;
+            return root.ActiveNested[root.ActiveNested.Count - 1];
         }
 
         internal void OnObjectChanged(PersistentBase obj, string propertyName, object oldValue)
         {
             if (obj.IsDeletedFlag) return;
-            var recorder = ChangeRecorder;
+            var recorder = RecorderFor(obj);
             (recorder as NestedUnitOfWork)?.RecordUndo(obj, propertyName, oldValue);
             if (recorder.TracksChanges) recorder.AddToSave(obj);
         }
 
         public bool IsNewObject(object theObject) => theObject is PersistentBase pb && pb.IsNew;
 
-        public bool IsObjectToSave(object theObject) => theObject is PersistentBase pb && (_toSaveSet.Contains(pb) || ChangeRecorder._toSaveSet.Contains(pb));
+        public bool IsObjectToSave(object theObject) => theObject is PersistentBase pb && (_toSaveSet.Contains(pb) || RecorderFor(pb)._toSaveSet.Contains(pb));
 
-        public bool IsObjectToDelete(object theObject) => theObject is PersistentBase pb && (ToDelete.Contains(pb) || ChangeRecorder.ToDelete.Contains(pb));
+        public bool IsObjectToDelete(object theObject) => theObject is PersistentBase pb && (ToDelete.Contains(pb) || RecorderFor(pb).ToDelete.Contains(pb));
 
         public bool IsObjectMarkedDeleted(object theObject) => theObject is PersistentBase pb && pb.IsDeletedFlag;
 
@@ -633,22 +651,21 @@ namespace DevExpress.Xpo
         public virtual void Save(object theObject)
         {
             var obj = (PersistentBase)theObject;
-            var recorder = obj.Session == this ? ChangeRecorder : this;
+            var recorder = (Session)NestedHolding(obj) ?? this;
             recorder.AddToSave(obj);
             if (!recorder.TracksChanges) recorder.Flush();
         }
 
         public void Save(ICollection objects)
         {
-            foreach (var o in objects.OfType<PersistentBase>()) ChangeRecorder.AddToSave(o);
-            if (!ChangeRecorder.TracksChanges) ChangeRecorder.Flush();
+            foreach (var o in objects.OfType<PersistentBase>()) Save(o);
         }
 
         public void Delete(object theObject)
         {
             var obj = (PersistentBase)theObject;
             if (obj.IsDeletedFlag) return;
-            var recorder = ChangeRecorder;
+            var recorder = (Session)NestedHolding(obj) ?? (this is NestedUnitOfWork ? this : RecorderFor(obj));
             var e = new ObjectManipulationEventArgs(this, obj);
             OnObjectDeleting(e);
             obj.CallOnDeleting();
@@ -735,7 +752,7 @@ namespace DevExpress.Xpo
 
         internal void LinkChanged(XPMemberInfo member, PersistentBase owner, PersistentBase item, bool add)
         {
-            var recorder = ChangeRecorder;
+            var recorder = RecorderFor(owner);
             recorder.Links.RemoveAll(l => l.Same(member, owner, item));
             recorder.Links.Add(new LinkChange(member, owner, item, add));
             recorder.AddToSave(owner);
@@ -1314,10 +1331,22 @@ namespace DevExpress.Xpo
 
         internal override Session Root => Parent.Root;
 
+        readonly HashSet<PersistentBase> _scope = new HashSet<PersistentBase>();
+
+        internal bool Holds(PersistentBase obj) => obj.Session == this || _scope.Contains(obj);
+
+        internal void Adopt(IEnumerable<PersistentBase> objects)
+        {
+            foreach (var o in objects) _scope.Add(o);
+        }
+
         public T GetNestedObject<T>(T obj)
         {
-            if (obj is PersistentBase pb && pb.Session != this && pb.Session.Root != Root)
-                throw new SessionMixingException(this, obj);
+            if (obj is PersistentBase pb)
+            {
+                if (pb.Session != this && pb.Session.Root != Root) throw new SessionMixingException(this, obj);
+                _scope.Add(pb);
+            }
             return obj;
         }
 
@@ -1347,6 +1376,8 @@ namespace DevExpress.Xpo
             parentRecorder.Links.AddRange(links);
             if (Parent is NestedUnitOfWork outer)
             {
+                outer.Adopt(saving);
+                outer.Adopt(deletes);
                 foreach (var u in _undo) outer.RecordUndo(u.Key, u.Value.Key, u.Value.Value);
                 outer._deleted.AddRange(_deleted);
             }
