@@ -19,6 +19,17 @@ namespace Galtefen.Charm.Objects.Customers
     {
         None = 0,
         Person = 1,
-        Company = 2
+        Company = 2,
+
+        // Other names of the stored values: 1 is the natural person and 2 the company (the fiscal
+        // documents send the full name for 1 and the company name for 2), and the v11 customer DTO
+        // maps 1 to PrincipalCustomer, 2 to GuestCustomer and any other value to Unknown, then
+        // writes the same int back.
+        PERSON = Person,
+        COMPANY = Company,
+        BusinessEntity = Company,
+        PrincipalCustomer = Person,
+        GuestCustomer = Company,
+        Unknown = None
     }
 }

@@ -65,7 +65,18 @@ namespace Galtefen.Charm.Objects.Invoices
             Other = 6,
             StoreCredit = 7,
             ExternalVoucher = 8,
-            CreditNote = 9
+            CreditNote = 9,
+
+            // The business model's names (its own InvoicePaymentMethodType has the same values).
+            cash = Cash,
+            check = Check,
+            debitCard = DebitCard,
+            creditCard = CreditCard,
+            giftCertificate = GiftCertificate,
+            other = Other,
+            storeCredit = StoreCredit,
+            externalVoucher = ExternalVoucher,
+            creditNote = CreditNote
         }
 
         /// <summary>

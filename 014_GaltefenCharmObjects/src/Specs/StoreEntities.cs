@@ -347,13 +347,29 @@ namespace Store.Promotions
         SalePromotion,
         VariableDiscountSalePromotion,
         BundlePromotion,
-        GiftWithPurchasePromotion
+        GiftWithPurchasePromotion,
+
+        // Other names of the same types: Promotion.CalculatePromo and the promotion detail form
+        // switch on these (one tab page per type).
+        Simple = GenericPromotion,
+        General = GenericPromotion,
+        Package = PackagePromotion,
+        Sale = SalePromotion,
+        VariableDiscountSale = VariableDiscountSalePromotion,
+        VariableDiscount = VariableDiscountSalePromotion,
+        BundleMixMatch = BundlePromotion,
+        Bundle = BundlePromotion,
+        GiftWithPurchase = GiftWithPurchasePromotion
     }
 
     public enum PromotionDiscountOrderStrategy
     {
         DiscountExpensiveFirst = 1,
-        DiscountCheapestFirst
+        DiscountCheapestFirst,
+
+        // Promotion passes mostExpensiveFirst = true to PackagePromoCriteria.FindMatches for this
+        // strategy, and the migration that added the column set every promotion to 1.
+        SmallestToLargest = DiscountExpensiveFirst
     }
 
     public enum PromotionDiscountType
@@ -363,19 +379,34 @@ namespace Store.Promotions
         /// </summary>
         None = 0,
         Percent = 1,
-        Fixed = 2
+        Fixed = 2,
+
+        // Promotion.GetAmountToDiscount's names for the same three types.
+        NoDiscount = None,
+        Percentage = Percent,
+        Amount = Fixed
     }
 
     public enum PromotionApplyTo
     {
         EntireInvoice = 1,
-        SingleProductCheapest
+        SingleProductCheapest,
+
+        InvoiceTotal = EntireInvoice,
+        CheapestQualifyingProduct = SingleProductCheapest
     }
 
     public enum PromotionBundleType
     {
         Discounted = 1,
-        FixedPrice
+        FixedPrice,
+
+        // Other names of the same two bundle types: the discounted bundle takes BundleDiscount as
+        // a percentage, the fixed-price one sells at BundlePrice.
+        DiscountPercent = Discounted,
+        BuyNgetDisc = Discounted,
+        PackagePrice = FixedPrice,
+        BundleFixPrice = FixedPrice
     }
 }
 namespace Store
@@ -463,7 +494,23 @@ namespace Store
             Product = 1,
             ProductGroup,
             ProductKit,
-            Fee
+            Fee,
+            /// <summary>
+            /// A product given away; promotions leave it out of the invoice they price.
+            /// </summary>
+            Gift,
+
+            // Other names of the same types. A new product is REGULAR (the business model's
+            // default is Product); the product export sorts Kit, then Single, then the rest; a
+            // kit's header line and a group's line are the kit and group products themselves. The
+            // line-item screen leaves discounts and comments editable only for ecset lines, which
+            // are the ordinary products (kits and groups are priced from their members).
+            Single = Product,
+            REGULAR = Product,
+            ecset = Product,
+            Kit = ProductKit,
+            kitHeader = ProductKit,
+            group = ProductGroup
         }
 
         /// <summary>
@@ -481,13 +528,21 @@ namespace Store
             SentToVendorErrored = 27,
             SentToVendorAcknowleged = 28,
             PartiallyReceived = 30,
-            Closed = 40
+            Closed = 40,
+
+            // PurchaseOrder.Submit sends an electronic order to Transmission, the status that is
+            // pending transmission to the vendor; Acknowledged is the vendor's acknowledgement.
+            Transmission = SentToVendorPending,
+            Acknowledged = SentToVendorAcknowleged
         }
 
         public enum PurchaseOrderType
         {
             Regular = 1,
-            Electronic
+            Electronic,
+
+            Normal = Regular,
+            ELECTRONIC = Electronic
         }
 
         /// <summary>
@@ -517,7 +572,20 @@ namespace Store
             Regular = 1,
             ReturnToVendor,
             InterStoreTransferIn,
-            InterStoreTransferOut
+            InterStoreTransferOut,
+
+            // Other names of the same types. ReceivedOrder.GetCurrentImpact brings stock in for
+            // Pedido and Transferencia and takes it out for RTV and TransferenciaRecibida, the
+            // transfer-out order; the transfer service downloads incoming transfers as
+            // InterStoreTransfer and sends Sent orders out; EDI receipts are Purchase orders.
+            Pedido = Regular,
+            Purchase = Regular,
+            RTV = ReturnToVendor,
+            Transferencia = InterStoreTransferIn,
+            InterStoreTransfer = InterStoreTransferIn,
+            TransferenciaRecibida = InterStoreTransferOut,
+            Sent = InterStoreTransferOut,
+            TransferOut = InterStoreTransferOut
         }
     }
 

@@ -6,6 +6,9 @@ namespace Galtefen.Charm.Objects.Dto.Transactions
     public enum StoreTransactionAddressType
     {
         Billing = 1,
-        Shipping = 2
+        Shipping = 2,
+
+        eatBilling = Billing,
+        eatPhysicalShipping = Shipping
     }
 }

@@ -20,7 +20,12 @@ namespace Galtefen.Charm.Objects.Specs.Store.Compliance
     {
         justLog = 1,
         forceComplianceResolveDialog = 2,
-        disallowSaleToProceed = 10
+        disallowSaleToProceed = 10,
+
+        // The invoice screen's compliance line shows a warning with a Resolve button for Warning and
+        // a block with no Resolve button for InformationMustResolve.
+        Warning = forceComplianceResolveDialog,
+        InformationMustResolve = disallowSaleToProceed
     }
 
     public interface IStoreComplianceTriggerDefinition : IIdentifiedByGid

@@ -6,7 +6,21 @@ namespace Galtefen.Charm.Objects.Specs.Store.Filters
     /// <summary>
     /// Any is 0, so a default filter matches everything.
     /// </summary>
-    public enum FilterTypes { Any = 0, Equals = 1, List = 2, RegEx = 3, Prefix = 4 }
+    public enum FilterTypes
+    {
+        Any = 0, Equals = 1, List = 2, RegEx = 3, Prefix = 4,
+
+        // Other names of the same filters (StringFilterDefinition.IsMatch has one case each; the
+        // product criteria map their list, prefix-list and regex types onto them).
+        All = Any,
+        Exact = Equals,
+        Inlist = List,
+        EqualsAnyInList = List,
+        Regex = RegEx,
+        RegexMatch = RegEx,
+        InlistStartsWith = Prefix,
+        StartsWith = Prefix
+    }
 
     public interface IStringFilterDefinition
     {
@@ -34,7 +48,14 @@ namespace Galtefen.Charm.Objects.Specs.Store.Filters
         ListOfPrefixes = 3,
         Regex = 4,
         Advanced = 10,
-        NoProducts = 11
+        NoProducts = 11,
+
+        // Other names of the same criteria types (ProductFilterCriteria.ToString titles them "List
+        // of Style Numbers", "List of Prefixes", "Regex Filter", "Advanced Filter").
+        StyleNumberList = ListOfStyleNumbers,
+        StylePrefix = ListOfPrefixes,
+        StyleNumberRegex = Regex,
+        AdvancedFilter = Advanced
     }
 
     public interface IProductFilterCriteria
