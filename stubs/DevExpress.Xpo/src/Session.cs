@@ -1079,7 +1079,10 @@ namespace DevExpress.Xpo
             var list = new List<PersistentBase>();
             if (!owner.IsNew)
                 list.AddRange(LoadObjects(elementCi, $"{ConnectionProviderSql.Quote(refMember.MappingField)} = @p0", new[] { owner.ClassInfo.KeyProperty.GetValue(owner) }));
-            list.AddRange(MapObjects(elementCi));
+            // Besides the stored rows: changed objects whose reference now points to the owner, and new ones.
+            var root = Root;
+            list.AddRange(root.ToSave.Where(o => elementCi.ClassType.IsInstanceOfType(o)));
+            foreach (var n in root.ActiveNested) list.AddRange(n.ToSave.Where(o => elementCi.ClassType.IsInstanceOfType(o)));
             list.AddRange(NewObjectsOf(elementCi));
             return list.Distinct().Where(o => !o.IsDeletedFlag && ReferenceEquals(refMember.GetValue(o), owner)).ToList();
         }
