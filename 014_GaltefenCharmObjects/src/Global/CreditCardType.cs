@@ -11,6 +11,16 @@ namespace Galtefen.Charm.Objects.Global
         Amex = 3,
         Discover = 4,
         DinersClub = 5,
-        Clave = 6
+        Clave = 6,
+
+        // The names of CreditCardHelper.CreditCardType, which has the same members in the same
+        // order; InvoicePayment converts between the two case by case.
+        unknown = Unknown,
+        masterCard = MasterCard,
+        visa = Visa,
+        amex = Amex,
+        discover = Discover,
+        dinersClub = DinersClub,
+        clave = Clave
     }
 }

@@ -76,7 +76,11 @@ namespace Galtefen.Charm.Objects.Invoices
             other = Other,
             storeCredit = StoreCredit,
             externalVoucher = ExternalVoucher,
-            creditNote = CreditNote
+            creditNote = CreditNote,
+            // The tender types the model migrator creates as "Debit" and "Credit", each with its
+            // card types (MasterCard, Visa, ...) as children.
+            Debit = DebitCard,
+            Credit = CreditCard
         }
 
         /// <summary>
