@@ -130,6 +130,7 @@ namespace DevExpress.Data.Mask.Internal
         {
             public string MaskExpression { get; set; }
             public bool UseAdvancingCaret { get; set; }
+            public bool AllowBlankInput { get; set; }
             public bool IgnoreMaskBlank { get; set; }
             public bool ShowPlaceholders { get; set; }
             public char Placeholder { get; set; }

@@ -73,6 +73,7 @@ namespace DevExpress.Utils
         public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseImage { get; set; }
+        public bool UseImageAlign { get; set; }
     }
 
     /// <summary>Colours, font and text options of a visual element.</summary>
@@ -89,6 +90,7 @@ namespace DevExpress.Utils
         public Color BorderColor { get; set; }
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public Image Image { get; set; }
+        public ContentAlignment ImageAlign { get; set; }
         public string FontSizeDelta { get; set; }
         public FontStyle FontStyleDelta { get; set; }
         public void Assign(AppearanceObject a)

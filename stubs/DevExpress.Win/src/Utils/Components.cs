@@ -49,6 +49,7 @@ namespace DevExpress.Utils
         public ToolTipIconType IconType { get; set; }
         public bool Rounded { get; set; }
         public bool ShowBeak { get; set; }
+        public ToolTipType ToolTipType { get; set; }
 
         internal void Attach(Control c)
         {
@@ -65,6 +66,8 @@ namespace DevExpress.Utils
         public void HideHint() => tip.Hide(new Control());
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
+
+    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
 
     public class ImageCollectionStreamer { }
 
@@ -169,7 +172,7 @@ namespace DevExpress.Utils.DragDrop
 
 namespace DevExpress.Utils.Animation
 {
-    public enum WaitingAnimatorType { Default, Line, Ring }
+    public enum WaitingAnimatorType { Default, Line, Ring, Bar, Bars, DoubleHelix }
 }
 
 namespace DevExpress.Utils.Drawing
@@ -211,7 +214,7 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.Utils.Layout
 {
-    public enum TablePanelEntityStyle { Absolute, Relative, AutoSize }
+    public enum TablePanelEntityStyle { Absolute, Relative, Auto }
 
     public class TablePanelColumn
     {
@@ -282,4 +285,5 @@ namespace DevExpress.XtraGrid.Rows { internal static class Namespace { } }
 namespace DevExpress.XtraGrid.Views.Grid.Handler { internal static class Namespace { } }
 namespace DevExpress.XtraGrid.Native { internal static class Namespace { } }
 namespace DevExpress.Charts { internal static class Namespace { } }
+namespace DevExpress.Charts.Native { internal static class Namespace { } }
 namespace DevExpress.Printing { internal static class Namespace { } }

@@ -71,6 +71,7 @@ namespace DevExpress.XtraBars
         public Guid CategoryGuid { get; set; }
         public BarManagerCategory Category { get; set; }
         public int Width { get; set; }
+        public bool CausesValidation { get; set; }
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemDoubleClick;
         public void PerformClick() => OnClick(null);
@@ -240,6 +241,8 @@ namespace DevExpress.XtraBars
         public bool BeginGroup { get; set; }
         public string Caption { get => Item.Caption; set => Item.Caption = value; }
         public bool Visible { get; set; } = true;
+        /// <summary>Gives the link's first strip item the keyboard focus.</summary>
+        public void Focus() { var v = Item.views.FirstOrDefault(); if (v?.Owner != null) { v.Owner.Focus(); v.Select(); } }
     }
     public class BarItemLinkCollection : List<BarItemLink>
     {
@@ -314,6 +317,7 @@ namespace DevExpress.XtraBars
         public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
         public void ApplyDockRowCol() { }
     }
+    public class BarAndDockingController : Component { public string PaintStyleName { get; set; } = "Skin"; public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(); }
     public class BarAppearance { public AppearanceObject Normal { get; } = new AppearanceObject(); }
 
     public class BarManagerCategory
@@ -353,6 +357,7 @@ namespace DevExpress.XtraBars
     {
         public BarDockControl() { Size = new Size(0, 0); }
         public BarManager Manager { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         internal void Fit()
         {
             var strips = Controls.OfType<ToolStrip>().Where(s => s.Visible).ToList();
@@ -393,6 +398,9 @@ namespace DevExpress.XtraBars
         public void EndUpdate() { initializing = false; Build(); }
         public void ForceInitialize() { initializing = false; Build(); }
         public int GetNewItemId() => ++MaxItemId;
+        readonly BarAndDockingController controller = new BarAndDockingController();
+        public BarAndDockingController Controller => controller;
+        public BarAndDockingController GetController() => controller;
         readonly Dictionary<Control, PopupMenu> contextMenus = new Dictionary<Control, PopupMenu>();
         public void SetPopupContextMenu(Control control, PopupMenu menu)
         {
@@ -498,6 +506,7 @@ namespace DevExpress.XtraBars
         public bool ShowCloseButton { get; set; }
         public bool ShowSizeGrip { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;
+        public bool CloseOnLostFocus { get; set; } = true;
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event EventHandler Popup;
         public event EventHandler CloseUp;

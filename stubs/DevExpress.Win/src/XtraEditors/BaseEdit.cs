@@ -28,6 +28,8 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get => controller; set { controller = value; value?.Attach(this); } }
         public virtual BorderStyles BorderStyle { get; set; }
         public bool AllowHtmlString { get; set; }
+        public object MenuManager { get; set; }
+        public object StyleController { get; set; }
         protected virtual void ApplyAppearance() => Appearance.ApplyTo(this);
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
@@ -175,15 +177,21 @@ namespace DevExpress.XtraEditors
             Inner.Dock = DockStyle.Fill;
             Controls.Add(Inner);
             Forward(Inner);
+            Inner.MouseWheel += (s, e) => RaiseSpin(e.Delta > 0);
             if (Inner is TextBox tb)
             {
+                tb.KeyDown += (s, e) => { if (!tb.Multiline && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && !RaiseSpin(e.KeyCode == Keys.Up)) e.Handled = true; };
                 tb.TextChanged += (s, e) => { if (!updatingView) OnInnerTextChanged(); };
                 tb.Enter += (s, e) => { if (!Properties.ReadOnly) UpdateView(); };
                 tb.Leave += (s, e) => UpdateView();
             }
             UpdateView();
         }
-        protected virtual Control CreateInner() => new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+        protected virtual Control CreateInner() => new TextBoxMaskBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+        public TextBoxMaskBox MaskBox => Inner as TextBoxMaskBox;
+        /// <summary>Raised by the up and down keys and the mouse wheel; a handler may mark it handled.</summary>
+        public event SpinEventHandler Spin;
+        protected bool RaiseSpin(bool up) { var e = new SpinEventArgs(up); Spin?.Invoke(this, e); return !e.Handled; }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         public int SelectionStart { get => Box?.SelectionStart ?? 0; set { if (Box != null) Box.SelectionStart = value; } }
@@ -267,9 +275,12 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>The text box inside a text editor.</summary>
+    public class TextBoxMaskBox : TextBox { }
+
     public class MemoEdit : TextEdit
     {
-        protected override Control CreateInner() => new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+        protected override Control CreateInner() => new TextBoxMaskBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         protected override Size DefaultSize => new Size(100, 96);
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
@@ -348,11 +359,10 @@ namespace DevExpress.XtraEditors
         public SpinEdit()
         {
             base.EditValue = 0m;
-            KeyDown += (s, e) => { if (e.KeyCode == Keys.Up) { DoSpin(true); e.Handled = true; } else if (e.KeyCode == Keys.Down) { DoSpin(false); e.Handled = true; } };
+            Spin += (s, e) => { if (!e.Handled) { DoSpin(e.IsSpinUp); e.Handled = true; } };
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
-        public event SpinEventHandler Spin { add => Properties.Spin += value; remove => Properties.Spin -= value; }
         public decimal Value
         {
             get { try { return EditValue == null ? 0m : Convert.ToDecimal(EditValue, CultureInfo.CurrentCulture); } catch { return 0m; } }
@@ -378,13 +388,13 @@ namespace DevExpress.XtraEditors
         }
         void DoSpin(bool up)
         {
-            if (Properties.ReadOnly || !Properties.RaiseSpin(this, up)) return;
+            if (Properties.ReadOnly) return;
             Value = Value + (up ? Properties.Increment : -Properties.Increment);
         }
         protected override void OnButtonClick(EditorButton b)
         {
-            if (b.Kind == ButtonPredefines.SpinUp || b.Kind == ButtonPredefines.Up || b.Kind == ButtonPredefines.SpinRight) DoSpin(true);
-            else if (b.Kind == ButtonPredefines.SpinDown || b.Kind == ButtonPredefines.Down || b.Kind == ButtonPredefines.SpinLeft) DoSpin(false);
+            if (b.Kind == ButtonPredefines.SpinUp || b.Kind == ButtonPredefines.Up || b.Kind == ButtonPredefines.SpinRight) { if (RaiseSpin(true)) DoSpin(true); }
+            else if (b.Kind == ButtonPredefines.SpinDown || b.Kind == ButtonPredefines.Down || b.Kind == ButtonPredefines.SpinLeft) { if (RaiseSpin(false)) DoSpin(false); }
             else base.OnButtonClick(b);
         }
     }

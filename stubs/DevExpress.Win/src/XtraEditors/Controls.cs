@@ -117,6 +117,8 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get => toolTipText; set { toolTipText = value; tip.SetToolTip(this, value); } }
         public ToolTipController ToolTipController { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
+        public object StyleController { get; set; }
+        public object MenuManager { get; set; }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
     public enum PaintStyles { Default, Light }
@@ -162,7 +164,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A captioned group on a WinForms GroupBox.</summary>
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
         bool showCaption = true; string caption;
         public GroupControl()
@@ -181,6 +183,8 @@ namespace DevExpress.XtraEditors
         public bool ShowCaption { get => showCaption; set { showCaption = value; base.Text = value ? caption : ""; } }
         public override string Text { get => caption ?? ""; set { caption = value; base.Text = showCaption ? value : ""; } }
         public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
+        public void BeginInit() { }
+        public void EndInit() { }
     }
     public class GroupControlCustomHeaderButtons : List<object>
     {
@@ -273,6 +277,8 @@ namespace DevExpress.XtraEditors
         public Icon Icon { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public bool ShowIcon { get; set; } = true;
+        public DefaultBoolean ColorizeInactiveIcon { get; set; }
+        public SvgImageColorizationMode SvgImageColorizationMode { get; set; }
     }
 
     public class XtraUserControl : UserControl
@@ -296,11 +302,16 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowHtmlText { get; set; }
         public DefaultBoolean DoNotShowAgainCheckBoxVisible { get; set; }
         public XtraMessageBoxAutoCloseOptions AutoCloseOptions { get; } = new XtraMessageBoxAutoCloseOptions();
-        public event EventHandler<XtraMessageBoxLoadArgs> Showing;
-        internal void RaiseShowing(Form f) => Showing?.Invoke(this, new XtraMessageBoxLoadArgs(f));
+        public event EventHandler<XtraMessageShowingArgs> Showing;
+        internal void RaiseShowing(XtraForm f) => Showing?.Invoke(this, new XtraMessageShowingArgs(f));
     }
     public class XtraMessageBoxAutoCloseOptions { public int Delay { get; set; } public bool ShowTimerOnDefaultButton { get; set; } }
-    public class XtraMessageBoxLoadArgs : EventArgs { public XtraMessageBoxLoadArgs(Form f) { Form = f; } public Form Form { get; } public Control[] Buttons => new Control[0]; }
+    public class XtraMessageShowingArgs : EventArgs
+    {
+        public XtraMessageShowingArgs(XtraForm f) { Form = f; }
+        public XtraForm Form { get; }
+        public SimpleButton[] Buttons { get { var l = new List<SimpleButton>(); foreach (Control c in Form.Controls) if (c is SimpleButton b) l.Add(b); return l.ToArray(); } }
+    }
 
     /// <summary>Shows a WinForms message box and returns its result.</summary>
     public static class XtraMessageBox
@@ -321,16 +332,26 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, Plain(text), caption, buttons, icon, defaultButton);
         public static DialogResult Show(DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(Plain(text), caption, buttons, icon);
         public static DialogResult Show(DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, Plain(text), caption, buttons, icon);
-        /// <summary>Shows the arguments' text with the nearest WinForms button set to the requested results.</summary>
+        /// <summary>Shows the arguments' text in a form with one button per requested result; Showing may change the form first.</summary>
         public static DialogResult Show(XtraMessageBoxArgs args)
         {
-            var set = new HashSet<DialogResult>(args.Buttons ?? new[] { DialogResult.OK });
-            MessageBoxButtons b = set.Contains(DialogResult.Abort) ? MessageBoxButtons.AbortRetryIgnore
-                : set.Contains(DialogResult.Yes) ? (set.Contains(DialogResult.Cancel) ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo)
-                : set.Contains(DialogResult.Retry) ? MessageBoxButtons.RetryCancel
-                : set.Contains(DialogResult.Cancel) ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK;
-            var def = args.DefaultButtonIndex == 1 ? MessageBoxDefaultButton.Button2 : args.DefaultButtonIndex == 2 ? MessageBoxDefaultButton.Button3 : MessageBoxDefaultButton.Button1;
-            return args.Owner != null ? MessageBox.Show(args.Owner, Plain(args.Text), args.Caption, b, MessageBoxIcon.None, def) : MessageBox.Show(Plain(args.Text), args.Caption, b, MessageBoxIcon.None, def);
+            using (var f = new XtraForm { Text = args.Caption ?? "", FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12) })
+            {
+                var label = new Label { Text = Plain(args.Text) ?? "", AutoSize = true, MaximumSize = new Size(420, 0), Location = new Point(12, 12) };
+                f.Controls.Add(label);
+                var results = args.Buttons ?? new[] { DialogResult.OK };
+                int y = label.PreferredHeight + 24, x = 12;
+                for (int i = 0; i < results.Length; i++)
+                {
+                    var b = new SimpleButton { Text = results[i].ToString(), DialogResult = results[i], Location = new Point(x, y), Size = new Size(80, 25) };
+                    x += 86;
+                    f.Controls.Add(b);
+                    if (i == args.DefaultButtonIndex) f.AcceptButton = b;
+                    if (results[i] == DialogResult.Cancel || results[i] == DialogResult.No && results.Length == 1) f.CancelButton = b;
+                }
+                args.RaiseShowing(f);
+                return args.Owner != null ? f.ShowDialog(args.Owner) : f.ShowDialog();
+            }
         }
     }
 
@@ -364,6 +385,7 @@ namespace DevExpress.XtraEditors
         CheckedListBoxItemCollection itemsWrap;
         internal ObjectCollection BaseItems => base.Items;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public object StyleController { get; set; }
         public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
         public void CheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, true); }
         public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, false); }
@@ -400,6 +422,7 @@ namespace DevExpress.XtraEditors
     public class CalendarControl : MonthCalendar
     {
         public DateTime DateTime { get => SelectionStart; set => SetDate(value); }
+        public DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit CalendarTimeProperties { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
         public object EditValue { get => SelectionStart; set { if (value is DateTime d) SetDate(d); } }
         public event EventHandler EditDateModified;
         public event EventHandler DateTimeChanged;
@@ -410,6 +433,10 @@ namespace DevExpress.XtraEditors
     public class DateTimeRangeControlClient : Component
     {
         public DateTimeRangeControlClient() { }
+        public string LabelFormatString { get; set; }
+        public DateTime Minimum { get; set; }
+        public DateTime Maximum { get; set; }
+        public List<DateTimeRangeClientRuler> Rulers { get; } = new List<DateTimeRangeClientRuler>();
     }
 
     // Grid format rules: kept settings; the grid applies value rules' appearance to the matching cells.

@@ -26,7 +26,6 @@ namespace DevExpress.XtraEditors
     }
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
-    public class ScrollAvailableEventArgs : EventArgs { }
 }
 
 namespace DevExpress.XtraEditors.Mask

@@ -203,7 +203,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemImageComboBox() { Items.CollectionChanged += (s, e) => Changed(); }
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
-        public System.Windows.Forms.HorizontalAlignment GlyphAlignment { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
         protected override string FormatValue(object value) => Items.GetItem(value)?.Description ?? base.FormatValue(value);
     }
 
@@ -377,8 +377,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal Increment { get; set; } = 1;
         public bool IsFloatValue { get; set; } = true;
         public SpinStyles SpinStyle { get; set; }
-        public event SpinEventHandler Spin;
-        internal bool RaiseSpin(object sender, bool up) { var e = new SpinEventArgs(up); Spin?.Invoke(sender, e); return !e.Handled; }
     }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
@@ -442,6 +440,7 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
         public bool EnableFocusRect { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
     }
@@ -472,6 +471,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public DevExpress.XtraRichEdit.DocumentFormat DocumentFormat { get; set; }
         public int MaxHeight { get; set; }
+        public bool ShowCaretInReadOnly { get; set; }
     }
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {

@@ -33,9 +33,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowIncrementalSearch { get; set; } = true;
         public DefaultBoolean AllowMerge { get; set; }
         public bool AllowShowHide { get; set; } = true;
-        public bool Printable2 { get; set; } = true;
         public DefaultBoolean Printable { get; set; }
-        public bool ImmediateUpdateRowPosition2 { get; set; }
     }
     public class OptionsColumnFilter
     {
@@ -45,6 +43,7 @@ namespace DevExpress.XtraGrid.Columns
         public FilterPopupMode FilterPopupMode { get; set; }
         public bool ImmediateUpdateAutoFilter { get; set; } = true;
         public DefaultBoolean ShowEmptyDateFilter { get; set; }
+        public DefaultBoolean AllowFilterModeChanging { get; set; }
     }
 
     /// <summary>A column of a grid view: the field it shows, its caption, visibility, format, sort and summaries.</summary>
@@ -80,7 +79,6 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public UnboundColumnType UnboundType { get; set; }
         public string UnboundExpression { get; set; }
-        public string UnboundDataType2 { get; set; }
         public FixedStyle Fixed { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
@@ -142,7 +140,7 @@ namespace DevExpress.XtraGrid.Columns
         public DevExpress.XtraGrid.Views.Layout.LayoutViewField LayoutViewField { get; set; }
         public OptionsColumnField OptionsField { get; } = new OptionsColumnField();
     }
-    public class OptionsColumnField { public bool SortFilterButtonShowMode2 { get; set; } }
+    public class OptionsColumnField { }
 }
 
 namespace DevExpress.XtraGrid
@@ -161,7 +159,6 @@ namespace DevExpress.XtraGrid
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
         public object Tag { get; set; }
-        public string Mode2 { get; set; }
         public object SummaryValue { get; internal set; }
         public string GetDisplayText(object value, bool ignoreFormat)
         {

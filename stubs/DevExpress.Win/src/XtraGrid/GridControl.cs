@@ -25,23 +25,55 @@ namespace DevExpress.XtraGrid
         protected override void InsertItem(int index, BaseView item) { base.InsertItem(index, item); if (item.GridControl == null) item.GridControl = grid; }
     }
 
-    public class EmbeddedNavigator
+    public class NavigatorButtonClickEventArgs : EventArgs
     {
+        public NavigatorButtonClickEventArgs(NavigatorButton button) { Button = button; }
+        public NavigatorButton Button { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void NavigatorButtonClickEventHandler(object sender, NavigatorButtonClickEventArgs e);
+
+    /// <summary>The grid's record navigator: a strip of buttons that move the focused row, append and remove rows.</summary>
+    public class EmbeddedNavigator : FlowLayoutPanel
+    {
+        public EmbeddedNavigator() { Height = 24; Dock = DockStyle.Bottom; Visible = false; WrapContents = false; }
         public DevExpress.XtraEditors.NavigatorButtonsTextLocation TextLocation { get; set; }
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public string TextStringFormat { get; set; } = "Record {0} of {1}";
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public event NavigatorButtonClickEventHandler ButtonClick;
+        internal bool RaiseButtonClick(NavigatorButton b) { var e = new NavigatorButtonClickEventArgs(b); ButtonClick?.Invoke(this, e); return !e.Handled; }
     }
     public class NavigatorButtons
     {
-        public NavigatorButton Append { get; } = new NavigatorButton();
-        public NavigatorButton Remove { get; } = new NavigatorButton();
-        public NavigatorButton Edit { get; } = new NavigatorButton();
-        public NavigatorButton EndEdit { get; } = new NavigatorButton();
-        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
+        public NavigatorButton First { get; } = new NavigatorButton("|<");
+        public NavigatorButton PrevPage { get; } = new NavigatorButton("<<");
+        public NavigatorButton Prev { get; } = new NavigatorButton("<");
+        public NavigatorButton Next { get; } = new NavigatorButton(">");
+        public NavigatorButton NextPage { get; } = new NavigatorButton(">>");
+        public NavigatorButton Last { get; } = new NavigatorButton(">|");
+        public NavigatorButton Append { get; } = new NavigatorButton("+");
+        public NavigatorButton Remove { get; } = new NavigatorButton("-");
+        public NavigatorButton Edit { get; } = new NavigatorButton("Edit");
+        public NavigatorButton EndEdit { get; } = new NavigatorButton("OK");
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton("Cancel");
+        internal NavigatorButton[] All => new[] { First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit };
     }
-    public class NavigatorButton { public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; }
+    public class NavigatorButton
+    {
+        internal NavigatorButton(string glyph) { Glyph = glyph; }
+        internal string Glyph { get; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public string Hint { get; set; }
+        public object Tag { get; set; }
+    }
 
     /// <summary>The grid: shows MainView's visible columns over DataSource's rows, keeps the focused row and raises the view's events.</summary>
-    public class GridControl : Control, ISupportInitialize
+    public class GridControl : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable, DevExpress.XtraPrinting.Native.ITextTable
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
@@ -78,11 +110,12 @@ namespace DevExpress.XtraGrid
             Grid.CellEndEdit += (s, e) => View?.RaiseHiddenEditor();
             Grid.RowValidating += (s, e) => { if (!rebuilding && Grid.IsCurrentRowDirty && View != null && !View.RaiseValidateRow(e.RowIndex)) e.Cancel = true; };
             Grid.RowValidated += (s, e) => { if (!rebuilding && View != null && dirtyRows.Remove(e.RowIndex)) View.RaiseRowUpdated(e.RowIndex); };
-            Grid.DataError += (s, e) => { e.ThrowException = false; View?.RaiseInvalidValueException(new InvalidValueExceptionEventArgs(e.Exception?.Message, e.Exception, null)); };
+            Grid.DataError += (s, e) => { e.ThrowException = false; View?.RaiseInvalidValueException(new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs(e.Exception?.Message, e.Exception, null)); };
             Grid.CurrentCellDirtyStateChanged += (s, e) => { if (Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             Grid.Click += (s, e) => View?.RaiseClick(e);
             Grid.DoubleClick += (s, e) => View?.RaiseDoubleClick(e);
-            Grid.KeyDown += (s, e) => { View?.RaiseKeyDown(e); if (!e.Handled) OnKeyDown(e); };
+            Grid.KeyDown += (s, e) => { ProcessGridKey?.Invoke(this, e); if (e.Handled) return; View?.RaiseKeyDown(e); if (!e.Handled) OnKeyDown(e); };
+            Controls.Add(EmbeddedNavigator);
             Grid.KeyUp += (s, e) => View?.RaiseKeyUp(e);
             Grid.KeyPress += (s, e) => View?.RaiseKeyPress(e);
             Grid.MouseDown += (s, e) => { View?.RaiseMouseDown(e); OnMouseDown(e); };
@@ -114,6 +147,8 @@ namespace DevExpress.XtraGrid
         public bool ShowOnlyPredefinedDetails { get; set; }
         public bool UseEmbeddedNavigator { get; set; }
         public EmbeddedNavigator EmbeddedNavigator { get; } = new EmbeddedNavigator();
+        public bool ServerMode { get; set; }
+        public event KeyEventHandler ProcessGridKey;
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public DevExpress.XtraEditors.Repository.PersistentRepository ExternalRepository { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -277,6 +312,44 @@ namespace DevExpress.XtraGrid
                 if (g.RowHeight > 0) Grid.RowTemplate.Height = g.RowHeight;
             }
             footer.Visible = view.OptionsView.ShowFooter;
+            BuildNavigator(view);
+        }
+
+        void BuildNavigator(ColumnView view)
+        {
+            var nav = EmbeddedNavigator;
+            nav.Visible = UseEmbeddedNavigator;
+            if (!UseEmbeddedNavigator) return;
+            nav.Controls.Clear();
+            foreach (var b in nav.Buttons.All)
+            {
+                if (!b.Visible) continue;
+                var nb = b;
+                var btn = new Button { Text = b.Glyph, Width = b.Glyph.Length > 2 ? 50 : 26, Height = 22, Enabled = b.Enabled, Margin = new Padding(1), TabStop = false };
+                btn.Click += (s, e) => { if (nav.RaiseButtonClick(nb)) Navigate(view, nb); };
+                nav.Controls.Add(btn);
+            }
+            nav.Controls.Add(navText);
+            UpdateNavigatorText();
+        }
+        readonly Label navText = new Label { AutoSize = true, Padding = new Padding(4, 5, 0, 0) };
+        void UpdateNavigatorText() { var v = View; if (v != null && UseEmbeddedNavigator) navText.Text = string.Format(EmbeddedNavigator.TextStringFormat ?? "", v.FocusedRowHandle + 1, v.RowCount); }
+        void Navigate(ColumnView v, NavigatorButton b)
+        {
+            var bs = EmbeddedNavigator.Buttons;
+            int page = Math.Max(1, Grid.DisplayedRowCount(false));
+            if (b == bs.First) v.MoveFirst();
+            else if (b == bs.Last) v.MoveLast();
+            else if (b == bs.Prev) v.MovePrev();
+            else if (b == bs.Next) v.MoveNext();
+            else if (b == bs.PrevPage) v.MoveBy(-page);
+            else if (b == bs.NextPage) v.MoveBy(page);
+            else if (b == bs.Append) v.AddNewRow();
+            else if (b == bs.Remove) v.DeleteRow(v.FocusedRowHandle);
+            else if (b == bs.Edit) v.ShowEditor();
+            else if (b == bs.EndEdit) v.UpdateCurrentRow();
+            else if (b == bs.CancelEdit) v.CancelUpdateCurrentRow();
+            UpdateNavigatorText();
         }
 
         void UpdateFooter()
@@ -327,7 +400,7 @@ namespace DevExpress.XtraGrid
                     {
                         var u = Nullable.GetUnderlyingType(t) ?? t;
                         try { v = u.IsEnum ? Enum.Parse(u, s) : Convert.ChangeType(s.Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "").Trim(), u); }
-                        catch (Exception ex) { view.RaiseInvalidValueException(new InvalidValueExceptionEventArgs(ex.Message, ex, s)); return; }
+                        catch (Exception ex) { view.RaiseInvalidValueException(new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs(ex.Message, ex, s)); return; }
                     }
                 }
             }
@@ -432,6 +505,7 @@ namespace DevExpress.XtraGrid
             int h = Grid.CurrentCell?.RowIndex ?? InvalidRowHandle;
             View.SetFocusedColumnFromGrid(ColumnAt(Grid.CurrentCell?.ColumnIndex ?? -1));
             View.SetFocusedFromGrid(h < 0 ? InvalidRowHandle : h);
+            UpdateNavigatorText();
         }
         void SetFocusFromUser(int row) { if (row >= 0 && row < Grid.RowCount) { ShowRow(row); View?.SetFocusedFromGrid(row); } }
 

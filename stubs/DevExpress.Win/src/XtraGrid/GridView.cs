@@ -341,10 +341,13 @@ namespace DevExpress.XtraGrid.Views.Layout
 
     public class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup
     {
+        public GroupElementLocation HeaderButtonsLocation { get; set; }
+        public DevExpress.XtraLayout.OptionsItemText OptionsItemText { get; } = new DevExpress.XtraLayout.OptionsItemText();
     }
     public class LayoutViewField : DevExpress.XtraLayout.LayoutControlItem
     {
         public string ColumnName { get; set; }
+        public int EditorPreferredWidth { get; set; }
         public LayoutViewField() { }
     }
 

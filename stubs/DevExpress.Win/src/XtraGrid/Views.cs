@@ -96,11 +96,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void PrintInitializeEventHandler(object sender, PrintInitializeEventArgs e);
 
-    public class InvalidValueExceptionEventArgs : DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs
-    {
-        public InvalidValueExceptionEventArgs(string errorText, Exception ex, object value) : base(errorText, ex, value) { }
-    }
-    public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
 
     public class ColumnViewOptionsBehavior
     {
@@ -110,14 +105,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ReadOnly { get => readOnly; set { readOnly = value; Changed?.Invoke(); } }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
-        public DefaultBoolean AutoPopulateColumns2 { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; }
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool FocusLeaveOnTab { get; set; }
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowFixedGroups2 { get; set; }
         public DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
         public bool KeepFocusedRowOnUpdate { get; set; } = true;
@@ -140,7 +133,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool RowAutoHeight { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public GroupDrawMode GroupDrawMode { get; set; }
-        public DefaultBoolean ShowDetailButtons2 { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
         public DevExpress.XtraEditors.Controls.FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
@@ -148,15 +140,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public DefaultBoolean ShowVerticalLines { get; set; }
         public bool ShowGroupedColumns { get; set; }
         public bool ShowViewCaption { get; set; }
-        public bool ShowButtonMode2 { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public bool ShowPreview { get; set; }
         public bool ShowBands { get; set; } = true;
         public bool ShowGroupExpandCollapseButtons { get; set; } = true;
         public bool AllowCellMerge { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
-        public bool BestFitMaxRowCount2 { get; set; }
-        public DefaultBoolean WaitAnimationOptions2 { get; set; }
     }
     public class ColumnViewOptionsCustomization
     {
@@ -193,7 +182,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowExpandEmptyDetails { get; set; }
         public bool ShowDetailTabs { get; set; } = true;
         public bool SmartDetailExpand { get; set; } = true;
-        public DefaultBoolean SmartDetailExpandButtonMode2 { get; set; }
         public bool AllowZoomDetail { get; set; } = true;
         public DetailMode DetailMode { get; set; }
     }
@@ -241,7 +229,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowAutoFilterRowItem { get; set; } = true;
         public bool ShowGroupSortSummaryItems { get; set; } = true;
         public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
-        public bool ShowAddNewSummaryItem2 { get; set; }
         public DefaultBoolean ShowAddNewSummaryItem { get; set; }
         public bool ShowSplitItem { get; set; } = true;
         public bool ShowConditionalFormattingItem { get; set; }
@@ -256,10 +243,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FindDelay { get; set; } = 1000;
         public string FindFilterColumns { get; set; } = "*";
         public DevExpress.XtraEditors.Controls.FindMode FindMode { get; set; }
-        public DefaultBoolean HighlightFindResults2 { get; set; }
         public bool HighlightFindResults { get; set; } = true;
     }
-    public class OptionsImageLoad { public bool AnimationType2 { get; set; } }
 
     /// <summary>The base of the grid's views: a component with its grid control and input events.</summary>
     public class BaseView : Component, ISupportInitialize
@@ -333,6 +318,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void ExportToExcelOld(string path) => grid?.ExportToXls(path);
         public virtual void PopulateColumns() { }
         public virtual void RefreshData() => grid?.Rebuild();
+        public virtual object GetRow(int rowHandle) => null;
     }
 
     /// <summary>A view with columns over the grid's rows: row handles are positions in the sorted rows.</summary>
@@ -386,7 +372,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler HiddenEditor;
         public event RowObjectEventHandler RowUpdated;
         public event ValidateRowEventHandler ValidateRow;
-        public event InvalidValueExceptionEventHandler InvalidValueException;
+        public event DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public event EventHandler ColumnFilterChanged;
         public event EventHandler EndSorting;
@@ -411,7 +397,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle;
         public int GetNextVisibleRow(int rowVisibleIndex) => rowVisibleIndex + 1 < order.Count ? rowVisibleIndex + 1 : GridControl.InvalidRowHandle;
         public int GetPrevVisibleRow(int rowVisibleIndex) => rowVisibleIndex - 1 >= 0 && rowVisibleIndex - 1 < order.Count ? rowVisibleIndex - 1 : GridControl.InvalidRowHandle;
-        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[order[rowHandle]] : null;
+        public override object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[order[rowHandle]] : null;
         public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public System.Data.DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
@@ -602,7 +588,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ClearColumnErrors() { }
         public bool HasColumnErrors => false;
         public void CopyToClipboard() { }
-        internal void RaiseInvalidValueException(InvalidValueExceptionEventArgs e) => InvalidValueException?.Invoke(this, e);
+        internal void RaiseInvalidValueException(DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) => InvalidValueException?.Invoke(this, e);
         internal void RaiseValidatingEditor(DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e) => ValidatingEditor?.Invoke(this, e);
     }
 

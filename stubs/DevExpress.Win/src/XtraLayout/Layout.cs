@@ -66,6 +66,7 @@ namespace DevExpress.XtraLayout
         public AppearanceObject AppearanceGroupCaption { get; } = new AppearanceObject();
         public bool AllowPrint { get; set; } = true;
     }
+    public class OptionsItemText { public int TextToControlDistance { get; set; } = 5; public TextAlignModeGroup TextAlignMode { get; set; } }
     public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } public bool ShowLayoutTreeView { get; set; } = true; }
     public class OptionsView { public bool UseDefaultDragAndDropRendering { get; set; } = true; public bool ShareLookAndFeelWithChildren { get; set; } = true; public bool AllowHotTrack { get; set; } public bool DrawItemBorders { get; set; } public DefaultBoolean AlwaysScrollActiveControlIntoView { get; set; } }
     public class ItemImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public object Images { get; set; } }
@@ -120,8 +121,10 @@ namespace DevExpress.XtraLayout
         public bool ContentVisible { get; set; } = true;
         public HorzAlignment ControlAlignment { get; set; }
         public bool FillControlToClientArea { get; set; } = true;
+        public int BestFitWeight { get; set; } = 100;
+        public bool Enabled { get => control?.Enabled ?? true; set { if (control != null) control.Enabled = value; } }
     }
-    public class EmptySpaceItem : BaseLayoutItem { public EmptySpaceItem() { TextVisible = false; } }
+    public class EmptySpaceItem : LayoutControlItem { public EmptySpaceItem() { TextVisible = false; } }
     public class SimpleLabelItem : BaseLayoutItem { }
     public class SimpleSeparator : BaseLayoutItem { }
     public class SplitterItem : BaseLayoutItem { }

@@ -40,7 +40,7 @@ namespace DevExpress.XtraPivotGrid
     public class PivotGridOptionsView { public bool ShowColumnHeaders { get; set; } = true; public bool ShowDataHeaders { get; set; } = true; public bool ShowFilterHeaders { get; set; } = true; public bool ShowRowHeaders { get; set; } = true; public bool ShowColumnGrandTotals { get; set; } = true; public bool ShowRowGrandTotals { get; set; } = true; public bool ShowColumnTotals { get; set; } = true; public bool ShowRowTotals { get; set; } = true; }
 
     /// <summary>The pivot grid: one line per combination of row-field values, one column per column-field value and data field.</summary>
-    public class PivotGridControl : DataGridView, ISupportInitialize
+    public class PivotGridControl : DataGridView, ISupportInitialize, DevExpress.XtraPrinting.IPrintable, DevExpress.XtraPrinting.Native.ITextTable
     {
         object dataSource; bool initializing;
         public PivotGridControl() { Fields = new PivotGridFieldCollection(this); ReadOnly = true; AllowUserToAddRows = false; AllowUserToDeleteRows = false; RowHeadersVisible = false; }
@@ -54,10 +54,10 @@ namespace DevExpress.XtraPivotGrid
         public void EndUpdate() { initializing = false; Rebuild(); }
         public void RefreshData() => Rebuild();
         public void BestFit() => AutoResizeColumns();
-        public void ExportToXlsx(string path) => DevExpress.XtraPrinting.Native.TextOutput.WriteTable(path, Table());
+        public void ExportToXlsx(string path) => DevExpress.XtraPrinting.Native.TextOutput.WriteTable(path, GetTextTable());
         public void ExportToXls(string path) => ExportToXlsx(path);
         public void ExportToCsv(string path) => ExportToXlsx(path);
-        List<string[]> Table()
+        public List<string[]> GetTextTable()
         {
             var t = new List<string[]> { Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray() };
             foreach (DataGridViewRow r in Rows) t.Add(r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue?.ToString() ?? "").ToArray());

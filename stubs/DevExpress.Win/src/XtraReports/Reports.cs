@@ -271,6 +271,7 @@ namespace DevExpress.XtraReports.UI
     public class PageFooterBand : Band { public override BandKind BandKind => BandKind.PageFooter; }
     public class ReportHeaderBand : Band { public override BandKind BandKind => BandKind.ReportHeader; }
     public class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; }
+    public class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; }
     public class GroupField { public GroupField() { } public GroupField(string fieldName) { FieldName = fieldName; } public string FieldName { get; set; } }
     public class GroupHeaderBand : Band { public override BandKind BandKind => BandKind.GroupHeader; public List<GroupField> GroupFields { get; } = new List<GroupField>(); }
     public class GroupFooterBand : Band { public override BandKind BandKind => BandKind.GroupFooter; }
@@ -344,6 +345,8 @@ namespace DevExpress.XtraReports.UI
         public bool ShowPrintMarginsWarning { get; set; } = true;
         public bool ShowPrintStatusDialog { get; set; } = true;
         public bool ShowPreviewMarginLines { get; set; } = true;
+        public bool RollPaper { get; set; }
+        public DefaultPrinterSettingsUsing DefaultPrinterSettingsUsing { get; } = new DefaultPrinterSettingsUsing();
         public bool RequestParameters { get; set; } = true;
         public DevExpress.XtraReports.Parameters.ParameterCollection Parameters { get; } = new DevExpress.XtraReports.Parameters.ParameterCollection();
         public ComponentStorageCollection ComponentStorage { get; } = new ComponentStorageCollection();
@@ -408,12 +411,14 @@ namespace DevExpress.XtraReports.UI
         public new void BeginInit() { }
         public new void EndInit() { }
     }
+    public class DefaultPrinterSettingsUsing { public bool UseLandscape { get; set; } public bool UsePaperKind { get; set; } public bool UseMargins { get; set; } }
     public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter, Pixels }
 
     /// <summary>Previews and prints a report.</summary>
     public class ReportPrintTool : IDisposable
     {
         public ReportPrintTool(XtraReport report) { Report = report; }
+        public ReportPrintTool(XtraReport report, bool createDocument) { Report = report; if (createDocument) report.CreateDocument(); }
         public XtraReport Report { get; }
         public PrintingSystemBase PrintingSystem => Report.PrintingSystem;
         public object PreviewForm => null;

@@ -39,7 +39,9 @@ namespace DevExpress.XtraRichEdit
     /// <summary>A rich text editor on a WinForms RichTextBox.</summary>
     public class RichEditControl : RichTextBox
     {
-        public RichEditControl() { Document = new DevExpress.XtraRichEdit.API.Native.Document(this); }
+        public RichEditControl() { Document = new DevExpress.XtraRichEdit.API.Native.Document(this); TextChanged += (s, e) => ContentChanged?.Invoke(this, EventArgs.Empty); }
+        public event EventHandler ContentChanged;
+        public object MenuManager { get; set; }
         public RichEditControlOptions Options { get; } = new RichEditControlOptions();
         public DevExpress.XtraRichEdit.API.Native.Document Document { get; }
         public RichEditViewType ActiveViewType { get; set; }

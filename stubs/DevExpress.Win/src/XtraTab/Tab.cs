@@ -94,6 +94,8 @@ namespace DevExpress.XtraTab
         public void BeginInit() { }
         public void EndInit() { SyncVisibility(); }
         public void MakePageVisible(XtraTabPage page) { }
+        public void BeginUpdate() => SuspendLayout();
+        public void EndUpdate() { SyncVisibility(); ResumeLayout(); }
 
         /// <summary>Shows the visible pages, in collection order, in the WinForms tab strip.</summary>
         internal void SyncVisibility()

@@ -161,7 +161,7 @@ namespace DevExpress.XtraTreeList
     public class TreeListAppearances { public AppearanceObject Row { get; } = new AppearanceObject(); public AppearanceObject FocusedRow { get; } = new AppearanceObject(); public AppearanceObject HeaderPanel { get; } = new AppearanceObject(); public AppearanceObject SelectedRow { get; } = new AppearanceObject(); public AppearanceObject EvenRow { get; } = new AppearanceObject(); }
 
     /// <summary>The tree list: a WinForms TreeView of nodes whose text is their visible columns' values.</summary>
-    public class TreeList : Control, ISupportInitialize
+    public class TreeList : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable, DevExpress.XtraPrinting.Native.ITextTable
     {
         readonly TreeView tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false, FullRowSelect = true };
         object dataSource; bool initializing, unbound;
@@ -291,5 +291,6 @@ namespace DevExpress.XtraTreeList
             if (tree.Nodes.Count > 0) tree.SelectedNode = tree.Nodes[0];
         }
         void OnListChanged(object sender, ListChangedEventArgs e) { if (!IsDisposed) RefreshDataSource(); }
+        public List<string[]> GetTextTable() => AllNodes.Select(n => new[] { new string(' ', 2 * n.Level) + n.view.Text }).ToList();
     }
 }

@@ -114,7 +114,7 @@ namespace DevExpress.XtraVerticalGrid.Events
 
 namespace DevExpress.XtraVerticalGrid
 {
-    public class VGridOptionsView { public bool AllowReadOnlyRowAppearance { get; set; } public bool ShowRootCategories { get; set; } = true; public bool AutoScaleBands { get; set; } public bool ShowButtons { get; set; } = true; public int FixedLineWidth { get; set; } }
+    public class VGridOptionsView { public DefaultBoolean AllowReadOnlyRowAppearance { get; set; } public bool ShowRootCategories { get; set; } = true; public bool AutoScaleBands { get; set; } public bool ShowButtons { get; set; } = true; public int FixedLineWidth { get; set; } }
     public class VGridOptionsBehavior { public bool Editable { get; set; } = true; public bool ResizeRowHeaders { get; set; } = true; public bool UseEnterAsTab { get; set; } }
     public class VGridAppearances
     {
@@ -129,7 +129,7 @@ namespace DevExpress.XtraVerticalGrid
     public enum LayoutViewStyle { BandsView, SingleRecordView, MultiRecordView }
 
     /// <summary>The vertical grid: rows are fields (captions in the row headers), columns are the data source's records.</summary>
-    public class VGridControlBase : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
+    public class VGridControlBase : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable, DevExpress.XtraPrinting.Native.ITextTable
     {
         protected readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersWidth = 160, ColumnHeadersVisible = false, BackgroundColor = SystemColors.Window, SelectionMode = DataGridViewSelectionMode.CellSelect };
         object dataSource; bool initializing; IList records = new object[0];
