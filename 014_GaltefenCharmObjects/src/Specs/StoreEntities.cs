@@ -529,6 +529,10 @@ namespace Store
             SentToVendorAcknowleged = 28,
             PartiallyReceived = 30,
             Closed = 40,
+            /// <summary>
+            /// Handed over to the Oracle ERP; the receive-order wizard no longer offers it.
+            /// </summary>
+            TransferredToOracle = 50,
 
             // PurchaseOrder.Submit sends an electronic order to Transmission, the status that is
             // pending transmission to the vendor; Acknowledged is the vendor's acknowledgement.
