@@ -72,7 +72,7 @@ namespace DevExpress.Utils
     public class ImageCollectionStreamer { }
 
     /// <summary>A list of images, as a WinForms ImageList holds them.</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
@@ -80,6 +80,8 @@ namespace DevExpress.Utils
         public ImageCollectionStreamer ImageStream { get; set; }
         public Size ImageSize { get; set; } = new Size(16, 16);
         public void AddImage(Image image) => Images.Add(image);
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class DXMenuItem
@@ -158,10 +160,12 @@ namespace DevExpress.Utils.Svg
 
 namespace DevExpress.Utils.Behaviors
 {
-    public class BehaviorManager : Component
+    public class BehaviorManager : Component, ISupportInitialize
     {
         public BehaviorManager() { }
         public BehaviorManager(IContainer container) { container?.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 

@@ -360,7 +360,7 @@ namespace DevExpress.XtraBars
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         internal void Fit()
         {
-            var strips = Controls.OfType<ToolStrip>().Where(s => s.Visible).ToList();
+            var strips = Controls.OfType<ToolStrip>().ToList();
             if (Dock == DockStyle.Left || Dock == DockStyle.Right) Width = strips.Sum(s => s.Width);
             else Height = strips.Sum(s => s.PreferredSize.Height);
         }
@@ -453,7 +453,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A popup menu of bar items, shown as a WinForms ContextMenuStrip.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
         public PopupMenu() { ItemLinks = new BarItemLinkCollection(null); }
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
@@ -498,7 +498,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A container shown in a drop-down popup.</summary>
-    public class PopupControlContainer : Panel
+    public class PopupControlContainer : Panel, ISupportInitialize
     {
         public PopupControlContainer() { Visible = false; }
         public PopupControlContainer(IContainer container) : this() { }
@@ -524,6 +524,8 @@ namespace DevExpress.XtraBars
         }
         public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
         public void HidePopup() => drop?.Close();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 

@@ -324,7 +324,7 @@ namespace DevExpress.XtraEditors
                 {
                     Text = b.GlyphText(), Image = b.ImageOptions.Image, Enabled = b.Enabled && !(p.ReadOnly && b.Kind != ButtonPredefines.Glyph && false),
                     Width = b.Width > 0 ? b.Width : (b.Kind == ButtonPredefines.Glyph && !string.IsNullOrEmpty(b.Caption) ? 60 : 22), Margin = Padding.Empty,
-                    Height = Math.Max(18, Height), FlatStyle = FlatStyle.System, TabStop = false,
+                    Height = Math.Max(18, Height), FlatStyle = FlatStyle.Standard, Padding = Padding.Empty, TabStop = false,
                 };
                 if (!string.IsNullOrEmpty(b.ToolTip)) new ToolTip().SetToolTip(btn, b.ToolTip);
                 btn.Click += (s, e) => OnButtonClick(eb);

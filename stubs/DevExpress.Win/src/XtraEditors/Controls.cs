@@ -151,7 +151,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel on a WinForms Panel.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         BorderStyles border;
         public PanelControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
@@ -161,6 +161,8 @@ namespace DevExpress.XtraEditors
         public Image ContentImage { get => BackgroundImage; set => BackgroundImage = value; }
         public ContentAlignment ContentImageAlignment { get; set; }
         public bool AllowTouchScroll { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>A captioned group on a WinForms GroupBox.</summary>
@@ -241,13 +243,14 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A horizontal line.</summary>
-    public class SeparatorControl : Control
+    public class SeparatorControl : Control, ISupportInitialize
     {
         public SeparatorControl() { Size = new Size(100, 20); }
         public int LineThickness { get; set; } = 1;
         public Color LineColor { get; set; } = SystemColors.ControlDark;
         public Orientation LineOrientation { get; set; }
-        public bool AutoSizeMode { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

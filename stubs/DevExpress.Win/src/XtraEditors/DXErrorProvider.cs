@@ -91,7 +91,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public delegate void ValidationSucceededEventHandler(object sender, ValidationSucceededEventArgs e);
 
     /// <summary>Shows errors beside controls through a WinForms ErrorProvider.</summary>
-    public class DXErrorProvider : Component
+    public class DXErrorProvider : Component, ISupportInitialize
     {
         protected readonly ErrorProvider Provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
         public DXErrorProvider() { }
@@ -105,6 +105,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void ClearErrors() { foreach (Control c in controls) Provider.SetError(c, ""); }
         public bool HasErrors { get { foreach (Control c in controls) if (!string.IsNullOrEmpty(Provider.GetError(c))) return true; return false; } }
         public void UpdateBinding() => Provider.UpdateBinding();
+        public void BeginInit() { }
+        public void EndInit() { }
         protected readonly List<Control> controls = new List<Control>();
         protected override void Dispose(bool disposing) { if (disposing) Provider.Dispose(); base.Dispose(disposing); }
     }

@@ -36,9 +36,11 @@ namespace DevExpress.XtraEditors.Mask
     /// <summary>The editor's mask: a numeric or date format string used for display and parsing.</summary>
     public class MaskProperties
     {
-        public MaskType MaskType { get; set; }
-        public string EditMask { get; set; } = "";
-        public bool UseMaskAsDisplayFormat { get; set; }
+        internal Action Changed;
+        MaskType maskType; string editMask = ""; bool useMaskAsDisplayFormat;
+        public MaskType MaskType { get => maskType; set { maskType = value; Changed?.Invoke(); } }
+        public string EditMask { get => editMask; set { editMask = value; Changed?.Invoke(); } }
+        public bool UseMaskAsDisplayFormat { get => useMaskAsDisplayFormat; set { useMaskAsDisplayFormat = value; Changed?.Invoke(); } }
         public bool ShowPlaceHolders { get; set; } = true;
         public bool SaveLiteral { get; set; } = true;
         public bool IgnoreMaskBlank { get; set; } = true;

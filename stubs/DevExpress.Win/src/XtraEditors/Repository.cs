@@ -111,6 +111,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
+        public RepositoryItemTextEdit() { Mask.Changed = Changed; }
         public MaskProperties Mask { get; } = new MaskProperties();
         public DevExpress.Data.Mask.Internal.MaskSettings MaskSettings { get; } = new DevExpress.Data.Mask.Internal.MaskSettings();
         int maxLength; char passwordChar; bool useSystemPasswordChar;

@@ -72,7 +72,7 @@ namespace DevExpress.XtraLayout
     public class ItemImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public object Images { get; set; } }
 
     /// <summary>An item of a layout: its position and size in its group, caption text and visibility.</summary>
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
         Point location; Size size = new Size(100, 24); string text = ""; bool textVisible = true; LayoutVisibility visibility;
         public string Name { get; set; }

@@ -194,7 +194,7 @@ namespace DevExpress.XtraNavBar
                 foreach (var link in g.ItemLinks.Where(l => l.Visible))
                 {
                     var lk = link;
-                    var ll = new LinkLabel { Text = link.Caption, AutoSize = false, Height = 22, Enabled = link.Enabled, Image = link.Item.ImageOptions.SmallImage, ImageAlign = ContentAlignment.MiddleLeft, Padding = new Padding(link.Item.ImageOptions.SmallImage != null ? 20 : 8, 0, 0, 0), TextAlign = ContentAlignment.MiddleLeft, Margin = new Padding(0) };
+                    var ll = new LinkLabel { Text = link.Caption, AutoSize = false, Height = 22, Enabled = link.Enabled, Image = link.Item.ImageOptions.SmallImage, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft, Margin = new Padding(12, 0, 0, 0) };
                     if (link == selected && LinkSelectionMode != LinkSelectionModeType.None) ll.Font = new Font(ll.Font, FontStyle.Bold);
                     Appearance.Item.ApplyTo(ll);
                     ll.LinkClicked += (s, e) => OnLinkClick(lk);
@@ -204,7 +204,7 @@ namespace DevExpress.XtraNavBar
             flow.ResumeLayout();
             FitWidths();
         }
-        void FitWidths() { int w = Math.Max(50, flow.ClientSize.Width - 4); foreach (Control c in flow.Controls) c.Width = w; }
+        void FitWidths() { int w = Math.Max(50, flow.ClientSize.Width - 4); foreach (Control c in flow.Controls) c.Width = w - c.Margin.Left; }
         void OnLinkClick(NavBarItemLink link)
         {
             if (LinkSelectionMode != LinkSelectionModeType.None) SelectedLink = link;
