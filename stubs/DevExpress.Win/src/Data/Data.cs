@@ -24,9 +24,6 @@ namespace DevExpress.Data
         public CustomSummaryProcess SummaryProcess { get; set; }
         public object TotalValue { get; set; }
         public bool TotalValueReady { get; set; }
-        public bool IsTotalSummary => GroupRowHandle == 0;
-        public bool IsGroupSummary => GroupRowHandle != 0;
-        public int GroupRowHandle { get; set; }
         public object Row { get; set; }
         public object GetValue(string fieldName) => Row == null ? null : DevExpress.Data.Helpers.RowReader.GetValue(Row, fieldName);
     }
@@ -35,9 +32,7 @@ namespace DevExpress.Data
     public class SelectionChangedEventArgs : EventArgs
     {
         public SelectionChangedEventArgs() { }
-        public SelectionChangedEventArgs(SelectionChangedAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
         public SelectionChangedAction Action { get; }
-        public int ControllerRow { get; }
     }
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }
@@ -129,11 +124,8 @@ namespace DevExpress.Data.Mask.Internal
         public class RegExp
         {
             public string MaskExpression { get; set; }
-            public bool UseAdvancingCaret { get; set; }
             public bool AllowBlankInput { get; set; }
             public bool IgnoreMaskBlank { get; set; }
-            public bool ShowPlaceholders { get; set; }
-            public char Placeholder { get; set; }
         }
         public class Numeric { public string MaskExpression { get; set; } }
     }

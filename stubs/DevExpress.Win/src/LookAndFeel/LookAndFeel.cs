@@ -18,9 +18,7 @@ namespace DevExpress.LookAndFeel
         public string ActiveSkinName => SkinName;
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public void SetSkinStyle(string skinName) { UseDefaultLookAndFeel = false; SkinName = skinName; }
-        public void SetDefaultStyle() { UseDefaultLookAndFeel = true; }
     }
 
     public class DefaultLookAndFeel : Component
@@ -40,13 +38,11 @@ namespace DevExpress.Skins
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
-        public Color SolidImageCenterColor { get; set; }
     }
 
     public class SkinElement
     {
         public SkinElement(string name, SkinColor color) { Name = name; Color = color; }
-        public string ElementName => Name;
         public string Name { get; }
         public SkinColor Color { get; }
     }
@@ -132,15 +128,7 @@ namespace DevExpress.Skins
             new SkinContainer("Blue"), new SkinContainer("Black"), new SkinContainer("Caramel"), new SkinContainer("Money Twins"),
             new SkinContainer("Office 2007 Blue"), new SkinContainer("Office 2019 Colorful"), new SkinContainer("The Bezier"), new SkinContainer("DevExpress Style"),
         };
-        public static void EnableFormSkins() { }
-        public void RegisterAssembly(System.Reflection.Assembly asm) { }
     }
 }
 
-namespace DevExpress.UserSkins
-{
-    public static class BonusSkins
-    {
-        public static void Register() { }
-    }
-}
+namespace DevExpress.UserSkins { internal static class Namespace { } }

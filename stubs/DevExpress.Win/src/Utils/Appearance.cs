@@ -12,7 +12,6 @@ namespace DevExpress.Utils
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
     public enum Locations { Default, Left, Top, Right, Bottom }
     public enum ToolTipAnchor { Default, Object, Cursor }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
@@ -50,8 +49,6 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
-        public Trimming Trimming { get; set; }
-        public HKeyPrefix HotkeyPrefix { get; set; }
 
         public ContentAlignment ToContentAlignment()
         {
@@ -63,14 +60,11 @@ namespace DevExpress.Utils
         public HorizontalAlignment ToHorizontal() => HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
     }
 
-    public enum HKeyPrefix { Default, None, Show, Hide }
-
     public class AppearanceOptions
     {
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseImage { get; set; }
         public bool UseImageAlign { get; set; }
@@ -100,7 +94,6 @@ namespace DevExpress.Utils
             TextOptions.HAlignment = a.TextOptions.HAlignment; TextOptions.VAlignment = a.TextOptions.VAlignment; TextOptions.WordWrap = a.TextOptions.WordWrap;
             OnChanged();
         }
-        public void Reset() { font = null; foreColor = backColor = Color.Empty; OnChanged(); }
         protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
 
         /// <summary>Copies the set colours and font to a WinForms control.</summary>
@@ -119,13 +112,8 @@ namespace DevExpress.Utils
             if (TextOptions.HAlignment != HorzAlignment.Default) s.Alignment = TextOptions.ToGridAlignment();
             if (TextOptions.WordWrap == WordWrap.Wrap) s.WrapMode = DataGridViewTriState.True;
         }
-        public Font GetFont() => font ?? Control.DefaultFont;
     }
-
-    public class AppearanceObjectEx : AppearanceObject { }
     public class SerializableAppearanceObject : AppearanceObject { }
-    public class AppearanceDefault : AppearanceObject { }
-    public class FrozenAppearance : AppearanceObject { }
 
     public class PointFloat
     {
@@ -139,7 +127,6 @@ namespace DevExpress.Utils
     {
         public DXMouseEventArgs(MouseButtons b, int clicks, int x, int y, int delta) : base(b, clicks, x, y, delta) { }
         public bool Handled { get; set; }
-        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) => e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
     }
 
     public class HyperlinkClickEventArgs : EventArgs

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 namespace DevExpress.Utils
 {
     public class ToolTipItem { public string Text { get; set; } }
-    public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : ToolTipItem { }
 
     /// <summary>A tool tip made of items; its text is the items' texts joined.</summary>
     public class SuperToolTip
@@ -43,12 +41,7 @@ namespace DevExpress.Utils
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
-        public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
-        public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
         public bool AllowHtmlText { get; set; }
-        public ToolTipIconType IconType { get; set; }
-        public bool Rounded { get; set; }
-        public bool ShowBeak { get; set; }
         public ToolTipType ToolTipType { get; set; }
 
         internal void Attach(Control c)
@@ -62,8 +55,6 @@ namespace DevExpress.Utils
                 if (tip.GetToolTip(c) != (text ?? "")) tip.SetToolTip(c, text);
             };
         }
-        public void SetToolTip(Control c, string text) => tip.SetToolTip(c, text);
-        public void HideHint() => tip.Hide(new Control());
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 
@@ -78,8 +69,6 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container) { container?.Add(this); }
         public List<Image> Images { get; } = new List<Image>();
         public ImageCollectionStreamer ImageStream { get; set; }
-        public Size ImageSize { get; set; } = new Size(16, 16);
-        public void AddImage(Image image) => Images.Add(image);
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -104,18 +93,6 @@ namespace DevExpress.Utils
             t.Click += (s, e) => PerformClick();
             return t;
         }
-    }
-    public class DXMenuCheckItem : DXMenuItem
-    {
-        public DXMenuCheckItem() { }
-        public DXMenuCheckItem(string caption, bool check) : base(caption) { Checked = check; }
-        public bool Checked { get; set; }
-    }
-    public class DXSubMenuItem : DXMenuItem
-    {
-        public DXSubMenuItem() { }
-        public DXSubMenuItem(string caption) : base(caption) { }
-        public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
     }
     public class DXMenuItemCollection : List<DXMenuItem> { }
 }
@@ -144,8 +121,6 @@ namespace DevExpress.Utils.Menu
         }
         public void ShowPopup(Control control, Point pos) => CreateStrip().Show(control, pos);
     }
-
-    public static class MenuManagerHelper { }
 }
 
 namespace DevExpress.Utils.Svg
@@ -169,10 +144,7 @@ namespace DevExpress.Utils.Behaviors
     }
 }
 
-namespace DevExpress.Utils.DragDrop
-{
-    public class DragDropManager { }
-}
+namespace DevExpress.Utils.DragDrop { internal static class Namespace { } }
 
 namespace DevExpress.Utils.Animation
 {
@@ -184,20 +156,12 @@ namespace DevExpress.Utils.Drawing
     /// <summary>Wraps the Graphics of a paint event.</summary>
     public class GraphicsCache : IDisposable
     {
-        public GraphicsCache(Graphics g) { Graphics = g; }
         public GraphicsCache(PaintEventArgs e) { Graphics = e.Graphics; }
-        public GraphicsCache(DevExpress.Utils.Drawing.DXPaintEventArgs e) { Graphics = e.Graphics; }
         public Graphics Graphics { get; }
         public void FillRectangle(Brush b, Rectangle r) => Graphics.FillRectangle(b, r);
         public void FillRectangle(Color c, Rectangle r) { using (var b = new SolidBrush(c)) Graphics.FillRectangle(b, r); }
         public void DrawString(string s, Font f, Brush b, Rectangle r, StringFormat sf) => Graphics.DrawString(s, f, b, r, sf);
-        public void DrawRectangle(Pen p, Rectangle r) => Graphics.DrawRectangle(p, r);
-        public Brush GetSolidBrush(Color c) => new SolidBrush(c);
         public void Dispose() { }
-    }
-    public class DXPaintEventArgs : PaintEventArgs
-    {
-        public DXPaintEventArgs(PaintEventArgs e) : base(e.Graphics, e.ClipRectangle) { }
     }
     public class ObjectInfoArgs
     {
@@ -247,8 +211,6 @@ namespace DevExpress.Utils.Layout
             Columns = new TablePanelColumnCollection(this);
             Rows = new TablePanelRowCollection(this);
         }
-        public bool UseSkinIndents { get; set; }
-        public bool ShowGrid { get; set; }
         public void SetColumn(Control c, int column) => base.SetColumn(c, column);
         public void SetRow(Control c, int row) => base.SetRow(c, row);
         public void SetColumnSpan(Control c, int span) => base.SetColumnSpan(c, span);

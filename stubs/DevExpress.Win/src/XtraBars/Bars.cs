@@ -39,9 +39,8 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
     }
-    public class BarItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Disabled { get; } = new AppearanceObject(); }
+    public class BarItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); }
 
     /// <summary>A bar item: caption, image, enabled and visible state; a click raises ItemClick on the item and its manager.</summary>
     public class BarItem : Component
@@ -73,8 +72,6 @@ namespace DevExpress.XtraBars
         public int Width { get; set; }
         public bool CausesValidation { get; set; }
         public event ItemClickEventHandler ItemClick;
-        public event ItemClickEventHandler ItemDoubleClick;
-        public void PerformClick() => OnClick(null);
         internal virtual void OnClick(BarItemLink link)
         {
             if (!enabled) return;
@@ -110,14 +107,10 @@ namespace DevExpress.XtraBars
         bool down;
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
-        public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageIndex = imageIndex; }
         public BarButtonStyle ButtonStyle { get; set; }
         public bool Down { get => down; set { down = value; foreach (var v in views) if (v is ToolStripButton b) b.Checked = value; else if (v is ToolStripMenuItem m) m.Checked = value; } }
-        public bool AllowAllUp { get; set; }
-        public int GroupIndex { get; set; }
         public bool ActAsDropDown { get; set; }
         public object DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
         internal override void OnClick(BarItemLink link)
         {
             if (ButtonStyle == BarButtonStyle.Check) Down = !Down;
@@ -128,21 +121,11 @@ namespace DevExpress.XtraBars
     public class BarLargeButtonItem : BarButtonItem
     {
         public BarLargeButtonItem() { }
-        public BarLargeButtonItem(BarManager manager, string caption) : base(manager, caption) { }
-    }
-    public class BarCheckItem : BarItem
-    {
-        bool check;
-        public bool Checked { get => check; set { check = value; foreach (var v in views) if (v is ToolStripButton b) b.Checked = value; CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
-        public event ItemClickEventHandler CheckedChanged;
-        internal override void OnClick(BarItemLink link) { Checked = !Checked; base.OnClick(link); }
     }
     public class BarStaticItem : BarItem
     {
         public BarStaticItemSize AutoSize { get; set; }
-        public StringAlignment TextAlignment { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; }
-        public bool ShowImageInToolbar { get; set; } = true;
         internal override ToolStripItem CreateView(bool inMenu)
         {
             var l = new ToolStripLabel();
@@ -159,7 +142,6 @@ namespace DevExpress.XtraBars
         object editValue;
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; } = 100;
-        public int EditHeight { get; set; }
         public event EventHandler EditValueChanged;
         public object EditValue
         {
@@ -214,12 +196,8 @@ namespace DevExpress.XtraBars
     public class BarSubItem : BarItem
     {
         public BarSubItem() { ItemLinks = new BarItemLinkCollection(null); }
-        public BarSubItem(BarManager manager, string caption) : this() { Caption = caption; manager?.Items.Add(this); }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; }
-        public MenuAppearance MenuAppearance { get; } = new MenuAppearance();
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
         internal override ToolStripItem CreateView(bool inMenu)
         {
             var t = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
@@ -232,7 +210,6 @@ namespace DevExpress.XtraBars
             return t;
         }
     }
-    public class MenuAppearance { public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject(); public AppearanceObject Menu { get; } = new AppearanceObject(); }
 
     public class BarItemLink
     {
@@ -287,7 +264,6 @@ namespace DevExpress.XtraBars
         public bool AllowRename { get; set; }
         public bool DrawSizeGrip { get; set; }
         public bool AllowDelete { get; set; }
-        public bool RotateWhenVertical { get; set; } = true;
     }
 
     /// <summary>A bar: its links in order, shown as one strip.</summary>
@@ -305,27 +281,19 @@ namespace DevExpress.XtraBars
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; }
         public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
         public bool Visible { get => visible; set { visible = value; if (strip != null) strip.Visible = value; } }
         public OptionsBar OptionsBar { get; } = new OptionsBar();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; }
-        public BarAppearance BarAppearance { get; } = new BarAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
-        public void ApplyDockRowCol() { }
     }
     public class BarAndDockingController : Component { public string PaintStyleName { get; set; } = "Skin"; public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(); }
-    public class BarAppearance { public AppearanceObject Normal { get; } = new AppearanceObject(); }
 
     public class BarManagerCategory
     {
         public BarManagerCategory() { }
-        public BarManagerCategory(string name, Guid guid) { Name = name; Guid = guid; }
         public string Name { get; set; }
-        public Guid Guid { get; set; }
         public string Caption { get; set; }
     }
     public class BarManagerCategoryCollection : List<BarManagerCategory> { public void AddRange(BarManagerCategory[] c) => base.AddRange(c); }
@@ -380,26 +348,18 @@ namespace DevExpress.XtraBars
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
-        public object Images { get; set; }
-        public object LargeImages { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowMoveBarOnToolbar { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
-        public bool ShowFullMenus { get; set; }
         public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
         public void BeginInit() { initializing = true; }
         public void EndInit() { initializing = false; Build(); }
         public void BeginUpdate() { initializing = true; }
         public void EndUpdate() { initializing = false; Build(); }
-        public void ForceInitialize() { initializing = false; Build(); }
-        public int GetNewItemId() => ++MaxItemId;
         readonly BarAndDockingController controller = new BarAndDockingController();
-        public BarAndDockingController Controller => controller;
         public BarAndDockingController GetController() => controller;
         readonly Dictionary<Control, PopupMenu> contextMenus = new Dictionary<Control, PopupMenu>();
         public void SetPopupContextMenu(Control control, PopupMenu menu)
@@ -408,7 +368,6 @@ namespace DevExpress.XtraBars
             contextMenus[control] = menu;
             control.ContextMenuStrip = menu?.CreateStrip();
         }
-        public PopupMenu GetPopupContextMenu(Control control) => control != null && contextMenus.TryGetValue(control, out var m) ? m : null;
         internal void RequestBuild() { if (!initializing) Build(); }
 
         internal static IEnumerable<BarItemLink> Links(LinksInfo persist, BarItemLinkCollection links)
@@ -462,15 +421,11 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; }
-        public MenuAppearance MenuAppearance { get; } = new MenuAppearance();
-        public string MenuCaption { get; set; }
         public bool ShowCaption { get; set; }
         public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;
         public event EventHandler CloseUp;
         public BarItemLink AddItem(BarItem item) { if (item.Manager == null && Manager != null) Manager.Items.Add(item); return ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
-        public void ClearLinks() { ItemLinks.Clear(); LinksPersistInfo.Clear(); }
         public void BeginInit() { }
         public void EndInit() { }
         internal ContextMenuStrip CreateStrip()
@@ -494,7 +449,6 @@ namespace DevExpress.XtraBars
         }
         public void ShowPopup(Point screenPoint) => CreateStrip().Show(screenPoint);
         public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
-        public void HidePopup() { }
     }
 
     /// <summary>A container shown in a drop-down popup.</summary>
@@ -503,9 +457,6 @@ namespace DevExpress.XtraBars
         public PopupControlContainer() { Visible = false; }
         public PopupControlContainer(IContainer container) : this() { }
         public BarManager Manager { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
         public bool CloseOnLostFocus { get; set; } = true;
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event EventHandler Popup;

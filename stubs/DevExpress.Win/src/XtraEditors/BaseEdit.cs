@@ -27,7 +27,6 @@ namespace DevExpress.XtraEditors
         ToolTipController controller;
         public ToolTipController ToolTipController { get => controller; set { controller = value; value?.Attach(this); } }
         public virtual BorderStyles BorderStyle { get; set; }
-        public bool AllowHtmlString { get; set; }
         public object MenuManager { get; set; }
         public object StyleController { get; set; }
         protected virtual void ApplyAppearance() => Appearance.ApplyTo(this);
@@ -54,7 +53,6 @@ namespace DevExpress.XtraEditors
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItem Properties => properties;
-        public virtual string EditorTypeName => GetType().Name;
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -68,8 +66,6 @@ namespace DevExpress.XtraEditors
         public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
         public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
-        public virtual bool IsEditorActive => ContainsFocus;
-        public bool InplaceType => false;
 
         /// <summary>Sets the value; raises EditValueChanging (which may cancel) and EditValueChanged when it differs.</summary>
         protected void SetEditValue(object value, bool updateView)
@@ -116,15 +112,9 @@ namespace DevExpress.XtraEditors
             }
         }
         public ErrorIconAlignment ErrorIconAlignment { get; set; }
-        public Image ErrorImage { get; set; }
-        public virtual void Reset() => EditValue = null;
-        public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
         public virtual void SelectAll() { }
         public virtual void ClosePopup() { }
         public virtual void ShowPopup() { }
-        public void CancelPopup() => ClosePopup();
-        public virtual void RefreshEditValue() => UpdateView();
-        public void SendKey(object message, KeyEventArgs e) => OnKeyDown(e);
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); properties.RaiseValidating(this, e); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); UpdateView(); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); properties.RaiseClick(this, e); }
@@ -188,20 +178,15 @@ namespace DevExpress.XtraEditors
             UpdateView();
         }
         protected virtual Control CreateInner() => new TextBoxMaskBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
-        public TextBoxMaskBox MaskBox => Inner as TextBoxMaskBox;
         /// <summary>Raised by the up and down keys and the mouse wheel; a handler may mark it handled.</summary>
         public event SpinEventHandler Spin;
         protected bool RaiseSpin(bool up) { var e = new SpinEventArgs(up); Spin?.Invoke(this, e); return !e.Handled; }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         public int SelectionStart { get => Box?.SelectionStart ?? 0; set { if (Box != null) Box.SelectionStart = value; } }
-        public int SelectionLength { get => Box?.SelectionLength ?? 0; set { if (Box != null) Box.SelectionLength = value; } }
         public string SelectedText { get => Box?.SelectedText ?? ""; set { if (Box != null) Box.SelectedText = value; } }
         public override void SelectAll() => Box?.SelectAll();
         public void Select(int start, int length) => Box?.Select(start, length);
-        public void DeselectAll() => Box?.DeselectAll();
-        public void ScrollToCaret() => Box?.ScrollToCaret();
-        public string EditText => Inner.Text;
         public int MaxLength { get => Properties.MaxLength; set => Properties.MaxLength = value; }
         public override string Text
         {
@@ -306,8 +291,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
         public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
-        public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
-        public void PerformClick(EditorButton button) => Properties.RaiseButtonClick(this, button);
         /// <summary>Buttons that the inner control draws itself (a combo box's arrow) are not added again.</summary>
         protected virtual bool ShowsButton(EditorButton b) => b.Visible;
 
@@ -339,13 +322,6 @@ namespace DevExpress.XtraEditors
             base.UpdateView();
             if (Box != null && base.Properties is RepositoryItemButtonEdit p && p.TextEditStyle == TextEditStyles.DisableTextEditor) Box.ReadOnly = true;
         }
-    }
-
-    public class HyperLinkEdit : ButtonEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemHyperLinkEdit();
-        public new RepositoryItemHyperLinkEdit Properties => (RepositoryItemHyperLinkEdit)base.Properties;
-        public event OpenLinkEventHandler OpenLink { add => Properties.OpenLink += value; remove => Properties.OpenLink -= value; }
     }
 
     /// <summary>A numeric editor: text with up/down buttons and arrow keys stepping by Increment within MinValue..MaxValue.</summary>
@@ -417,7 +393,6 @@ namespace DevExpress.XtraEditors
         public event CancelEventHandler QueryPopUp { add => Properties.QueryPopUp += value; remove => Properties.QueryPopUp -= value; }
         public event EventHandler Closed { add => Properties.Closed += value; remove => Properties.Closed -= value; }
         protected override bool ShowsButton(EditorButton b) => b.Visible && !((Inner is ComboBox || Inner is DateTimePicker) && (b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown));
-        public bool IsPopupOpen => Inner is ComboBox cb && cb.DroppedDown;
         public override void ShowPopup() { if (Inner is ComboBox cb && Properties.RaiseQueryPopUp(this)) { cb.DroppedDown = true; Properties.RaisePopup(this); } }
         public override void ClosePopup() { if (Inner is ComboBox cb) cb.DroppedDown = false; }
         protected void HookCombo(ComboBox cb)
@@ -500,12 +475,6 @@ namespace DevExpress.XtraEditors
         protected override object ItemValue(object item) => item is ImageComboBoxItem i ? i.Value : item;
     }
 
-    public class CheckedComboBoxEdit : PopupBaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
-        public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
-    }
-
     /// <summary>A date editor on a WinForms DateTimePicker; an empty value shows blank.</summary>
     public class DateEdit : PopupBaseEdit
     {
@@ -520,7 +489,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
         public DateTime DateTime { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
-        public DateTime? DateTimeOffset => EditValue as DateTime?;
         public override object EditValue { get => base.EditValue; set => base.EditValue = value is DateTime || value == null || value == DBNull.Value ? value : (DateTime.TryParse(value.ToString(), out var d) ? d : (object)null); }
         protected override void UpdateView()
         {
@@ -545,13 +513,6 @@ namespace DevExpress.XtraEditors
             }
             finally { updatingView = false; }
         }
-    }
-
-    public class TimeEdit : ButtonEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
-        public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)base.Properties;
-        public DateTime Time { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
     }
 
     public class MemoExEdit : PopupBaseEdit
@@ -621,12 +582,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ToggleSwitch : CheckEdit
-    {
-        public bool IsOn { get => Checked; set => Checked = value; }
-        public event EventHandler Toggled { add => CheckedChanged += value; remove => CheckedChanged -= value; }
-    }
-
     /// <summary>A picture editor on a WinForms PictureBox; EditValue is an Image or its bytes.</summary>
     public class PictureEdit : BaseEdit
     {
@@ -636,7 +591,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
         public Image Image { get => pic.Image; set => EditValue = value; }
         public override object EditValue { get => base.EditValue; set => base.EditValue = value; }
-        public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) EditValue = Image.FromFile(d.FileName); }
         protected override void UpdateView()
         {
             if (pic == null) return;
@@ -704,7 +658,6 @@ namespace DevExpress.XtraEditors
         public int Position { get { try { return Convert.ToInt32(EditValue ?? 0); } catch { return 0; } } set => EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value)); }
         public void PerformStep() => Position += Properties.Step;
         public void Increment(int value) => Position += value;
-        public void StopAnimation() { }
         protected override void UpdateView()
         {
             if (Bar == null) return;

@@ -15,7 +15,6 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public ContentAlignment Alignment { get; set; }
-        public object Images { get; set; }
         public int ImageIndex { get; set; } = -1;
     }
 
@@ -37,11 +36,8 @@ namespace DevExpress.XtraEditors
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         public bool AllowHtmlString { get; set; }
-        public bool ShowLineShadow { get; set; }
         public LineOrientation LineOrientation { get; set; }
-        public LabelLineStyle LineStyle { get; set; }
         public bool LineVisible { get; set; }
-        public Locations LineLocation { get; set; }
         public ImageAlignToText ImageAlignToText { get; set; }
         public SuperToolTip SuperTip { get; set; }
         string toolTipText;
@@ -64,7 +60,6 @@ namespace DevExpress.XtraEditors
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
     public enum LineOrientation { Default, Horizontal, Vertical }
-    public enum LabelLineStyle { Default, Solid, Dash }
 
     public class HyperlinkLabelControl : LabelControl
     {
@@ -81,11 +76,8 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public ImageLocation Location { get; set; }
-        public ImageAlignToText ImageToTextAlignment { get; set; }
-        public int ImageToTextIndent { get; set; }
         public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public SvgImageColorizationMode SvgImageColorizationMode { get; set; }
     }
 
     /// <summary>A button on a WinForms Button; its image options and appearance are applied to it.</summary>
@@ -99,23 +91,16 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public new Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
-        public ImageLocation ImageLocation { get => ImageOptions.Location; set => ImageOptions.Location = value; }
-        public ImageAlignToText ImageToTextAlignment { get => ImageOptions.ImageToTextAlignment; set => ImageOptions.ImageToTextAlignment = value; }
         public bool AllowFocus { get => TabStop; set => TabStop = value; }
-        public bool AllowHtmlDraw { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
-        public BorderStyles ButtonStyle { get; set; }
-        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public PaintStyles PaintStyle { get; set; }
         public SuperToolTip SuperTip { get; set; }
         string toolTipText;
         public string ToolTip { get => toolTipText; set { toolTipText = value; tip.SetToolTip(this, value); } }
-        public ToolTipController ToolTipController { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
         public object StyleController { get; set; }
         public object MenuManager { get; set; }
@@ -130,7 +115,6 @@ namespace DevExpress.XtraEditors
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
         public bool ActAsDropDown { get; set; }
         public event EventHandler ArrowButtonClick;
-        public event EventHandler ShowDropDownControl;
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
@@ -138,16 +122,6 @@ namespace DevExpress.XtraEditors
             else if (DropDownControl is DevExpress.Utils.Menu.DXPopupMenu dm) dm.ShowPopup(this, new Point(0, Height));
             ArrowButtonClick?.Invoke(this, e);
         }
-        public void ShowDropDown() => OnClick(EventArgs.Empty);
-        public void HideDropDown() { }
-    }
-
-    public class CheckButton : SimpleButton
-    {
-        bool check;
-        public bool Checked { get => check; set { check = value; FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard; CheckedChanged?.Invoke(this, EventArgs.Empty); } }
-        public event EventHandler CheckedChanged;
-        protected override void OnClick(EventArgs e) { Checked = !Checked; base.OnClick(e); }
     }
 
     /// <summary>A panel on a WinForms Panel.</summary>
@@ -158,9 +132,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public new BorderStyles BorderStyle { get => border; set { border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
-        public Image ContentImage { get => BackgroundImage; set => BackgroundImage = value; }
-        public ContentAlignment ContentImageAlignment { get; set; }
-        public bool AllowTouchScroll { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -177,20 +148,12 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public GroupControlCustomHeaderButtons CustomHeaderButtons { get; } = new GroupControlCustomHeaderButtons();
         public BorderStyles BorderStyle { get; set; }
-        public GroupStyle GroupStyle { get; set; }
-        public Locations CaptionLocation { get; set; }
         public LabelControlImageOptions CaptionImageOptions { get; } = new LabelControlImageOptions();
         public bool ShowCaption { get => showCaption; set { showCaption = value; base.Text = value ? caption : ""; } }
         public override string Text { get => caption ?? ""; set { caption = value; base.Text = showCaption ? value : ""; } }
-        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
         public void BeginInit() { }
         public void EndInit() { }
-    }
-    public class GroupControlCustomHeaderButtons : List<object>
-    {
-        public void AddRange(object[] buttons) => base.AddRange(buttons);
     }
 
     public class XtraScrollableControl : ScrollableControl
@@ -198,14 +161,6 @@ namespace DevExpress.XtraEditors
         public XtraScrollableControl() { AutoScroll = true; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public bool AlwaysScrollActiveControlIntoView { get; set; }
-        public bool FireScrollEventOnMouseWheel { get; set; }
-    }
-
-    public class SplitGroupPanel : Panel
-    {
-        public bool ShowCaption { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     /// <summary>Two panels split by a movable bar, on a WinForms SplitContainer.</summary>
@@ -218,10 +173,6 @@ namespace DevExpress.XtraEditors
         public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
         public new SplitFixedPanel FixedPanel { get => fixedPanel; set { fixedPanel = value; base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; } }
         public int SplitterPosition { get => SplitterDistance; set { splitterPosition = value; TryApply(); } }
-        public SplitPanelVisibility PanelVisibility { get; set; }
-        public bool Collapsed { get => collapsed; set { collapsed = value; if (fixedPanel == SplitFixedPanel.Panel2) Panel2Collapsed = value; else Panel1Collapsed = value; } }
-        public SplitCollapsePanel CollapsePanel { get; set; }
-        public DefaultBoolean ShowSplitGlyph { get; set; }
         public event EventHandler SplitterPositionChanged;
         void TryApply()
         {
@@ -234,8 +185,6 @@ namespace DevExpress.XtraEditors
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); TryApply(); }
         
     }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
-    public enum SplitCollapsePanel { None, Panel1, Panel2 }
 
     public class SplitterControl : Splitter
     {
@@ -269,10 +218,7 @@ namespace DevExpress.XtraEditors
         public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public DefaultBoolean AllowFormGlass { get; set; }
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
-        public bool CloseBox { get => ControlBox; set => ControlBox = value; }
     }
     public class FormIconOptions
     {
@@ -303,12 +249,9 @@ namespace DevExpress.XtraEditors
         public Icon Icon { get; set; }
         public int DefaultButtonIndex { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; }
-        public DefaultBoolean DoNotShowAgainCheckBoxVisible { get; set; }
-        public XtraMessageBoxAutoCloseOptions AutoCloseOptions { get; } = new XtraMessageBoxAutoCloseOptions();
         public event EventHandler<XtraMessageShowingArgs> Showing;
         internal void RaiseShowing(XtraForm f) => Showing?.Invoke(this, new XtraMessageShowingArgs(f));
     }
-    public class XtraMessageBoxAutoCloseOptions { public int Delay { get; set; } public bool ShowTimerOnDefaultButton { get; set; } }
     public class XtraMessageShowingArgs : EventArgs
     {
         public XtraMessageShowingArgs(XtraForm f) { Form = f; }
@@ -320,7 +263,6 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
-        public static bool SmartTextWrap { get; set; }
         static string Plain(string s) => AllowHtmlText && s != null ? System.Text.RegularExpressions.Regex.Replace(s, "<[^>]+>", "") : s;
         public static DialogResult Show(string text) => MessageBox.Show(Plain(text));
         public static DialogResult Show(string text, string caption) => MessageBox.Show(Plain(text), caption);
@@ -390,9 +332,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
         public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
-        public void CheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, false); }
-        public object GetItemValue(int index) => base.Items[index] is CheckedListBoxItem c ? c.Value : base.Items[index];
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
         {
             base.OnItemCheck(ice);
@@ -414,12 +353,6 @@ namespace DevExpress.XtraEditors
         public void BeginUpdate() => owner.BeginUpdate();
         public void EndUpdate() => owner.EndUpdate();
         public System.Collections.IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
-    }
-
-    public class ListBoxControl : ListBox
-    {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public new object SelectedValue { get => base.SelectedValue; set => base.SelectedValue = value; }
     }
 
     public class CalendarControl : MonthCalendar
@@ -454,7 +387,6 @@ namespace DevExpress.XtraEditors
         public object Value1 { get; set; }
         public object Value2 { get; set; }
         public string Expression { get; set; }
-        public string PredefinedName { get; set; }
         public override bool Matches(object value)
         {
             if (value == null) return false;
@@ -474,7 +406,6 @@ namespace DevExpress.XtraEditors
             }
         }
     }
-    public class FormatConditionRuleExpression : FormatConditionRuleBase { public string Expression { get; set; } public string PredefinedName { get; set; } }
     public class FormatConditionRuleIconSet : FormatConditionRuleBase { public FormatConditionIconSet IconSet { get; set; } }
     public class FormatConditionIconSet
     {
@@ -502,10 +433,4 @@ namespace DevExpress.XtraEditors.Controls
         public CheckState State { get; }
     }
     public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
-}
-
-namespace DevExpress.XtraBars.Docking2010
-{
-    public class BaseButtonEventArgs : EventArgs { public object Button { get; set; } }
-    public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);
 }

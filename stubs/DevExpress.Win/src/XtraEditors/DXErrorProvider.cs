@@ -8,7 +8,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public class ErrorInfo
     {
         public ErrorInfo() { ErrorType = ErrorType.None; }
-        public ErrorInfo(string errorText, ErrorType errorType) { ErrorText = errorText; ErrorType = errorType; }
         public string ErrorText { get; set; }
         public ErrorType ErrorType { get; set; }
     }
@@ -33,7 +32,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     {
         public string ErrorText { get; set; } = "Invalid value";
         public ErrorType ErrorType { get; set; } = ErrorType.Default;
-        public bool CaseSensitive { get; set; }
         public abstract bool Validate(Control control, object value);
     }
 
@@ -41,7 +39,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public class ConditionValidationRule : ValidationRuleBase
     {
         public ConditionValidationRule() { }
-        public ConditionValidationRule(string errorText, ConditionOperator op) { ErrorText = errorText; ConditionOperator = op; }
         public ConditionOperator ConditionOperator { get; set; }
         public object Value1 { get; set; }
         public object Value2 { get; set; }
@@ -101,10 +98,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public string DataMember { get => Provider.DataMember; set => Provider.DataMember = value; }
         public void SetError(Control c, string text) => Provider.SetError(c, text ?? "");
         public void SetError(Control c, string text, ErrorType type) => Provider.SetError(c, text ?? "");
-        public string GetError(Control c) => Provider.GetError(c);
-        public void ClearErrors() { foreach (Control c in controls) Provider.SetError(c, ""); }
-        public bool HasErrors { get { foreach (Control c in controls) if (!string.IsNullOrEmpty(Provider.GetError(c))) return true; return false; } }
-        public void UpdateBinding() => Provider.UpdateBinding();
         public void BeginInit() { }
         public void EndInit() { }
         protected readonly List<Control> controls = new List<Control>();
@@ -129,8 +122,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             if (!controls.Contains(control)) controls.Add(control);
             if (isNew) control.Validating += (s, e) => { if (ValidationMode == ValidationMode.Auto) Validate(control); };
         }
-        public ValidationRuleBase GetValidationRule(Control control) => rules.TryGetValue(control, out var r) ? r : null;
-        public Control[] GetInvalidControls() { var l = new List<Control>(); foreach (var c in rules.Keys) if (!string.IsNullOrEmpty(GetError(c))) l.Add(c); return l.ToArray(); }
         public void RemoveControlError(Control c) => SetError(c, "");
         public bool Validate() { bool ok = true; foreach (var c in new List<Control>(rules.Keys)) ok &= Validate(c); return ok; }
         public bool Validate(Control control)

@@ -16,7 +16,6 @@ namespace DevExpress.XtraEditors
     public enum FormatConditionComparisonType { Greater, GreaterOrEqual }
     public enum FormatConditionValueType { Automatic, Number, Percent }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
-    public enum ScrollBarVisibility { Auto, Visible, Hidden }
 
     public class ChangingEventArgs : System.ComponentModel.CancelEventArgs
     {
@@ -63,9 +62,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum FilterButtonShowMode { Default, Button, SmartTag, CheckedFilterPopup }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
     public enum ExceptionMode { Default, DisplayError, NoAction, ThrowException, Ignore }
-    public enum SpinStyles { Vertical, Horizontal }
-    public enum SearchMode { None, OnlyInPopup, AutoComplete, AutoFilter, AutoSearch }
-    public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
 
     public class ButtonPressedEventArgs : EventArgs
     {
@@ -89,7 +85,6 @@ namespace DevExpress.XtraEditors.Controls
         public object Value { get; }
         public ExceptionMode ExceptionMode { get; set; }
         public string WindowCaption { get; set; }
-        public string WindowText { get; set; }
     }
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
 
@@ -117,21 +112,11 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 
-    public class ProcessNewValueEventArgs : EventArgs
-    {
-        public ProcessNewValueEventArgs(object value) { DisplayValue = value; }
-        public object DisplayValue { get; set; }
-        public bool Handled { get; set; }
-    }
-    public delegate void ProcessNewValueEventHandler(object sender, ProcessNewValueEventArgs e);
-
     public class EditorButtonImageOptions
     {
         public Image Image { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
         public ImageLocation Location { get; set; }
-        public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
     }
 
@@ -161,7 +146,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public KeyShortcut Shortcut { get; set; }
@@ -200,7 +184,6 @@ namespace DevExpress.XtraEditors.Controls
         protected override void RemoveItem(int index) { base.RemoveItem(index); Reindex(); }
         protected override void ClearItems() { base.ClearItems(); Reindex(); }
         void Reindex() { for (int i = 0; i < Count; i++) this[i].Index = i; CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }
     }
 
     public class ComboBoxItemCollection : System.Collections.ObjectModel.Collection<object>
@@ -235,8 +218,6 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(ImageComboBoxItem[] items) { foreach (var i in items) Add(i); }
         public void Add(ImageComboBoxItem item) => base.Add(item);
         public ImageComboBoxItem GetItem(object value) { foreach (ImageComboBoxItem i in this) if (Equals(i.Value, value)) return i; return null; }
-        public void AddEnum(Type enumType) { foreach (var v in Enum.GetValues(enumType)) Add(new ImageComboBoxItem(v.ToString(), v)); }
-        public void AddEnum<T>() => AddEnum(typeof(T));
     }
 
     public class RadioGroupItem
@@ -302,6 +283,5 @@ namespace DevExpress.XtraEditors.Controls
     {
         public LookUpColumnInfo this[string fieldName] { get { foreach (var c in this) if (c.FieldName == fieldName) return c; return null; } }
         public void AddRange(LookUpColumnInfo[] columns) { foreach (var c in columns) Add(c); }
-        public int VisibleCount { get { int n = 0; foreach (var c in this) if (c.Visible) n++; return n; } }
     }
 }

@@ -28,10 +28,6 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner() => new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, IntegralHeight = false };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEditBase();
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
-        public event ProcessNewValueEventHandler ProcessNewValue { add => Properties.ProcessNewValue += value; remove => Properties.ProcessNewValue -= value; }
-        public int ItemIndex { get => Properties.GetIndexByKeyValue(EditValue); set => EditValue = Properties.GetKeyValue(value); }
-        public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
-        public object GetColumnValue(string fieldName) => DevExpress.Data.Helpers.RowReader.GetValue(GetSelectedDataRow(), fieldName);
         public override string Text { get => DisplayText; set { var rows = Properties.GetRows(); foreach (var r in rows) if (Properties.GetRowDisplay(r) == value) { EditValue = Properties.GetRowValue(r); return; } } }
 
         internal override void OnPropertiesChanged() { Refill(); base.OnPropertiesChanged(); }

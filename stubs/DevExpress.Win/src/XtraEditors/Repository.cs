@@ -18,7 +18,6 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public bool ReadOnly { get => readOnly; set { readOnly = value; Changed(); } }
         public bool AutoHeight { get; set; } = true;
         public string AccessibleName { get; set; }
@@ -35,7 +34,6 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean AllowNullInput { get; set; }
         public bool ValidateOnEnterKey { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public DefaultBoolean ExportMode { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler Click;
@@ -55,7 +53,6 @@ namespace DevExpress.XtraEditors.Repository
         public virtual void BeginUpdate() { }
         public virtual void EndUpdate() { Changed(); }
         public virtual void Assign(RepositoryItem item) { readOnly = item.readOnly; NullText = item.NullText; DisplayFormat.Assign(item.DisplayFormat); EditFormat.Assign(item.EditFormat); }
-        public virtual string EditorTypeName => GetType().Name.Replace("RepositoryItem", "");
 
         /// <summary>The text shown for a value: the custom display text, else the display format.</summary>
         public virtual string GetDisplayText(object value)
@@ -102,13 +99,6 @@ namespace DevExpress.XtraEditors.Repository
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
     }
 
-    public class PersistentRepository : Component
-    {
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer c) { c?.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
-    }
-
     public class RepositoryItemTextEdit : RepositoryItem
     {
         public RepositoryItemTextEdit() { Mask.Changed = Changed; }
@@ -124,7 +114,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
         public bool HideSelection { get; set; } = true;
-        public bool AllowMouseWheel { get; set; } = true;
         public bool AutoComplete { get; set; }
 
         internal string MaskFormat
@@ -169,12 +158,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public bool PopupSizeable { get; set; }
-        public bool ShowPopupShadow { get; set; }
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public KeyShortcut CloseUpKey { get; set; }
-        public PopupBorderStyles PopupBorderStyle { get; set; }
-        public bool ShowDropDown { get; set; }
         public event CloseUpEventHandler CloseUp;
         public event EventHandler Popup;
         public event CancelEventHandler QueryPopUp;
@@ -188,13 +171,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemComboBox() { Items.CollectionChanged += (s, e) => Changed(); }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public bool ImmediatePopup { get; set; }
-        public int DropDownRows { get; set; } = 7;
-        public bool Sorted { get; set; }
-        public bool UseCtrlScroll { get; set; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
-        public event ProcessNewValueEventHandler ProcessNewValue;
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
     }
 
@@ -208,27 +186,14 @@ namespace DevExpress.XtraEditors.Repository
         protected override string FormatValue(object value) => Items.GetItem(value)?.Description ?? base.FormatValue(value);
     }
 
-    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
-    {
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public char SeparatorChar { get; set; } = ',';
-        public object DataSource { get; set; }
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
-    }
-
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
         object dataSource; string displayMember = "", valueMember = "";
         public object DataSource { get => dataSource; set { dataSource = value; Changed(); } }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; Changed(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; Changed(); } }
-        public int PopupWidth { get; set; }
         public BestFitMode BestFitMode { get; set; }
         public bool ImmediatePopup { get; set; }
-        public SearchMode SearchMode { get; set; }
-        public bool CaseSensitiveSearch { get; set; }
-        public event ProcessNewValueEventHandler ProcessNewValue;
         public event EventHandler ListChanged;
 
         /// <summary>The rows of the data source.</summary>
@@ -245,16 +210,6 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var row in GetRows()) if (ValuesEqual(GetRowValue(row), keyValue)) return row;
             return null;
         }
-        public int GetIndexByKeyValue(object keyValue)
-        {
-            var rows = GetRows();
-            for (int i = 0; i < rows.Count; i++) if (ValuesEqual(GetRowValue(rows[i]), keyValue)) return i;
-            return -1;
-        }
-        public object GetKeyValue(int index) { var rows = GetRows(); return index >= 0 && index < rows.Count ? GetRowValue(rows[index]) : null; }
-        public object GetDataSourceValue(string fieldName, int rowIndex) { var rows = GetRows(); return rowIndex >= 0 && rowIndex < rows.Count ? DevExpress.Data.Helpers.RowReader.GetValue(rows[rowIndex], fieldName) : null; }
-        public object GetDisplayValueByKeyValue(object keyValue) { var row = GetDataSourceRowByKeyValue(keyValue); return row == null ? null : GetRowDisplay(row); }
-        public string GetDisplayTextByKeyValue(object keyValue) => GetDisplayValueByKeyValue(keyValue) as string ?? "";
         internal static bool ValuesEqual(object a, object b)
         {
             if (Equals(a, b)) return true;
@@ -278,15 +233,9 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
         public bool ShowLines { get; set; } = true;
-        public int DropDownRows { get; set; } = 7;
         public int SortColumnIndex { get; set; }
-        public int AutoSearchColumnIndex { get; set; }
-        public bool HighlightedItemStyle { get; set; }
-        public bool UseDropDownRowsAsMaxCount { get; set; }
-        public LookUpEdit OwnerLookUp => OwnerEdit as LookUpEdit;
         public void ForceInitialize() { }
         /// <summary>Adds a column for each public property of the data source's rows.</summary>
         public void PopulateColumns()
@@ -316,10 +265,9 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraGrid.Views.Grid.GridView View { get => view ?? (view = new DevExpress.XtraGrid.Views.Grid.GridView()); set => view = value; }
         public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get => View; set => View = value; }
         public bool ShowFooter { get; set; }
-        public void PopulateViewColumns() => View.PopulateColumns(DataSource);
     }
     public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { }
-    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase { public bool ShowClearButton { get; set; } = true; public bool ShowFindButton { get; set; } = true; }
+    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase { }
 
     public class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase
     {
@@ -330,15 +278,10 @@ namespace DevExpress.XtraEditors.Repository
 
     public class CheckEditImageOptions
     {
-        public Image ImageChecked { get; set; }
-        public Image ImageUnchecked { get; set; }
-        public Image ImageGrayed { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImageChecked { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImageUnchecked { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImageGrayed { get; set; }
         public Size SvgImageSize { get; set; }
     }
-    public class CheckBoxOptions { public CheckBoxStyle Style { get; set; } public Size SvgImageSize { get; set; } }
+    public class CheckBoxOptions { public CheckBoxStyle Style { get; set; } }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
@@ -352,12 +295,9 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public VertAlignment GlyphVerticalAlignment { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public CheckBoxStyle CheckStyle { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
         public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
         public bool AllowGrayed { get; set; }
-        public string NullStyle { get; set; }
-        public bool FullFocusRect { get; set; }
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); CheckStateChanged?.Invoke(sender, EventArgs.Empty); }
@@ -377,7 +317,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;
         public bool IsFloatValue { get; set; } = true;
-        public SpinStyles SpinStyle { get; set; }
     }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
@@ -386,38 +325,26 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
-        public bool ShowClear { get; set; } = true;
-        public bool ShowToday { get; set; } = true;
-        public object CalendarView { get; set; }
-        public DateTime NullDate { get; set; }
     }
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
         public RepositoryItemTimeEdit() { DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "t"; }
-        public bool TimeEditStyle { get; set; }
     }
     public class RepositoryItemTimeSpanEdit : RepositoryItemButtonEdit
     {
         public bool AllowEditDays { get; set; } = true;
         public bool AllowEditSeconds { get; set; } = true;
-        public bool AllowEditHours { get; set; } = true;
-        public bool AllowEditMinutes { get; set; } = true;
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         public System.Windows.Forms.ScrollBars ScrollBars { get; set; } = System.Windows.Forms.ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
-        public int LinesCount { get; set; }
         public bool AcceptsTab { get; set; }
         public bool AcceptsReturn { get; set; } = true;
     }
     public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
     {
-        public bool ShowIcon { get; set; }
         public System.Windows.Forms.ScrollBars ScrollBars { get; set; }
         public bool WordWrap { get; set; } = true;
     }
@@ -427,20 +354,13 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
-        public bool ShowMenu { get; set; } = true;
-        public int ZoomPercent { get; set; } = 100;
-        public PictureStoreMode PictureStoreMode { get; set; }
-        public bool ShowZoomSubMenu { get; set; }
-        public bool ShowEditMenuItem { get; set; }
     }
-    public enum PictureStoreMode { Default, Image, ByteArray }
 
     public class RepositoryItemRadioGroup : RepositoryItem
     {
         public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => Changed(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
@@ -449,10 +369,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemBaseProgressBar : RepositoryItem
     {
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
         public System.Windows.Forms.Orientation Orientation { get; set; }
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
     }
     public class RepositoryItemProgressBar : RepositoryItemBaseProgressBar
     {
@@ -471,28 +388,10 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemRichTextEdit : RepositoryItem
     {
         public DevExpress.XtraRichEdit.DocumentFormat DocumentFormat { get; set; }
-        public int MaxHeight { get; set; }
         public bool ShowCaretInReadOnly { get; set; }
     }
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
-    {
-        public string Caption { get; set; }
-        public bool SingleClick { get; set; }
-        public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink;
-        internal void RaiseOpenLink(object sender, object value) => OpenLink?.Invoke(sender, new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(value));
-    }
-    public class RepositoryItemColorEdit : RepositoryItemPopupBase { }
-    public class RepositoryItemCalcEdit : RepositoryItemPopupBase { public int Precision { get; set; } = 6; }
-    public class RepositoryItemZoomTrackBar : RepositoryItem { public int Maximum { get; set; } = 10; public int Minimum { get; set; } }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public class OpenLinkEventArgs : EventArgs
-    {
-        public OpenLinkEventArgs(object editValue) { EditValue = editValue; }
-        public object EditValue { get; set; }
-        public bool Handled { get; set; }
-    }
-    public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
 }

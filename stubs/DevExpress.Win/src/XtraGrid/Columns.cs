@@ -14,7 +14,6 @@ namespace DevExpress.XtraGrid.Columns
 {
     public enum FixedStyle { None, Left, Right }
     public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith }
-    public enum FilterPopupMode { Default, List, CheckedList, Date, DateSmart, DateAlt, Excel }
 
     public class OptionsColumn
     {
@@ -22,27 +21,16 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
         public DefaultBoolean AllowSort { get; set; }
-        public DefaultBoolean AllowGroup { get; set; }
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool ShowInExpressionEditor { get; set; } = true;
         public bool TabStop { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; } = true;
         public DefaultBoolean AllowMerge { get; set; }
         public bool AllowShowHide { get; set; } = true;
-        public DefaultBoolean Printable { get; set; }
     }
     public class OptionsColumnFilter
     {
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
         public AutoFilterCondition AutoFilterCondition { get; set; }
-        public FilterPopupMode FilterPopupMode { get; set; }
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
-        public DefaultBoolean ShowEmptyDateFilter { get; set; }
         public DefaultBoolean AllowFilterModeChanging { get; set; }
     }
 
@@ -56,7 +44,6 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public string Caption { get => caption; set { caption = value; Changed(); } }
         public string FieldName { get => fieldName; set { fieldName = value ?? ""; Changed(); } }
-        public string FieldNameSortGroup { get; set; }
         public bool Visible { get => visible; set { if (visible == value) return; visible = value; if (value && visibleIndex < 0) visibleIndex = view?.Columns.Count(c => c.visible && c != this) ?? 0; if (!value) visibleIndex = -1; Changed(); } }
         public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; visible = value >= 0; Changed(); } }
         public int Width { get => width; set { width = value; Changed(); } }
@@ -64,21 +51,15 @@ namespace DevExpress.XtraGrid.Columns
         public int MaxWidth { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Changed(); } }
-        public RepositoryItem RealColumnEdit => columnEdit;
         public ColumnSortOrder SortOrder { get => sortOrder; set { sortOrder = value; if (value == ColumnSortOrder.None) SortIndex = -1; else if (SortIndex < 0) SortIndex = view?.Columns.Count(c => c.SortIndex >= 0) ?? 0; view?.OnSortChanged(); } }
         public int SortIndex { get; set; } = -1;
         public ColumnSortMode SortMode { get; set; }
-        public int GroupIndex { get; set; } = -1;
-        public int ColIndex => view?.Columns.IndexOf(this) ?? -1;
-        public int AbsoluteIndex => ColIndex;
         public GridColumnSummaryItemCollection Summary { get; }
-        public GridColumnSummaryItem SummaryItem { get { if (Summary.Count == 0) Summary.Add(new GridColumnSummaryItem()); return Summary[0]; } }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public FixedStyle Fixed { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
@@ -89,9 +70,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly => OptionsColumn.ReadOnly || !OptionsColumn.AllowEdit;
         public string GetCaption() => string.IsNullOrEmpty(caption) ? SplitName(fieldName) : caption;
         public string GetTextCaption() => GetCaption();
-        public void BestFit() { }
-        public void ClearFilter() { }
-        public object FilterInfo { get; set; }
         static string SplitName(string s) => System.Text.RegularExpressions.Regex.Replace(s ?? "", "(?<=[a-z])(?=[A-Z])", " ");
         protected void Changed() => view?.OnColumnsChanged();
         public override string ToString() => GetCaption();
@@ -105,9 +83,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
         public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
-        public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
         protected override void InsertItem(int index, GridColumn item) { item.view = view; base.InsertItem(index, item); if (item.Visible && item.VisibleIndex < 0) item.VisibleIndex = index; view?.OnColumnsChanged(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); view?.OnColumnsChanged(); }
         protected override void ClearItems() { base.ClearItems(); view?.OnColumnsChanged(); }
@@ -125,7 +100,6 @@ namespace DevExpress.XtraGrid.Columns
         readonly ColumnView view;
         public GridColumnSortInfoCollection(ColumnView view) { this.view = view; }
         public void AddRange(GridColumnSortInfo[] infos) { foreach (var i in infos) Add(i); }
-        public void ClearAndAddRange(GridColumnSortInfo[] infos) { Clear(); AddRange(infos); }
         public GridColumnSortInfo Add(GridColumn column, ColumnSortOrder order) { var i = new GridColumnSortInfo(column, order); Add(i); return i; }
         protected override void InsertItem(int index, GridColumnSortInfo item)
         {
@@ -138,9 +112,7 @@ namespace DevExpress.XtraGrid.Columns
     public class LayoutViewColumn : GridColumn
     {
         public DevExpress.XtraGrid.Views.Layout.LayoutViewField LayoutViewField { get; set; }
-        public OptionsColumnField OptionsField { get; } = new OptionsColumnField();
     }
-    public class OptionsColumnField { }
 }
 
 namespace DevExpress.XtraGrid
@@ -180,7 +152,6 @@ namespace DevExpress.XtraGrid
         public GridGroupSummaryItem() { }
         public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat) : base(type, fieldName, displayFormat) { ShowInGroupColumnFooter = showInColumn; }
         public GridColumn ShowInGroupColumnFooter { get; set; }
-        public string ShowInGroupColumnFooterName { get; set; }
     }
     public class GridColumnSummaryItemCollection : Collection<GridColumnSummaryItem>
     {
@@ -218,10 +189,7 @@ namespace DevExpress.XtraGrid
     public class StyleFormatCondition
     {
         public StyleFormatCondition() { }
-        public StyleFormatCondition(FormatConditionEnum condition) { Condition = condition; }
         public StyleFormatCondition(FormatConditionEnum condition, GridColumn column, object tag, object val1) { Condition = condition; Column = column; Tag = tag; Value1 = val1; }
-        public StyleFormatCondition(FormatConditionEnum condition, GridColumn column, object tag, object val1, object val2) : this(condition, column, tag, val1) { Value2 = val2; }
-        public StyleFormatCondition(FormatConditionEnum condition, GridColumn column, object tag, object val1, object val2, bool applyToRow) : this(condition, column, tag, val1, val2) { ApplyToRow = applyToRow; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormatConditionEnum Condition { get; set; }
         public GridColumn Column { get; set; }

@@ -76,8 +76,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable, DevExpress.XtraPrinting.Native.ITextTable
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
 
         internal readonly DataGridView Grid = new DataGridView
         {
@@ -139,7 +137,6 @@ namespace DevExpress.XtraGrid
             get => mainView;
             set { mainView = value; if (value != null) { if (!ViewCollection.Contains(value)) ViewCollection.Add(value); value.GridControl = this; } Rebuild(); }
         }
-        public BaseView DefaultView => mainView;
         public BaseView FocusedView { get => mainView; set { } }
         public ViewRepositoryCollection ViewCollection { get; }
         public ViewRepositoryCollection Views => ViewCollection;
@@ -150,13 +147,9 @@ namespace DevExpress.XtraGrid
         public bool ServerMode { get; set; }
         public event KeyEventHandler ProcessGridKey;
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public DevExpress.XtraEditors.Repository.PersistentRepository ExternalRepository { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public ToolTipController ToolTipController { get; set; }
-        public bool UseDisabledStatePainter { get; set; } = true;
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public object MenuManager { get; set; }
-        public bool IsPrintingAvailable => true;
         internal bool IsEditing => Grid.IsCurrentCellInEditMode;
         internal object EditingValue { get => Grid.CurrentCell?.EditedFormattedValue; set { if (Grid.CurrentCell != null) Grid.CurrentCell.Value = value; } }
         internal int TopRow { get => Grid.FirstDisplayedScrollingRowIndex; set { if (value >= 0 && value < Grid.RowCount) Grid.FirstDisplayedScrollingRowIndex = value; } }
@@ -165,12 +158,9 @@ namespace DevExpress.XtraGrid
         public void EndInit() { initializing = false; Rebuild(); }
         public void BeginUpdate() { initializing = true; }
         public void EndUpdate() { initializing = false; Rebuild(); }
-        /// <summary>Binds now rather than when the control is created, as the rows are otherwise read then.</summary>
-        public void ForceInitialize() { initializing = false; forced = true; Rebuild(); }
         bool forced;
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
         public void RefreshDataSource() => Rebuild();
-        public BaseView GetViewAt(Point pt) => mainView;
         public BaseView CreateView(string name) => new GridView(this);
 
         /// <summary>Reloads rows and columns from the data source and the main view.</summary>
@@ -599,16 +589,9 @@ namespace DevExpress.XtraGrid
         }
         public void ExportToXlsx(string path) => DevExpress.XtraPrinting.Native.TextOutput.WriteTable(path, GetTextTable());
         public void ExportToXlsx(string path, DevExpress.XtraPrinting.XlsxExportOptions options) => ExportToXlsx(path);
-        public void ExportToXls(string path) => DevExpress.XtraPrinting.Native.TextOutput.WriteTable(path, GetTextTable());
-        public void ExportToXls(string path, DevExpress.XtraPrinting.XlsExportOptions options) => ExportToXls(path);
-        public void ExportToCsv(string path) => DevExpress.XtraPrinting.Native.TextOutput.WriteTable(path, GetTextTable());
         public void ExportToPdf(string path) => DevExpress.XtraPrinting.Native.TextOutput.WriteTable(path, GetTextTable());
-        public void ExportToHtml(string path) => DevExpress.XtraPrinting.Native.TextOutput.WriteTable(path, GetTextTable());
-        public void ExportToText(string path) => DevExpress.XtraPrinting.Native.TextOutput.WriteTable(path, GetTextTable());
-        public void ExportToRtf(string path) => DevExpress.XtraPrinting.Native.TextOutput.WriteTable(path, GetTextTable());
         public void Print() => DevExpress.XtraPrinting.Native.TextOutput.Print(Text, DevExpress.XtraPrinting.Native.TextOutput.TableLines(GetTextTable()));
         public void ShowPrintPreview() => DevExpress.XtraPrinting.Native.TextOutput.Preview(Text, DevExpress.XtraPrinting.Native.TextOutput.TableLines(GetTextTable()), false);
-        public void ShowRibbonPrintPreview() => ShowPrintPreview();
         public void PrintDialog() => Print();
     }
 }

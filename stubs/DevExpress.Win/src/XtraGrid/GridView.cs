@@ -23,27 +23,11 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupFooter { get; } = new AppearanceObject();
         public AppearanceObject TopNewRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject Preview { get; } = new AppearanceObject();
-        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject BandPanel { get; } = new AppearanceObject();
-        public AppearanceObject HorzLine { get; } = new AppearanceObject();
-        public AppearanceObject VertLine { get; } = new AppearanceObject();
-        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
-        public AppearanceObject DetailTip { get; } = new AppearanceObject();
-        public AppearanceObject Card { get; } = new AppearanceObject();
-        public AppearanceObject FieldCaption { get; } = new AppearanceObject();
         public AppearanceObject FieldValue { get; } = new AppearanceObject();
     }
 
@@ -70,8 +54,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
         public GridRowCellState State { get; }
-        public bool HighPriority { get; set; }
-        public void CombineAppearance(AppearanceObject a) => Appearance.Assign(a);
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
     [Flags] public enum GridRowCellState { Default = 0, Focused = 1, Selected = 2, GridFocused = 4, Dirty = 8, FocusedCell = 16, Even = 32, Odd = 64 }
@@ -126,46 +108,30 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
-    public class CalcPreviewTextEventArgs : EventArgs { public int RowHandle { get; set; } public string PreviewText { get; set; } }
-
     /// <summary>The grid view: columns over rows, with footer summaries and row events.</summary>
     public class GridView : ColumnView
     {
         public GridView() { GroupSummary = new GridGroupSummaryItemCollection(); }
         public GridView(GridControl grid) : this() { GridControl = grid; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public GridGroupSummaryItemCollection GroupSummary { get; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public int PreviewIndent { get; set; }
         public int LevelIndent { get; set; }
         public int DetailHeight { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
-        public string GroupPanelText { get; set; }
         public int RowHeight { get; set; } = -1;
-        public int ColumnPanelRowHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
-        public int FooterPanelHeight { get; set; } = -1;
         public int FixedLineWidth { get; set; } = 2;
-        public int GroupRowHeight { get; set; } = -1;
-        public string PreviewFieldName { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
-        public int TopRowIndex { get => GridControl?.TopRow ?? 0; set { if (GridControl != null) GridControl.TopRow = value; } }
-        public GridColumn PressedColumn => null;
 
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event RowStyleEventHandler RowStyle;
         public event RowCellStyleEventHandler RowCellStyle;
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
-        public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event InitNewRowEventHandler InitNewRow;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
-        public event RowCellCustomDrawEventHandler CustomDrawFooterCell;
-        public event EventHandler<CalcPreviewTextEventArgs> CalcPreviewText;
-        public event DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventHandler MasterRowGetChildList;
 
         internal void RaiseRowClick(RowClickEventArgs e) => RowClick?.Invoke(this, e);
         internal void RaiseRowCellClick(RowCellClickEventArgs e) => RowCellClick?.Invoke(this, e);
@@ -184,17 +150,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal bool RaisePopupMenuShowing(PopupMenuShowingEventArgs e) { PopupMenuShowing?.Invoke(this, e); return e.Allow; }
 
         public GridHitInfo CalcHitInfo(Point pt) => GridControl?.HitTest(this, pt) ?? new GridHitInfo();
-        public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
-        public void ExpandMasterRow(int rowHandle) { }
-        public void CollapseMasterRow(int rowHandle) { }
-        public bool GetMasterRowExpanded(int rowHandle) => false;
-        public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
     }
-
-    public class MasterRowGetChildListEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public System.Collections.IList ChildList { get; set; } }
-    public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Menu
@@ -221,28 +177,16 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public DevExpress.XtraGrid.Views.Base.BaseView View { get; internal set; }
         public bool InRow => HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InDataRow => InRow && RowHandle >= 0;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column;
-        public bool InGroupRow => false;
-        public bool InFooter => HitTest == GridHitTest.Footer;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
-    public class GridViewInfo { }
 }
 
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
-    public class GridBandAppearances { public AppearanceObject Header { get; } = new AppearanceObject(); }
     public class OptionsBand
     {
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowHotTrack { get; set; } = true;
-        public bool AllowPress { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
         public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     /// <summary>A band: a captioned group of columns.</summary>
@@ -279,7 +223,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         readonly BandedGridView view;
         public GridBandCollection(BandedGridView view) { this.view = view; }
         public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); }
-        public GridBand AddBand(string caption) { var b = new GridBand { Caption = caption }; Add(b); return b; }
         public GridBand this[string name] => this.FirstOrDefault(b => b.Name == name);
         protected override void InsertItem(int index, GridBand item) { item.view = view; base.InsertItem(index, item); }
     }
@@ -288,25 +231,18 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public GridBand OwnerBand { get; set; }
         public int RowIndex { get; set; }
-        public int ColVIndex { get; set; }
-        public bool AutoFillDown { get; set; }
         public int RowCount { get; set; } = 1;
     }
-    public class BandedGridColumnCollection : GridColumnCollection { public BandedGridColumnCollection(ColumnView v) : base(v) { } }
 
     /// <summary>A grid view whose columns belong to bands; shown as a plain grid with band captions kept.</summary>
     public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView
     {
         public BandedGridView() { Bands = new GridBandCollection(this); }
-        public BandedGridView(GridControl grid) : this() { GridControl = grid; }
         public GridBandCollection Bands { get; }
-        public int BandPanelRowHeight { get; set; } = -1;
-        public int MinBandPanelRowCount { get; set; } = 1;
     }
     public class AdvBandedGridView : BandedGridView
     {
         public AdvBandedGridView() { }
-        public AdvBandedGridView(GridControl grid) : base(grid) { }
     }
 }
 
@@ -315,12 +251,6 @@ namespace DevExpress.XtraGrid.Views.Card
     public class CardView : DevExpress.XtraGrid.Views.Grid.GridView
     {
         public CardView() { }
-        public CardView(GridControl grid) : base(grid) { }
-        public string CardCaptionFormat { get; set; }
-        public int CardWidth { get; set; }
-        public int MaximumCardColumns { get; set; } = -1;
-        public int MaximumCardRows { get; set; } = -1;
-        public int FocusedCardTopFieldIndex { get; set; }
     }
 }
 
@@ -331,12 +261,8 @@ namespace DevExpress.XtraGrid.Views.Layout
     public class LayoutViewOptionsView
     {
         public LayoutViewMode ViewMode { get; set; }
-        public bool ShowCardCaption { get; set; } = true;
         public bool ShowHeaderPanel { get; set; } = true;
         public bool ShowCardExpandButton { get; set; } = true;
-        public bool ShowFieldHints { get; set; } = true;
-        public bool ShowCardFieldBorders { get; set; }
-        public bool AllowHotTrackFields { get; set; } = true;
     }
 
     public class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup
@@ -346,7 +272,6 @@ namespace DevExpress.XtraGrid.Views.Layout
     }
     public class LayoutViewField : DevExpress.XtraLayout.LayoutControlItem
     {
-        public string ColumnName { get; set; }
         public int EditorPreferredWidth { get; set; }
         public LayoutViewField() { }
     }
@@ -355,11 +280,9 @@ namespace DevExpress.XtraGrid.Views.Layout
     public class LayoutView : DevExpress.XtraGrid.Views.Grid.GridView
     {
         public LayoutView() { }
-        public LayoutView(GridControl grid) : base(grid) { }
         public LayoutViewCard TemplateCard { get; set; }
         public new LayoutViewOptionsView OptionsView { get; } = new LayoutViewOptionsView();
         public Size CardMinSize { get; set; }
-        public string CardCaptionFormat { get; set; }
         public DevExpress.XtraLayout.Utils.LayoutGroupItemCollection HiddenItems { get; } = new DevExpress.XtraLayout.Utils.LayoutGroupItemCollection(null);
     }
 }

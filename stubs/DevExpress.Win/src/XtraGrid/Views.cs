@@ -18,7 +18,6 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public enum ScrollVisibility { Never, Always, Auto }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
@@ -68,8 +67,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public CustomColumnDisplayTextEventArgs(int listSourceRowIndex, GridColumn column, object value, string displayText) { ListSourceRowIndex = listSourceRowIndex; Column = column; Value = value; DisplayText = displayText; }
         public int ListSourceRowIndex { get; }
-        public int GroupRowHandle { get; }
-        public bool IsForGroupRow => false;
         public GridColumn Column { get; }
         public object Value { get; }
         public string DisplayText { get; set; }
@@ -84,7 +81,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
@@ -106,17 +102,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
-        public bool AutoExpandAllGroups { get; set; }
-        public DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public EditorShowMode EditorShowMode { get; set; }
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool CopyToClipboardWithColumnHeaders { get; set; }
     }
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
 
     public class ColumnViewOptionsView
     {
@@ -129,121 +115,43 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowColumnHeaders { get => showColumnHeaders; set { showColumnHeaders = value; Changed?.Invoke(); } }
         public bool ShowAutoFilterRow { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
         public bool RowAutoHeight { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public GroupDrawMode GroupDrawMode { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
         public DevExpress.XtraEditors.Controls.FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public DefaultBoolean ShowHorizontalLines { get; set; }
-        public DefaultBoolean ShowVerticalLines { get; set; }
-        public bool ShowGroupedColumns { get; set; }
-        public bool ShowViewCaption { get; set; }
-        public ShowButtonModeEnum ShowButtonMode { get; set; }
         public bool ShowPreview { get; set; }
-        public bool ShowBands { get; set; } = true;
-        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
-        public bool AllowCellMerge { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
     }
     public class ColumnViewOptionsCustomization
     {
         public bool AllowGroup { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
-        public bool AllowBandMoving { get; set; } = true;
-        public bool AllowBandResizing { get; set; } = true;
-        public bool AllowChangeColumnParent { get; set; }
-        public bool AllowChangeBandParent { get; set; }
-        public bool ShowBandsInCustomizationForm { get; set; } = true;
     }
     public class ColumnViewOptionsSelection
     {
         internal Action Changed;
         bool multi;
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool MultiSelect { get => multi; set { multi = value; Changed?.Invoke(); } }
-        public GridMultiSelectMode MultiSelectMode { get; set; }
-        public bool InvertSelection { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
     }
-    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public class OptionsDetail
     {
         public bool EnableMasterViewMode { get; set; } = true;
         public bool AllowExpandEmptyDetails { get; set; }
-        public bool ShowDetailTabs { get; set; } = true;
-        public bool SmartDetailExpand { get; set; } = true;
-        public bool AllowZoomDetail { get; set; } = true;
-        public DetailMode DetailMode { get; set; }
     }
-    public enum DetailMode { Default, Classic, Embedded }
     public class OptionsNavigation
     {
         public bool AutoFocusNewRow { get; set; }
-        public bool AutoMoveRowFocus { get; set; } = true;
-        public bool EnterMoveNextColumn { get; set; }
-        public bool UseTabKey { get; set; } = true;
     }
     public class ColumnViewOptionsFilter
     {
         public bool UseNewCustomFilterDialog { get; set; }
-        public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
-        public DefaultBoolean ShowCustomFunctions { get; set; }
-        public DefaultBoolean AllowFilterIncrementalSearch { get; set; }
     }
     public class ViewPrintOptions
     {
-        public bool AutoWidth { get; set; } = true;
-        public bool PrintDetails { get; set; }
-        public bool ExpandAllDetails { get; set; }
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool PrintHorzLines { get; set; } = true;
-        public bool PrintVertLines { get; set; } = true;
-        public bool PrintPreview { get; set; }
-        public bool UsePrintStyles { get; set; }
-        public bool PrintFilterInfo { get; set; }
-        public bool PrintSelectedRowsOnly { get; set; }
-        public bool AllowMultilineHeaders { get; set; }
-        public bool ShowPrintExportProgress { get; set; } = true;
-        public bool PrintBandHeader { get; set; } = true;
-    }
-    public class ViewMenuOptions
-    {
-        public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
-        public DefaultBoolean ShowAddNewSummaryItem { get; set; }
-        public bool ShowSplitItem { get; set; } = true;
-        public bool ShowConditionalFormattingItem { get; set; }
-    }
-    public class ColumnViewOptionsFind
-    {
-        public bool AlwaysVisible { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
-        public bool ShowFindButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
-        public string FindNullPrompt { get; set; }
-        public int FindDelay { get; set; } = 1000;
-        public string FindFilterColumns { get; set; } = "*";
-        public DevExpress.XtraEditors.Controls.FindMode FindMode { get; set; }
-        public bool HighlightFindResults { get; set; } = true;
     }
 
     /// <summary>The base of the grid's views: a component with its grid control and input events.</summary>
@@ -252,11 +160,7 @@ namespace DevExpress.XtraGrid.Views.Base
         GridControl grid;
         public string Name { get; set; }
         public object Tag { get; set; }
-        public string ViewCaption { get; set; }
         public GridControl GridControl { get => grid; set { if (grid == value) return; grid = value; OnGridChanged(); } }
-        public DevExpress.XtraGrid.Views.Base.BaseView ParentView => null;
-        public bool IsDetailView => false;
-        public bool IsFocusedView => grid != null && grid.ContainsFocus;
         public bool IsInitializing { get; private set; }
         public event EventHandler Click;
         public event EventHandler DoubleClick;
@@ -272,7 +176,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler LostFocus;
         public event EventHandler DataSourceChanged;
         public event PrintInitializeEventHandler PrintInitialize;
-        public event EventHandler Layout;
         internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
         internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
         internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
@@ -293,31 +196,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void EndInit() { IsInitializing = false; grid?.Rebuild(); }
         public virtual void BeginUpdate() { IsInitializing = true; }
         public virtual void EndUpdate() { IsInitializing = false; grid?.Rebuild(); }
-        public virtual void BeginDataUpdate() => BeginUpdate();
-        public virtual void EndDataUpdate() => EndUpdate();
         public void Focus() => grid?.Focus();
         public void Invalidate() => grid?.Invalidate();
-        public void LayoutChanged() => grid?.Rebuild();
-        public void SaveLayoutToXml(string path) { }
-        public void RestoreLayoutFromXml(string path) { }
-        public void SaveLayoutToStream(System.IO.Stream s) { }
-        public void RestoreLayoutFromStream(System.IO.Stream s) { }
-        public void SaveLayoutToRegistry(string path) { }
-        public void RestoreLayoutFromRegistry(string path) { }
-        public bool IsVisible => grid != null && grid.Visible;
         public virtual void Print() => grid?.Print();
-        public virtual void ShowPrintPreview() => grid?.ShowPrintPreview();
-        public virtual void ShowRibbonPrintPreview() => grid?.ShowPrintPreview();
         public virtual void ExportToXlsx(string path) => grid?.ExportToXlsx(path);
         public virtual void ExportToXlsx(string path, DevExpress.XtraPrinting.XlsxExportOptions options) => grid?.ExportToXlsx(path);
-        public virtual void ExportToXls(string path) => grid?.ExportToXls(path);
-        public virtual void ExportToCsv(string path) => grid?.ExportToCsv(path);
         public virtual void ExportToPdf(string path) => grid?.ExportToPdf(path);
-        public virtual void ExportToHtml(string path) => grid?.ExportToHtml(path);
-        public virtual void ExportToText(string path) => grid?.ExportToCsv(path);
-        public virtual void ExportToExcelOld(string path) => grid?.ExportToXls(path);
         public virtual void PopulateColumns() { }
-        public virtual void RefreshData() => grid?.Rebuild();
         public virtual object GetRow(int rowHandle) => null;
     }
 
@@ -347,19 +232,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
         public ViewPrintOptions OptionsPrint { get; } = new ViewPrintOptions();
-        public ViewMenuOptions OptionsMenu { get; } = new ViewMenuOptions();
-        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         public OptionsDetail OptionsDetail { get; } = new OptionsDetail();
         public OptionsNavigation OptionsNavigation { get; } = new OptionsNavigation();
-        public string ActiveFilterString { get; set; } = "";
         public bool ActiveFilterEnabled { get; set; } = true;
-        public string FindFilterText { get; set; }
         public IEnumerable<GridColumn> VisibleColumnsSeq => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex);
         public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(VisibleColumnsSeq.ToList());
-        public GridColumnReadOnlyCollection SortedColumns => new GridColumnReadOnlyCollection(Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex).ToList());
         public bool IsEditing => GridControl?.IsEditing ?? false;
-        public object EditingValue { get => GridControl?.EditingValue; set { if (GridControl != null) GridControl.EditingValue = value; } }
-        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
@@ -374,7 +252,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event ValidateRowEventHandler ValidateRow;
         public event DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
-        public event EventHandler ColumnFilterChanged;
         public event EventHandler EndSorting;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
         public event EventHandler RowCountChanged;
@@ -387,21 +264,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount => order.Count;
         public int DataRowCount => order.Count;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < order.Count;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public bool IsGroupRow(int rowHandle) => false;
-        public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
-        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? order[rowHandle] : -1;
         public int GetRowHandle(int dataSourceIndex) => order.IndexOf(dataSourceIndex);
-        public int GetVisibleIndex(int rowHandle) => rowHandle;
-        public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle;
         public int GetNextVisibleRow(int rowVisibleIndex) => rowVisibleIndex + 1 < order.Count ? rowVisibleIndex + 1 : GridControl.InvalidRowHandle;
         public int GetPrevVisibleRow(int rowVisibleIndex) => rowVisibleIndex - 1 >= 0 && rowVisibleIndex - 1 < order.Count ? rowVisibleIndex - 1 : GridControl.InvalidRowHandle;
         public override object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[order[rowHandle]] : null;
-        public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public System.Data.DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
-        public object GetFocusedValue() => GetFocusedRowCellValue(FocusedColumn);
         public int FocusedRowHandle
         {
             get => focusedRowHandle;
@@ -448,12 +315,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         static bool HasProperty(object row, string field) => row is System.Data.DataRowView drv ? drv.Row.Table.Columns.Contains(field) : TypeDescriptor.GetProperties(row).Find(field?.Split('.')[0] ?? "", true) != null;
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => IsValidRowHandle(rowHandle) ? GetDisplayText(order[rowHandle], column, GetRowCellValue(rowHandle, column)) : "";
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName));
-        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
-        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
-        public string GetFocusedDisplayText() => GetFocusedRowCellDisplayText(FocusedColumn);
 
         /// <summary>The cell text: the column editor's or format's text, then CustomColumnDisplayText.</summary>
         internal string GetDisplayText(int listIndex, GridColumn column, object value)
@@ -482,9 +344,6 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl?.RefreshRowView(rowHandle);
         }
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value);
-        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
-        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
-        public void SetFocusedValue(object value) => SetFocusedRowCellValue(FocusedColumn, value);
         internal void RaiseCellEdited(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column, value);
         internal bool RaiseShowingEditor() { var e = new CancelEventArgs(); ShowingEditor?.Invoke(this, e); if (!e.Cancel) ShownEditor?.Invoke(this, EventArgs.Empty); return !e.Cancel; }
         internal void RaiseHiddenEditor() => HiddenEditor?.Invoke(this, EventArgs.Empty);
@@ -544,19 +403,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (p.IsBrowsable && !typeof(IList).IsAssignableFrom(p.PropertyType)) Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, Visible = true, VisibleIndex = i++ });
         }
         public override void PopulateColumns() => PopulateColumns(GridControl?.DataSource);
-        public void ClearColumnsFilter() { ActiveFilterString = ""; }
-        public void ClearSorting() { foreach (var c in Columns) { c.SortIndex = -1; } SortInfo.Clear(); GridControl?.Resort(); }
-        public void ClearFindFilter() { }
-        public void ApplyFindFilter(string text) { FindFilterText = text; }
         public void RefreshRow(int rowHandle) => GridControl?.RefreshRowView(rowHandle);
         public bool UpdateCurrentRow() { GridControl?.EndEdit(); return true; }
         public void CloseEditor() => GridControl?.EndEdit();
         public bool PostEditor() { GridControl?.EndEdit(); return true; }
         public void ShowEditor() => GridControl?.BeginEdit();
-        public void HideEditor() => GridControl?.CancelEdit();
         public void CancelUpdateCurrentRow() => GridControl?.CancelEdit();
-        public void BeginSort() => BeginUpdate();
-        public void EndSort() => EndUpdate();
         public void MoveFirst() => FocusedRowHandle = 0;
         public void MoveLast() => FocusedRowHandle = order.Count - 1;
         public void MoveNext() => FocusedRowHandle = FocusedRowHandle + 1;
@@ -564,30 +416,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveBy(int delta) => FocusedRowHandle = FocusedRowHandle + delta;
         public void AddNewRow() => GridControl?.AddNewRow();
         public void DeleteRow(int rowHandle) { object r = GetRow(rowHandle); if (r != null && GridControl != null) GridControl.DeleteRow(r); }
-        public void DeleteSelectedRows() { foreach (var r in GetSelectedRows().Select(GetRow).ToList()) if (r != null) GridControl?.DeleteRow(r); }
         public int[] GetSelectedRows() => GridControl?.SelectedHandles() ?? new int[0];
         public int SelectedRowsCount => GetSelectedRows().Length;
         public void SelectRow(int rowHandle) => GridControl?.SelectHandle(rowHandle, true);
         public void UnselectRow(int rowHandle) => GridControl?.SelectHandle(rowHandle, false);
-        public void SelectRange(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) SelectRow(i); }
         public void SelectAll() { for (int i = 0; i < order.Count; i++) SelectRow(i); }
         public void ClearSelection() { foreach (var h in GetSelectedRows()) UnselectRow(h); }
-        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
-        public void BestFitColumns() => GridControl?.BestFit();
         public void MakeRowVisible(int rowHandle) { if (IsValidRowHandle(rowHandle)) GridControl?.ScrollTo(rowHandle); }
         public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);
-        public int LocateByValue(string fieldName, object value) { for (int h = 0; h < order.Count; h++) if (Equals(GetRowCellValue(h, fieldName), value)) return h; return GridControl.InvalidRowHandle; }
-        public int LocateByValue(int startRowHandle, GridColumn column, object value) { for (int h = Math.Max(0, startRowHandle); h < order.Count; h++) if (Equals(GetRowCellValue(h, column), value)) return h; return GridControl.InvalidRowHandle; }
-        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text) { for (int h = Math.Max(0, startRowHandle); h < order.Count; h++) if (GetRowCellDisplayText(h, column) == text) return h; return GridControl.InvalidRowHandle; }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ShowCustomization() { }
-        public void HideCustomization() { }
-        public void ShowFilterEditor(GridColumn column) { }
-        public void SetColumnError(GridColumn column, string errorText) { }
-        public void ClearColumnErrors() { }
-        public bool HasColumnErrors => false;
-        public void CopyToClipboard() { }
         internal void RaiseInvalidValueException(DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) => InvalidValueException?.Invoke(this, e);
         internal void RaiseValidatingEditor(DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e) => ValidatingEditor?.Invoke(this, e);
     }
@@ -600,7 +436,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum FindMode { Default, Always, FindClick }
     public class BaseContainerValidateEditorEventArgs : EventArgs
     {
         public BaseContainerValidateEditorEventArgs(object value) { Value = value; }

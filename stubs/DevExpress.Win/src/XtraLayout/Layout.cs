@@ -11,7 +11,6 @@ using DevExpress.XtraLayout.Utils;
 namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
-    public enum LayoutType { Horizontal, Vertical }
 
     public struct Padding
     {
@@ -30,8 +29,6 @@ namespace DevExpress.XtraLayout.Utils
         readonly LayoutGroup owner;
         public BaseItemCollection(LayoutGroup owner) { this.owner = owner; }
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
-        public BaseLayoutItem FindByName(string name) => this.FirstOrDefault(i => i.Name == name);
-        public int ItemCount => Count;
         protected override void InsertItem(int index, BaseLayoutItem item) { if (owner != null) item.Parent = owner; base.InsertItem(index, item); owner?.Owner?.RequestLayout(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); owner?.Owner?.RequestLayout(); }
     }
@@ -50,26 +47,22 @@ namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, AlignLocal, AlignInGroups }
-    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize, CustomSize }
 
     public class LayoutAppearance
     {
         public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
         public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
         public AppearanceObject Control { get; } = new AppearanceObject();
-        public AppearanceObject ControlFocused { get; } = new AppearanceObject();
-        public AppearanceObject ControlReadOnly { get; } = new AppearanceObject();
     }
     public class OptionsPrintBase
     {
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceGroupCaption { get; } = new AppearanceObject();
-        public bool AllowPrint { get; set; } = true;
     }
-    public class OptionsItemText { public int TextToControlDistance { get; set; } = 5; public TextAlignModeGroup TextAlignMode { get; set; } }
-    public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } public bool ShowLayoutTreeView { get; set; } = true; }
-    public class OptionsView { public bool UseDefaultDragAndDropRendering { get; set; } = true; public bool ShareLookAndFeelWithChildren { get; set; } = true; public bool AllowHotTrack { get; set; } public bool DrawItemBorders { get; set; } public DefaultBoolean AlwaysScrollActiveControlIntoView { get; set; } }
-    public class ItemImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public object Images { get; set; } }
+    public class OptionsItemText { public int TextToControlDistance { get; set; } = 5; }
+    public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } }
+    public class OptionsView { public bool UseDefaultDragAndDropRendering { get; set; } = true; }
+    public class ItemImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } }
 
     /// <summary>An item of a layout: its position and size in its group, caption text and visibility.</summary>
     public class BaseLayoutItem : Component, ISupportInitialize
@@ -77,7 +70,6 @@ namespace DevExpress.XtraLayout
         Point location; Size size = new Size(100, 24); string text = ""; bool textVisible = true; LayoutVisibility visibility;
         public string Name { get; set; }
         public string Text { get => text; set { text = value ?? ""; Owner?.RequestLayout(); } }
-        public string CustomizationFormText { get; set; }
         public Point Location { get => location; set { location = value; Owner?.RequestLayout(); } }
         public Size Size { get => size; set { size = value; Owner?.RequestLayout(); } }
         public int Width { get => size.Width; set => Size = new Size(value, size.Height); }
@@ -93,21 +85,15 @@ namespace DevExpress.XtraLayout
         public Utils.Padding Padding { get; set; } = new Utils.Padding(2);
         public Utils.Padding Spacing { get; set; }
         public bool AllowHotTrack { get; set; } = true;
-        public bool AllowHtmlStringInCaption { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
         public ItemImageOptions ImageOptions { get; } = new ItemImageOptions();
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceItemCaptionDisabled { get; } = new AppearanceObject();
         public OptionsPrintBase OptionsPrint { get; } = new OptionsPrintBase();
         public object Tag { get; set; }
         public BaseLayoutItem Parent { get; internal set; }
-        public bool IsHidden => !Visible;
-        public string OptionsToolTip { get; set; }
         public LayoutControl Owner { get { var p = this; while (p != null) { if (p is LayoutGroup g && g.owner != null) return g.owner; p = p.Parent; } return null; } }
-        public void RestoreFromCustomization() { Visibility = LayoutVisibility.Always; }
-        public void HideToCustomization() { Visibility = LayoutVisibility.Never; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -116,18 +102,13 @@ namespace DevExpress.XtraLayout
     {
         Control control;
         public LayoutControlItem() { }
-        public LayoutControlItem(LayoutControl layout, Control control) { Control = control; layout?.Root?.Items.Add(this); }
         public Control Control { get => control; set { control = value; Owner?.RequestLayout(); } }
         public bool ContentVisible { get; set; } = true;
-        public HorzAlignment ControlAlignment { get; set; }
-        public bool FillControlToClientArea { get; set; } = true;
         public int BestFitWeight { get; set; } = 100;
         public bool Enabled { get => control?.Enabled ?? true; set { if (control != null) control.Enabled = value; } }
     }
     public class EmptySpaceItem : LayoutControlItem { public EmptySpaceItem() { TextVisible = false; } }
     public class SimpleLabelItem : BaseLayoutItem { }
-    public class SimpleSeparator : BaseLayoutItem { }
-    public class SplitterItem : BaseLayoutItem { }
 
     public class LayoutGroup : BaseLayoutItem
     {
@@ -142,17 +123,9 @@ namespace DevExpress.XtraLayout
         public ItemImageOptions ContentImageOptions { get; } = new ItemImageOptions();
         public ItemImageOptions BackgroundImageOptions { get; } = new ItemImageOptions();
         public bool ExpandButtonVisible { get; set; }
-        public bool Expanded { get; set; } = true;
-        public LayoutType DefaultLayoutType { get; set; }
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public void BeginUpdate() { }
         public void EndUpdate() => Owner?.RequestLayout();
-        public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control, TextVisible = !string.IsNullOrEmpty(text) }; Items.Add(i); return i; }
-        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
-        public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Items.Add(i); return i; }
-        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
-        public LayoutControlGroup AddGroup() => AddGroup("");
-        public TabbedControlGroup AddTabbedGroup() { var t = new TabbedControlGroup(); Items.Add(t); return t; }
         public void Clear() => Items.Clear();
         public void Remove(BaseLayoutItem item) => Items.Remove(item);
     }
@@ -174,7 +147,6 @@ namespace DevExpress.XtraLayout
         public TabbedGroupsCollection TabPages { get; }
         public int SelectedTabPageIndex { get => selected; set { if (value == selected) return; var prev = SelectedTabPage; selected = value; if (tabs != null && value >= 0 && value < tabs.TabCount) tabs.SelectedIndex = value; SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(prev, SelectedTabPage)); } }
         public LayoutGroup SelectedTabPage { get => selected >= 0 && selected < TabPages.Count ? TabPages[selected] : null; set => SelectedTabPageIndex = TabPages.IndexOf(value as LayoutControlGroup); }
-        public DefaultBoolean ShowTabHeader { get; set; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         public event LayoutTabPageChangedEventHandler SelectedPageChanging;
         internal void OnTabsSelected(int index) { if (index != selected) SelectedTabPageIndex = index; }
@@ -196,9 +168,6 @@ namespace DevExpress.XtraLayout
         public OptionsPrintBase OptionsPrint { get; } = new OptionsPrintBase();
         public object OptionsFocus { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public object Images { get; set; }
-        public bool AllowCustomization { get; set; }
-        public bool AllowCustomizationMenu { get; set; } = true;
         public IEnumerable<BaseLayoutItem> Items => All(root);
         static IEnumerable<BaseLayoutItem> All(BaseLayoutItem i)
         {
@@ -207,19 +176,10 @@ namespace DevExpress.XtraLayout
             if (i is LayoutGroup g) foreach (var c in g.Items) foreach (var x in All(c)) yield return x;
             if (i is TabbedGroup t) foreach (var p in t.TabPages) foreach (var x in All(p)) yield return x;
         }
-        public LayoutControlItem GetItemByControl(Control c) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == c);
         public void BeginInit() { initializing = true; }
         public void EndInit() { initializing = false; RequestLayout(); }
         public void BeginUpdate() { initializing = true; }
         public void EndUpdate() { initializing = false; RequestLayout(); }
-        public void BestFit() => RequestLayout();
-        public void ShowCustomizationForm() { }
-        public void HideCustomizationForm() { }
-        public void RestoreDefaultLayout() { }
-        public void SaveLayoutToXml(string path) { }
-        public void RestoreLayoutFromXml(string path) { }
-        public void SaveLayoutToStream(System.IO.Stream s) { }
-        public void RestoreLayoutFromStream(System.IO.Stream s) { }
         internal void RequestLayout() { if (!initializing && !arranging) PerformLayout(); }
         protected override void OnLayout(LayoutEventArgs levent) { base.OnLayout(levent); Arrange(); }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); RequestLayout(); }

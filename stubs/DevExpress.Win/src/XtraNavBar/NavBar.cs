@@ -11,7 +11,6 @@ namespace DevExpress.XtraNavBar
 {
     public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
     public enum LinkSelectionModeType { None, OneInControl, OneInGroup, OneInGroupAndAllowAutoSelect }
-    public enum NavPaneState { Expanded, Collapsed }
 
     public class NavBarLinkEventArgs : EventArgs
     {
@@ -22,16 +21,11 @@ namespace DevExpress.XtraNavBar
     public class NavBarGroupEventArgs : EventArgs { public NavBarGroupEventArgs(NavBarGroup g) { Group = g; } public NavBarGroup Group { get; } }
     public delegate void NavBarGroupEventHandler(object sender, NavBarGroupEventArgs e);
 
-    public class NavElementImageOptions { public Image SmallImage { get; set; } public Image LargeImage { get; set; } public int SmallImageIndex { get; set; } = -1; public int LargeImageIndex { get; set; } = -1; public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } }
+    public class NavElementImageOptions { public Image SmallImage { get; set; } public Image LargeImage { get; set; } public int LargeImageIndex { get; set; } = -1; public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } }
     public class NavBarAppearances
     {
         public AppearanceObject Item { get; } = new AppearanceObject();
-        public AppearanceObject ItemHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject ItemPressed { get; } = new AppearanceObject();
         public AppearanceObject GroupHeader { get; } = new AppearanceObject();
-        public AppearanceObject GroupHeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject Background { get; } = new AppearanceObject();
-        public AppearanceObject NavigationPaneHeader { get; } = new AppearanceObject();
     }
 
     public class NavElement : Component
@@ -47,23 +41,19 @@ namespace DevExpress.XtraNavBar
         public Image LargeImage { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
         public NavBarAppearances Appearance { get; } = new NavBarAppearances();
         public SuperToolTip SuperTip { get; set; }
-        public NavBarControl NavBar => navBar;
     }
 
     public class NavBarItem : NavElement
     {
         bool visible = true, enabled = true;
         public NavBarItem() { }
-        public NavBarItem(string caption) { Caption = caption; }
         public bool Visible { get => visible; set { visible = value; navBar?.Rebuild(); } }
         public bool Enabled { get => enabled; set { enabled = value; navBar?.Rebuild(); } }
-        public bool CanDrag { get; set; } = true;
         public event NavBarLinkEventHandler LinkClicked;
         public event NavBarLinkEventHandler LinkPressed;
         internal void RaiseClicked(NavBarItemLink link) { var e = new NavBarLinkEventArgs(link); LinkPressed?.Invoke(this, e); LinkClicked?.Invoke(this, e); }
         public List<NavBarItemLink> Links { get; } = new List<NavBarItemLink>();
     }
-    public class NavBarSeparatorItem : NavBarItem { }
 
     public class NavBarItemLink
     {
@@ -73,7 +63,6 @@ namespace DevExpress.XtraNavBar
         public string Caption => Item.Caption;
         public bool Visible => Item.Visible;
         public bool Enabled => Item.Enabled;
-        public NavBarControl NavBar => Item.navBar;
         public int Index => Group?.ItemLinks.IndexOf(this) ?? -1;
     }
     public class NavLinkCollection : List<NavBarItemLink>
@@ -95,17 +84,14 @@ namespace DevExpress.XtraNavBar
     {
         bool expanded, visible = true;
         public NavBarGroup() { ItemLinks = new NavLinkCollection(this); }
-        public NavBarGroup(string caption) : this() { Caption = caption; }
         public NavLinkCollection ItemLinks { get; }
         public bool Expanded { get => expanded; set { expanded = value; navBar?.Rebuild(); } }
         public bool Visible { get => visible; set { visible = value; navBar?.Rebuild(); } }
         public NavBarGroupStyle GroupStyle { get; set; }
         public NavBarGroupControlContainer ControlContainer { get; set; }
         public int GroupClientHeight { get; set; } = 100;
-        public bool UseSmallImage { get; set; } = true;
         public NavBarItemLink SelectedLink { get => navBar?.SelectedLink?.Group == this ? navBar.SelectedLink : null; set { if (navBar != null) navBar.SelectedLink = value; } }
         public int SelectedLinkIndex { get => SelectedLink?.Index ?? -1; set { if (value >= 0 && value < ItemLinks.Count && navBar != null) navBar.SelectedLink = ItemLinks[value]; else if (navBar != null && navBar.SelectedLink?.Group == this) navBar.SelectedLink = null; } }
-        public NavBarItemLink AddItem() { var i = new NavBarItem(); navBar?.Items.Add(i); return ItemLinks.Add(i); }
     }
 
     public class NavGroupCollection : List<NavBarGroup>
@@ -125,7 +111,7 @@ namespace DevExpress.XtraNavBar
         public void AddRange(NavBarItem[] items) { foreach (var i in items) Add(i); }
         public void AddRange(NavElement[] items) { foreach (var i in items.OfType<NavBarItem>()) Add(i); }
     }
-    public class OptionsNavPane { public int ExpandedWidth { get; set; } = 200; public bool ShowOverflowPanel { get; set; } = true; public bool ShowExpandButton { get; set; } = true; public NavPaneState NavPaneState { get; set; } }
+    public class OptionsNavPane { public int ExpandedWidth { get; set; } = 200; }
 
 
     /// <summary>The navigation bar: each group a header button, its links below when expanded (or its control container).</summary>
@@ -139,14 +125,7 @@ namespace DevExpress.XtraNavBar
         public NavBarAppearances Appearance { get; } = new NavBarAppearances();
         public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
         public object View { get; set; }
-        public object PaintStyleKind { get; set; }
         public LinkSelectionModeType LinkSelectionMode { get; set; }
-        public bool StoreDefaultPaintStyleName { get; set; }
-        public bool ShowGroupHint { get; set; }
-        public bool ShowLinkHint { get; set; }
-        public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
-        public int ExplorerBarGroupInterval { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public event NavBarLinkEventHandler LinkClicked;
         public event NavBarLinkEventHandler LinkPressed;
@@ -170,7 +149,6 @@ namespace DevExpress.XtraNavBar
         public void EndInit() { initializing = false; Rebuild(); }
         public void BeginUpdate() { initializing = true; }
         public void EndUpdate() { initializing = false; Rebuild(); }
-        public void ResetStyles() { }
 
         internal void Rebuild()
         {

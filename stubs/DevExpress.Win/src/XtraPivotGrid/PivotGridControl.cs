@@ -37,7 +37,7 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridField Add(string fieldName, PivotArea area) { var f = new PivotGridField(fieldName, area); Add(f); return f; }
         public PivotGridField this[string fieldName] => this.FirstOrDefault(f => f.FieldName == fieldName);
     }
-    public class PivotGridOptionsView { public bool ShowColumnHeaders { get; set; } = true; public bool ShowDataHeaders { get; set; } = true; public bool ShowFilterHeaders { get; set; } = true; public bool ShowRowHeaders { get; set; } = true; public bool ShowColumnGrandTotals { get; set; } = true; public bool ShowRowGrandTotals { get; set; } = true; public bool ShowColumnTotals { get; set; } = true; public bool ShowRowTotals { get; set; } = true; }
+    public class PivotGridOptionsView { public bool ShowColumnHeaders { get; set; } = true; }
 
     /// <summary>The pivot grid: one line per combination of row-field values, one column per column-field value and data field.</summary>
     public class PivotGridControl : DataGridView, ISupportInitialize, DevExpress.XtraPrinting.IPrintable, DevExpress.XtraPrinting.Native.ITextTable
@@ -52,11 +52,7 @@ namespace DevExpress.XtraPivotGrid
         public void EndInit() { initializing = false; Rebuild(); }
         public void BeginUpdate() { initializing = true; }
         public void EndUpdate() { initializing = false; Rebuild(); }
-        public void RefreshData() => Rebuild();
-        public void BestFit() => AutoResizeColumns();
         public void ExportToXlsx(string path) => DevExpress.XtraPrinting.Native.TextOutput.WriteTable(path, GetTextTable());
-        public void ExportToXls(string path) => ExportToXlsx(path);
-        public void ExportToCsv(string path) => ExportToXlsx(path);
         public List<string[]> GetTextTable()
         {
             var t = new List<string[]> { Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray() };

@@ -15,17 +15,10 @@ using DevExpress.XtraPrinting.Native;
 
 namespace DevExpress.XtraReports.UI
 {
-    public class XRControlStyle { public string Name { get; set; } public Color BackColor { get; set; } public Color ForeColor { get; set; } public DevExpress.Drawing.DXFont Font { get; set; } }
     public class StylePriority
     {
         public bool UseFont { get; set; } = true;
         public bool UseTextAlignment { get; set; } = true;
-        public bool UseForeColor { get; set; } = true;
-        public bool UseBackColor { get; set; } = true;
-        public bool UseBorders { get; set; } = true;
-        public bool UseBorderWidth { get; set; } = true;
-        public bool UsePadding { get; set; } = true;
-        public bool UseBorderColor { get; set; } = true;
     }
 
     /// <summary>A binding of a control's property to an expression such as [Field].</summary>
@@ -75,27 +68,17 @@ namespace DevExpress.XtraReports.UI
         public float WidthF { get => SizeF.Width; set => SizeF = new SizeF(value, SizeF.Height); }
         public int Height { get => (int)HeightF; set => HeightF = value; }
         public int Width { get => (int)WidthF; set => WidthF = value; }
-        public RectangleF BoundsF { get => new RectangleF(LocationFloat.X, LocationFloat.Y, SizeF.Width, SizeF.Height); set { LocationFloat = new PointFloat(value.X, value.Y); SizeF = value.Size; } }
-        public float TopF { get => LocationFloat.Y; set => LocationFloat = new PointFloat(LocationFloat.X, value); }
-        public float LeftF { get => LocationFloat.X; set => LocationFloat = new PointFloat(value, LocationFloat.Y); }
-        public float BottomF => TopF + HeightF;
         public PaddingInfo Padding { get; set; }
         public TextAlignment TextAlignment { get; set; } = TextAlignment.TopLeft;
         public DevExpress.Drawing.DXFont Font { get; set; }
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
         public Color BorderColor { get; set; }
-        public BorderSide Borders { get; set; }
-        public float BorderWidth { get; set; }
         public StylePriority StylePriority { get; } = new StylePriority();
         public bool Multiline { get; set; }
-        public bool CanGrow { get; set; } = true;
-        public bool CanShrink { get; set; }
         public bool WordWrap { get; set; } = true;
-        public bool KeepTogether { get; set; }
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
-        public string StyleName { get; set; }
         public XRControl Parent { get; internal set; }
         public XRControlCollection Controls { get; }
         public ExpressionBindingCollection ExpressionBindings { get; } = new ExpressionBindingCollection();
@@ -104,18 +87,6 @@ namespace DevExpress.XtraReports.UI
         public event EventHandler AfterPrint;
         public XtraReport Report { get { var p = this; while (p != null && !(p is XtraReport)) p = p.Parent; return p as XtraReport; } }
         public Band Band { get { var p = Parent; while (p != null && !(p is Band)) p = p.Parent; return p as Band; } }
-        public XRControl FindControl(string name, bool ignoreCase)
-        {
-            foreach (XRControl c in Controls)
-            {
-                if (string.Equals(c.Name, name, ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)) return c;
-                var f = c.FindControl(name, ignoreCase);
-                if (f != null) return f;
-            }
-            return null;
-        }
-        public void BeginInit() { }
-        public void EndInit() { }
 
         /// <summary>Fills the bound properties from a row, raises BeforePrint, and returns the control's text (empty when cancelled or hidden).</summary>
         internal virtual string Fill(object row)
@@ -150,20 +121,9 @@ namespace DevExpress.XtraReports.UI
     public class XRLabel : XRControl
     {
         public XRSummary Summary { get; set; } = new XRSummary();
-        public bool AutoWidth { get; set; }
-        public bool AllowMarkupText { get; set; }
     }
-    public class XRSummary { public SummaryRunning Running { get; set; } public SummaryFunc Func { get; set; } public string FormatString { get; set; } }
-    public enum SummaryRunning { None, Group, Page, Report }
+    public class XRSummary { public SummaryFunc Func { get; set; } public string FormatString { get; set; } }
     public enum SummaryFunc { Sum, Avg, Count, Min, Max, RecordNumber, Custom }
-    public class XRRichText : XRLabel { public string Rtf { get; set; } public string Html { get; set; } }
-    public class XRCheckBox : XRControl { public bool Checked { get; set; } public CheckState CheckState { get; set; } internal override string OwnText() => (Checked ? "[x] " : "[ ] ") + Text; }
-    public class XRLine : XRControl { public int LineWidth { get; set; } = 1; public LineDirection LineDirection { get; set; } internal override string OwnText() => new string('-', Math.Max(10, (int)(WidthF / 7))); }
-    public enum LineDirection { Horizontal, Vertical, Slant, BackSlant }
-    public class XRPanel : XRControl { }
-    public class XRShape : XRControl { }
-    public class XRPageBreak : XRControl { }
-    public class XRBarCode : XRControl { public object Symbology { get; set; } public bool ShowText { get; set; } = true; public bool AutoModule { get; set; } }
 
     /// <summary>Page information: the page number or the date, in the format string.</summary>
     public class XRPageInfo : XRLabel
@@ -191,59 +151,7 @@ namespace DevExpress.XtraReports.UI
         public Image Image { get => ImageSource?.Image; set => ImageSource = value == null ? null : new DevExpress.XtraPrinting.Drawing.ImageSource(value); }
         public string ImageUrl { get; set; }
         public ImageSizeMode Sizing { get; set; }
-        public ImageAlignment ImageAlignment { get; set; }
         internal override string OwnText() => ImageSource != null || !string.IsNullOrEmpty(ImageUrl) ? "[image]" : "";
-    }
-    public enum ImageAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-
-    /// <summary>A table: its rows' cells, filled left to right.</summary>
-    public class XRTable : XRControl
-    {
-        public XRTableRowCollection Rows => new XRTableRowCollection(this);
-        public void BeginInitTable() { }
-        public void EndInitTable() { }
-        internal override string Fill(object row) { base.Fill(row); return string.Join(Environment.NewLine, Controls.OfType<XRTableRow>().Select(r => r.Fill(row))); }
-    }
-    public class XRTableRowCollection : IEnumerable<XRTableRow>
-    {
-        readonly XRTable table;
-        internal XRTableRowCollection(XRTable t) { table = t; }
-        public void Add(XRTableRow row) => table.Controls.Add(row);
-        public void AddRange(XRTableRow[] rows) { foreach (var r in rows) Add(r); }
-        public XRTableRow this[int i] => table.Controls.OfType<XRTableRow>().ElementAt(i);
-        public int Count => table.Controls.OfType<XRTableRow>().Count();
-        public IEnumerator<XRTableRow> GetEnumerator() => table.Controls.OfType<XRTableRow>().GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
-    public class XRTableRow : XRControl
-    {
-        public XRTableCellCollection Cells => new XRTableCellCollection(this);
-        public double Weight { get; set; } = 1;
-        internal override string Fill(object row) { base.Fill(row); return string.Join("\t", Controls.OfType<XRTableCell>().Select(c => c.Fill(row))); }
-    }
-    public class XRTableCellCollection : IEnumerable<XRTableCell>
-    {
-        readonly XRTableRow r;
-        internal XRTableCellCollection(XRTableRow r) { this.r = r; }
-        public void Add(XRTableCell c) => r.Controls.Add(c);
-        public void AddRange(XRTableCell[] cells) { foreach (var c in cells) Add(c); }
-        public XRTableCell this[int i] => r.Controls.OfType<XRTableCell>().ElementAt(i);
-        public int Count => r.Controls.OfType<XRTableCell>().Count();
-        public IEnumerator<XRTableCell> GetEnumerator() => r.Controls.OfType<XRTableCell>().GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
-    public class XRTableCell : XRLabel { public double Weight { get; set; } = 1; }
-
-    public class XRSubreport : XRControl
-    {
-        public XtraReport ReportSource { get; set; }
-        internal override string Fill(object row)
-        {
-            base.Fill(row);
-            if (ReportSource == null) return "";
-            ReportSource.CreateDocument();
-            return string.Join(Environment.NewLine, ReportSource.PrintingSystem.Lines);
-        }
     }
 
     /// <summary>A band: its controls are filled and laid out as lines, top to bottom.</summary>
@@ -251,7 +159,6 @@ namespace DevExpress.XtraReports.UI
     {
         public Band() { SizeF = new SizeF(650, 100); }
         public virtual BandKind BandKind => BandKind.Detail;
-        public PageBreak PageBreak { get; set; }
         internal IEnumerable<string> FillLines(object row)
         {
             var e = new CancelEventArgs();
@@ -262,19 +169,12 @@ namespace DevExpress.XtraReports.UI
                 yield return string.Join("  ", line.OrderBy(i => i.x).Select(i => i.text));
         }
     }
-    public class XRControlStyles { }
     public enum BandKind { TopMargin, ReportHeader, PageHeader, GroupHeader, Detail, DetailReport, GroupFooter, ReportFooter, PageFooter, BottomMargin, SubBand }
-    public enum PageBreak { None, BeforeBand, AfterBand, BeforeBandExceptFirstEntry, AfterBandExceptLastEntry }
     public class TopMarginBand : Band { public override BandKind BandKind => BandKind.TopMargin; }
     public class BottomMarginBand : Band { public override BandKind BandKind => BandKind.BottomMargin; }
     public class PageHeaderBand : Band { public override BandKind BandKind => BandKind.PageHeader; }
     public class PageFooterBand : Band { public override BandKind BandKind => BandKind.PageFooter; }
-    public class ReportHeaderBand : Band { public override BandKind BandKind => BandKind.ReportHeader; }
-    public class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; }
     public class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; }
-    public class GroupField { public GroupField() { } public GroupField(string fieldName) { FieldName = fieldName; } public string FieldName { get; set; } }
-    public class GroupHeaderBand : Band { public override BandKind BandKind => BandKind.GroupHeader; public List<GroupField> GroupFields { get; } = new List<GroupField>(); }
-    public class GroupFooterBand : Band { public override BandKind BandKind => BandKind.GroupFooter; }
 
     public class BandCollection : List<Band>
     {
@@ -283,7 +183,6 @@ namespace DevExpress.XtraReports.UI
         public new void Add(Band b) { b.Parent = owner; base.Add(b); }
         public void AddRange(Band[] bands) { foreach (var b in bands) Add(b); }
         public Band this[BandKind kind] => this.FirstOrDefault(b => b.BandKind == kind);
-        public Band GetBandByType(Type t) => this.FirstOrDefault(b => t.IsInstanceOfType(b));
     }
 
     /// <summary>A report or detail report: bands over the rows of its data source.</summary>
@@ -293,7 +192,6 @@ namespace DevExpress.XtraReports.UI
         public BandCollection Bands { get; }
         public object DataSource { get; set; }
         public string DataMember { get; set; } = "";
-        public string FilterString { get; set; }
         internal IEnumerable<string> Render(object parentRow)
         {
             object src = DataSource is DevExpress.DataAccess.ObjectBinding.ObjectDataSource ods ? ods.DataSource : DataSource;
@@ -322,8 +220,6 @@ namespace DevExpress.XtraReports.UI
         public override BandKind BandKind => BandKind.DetailReport;
         public int Level { get; set; }
     }
-
-    public class ReportPrintOptions { public bool ShowPrintStatusDialog { get; set; } = true; public bool ShowPrintMarginsWarning { get; set; } = true; public string PrinterName { get; set; } }
     public class ComponentStorageCollection : List<IComponent> { public void AddRange(IComponent[] items) => base.AddRange(items); }
 
     /// <summary>A report: CreateDocument fills its bands from DataSource into text lines that preview, print and export use.</summary>
@@ -342,26 +238,14 @@ namespace DevExpress.XtraReports.UI
         public int PageWidth { get; set; } = 850;
         public int PageHeight { get; set; } = 1100;
         public string PrinterName { get; set; }
-        public bool ShowPrintMarginsWarning { get; set; } = true;
-        public bool ShowPrintStatusDialog { get; set; } = true;
-        public bool ShowPreviewMarginLines { get; set; } = true;
         public bool RollPaper { get; set; }
         public DefaultPrinterSettingsUsing DefaultPrinterSettingsUsing { get; } = new DefaultPrinterSettingsUsing();
-        public bool RequestParameters { get; set; } = true;
-        public DevExpress.XtraReports.Parameters.ParameterCollection Parameters { get; } = new DevExpress.XtraReports.Parameters.ParameterCollection();
         public ComponentStorageCollection ComponentStorage { get; } = new ComponentStorageCollection();
         public ReportUnit ReportUnit { get; set; }
-        public float SnapGridSize { get; set; }
-        public string ScriptsSource { get; set; }
-        public DevExpress.XtraPrinting.Drawing.Watermark Watermark { get; } = new DevExpress.XtraPrinting.Drawing.Watermark();
-        public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
-        public List<XRControlStyle> StyleSheet { get; } = new List<XRControlStyle>();
         public DevExpress.XtraReports.Localization.LocalizationItemCollection LocalizationItems { get; } = new DevExpress.XtraReports.Localization.LocalizationItemCollection();
         public PageList Pages => ps.Pages;
-        public ExportOptions ExportOptions => ps.ExportOptions;
         public new event EventHandler<CancelEventArgs> BeforePrint;
         public event EventHandler DataSourceDemanded;
-        public event EventHandler ParametersRequestSubmit;
 
         /// <summary>Fills every band from the data source into the document's lines.</summary>
         public void CreateDocument()
@@ -376,8 +260,6 @@ namespace DevExpress.XtraReports.UI
         void Ensure() { if (!created) CreateDocument(); }
         public void ShowPreview() { Ensure(); TextOutput.Preview(DisplayName, ps.Lines, false); }
         public void ShowPreviewDialog() { Ensure(); TextOutput.Preview(DisplayName, ps.Lines, true); }
-        public void ShowRibbonPreview() => ShowPreview();
-        public void ShowRibbonPreviewDialog() => ShowPreviewDialog();
         public void Print() { Ensure(); ps.Print(PrinterName); }
         public void Print(string printerName) { Ensure(); ps.Print(string.IsNullOrEmpty(printerName) ? PrinterName : printerName); }
         public DialogResult PrintDialog() { Ensure(); return ps.PrintDlg(); }
@@ -389,24 +271,7 @@ namespace DevExpress.XtraReports.UI
         public void ExportToXlsx(string path, XlsxExportOptions options) => ExportToXlsx(path);
         public void ExportToXlsx(Stream stream) { Ensure(); TextOutput.WriteLines(stream, ps.Lines); }
         public void ExportToXlsx(Stream stream, XlsxExportOptions options) => ExportToXlsx(stream);
-        public void ExportToXls(string path) { Ensure(); ps.ExportToXls(path); }
-        public void ExportToCsv(string path) { Ensure(); ps.ExportToCsv(path); }
-        public void ExportToHtml(string path) { Ensure(); ps.ExportToHtml(path); }
-        public void ExportToText(string path) { Ensure(); ps.ExportToText(path); }
-        public void ExportToImage(string path) { Ensure(); ps.ExportToImage(path); }
-        public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { Ensure(); ps.ExportToImage(path, format); }
         public void ExportToImage(Stream stream, System.Drawing.Imaging.ImageFormat format) { Ensure(); TextOutput.WriteImage(stream, ps.Lines, format); }
-        public void ExportToImage(string path, ImageExportOptions options) => ExportToImage(path, options?.Format);
-        public void ExportToImage(Stream stream, ImageExportOptions options) => ExportToImage(stream, options?.Format);
-        public void SaveLayout(string path) => File.WriteAllText(path, DisplayName ?? "");
-        public void SaveLayout(Stream stream) { }
-        public void SaveLayoutToXml(string path) => SaveLayout(path);
-        public void SaveLayoutToXml(Stream stream) { }
-        public void LoadLayout(string path) { }
-        public void LoadLayout(Stream stream) { }
-        public void LoadLayoutFromXml(string path) { }
-        public void LoadLayoutFromXml(Stream stream) { }
-        public static XtraReport FromFile(string path, bool loadState) => new XtraReport { DisplayName = Path.GetFileNameWithoutExtension(path) };
         public static XtraReport FromStream(Stream stream, bool loadState) => new XtraReport();
         public new void BeginInit() { }
         public new void EndInit() { }
@@ -421,15 +286,8 @@ namespace DevExpress.XtraReports.UI
         public ReportPrintTool(XtraReport report, bool createDocument) { Report = report; if (createDocument) report.CreateDocument(); }
         public XtraReport Report { get; }
         public PrintingSystemBase PrintingSystem => Report.PrintingSystem;
-        public object PreviewForm => null;
-        public object PreviewRibbonForm => null;
         public void ShowPreview() => Report.ShowPreview();
         public void ShowPreview(DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel) => Report.ShowPreview();
-        public void ShowPreviewDialog() => Report.ShowPreviewDialog();
-        public void ShowPreviewDialog(DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel) => Report.ShowPreviewDialog();
-        public void ShowRibbonPreview() => Report.ShowPreview();
-        public void ShowRibbonPreviewDialog() => Report.ShowPreviewDialog();
-        public void ShowRibbonPreviewDialog(DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel) => Report.ShowPreviewDialog();
         public void Print() => Report.Print();
         public void Print(string printerName) => Report.Print(printerName);
         public DialogResult? PrintDialog() => Report.PrintDialog();
@@ -439,9 +297,6 @@ namespace DevExpress.XtraReports.UI
     public static class XtraReportPreviewExtensions
     {
         public static void ShowPreview(this XtraReport report, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel) => report.ShowPreview();
-        public static void ShowPreviewDialog(this XtraReport report, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel) => report.ShowPreviewDialog();
-        public static void ShowRibbonPreview(this XtraReport report) => report.ShowPreview();
-        public static void ShowRibbonPreviewDialog(this XtraReport report) => report.ShowPreviewDialog();
         public static void Print(this XtraReport report, string printerName, int copies) { for (int i = 0; i < Math.Max(1, copies); i++) report.Print(printerName); }
     }
 
@@ -481,25 +336,7 @@ namespace DevExpress.XtraReports.UI
     }
 }
 
-namespace DevExpress.XtraReports.Parameters
-{
-    public class Parameter : Component
-    {
-        public string Name { get; set; }
-        public string Description { get; set; }
-        public object Value { get; set; }
-        public Type Type { get; set; } = typeof(string);
-        public bool Visible { get; set; } = true;
-        public bool MultiValue { get; set; }
-        public bool AllowNull { get; set; }
-        public object ValueSourceSettings { get; set; }
-    }
-    public class ParameterCollection : List<Parameter>
-    {
-        public Parameter this[string name] => this.FirstOrDefault(p => p.Name == name);
-        public void AddRange(Parameter[] items) => base.AddRange(items);
-    }
-}
+namespace DevExpress.XtraReports.Parameters { internal static class Namespace { } }
 
 namespace DevExpress.XtraReports.Localization
 {
@@ -518,20 +355,7 @@ namespace DevExpress.XtraReports.Localization
 }
 
 namespace DevExpress.XtraReports.Serialization { internal static class Namespace { } }
-namespace DevExpress.XtraReports.UserDesigner
-{
-    /// <summary>The report designer is not rebuilt; opening it shows the report's preview.</summary>
-    public class ReportDesignTool : IDisposable
-    {
-        public ReportDesignTool(DevExpress.XtraReports.UI.XtraReport report) { Report = report; }
-        public DevExpress.XtraReports.UI.XtraReport Report { get; }
-        public void ShowDesigner() => Report.ShowPreview();
-        public void ShowDesignerDialog() => Report.ShowPreviewDialog();
-        public void ShowRibbonDesigner() => Report.ShowPreview();
-        public void ShowRibbonDesignerDialog() => Report.ShowPreviewDialog();
-        public void Dispose() { }
-    }
-}
+namespace DevExpress.XtraReports.UserDesigner { internal static class Namespace { } }
 
 namespace DevExpress.DataAccess.ObjectBinding
 {
@@ -539,11 +363,9 @@ namespace DevExpress.DataAccess.ObjectBinding
     public class ObjectDataSource : Component, ISupportInitialize, IListSource
     {
         public ObjectDataSource() { }
-        public ObjectDataSource(IContainer container) { container?.Add(this); }
         public object DataSource { get; set; }
         public string DataMember { get; set; }
         public string Name { get; set; }
-        public object Constructor { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         public void Fill() { }
@@ -552,12 +374,4 @@ namespace DevExpress.DataAccess.ObjectBinding
     }
 }
 
-namespace DevExpress.DataAccess.Excel
-{
-    public class ExcelDataSource : Component
-    {
-        public string FileName { get; set; }
-        public object SourceOptions { get; set; }
-        public void Fill() { }
-    }
-}
+namespace DevExpress.DataAccess.Excel { internal static class Namespace { } }

@@ -24,11 +24,9 @@ namespace DevExpress.XtraRichEdit
         public DocumentCapability HeadersFooters { get; set; }
         public DocumentCapability CharacterStyle { get; set; }
         public DocumentCapability CharacterFormatting { get; set; }
-        public DocumentCapability Bookmarks { get; set; }
-        public DocumentCapability FloatingObjects { get; set; }
     }
-    public class DocumentSaveOptions { public DocumentFormat DefaultFormat { get; set; } public DocumentFormat CurrentFormat { get; set; } public string CurrentFileName { get; set; } }
-    public class RichEditBehaviorOptions { public DocumentCapability SaveAs { get; set; } public DocumentCapability Save { get; set; } public DocumentCapability Printing { get; set; } public DocumentCapability Open { get; set; } public DocumentCapability CreateNew { get; set; } public DocumentCapability Drag { get; set; } public DocumentCapability Drop { get; set; } }
+    public class DocumentSaveOptions { public DocumentFormat DefaultFormat { get; set; } public DocumentFormat CurrentFormat { get; set; } }
+    public class RichEditBehaviorOptions { public DocumentCapability SaveAs { get; set; } public DocumentCapability Save { get; set; } public DocumentCapability Printing { get; set; } public DocumentCapability Open { get; set; } }
     public class RichEditControlOptions
     {
         public DocumentCapabilitiesOptions DocumentCapabilities { get; } = new DocumentCapabilitiesOptions();
@@ -48,8 +46,6 @@ namespace DevExpress.XtraRichEdit
         public DocumentLayoutUnit LayoutUnit { get; set; }
         public string RtfText { get => Rtf; set { if (string.IsNullOrEmpty(value)) Text = ""; else if (value.TrimStart().StartsWith("{\\rtf")) Rtf = value; else Text = value; } }
         public string HtmlText { get => Text; set => Text = value == null ? "" : System.Text.RegularExpressions.Regex.Replace(value, "<[^>]+>", ""); }
-        public void LoadDocument(string path) => LoadFile(path, path.EndsWith(".rtf", StringComparison.OrdinalIgnoreCase) ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText);
-        public void SaveDocument(string path, DocumentFormat format) => SaveFile(path, format == DocumentFormat.Rtf ? RichTextBoxStreamType.RichText : RichTextBoxStreamType.PlainText);
     }
 }
 
@@ -77,10 +73,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentPosition CaretPosition { get => new DocumentPosition(box.SelectionStart); set { box.SelectionStart = Math.Min(value?.ToInt ?? 0, box.TextLength); box.SelectionLength = 0; } }
         public DocumentRange Range => new DocumentRange(0, box.TextLength);
         public string Text { get => box.Text; set => box.Text = value; }
-        public string RtfText { get => box.Rtf; set => box.Rtf = value; }
         public DocumentRange CreateRange(int start, int length) => new DocumentRange(Math.Max(0, start), Math.Max(0, Math.Min(length, box.TextLength - Math.Max(0, start))));
-        public DocumentRange CreateRange(DocumentPosition start, int length) => CreateRange(start.ToInt, length);
-        public string GetText(DocumentRange range) => box.Text.Substring(range.Start.ToInt, range.Length);
         /// <summary>The RTF of a range, taken from a scratch box holding that part of the text.</summary>
         public string GetRtfText(DocumentRange range)
         {
@@ -92,8 +85,6 @@ namespace DevExpress.XtraRichEdit.API.Native
                 return tmp.Rtf;
             }
         }
-        public void AppendText(string text) => box.AppendText(text);
-        public DocumentRange InsertText(DocumentPosition pos, string text) { box.SelectionStart = pos.ToInt; box.SelectionLength = 0; box.SelectedText = text; return new DocumentRange(pos.ToInt, text.Length); }
     }
 }
 

@@ -9,9 +9,6 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum TabButtonShowMode { Default, Always, WhenNeeded, Never }
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader, InActiveTabPageAndTabControlHeader, InAllTabPagesAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
 
     public class TabPageChangingEventArgs : CancelEventArgs
     {
@@ -38,14 +35,11 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { UseVisualStyleBackColor = true; Appearance.Header.Changed += (s, e) => { }; }
         public XtraTabPageAppearance Appearance { get; } = new XtraTabPageAppearance();
         public bool PageVisible { get => pageVisible; set { if (pageVisible == value) return; pageVisible = value; owner?.SyncVisibility(); } }
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
         public Image Image { get; set; }
         public XtraTabPageImageOptions ImageOptions { get; } = new XtraTabPageImageOptions();
-        public string Tooltip { get; set; }
-        public DefaultBoolean ShowCloseButton { get; set; }
         public XtraTabControl TabControl => owner ?? Parent as XtraTabControl;
     }
-    public class XtraTabPageAppearance { public AppearanceObject Header { get; } = new AppearanceObject(); public AppearanceObject PageClient { get; } = new AppearanceObject(); public AppearanceObject HeaderActive { get; } = new AppearanceObject(); }
+    public class XtraTabPageAppearance { public AppearanceObject Header { get; } = new AppearanceObject(); }
     public class XtraTabPageImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public int ImageIndex { get; set; } = -1; }
 
     public class XtraTabPageCollection : IEnumerable<XtraTabPage>
@@ -60,7 +54,6 @@ namespace DevExpress.XtraTab
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) { p.owner = owner; all.Add(p); } owner.SyncVisibility(); }
         public void Insert(int index, XtraTabPage page) { page.owner = owner; all.Insert(index, page); owner.SyncVisibility(); }
         public void Remove(XtraTabPage page) { all.Remove(page); owner.SyncVisibility(); }
-        public void RemoveAt(int index) { all.RemoveAt(index); owner.SyncVisibility(); }
         public void Clear() { all.Clear(); owner.SyncVisibility(); }
         public bool Contains(XtraTabPage page) => all.Contains(page);
         public int IndexOf(XtraTabPage page) => all.IndexOf(page);
@@ -80,20 +73,13 @@ namespace DevExpress.XtraTab
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public TabTransition Transition { get; } = new TabTransition();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public DevExpress.XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
-        public TabHeaderLocation HeaderLocation { get => Alignment == TabAlignment.Bottom ? TabHeaderLocation.Bottom : Alignment == TabAlignment.Left ? TabHeaderLocation.Left : Alignment == TabAlignment.Right ? TabHeaderLocation.Right : TabHeaderLocation.Top; set => Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top; }
         public DefaultBoolean ShowTabHeader { get; set; }
-        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public object Images { get; set; }
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event TabPageChangedEventHandler SelectedPageChanged;
-        public event EventHandler CloseButtonClick;
         public new XtraTabPage SelectedTabPage { get => base.SelectedTab as XtraTabPage; set { if (value != null && base.TabPages.Contains(value)) base.SelectedTab = value; } }
         public int SelectedTabPageIndex { get => SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
         public void BeginInit() { }
         public void EndInit() { SyncVisibility(); }
-        public void MakePageVisible(XtraTabPage page) { }
         public void BeginUpdate() => SuspendLayout();
         public void EndUpdate() { SyncVisibility(); ResumeLayout(); }
 

@@ -21,21 +21,15 @@ namespace DevExpress.XtraTreeList.Nodes
         internal object[] values;
         internal TreeListNode(TreeList owner, TreeListNode parent) { TreeList = owner; view = new TreeNode { Tag = this }; }
         public TreeList TreeList { get; }
-        public TreeListNode ParentNode => view.Parent?.Tag as TreeListNode;
         public TreeListNodes Nodes => new TreeListNodes(TreeList, view.Nodes);
         public int Id => TreeList.AllNodes.IndexOf(this);
         public int Level => view.Level;
-        public bool HasChildren => view.Nodes.Count > 0;
-        public bool Expanded { get => view.IsExpanded; set { if (value) view.Expand(); else view.Collapse(); } }
         public bool Visible { get; set; } = true;
         public bool Checked { get => view.Checked; set => view.Checked = value; }
         public bool Selected { get => view.IsSelected; set { if (value) view.TreeView.SelectedNode = view; } }
         public object Tag { get; set; }
         public TreeListNode NextVisibleNode => view.NextVisibleNode?.Tag as TreeListNode;
         public TreeListNode PrevVisibleNode => view.PrevVisibleNode?.Tag as TreeListNode;
-        public TreeListNode NextNode => view.NextNode?.Tag as TreeListNode;
-        public TreeListNode PrevNode => view.PrevNode?.Tag as TreeListNode;
-        public TreeListNode FirstNode => view.FirstNode?.Tag as TreeListNode;
         public object GetValue(TreeListColumn column) => GetValue(column.FieldName, TreeList.Columns.IndexOf(column));
         public object GetValue(string fieldName) => GetValue(fieldName, TreeList.Columns.IndexOf(TreeList.Columns.ColumnByFieldName(fieldName)));
         public object GetValue(int columnIndex) => GetValue(columnIndex >= 0 && columnIndex < TreeList.Columns.Count ? TreeList.Columns[columnIndex].FieldName : null, columnIndex);
@@ -52,8 +46,6 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeListNodes(TreeList owner, TreeNodeCollection nodes) { this.owner = owner; this.nodes = nodes; }
         public int Count => nodes.Count;
         public TreeListNode this[int index] => (TreeListNode)nodes[index].Tag;
-        public TreeListNode FirstNode => Count > 0 ? this[0] : null;
-        public TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
         public void Clear() { nodes.Clear(); owner.AllNodes.Clear(); }
         public void Remove(TreeListNode node) => nodes.Remove(node.view);
         public IEnumerator<TreeListNode> GetEnumerator() { foreach (TreeNode n in nodes) yield return (TreeListNode)n.Tag; }
@@ -72,8 +64,6 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowMove { get; set; } = true;
         public bool AllowMoveToCustomizationForm { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool AllowFocus { get; set; } = true;
-        public bool FixedWidth { get; set; }
     }
     public class TreeListColumn : Component
     {
@@ -99,8 +89,6 @@ namespace DevExpress.XtraTreeList.Columns
     public class TreeListColumnCollection : System.Collections.ObjectModel.Collection<TreeListColumn>
     {
         public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
-        public TreeListColumn AddField(string fieldName) { var c = new TreeListColumn { FieldName = fieldName }; Add(c); return c; }
-        public TreeListColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
         public TreeListColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
         public TreeListColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
         public TreeListColumn this[string fieldName] => ColumnByFieldName(fieldName);
@@ -137,7 +125,6 @@ namespace DevExpress.XtraTreeList
         public HitInfoType HitInfoType { get; internal set; }
         public Point MousePoint { get; internal set; }
         public bool InRow => Node != null;
-        public bool InRowCell => Node != null;
     }
 
     public class TreeListOptionsView
@@ -147,18 +134,14 @@ namespace DevExpress.XtraTreeList
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumns { get; set; } = true;
-        public bool ShowCheckBoxes { get; set; }
-        public bool ShowRoot { get; set; } = true;
-        public bool ShowSummaryFooter { get; set; }
-        public bool AutoWidth { get; set; } = true;
         public DevExpress.XtraTreeList.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
     }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
-    public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool PopulateServiceColumns { get; set; } public bool EnableFiltering { get; set; } public bool AutoPopulateColumns { get; set; } = true; public bool ExpandNodesOnIncrementalSearch { get; set; } }
-    public class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool MultiSelect { get; set; } public bool InvertSelection { get; set; } }
-    public class TreeListOptionsLayout { public bool AddNewColumns { get; set; } = true; public bool StoreAppearance { get; set; } }
-    public class TreeListAppearances { public AppearanceObject Row { get; } = new AppearanceObject(); public AppearanceObject FocusedRow { get; } = new AppearanceObject(); public AppearanceObject HeaderPanel { get; } = new AppearanceObject(); public AppearanceObject SelectedRow { get; } = new AppearanceObject(); public AppearanceObject EvenRow { get; } = new AppearanceObject(); }
+    public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool AutoPopulateColumns { get; set; } = true; }
+    public class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool MultiSelect { get; set; } }
+    public class TreeListOptionsLayout { public bool AddNewColumns { get; set; } = true; }
+    public class TreeListAppearances { public AppearanceObject Row { get; } = new AppearanceObject(); public AppearanceObject HeaderPanel { get; } = new AppearanceObject(); public AppearanceObject EvenRow { get; } = new AppearanceObject(); }
 
     /// <summary>The tree list: a WinForms TreeView of nodes whose text is their visible columns' values.</summary>
     public class TreeList : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable, DevExpress.XtraPrinting.Native.ITextTable
@@ -199,16 +182,12 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsLayout OptionsLayout { get; } = new TreeListOptionsLayout();
         public TreeListAppearances Appearance { get; } = new TreeListAppearances();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public object StateImageList { get; set; }
-        public object SelectImageList { get; set; }
-        public int TreeLevelWidth { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event BeforeFocusNodeEventHandler BeforeFocusNode;
         public event NodeEventHandler AfterCheckNode;
         public TreeListNode FocusedNode { get => focused; set { if (value != null) tree.SelectedNode = value.view; else { tree.SelectedNode = null; SetFocused(null); } } }
         public DevExpress.XtraTreeList.Columns.TreeListColumn FocusedColumn { get; set; }
-        public int AllNodesCount => AllNodes.Count;
         void SetFocused(TreeListNode node)
         {
             if (focused == node) return;
@@ -222,17 +201,7 @@ namespace DevExpress.XtraTreeList
         public void BeginUnboundLoad() { unbound = true; tree.BeginUpdate(); }
         public void EndUnboundLoad() { tree.EndUpdate(); }
         public void ExpandAll() => tree.ExpandAll();
-        public void CollapseAll() => tree.CollapseAll();
-        public void ClearNodes() { tree.Nodes.Clear(); AllNodes.Clear(); }
-        public void ForceInitialize() => RefreshDataSource();
-        public void BestFitColumns() { }
-        public void PostEditor() { }
-        public void CloseEditor() { }
-        public void SetFocusedNode(TreeListNode node) => FocusedNode = node;
         public object GetDataRecordByNode(TreeListNode node) => node == null ? null : node.record ?? (object)node.values;
-        public TreeListNode FindNodeByKeyID(object key) => AllNodes.FirstOrDefault(n => Equals(RowReader.GetValue(n.record, KeyFieldName), key));
-        public TreeListNode FindNodeByFieldValue(string fieldName, object value) => AllNodes.FirstOrDefault(n => Equals(n.GetValue(fieldName), value));
-        public TreeListNode GetNodeByVisibleIndex(int index) { var n = tree.Nodes.Count > 0 ? tree.Nodes[0] : null; for (int i = 0; n != null && i < index; i++) n = n.NextVisibleNode; return n?.Tag as TreeListNode; }
         public TreeListHitInfo CalcHitInfo(Point pt) { var n = tree.GetNodeAt(tree.PointToClient(PointToScreen(pt))); return new TreeListHitInfo { Node = n?.Tag as TreeListNode, MousePoint = pt, HitInfoType = n == null ? HitInfoType.Empty : HitInfoType.Cell }; }
 
         /// <summary>Adds a node with column values under the parent (null for the top level).</summary>
@@ -247,7 +216,6 @@ namespace DevExpress.XtraTreeList
             return n;
         }
         public TreeListNode AppendNode(object nodeData, int parentNodeId) => AppendNode(nodeData, parentNodeId >= 0 && parentNodeId < AllNodes.Count ? AllNodes[parentNodeId] : null);
-        public void DeleteNode(TreeListNode node) { node.view.Remove(); AllNodes.Remove(node); }
 
         internal void UpdateText(TreeListNode n)
         {

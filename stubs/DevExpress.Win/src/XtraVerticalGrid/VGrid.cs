@@ -22,7 +22,6 @@ namespace DevExpress.Data
         public int ListSourceRowIndex { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
     }
 }
 
@@ -42,7 +41,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public bool ReadOnly { get; set; }
         public FormatInfo Format { get; } = new FormatInfo();
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public string GetTextCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
     }
     public class BaseRow : Component
@@ -53,18 +51,15 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public RowProperties Properties { get; } = new RowProperties();
         public VGridRows ChildRows { get; }
         public bool Visible { get; set; } = true;
-        public bool Expanded { get; set; } = true;
         public int Height { get; set; } = -1;
         public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BaseRow ParentRow { get; internal set; }
         public VGridControlBase Grid => grid ?? ParentRow?.Grid;
-        public bool HasChildren => ChildRows.Count > 0;
         public int Index => (ParentRow?.ChildRows ?? (IList<BaseRow>)Grid?.Rows)?.IndexOf(this) ?? -1;
     }
     public class EditorRow : BaseRow { public EditorRow() { } public EditorRow(string fieldName) { Properties.FieldName = fieldName; } }
     public class CategoryRow : BaseRow { public CategoryRow() { } public CategoryRow(string caption) { Properties.Caption = caption; } }
-    public class MultiEditorRow : BaseRow { }
 
     public class VGridRows : List<BaseRow>
     {
@@ -79,7 +74,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
             foreach (var r in this) { if (r.Properties.FieldName == fieldName) return r; if (recursive) { var c = r.ChildRows.GetRowByFieldName(fieldName, true); if (c != null) return c; } }
             return null;
         }
-        public BaseRow GetRowByCaption(string caption) => this.FirstOrDefault(r => r.Properties.Caption == caption);
         public BaseRow this[string name] => this.FirstOrDefault(r => r.Name == name);
     }
 }
@@ -114,19 +108,16 @@ namespace DevExpress.XtraVerticalGrid.Events
 
 namespace DevExpress.XtraVerticalGrid
 {
-    public class VGridOptionsView { public DefaultBoolean AllowReadOnlyRowAppearance { get; set; } public bool ShowRootCategories { get; set; } = true; public bool AutoScaleBands { get; set; } public bool ShowButtons { get; set; } = true; public int FixedLineWidth { get; set; } }
-    public class VGridOptionsBehavior { public bool Editable { get; set; } = true; public bool ResizeRowHeaders { get; set; } = true; public bool UseEnterAsTab { get; set; } }
+    public class VGridOptionsView { public DefaultBoolean AllowReadOnlyRowAppearance { get; set; } }
+    public class VGridOptionsBehavior { public bool Editable { get; set; } = true; }
     public class VGridAppearances
     {
         public AppearanceObject ReadOnlyRow { get; } = new AppearanceObject();
         public AppearanceObject ReadOnlyRecordValue { get; } = new AppearanceObject();
         public AppearanceObject DisabledRow { get; } = new AppearanceObject();
         public AppearanceObject DisabledRecordValue { get; } = new AppearanceObject();
-        public AppearanceObject RowHeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject RecordValue { get; } = new AppearanceObject();
         public AppearanceObject Category { get; } = new AppearanceObject();
     }
-    public enum LayoutViewStyle { BandsView, SingleRecordView, MultiRecordView }
 
     /// <summary>The vertical grid: rows are fields (captions in the row headers), columns are the data source's records.</summary>
     public class VGridControlBase : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable, DevExpress.XtraPrinting.Native.ITextTable
@@ -153,13 +144,7 @@ namespace DevExpress.XtraVerticalGrid
         public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
         public VGridAppearances Appearance { get; } = new VGridAppearances();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public LayoutViewStyle LayoutStyle { get; set; }
         public int RecordWidth { get; set; } = 100;
-        public int RowHeaderWidth { get => Grid.RowHeadersWidth; set => Grid.RowHeadersWidth = Math.Max(4, value); }
-        public int RecordCount => records.Count;
-        public int FocusedRecord { get => Grid.CurrentCell?.ColumnIndex ?? -1; set { if (value >= 0 && value < Grid.ColumnCount && Grid.RowCount > 0) Grid.CurrentCell = Grid.Rows[0].Cells[value]; } }
-        public BaseRow FocusedRow { get => Grid.CurrentCell != null && Grid.CurrentCell.RowIndex < flat.Count ? flat[Grid.CurrentCell.RowIndex] : null; set { int i = flat.IndexOf(value); if (i >= 0 && Grid.ColumnCount > 0) Grid.CurrentCell = Grid.Rows[i].Cells[Math.Max(0, FocusedRecord)]; } }
         public event CustomDataEventHandler CustomUnboundData;
         public event CustomDrawRowValueCellEventHandler CustomDrawRowValueCell;
         public event DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler CellValueChanged;
@@ -169,13 +154,6 @@ namespace DevExpress.XtraVerticalGrid
         public void BeginUpdate() { initializing = true; }
         public void EndUpdate() { initializing = false; Rebuild(); }
         public void RefreshDataSource() => Rebuild();
-        public void BestFit() => Grid.AutoResizeColumns();
-        public void ExpandAllRows() { }
-        public void CollapseAllRows() { }
-        public void UpdateFocusedRecord() => Grid.EndEdit();
-        public void CloseEditor() => Grid.EndEdit();
-        public void PostEditor() => Grid.EndEdit();
-        public object GetCellValue(BaseRow row, int recordIndex) => recordIndex >= 0 && recordIndex < records.Count ? GetValue(row, recordIndex) : null;
         public void SetCellValue(BaseRow row, int recordIndex, object value)
         {
             if (recordIndex < 0 || recordIndex >= records.Count) return;
@@ -184,7 +162,6 @@ namespace DevExpress.XtraVerticalGrid
             CellValueChanged?.Invoke(this, new DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs(row, recordIndex, value));
             Grid.InvalidateRow(flat.IndexOf(row));
         }
-        public object GetRecordObject(int recordIndex) => recordIndex >= 0 && recordIndex < records.Count ? records[recordIndex] : null;
         public List<string[]> GetTextTable() { var t = new List<string[]>(); for (int i = 0; i < flat.Count; i++) t.Add(new[] { flat[i].Properties.GetTextCaption() }.Concat(Enumerable.Range(0, records.Count).Select(r => Text(flat[i], r))).ToArray()); return t; }
 
         bool IsUnbound(BaseRow row) => row.Properties.UnboundType != UnboundColumnType.Bound || (row.Properties.FieldName?.Contains(":") ?? false);
@@ -271,8 +248,5 @@ namespace DevExpress.XtraVerticalGrid
                 DataSource = value == null ? null : new[] { value };
             }
         }
-        public object[] SelectedObjects { get => selected == null ? new object[0] : new[] { selected }; set => SelectedObject = value?.FirstOrDefault(); }
-        public bool AutoGenerateRows { get; set; } = true;
-        public void RetrieveFields() { }
     }
 }

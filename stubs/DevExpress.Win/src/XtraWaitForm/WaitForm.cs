@@ -36,14 +36,4 @@ namespace DevExpress.XtraWaitForm
         public bool ShowToolTips { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
-
-    /// <summary>A small form showing a progress panel.</summary>
-    public class WaitForm : DevExpress.XtraEditors.XtraForm
-    {
-        readonly ProgressPanel panel = new ProgressPanel { Dock = DockStyle.Fill };
-        public WaitForm() { FormBorderStyle = FormBorderStyle.FixedToolWindow; Size = new Size(260, 90); StartPosition = FormStartPosition.CenterScreen; Controls.Add(panel); }
-        public virtual void SetCaption(string caption) => panel.Caption = caption;
-        public virtual void SetDescription(string description) => panel.Description = description;
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
-    }
 }

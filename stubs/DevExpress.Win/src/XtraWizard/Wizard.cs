@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraWizard
 {
-    public enum WizardStyle { Wizard97, WizardAero }
     public enum Direction { Forward, Backward }
 
     public class WizardCommandButtonClickEventArgs : EventArgs
@@ -39,9 +38,7 @@ namespace DevExpress.XtraWizard
         public Direction Direction { get; }
         public bool Valid { get; set; } = true;
         public string ErrorText { get; set; }
-        public ErrorIconType ErrorIconType { get; set; }
     }
-    public enum ErrorIconType { None, Error, Warning, Information, Question }
     public delegate void WizardPageValidatingEventHandler(object sender, WizardPageValidatingEventArgs e);
 
     public class BaseWizardPage : Panel
@@ -61,8 +58,8 @@ namespace DevExpress.XtraWizard
         internal void Rollback() => PageRollback?.Invoke(this, EventArgs.Empty);
     }
     public class WizardPage : BaseWizardPage { public string DescriptionText { get; set; } }
-    public class WelcomeWizardPage : BaseWizardPage { public string IntroductionText { get; set; } public string ProceedText { get; set; } }
-    public class CompletionWizardPage : BaseWizardPage { public string FinishText { get; set; } public string ProceedText { get; set; } }
+    public class WelcomeWizardPage : BaseWizardPage { }
+    public class CompletionWizardPage : BaseWizardPage { }
 
     public class WizardPageCollection : List<BaseWizardPage>
     {
@@ -91,24 +88,15 @@ namespace DevExpress.XtraWizard
             cancel.Click += (s, e) => { var a = new CancelEventArgs(); CancelClick?.Invoke(this, a); if (!a.Cancel) FindForm()?.Close(); };
         }
         public WizardPageCollection Pages { get; }
-        public string NextText { get => next.Text; set => next.Text = value; }
-        public string PreviousText { get => back.Text; set => back.Text = value; }
-        public string FinishText { get => finish.Text; set => finish.Text = value; }
-        public string CancelText { get => cancel.Text; set => cancel.Text = value; }
-        public WizardStyle WizardStyle { get; set; }
         public Image Image { get; set; }
-        public Image HeaderImage { get; set; }
-        public bool ShowHeaderImage { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public event WizardCommandButtonClickEventHandler NextClick;
         public event WizardCommandButtonClickEventHandler PrevClick;
         public event CancelEventHandler FinishClick;
         public event CancelEventHandler CancelClick;
-        public event EventHandler HelpClick;
         public event WizardPageChangedEventHandler SelectedPageChanged;
         public event WizardPageChangingEventHandler SelectedPageChanging;
         public BaseWizardPage SelectedPage { get => selected; set => Show(value, Direction.Forward); }
-        public int SelectedPageIndex { get => Pages.IndexOf(selected); set { if (value >= 0 && value < Pages.Count) SelectedPage = Pages[value]; } }
         public void BeginInit() { }
         public void EndInit() { OnPagesChanged(); }
         internal void OnPagesChanged() { if (selected == null && Pages.Count > 0) Show(Pages[0], Direction.Forward); UpdateButtons(); }
@@ -140,7 +128,6 @@ namespace DevExpress.XtraWizard
             finish.Enabled = selected?.AllowFinish ?? true;
             cancel.Enabled = selected?.AllowCancel ?? true;
         }
-        public void UpdateButtonsState() => UpdateButtons();
         void GoNext()
         {
             if (selected == null || !selected.Validate(Direction.Forward)) return;
@@ -161,7 +148,5 @@ namespace DevExpress.XtraWizard
             selected.Rollback();
             if (i > 0) Show(Pages[i - 1], Direction.Backward);
         }
-        public void SetNextPage() => GoNext();
-        public void SetPreviousPage() => GoBack();
     }
 }
