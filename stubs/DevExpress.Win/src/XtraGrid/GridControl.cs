@@ -581,6 +581,7 @@ namespace DevExpress.XtraGrid
         /// <summary>The shown texts: a caption line and one line per row.</summary>
         public List<string[]> GetTextTable()
         {
+            if (!IsHandleCreated && !forced) { forced = true; Rebuild(); }
             var view = View; var table = new List<string[]>();
             if (view == null) return table;
             table.Add(shown.Select(c => c.GetCaption()).ToArray());
