@@ -214,7 +214,7 @@ namespace DevExpress.XtraGrid
             {
                 DataGridViewColumn dc;
                 var edit = c.ColumnEdit;
-                if (edit is RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn { ThreeState = false };
+                if (edit is RepositoryItemCheckEdit cke) dc = new DataGridViewCheckBoxColumn { ThreeState = cke.AllowGrayed };
                 else if (edit is RepositoryItemButtonEdit be && be.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor)
                     dc = new DataGridViewButtonColumn { Text = be.Buttons.Count > 0 ? be.Buttons[0].GlyphText() : "...", UseColumnTextForButtonValue = be.Buttons.Count > 0 && be.Buttons[0].Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph && !string.IsNullOrEmpty(be.Buttons[0].Caption) };
                 else if (edit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
@@ -362,7 +362,12 @@ namespace DevExpress.XtraGrid
             object v = view.GetRowCellValue(e.RowIndex, c);
             var edit = GView?.RaiseCustomRowCellEdit(e.RowIndex, c) ?? c.ColumnEdit;
             var col = Grid.Columns[e.ColumnIndex];
-            if (col is DataGridViewCheckBoxColumn) e.Value = edit is RepositoryItemCheckEdit ce ? ce.IsChecked(v) : v is bool b && b;
+            if (col is DataGridViewCheckBoxColumn cbc)
+            {
+                bool on = edit is RepositoryItemCheckEdit ce ? ce.IsChecked(v) : v is bool b && b;
+                if (cbc.ThreeState) e.Value = on ? CheckState.Checked : (v == null || edit is RepositoryItemCheckEdit ge && ge.ValueGrayed != null && Equals(v, ge.ValueGrayed)) ? CheckState.Indeterminate : CheckState.Unchecked;
+                else e.Value = on;
+            }
             else if (col is DataGridViewImageColumn) e.Value = v is byte[] bytes && bytes.Length > 0 ? SafeImage(bytes) : v as Image;
             else if (col is DataGridViewButtonColumn) e.Value = v?.ToString() ?? (((DataGridViewButtonColumn)col).Text);
             else e.Value = edit != null && edit != c.ColumnEdit ? edit.GetDisplayText(v) : view.GetDisplayText(view.order[e.RowIndex], c, v);
@@ -375,7 +380,7 @@ namespace DevExpress.XtraGrid
             if (view == null || c == null || !view.IsValidRowHandle(e.RowIndex)) return;
             object old = view.GetRowCellValue(e.RowIndex, c);
             object v = e.Value;
-            if (c.ColumnEdit is RepositoryItemCheckEdit ce) v = v is bool b && b ? ce.ValueChecked : ce.ValueUnchecked;
+            if (c.ColumnEdit is RepositoryItemCheckEdit ce) v = v is CheckState cs ? (cs == CheckState.Checked ? ce.ValueChecked : cs == CheckState.Unchecked ? ce.ValueUnchecked : ce.ValueGrayed) : v is bool b && b ? ce.ValueChecked : ce.ValueUnchecked;
             else if (c.ColumnEdit is RepositoryItemLookUpEditBase lk && lk.DataSource != null)
             {
                 foreach (var r in lk.GetRows()) if (lk.GetRowDisplay(r) == v?.ToString()) { v = lk.GetRowValue(r); break; }
