@@ -105,7 +105,7 @@ namespace Galtefen.JSMS.Server.Controllers.v2
             var entityIdList = entityStatuses.Where( es => es.EntityType == entityType && es.Deleted == false ).Select( v => v.EntityId );
             var refreshables =
                 from entity in uow.Query<TEntity>()
-                where entityIdList.Contains( entity.Id )
+                where entityIdList.Contains( entity.id )
                 select entity;
 
 
