@@ -11,7 +11,6 @@ using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Base;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Licensing;
-using Galtefen.JSMS.Business.Services.Settings.Objects;
 using Galtefen.JSMS.Application.Framework.AppSecurity;
 using Galtefen.JSMS.Application.Framework.WinApplication;
 using Galtefen.JSMS.Application.Inventory.InventoryRun;
