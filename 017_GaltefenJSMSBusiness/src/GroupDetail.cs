@@ -13,7 +13,7 @@ namespace Galtefen.JSMS.Business
     /// Each instance opens its own Session on the app data layer. The group and the function list
     /// both come from that session.
     /// </summary>
-    public class GroupDetail : Services
+    public class GroupDetail : Services.Framework.Services.Services
     {
         private AppSession _appSession;
         private GroupData _data;

@@ -1,6 +1,3 @@
-using Galtefen.JSMS.Business.Model.Core.SaleTask;
-using Galtefen.JSMS.Common.ProductCatalog;
-using Galtefen.JSMS.Common.VersionControl;
 using System;
 
 /// <summary>

@@ -2,14 +2,13 @@ using System;
 using System.Linq;
 using DevExpress.Xpo;
 
-using Galtefen.Framework.Business;
-using Galtefen.Framework.Business.Model.Base;
-using Galtefen.Framework.Business.Services;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Model.Base;
+using Galtefen.JSMS.Business.Services.Framework.Services.Base;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Data;
 using Galtefen.Charm.Objects;
 
-using Galtefen.Charm.Configuration.Model;
 
 
 namespace Galtefen.JSMS.Business

@@ -55,7 +55,7 @@ namespace Galtefen.JSMS.Business
             
 
             base.createNew();
-            product.productType = Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.REGULAR;
+            product.productType = (Model.ProductType)Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.REGULAR;
             product.Active = true;
         }
 
@@ -315,7 +315,7 @@ namespace Galtefen.JSMS.Business
             }
         }                         
 
-        private void AssignProductType(ProductType productType)
+        private void AssignProductType(Model.ProductType productType)
         {
             product.productType = productType;
         }

@@ -38,7 +38,6 @@ using Galtefen.JSMS.Business.Services.Promotions;
 using Galtefen.JSMS.Business.Services.PuntaCarretas;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers.DspFerma;
-using Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers.SpoolerFiscal;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting.Services;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting.Services.CharmPrinting;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting.Services.WindowsPrinting;
@@ -98,7 +97,7 @@ namespace Galtefen.JSMS.Business
             _kernel.Bind<IMappingEngine>().ToConstant<IMappingEngine>(Mapper.Engine); //singleton
             _kernel.Bind<ICouchInterface>().To<CouchInterface>();
             _kernel.Bind<ICouchSyncService>().To<CouchSyncService>();
-            _kernel.Bind<ISecurityData>().To<SecurityData>();
+            _kernel.Bind<ISecurityData>().To<DataAccess.SecurityData>();
             _kernel.Bind<ICurrencyExchangeRatesRepository>().To<CurrencyExchangeRatesRepository>();
 
 
@@ -124,7 +123,7 @@ namespace Galtefen.JSMS.Business
             //scoped by the service owner, not per call
             _kernel.Bind<ShutdownToken>().To<ShutdownToken>().InSingletonScope();
             _kernel.Bind<ICurrentCultureProvider>().To<CurrentCultureProvider>();
-            _kernel.Bind<ITaxCalculator>().ToProvider<TaxCalculatorProvider>();
+            _kernel.Bind<Services.Tax.ITaxCalculator>().ToProvider<Services.Tax.TaxCalculatorProvider>();
             _kernel.Bind<IRealtimeSystemSettingProvider>().To<RealtimeSystemSettingProvider>();
             _kernel.Bind<ISystemSettingsManager>().To<SystemSettingsManager>();
             _kernel.Bind<IUltraWebServiceWrapper>().To<UltraWebServiceWrapper>();

@@ -13,7 +13,7 @@ namespace Galtefen.JSMS.Business
     /// Each instance opens its own Session on the app data layer. The user and the group list both
     /// come from that session.
     /// </summary>
-    public class UserDetail : Services
+    public class UserDetail : Services.Framework.Services.Services
     {
         private AppSession _appSession;
         private UserData _data;

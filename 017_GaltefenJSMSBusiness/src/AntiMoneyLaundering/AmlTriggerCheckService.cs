@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Galtefen.Charm.Objects.Specs.Store.Compliance;
 
 namespace Galtefen.JSMS.Business.AntiMoneyLaundering
 {

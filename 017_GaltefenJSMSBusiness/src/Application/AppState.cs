@@ -49,7 +49,15 @@ namespace Galtefen.JSMS.Business.Application
             rlLogingOnUser = 40,
             rlRunning = 50,
             rlClosingApp = 60,
-            rlUpgrade = 61
+            rlUpgrade = 61,
+
+            // The same levels under the names the desktop client uses.
+            ReadyForDatabase = rlValidatingDatabaseConnection,
+            DatabaseConfiguration = rlChangingDatabaseConnection,
+            LoginScreen = rlLogingOnUser,
+            AppMainScreen = rlRunning,
+            ExitApplication = rlClosingApp,
+            Upgrade = rlUpgrade
         }
     }
 }

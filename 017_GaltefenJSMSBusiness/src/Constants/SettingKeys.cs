@@ -829,5 +829,35 @@ namespace Galtefen.JSMS.Business.Constants
 
         public static string skSystemReceiptPrintingOverridePageSettings = "system.receiptpriting.overridepagesettings";
         #endregion
+
+        #region The Chile AlreVan and Guatemala BriviNex interfaces: the same keys as BlueLine and Infile
+
+        public static string skSystemFiscalInterfaceChileAlreVanActeco = skSystemFiscalInterfaceChileBlueLineActeco;
+        public static string skSystemFiscalInterfaceChileAlreVanCiudadOrigen = skSystemFiscalInterfaceChileBlueLineCiudadOrigen;
+        public static string skSystemFiscalInterfaceChileAlreVanCmnaOrigen = skSystemFiscalInterfaceChileBlueLineCmnaOrigen;
+        public static string skSystemFiscalInterfaceChileAlreVanDirOrigen = skSystemFiscalInterfaceChileBlueLineDirOrigen;
+        public static string skSystemFiscalInterfaceChileAlreVanEnabled = skSystemFiscalInterfaceChileBlueLineEnabled;
+        public static string skSystemFiscalInterfaceChileAlreVanGiroEmis = skSystemFiscalInterfaceChileBlueLineGiroEmis;
+        public static string skSystemFiscalInterfaceChileAlreVanRUTEmisor = skSystemFiscalInterfaceChileBlueLineRUTEmisor;
+        public static string skSystemFiscalInterfaceChileAlreVanRznSoc = skSystemFiscalInterfaceChileBlueLineRznSoc;
+        public static string skSystemFiscalInterfaceChileAlreVanSucursal = skSystemFiscalInterfaceChileBlueLineSucursal;
+        public static string skSystemFiscalInterfaceChileAlreVanVentaDevolAllowed = skSystemFiscalInterfaceChileBlueLineVentaDevolAllowed;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexAfiliacionIVA = skSystemFiscalInterfaceGuatemalaInfileAfiliacionIVA;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexCodigoEstablecimiento = skSystemFiscalInterfaceGuatemalaInfileCodigoEstablecimiento;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexCodigoPostal = skSystemFiscalInterfaceGuatemalaInfileCodigoPostal;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexCorreoEmisor = skSystemFiscalInterfaceGuatemalaInfileCorreoEmisor;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexDepartamento = skSystemFiscalInterfaceGuatemalaInfileDepartamento;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexDireccion = skSystemFiscalInterfaceGuatemalaInfileDireccion;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexEnabledLog = skSystemFiscalInterfaceGuatemalaInfileEnabledLog;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexLlaveCert = skSystemFiscalInterfaceGuatemalaInfileLlaveCert;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexLlaveFirma = skSystemFiscalInterfaceGuatemalaInfileLlaveFirma;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexMunicipio = skSystemFiscalInterfaceGuatemalaInfileMunicipio;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexNITEmisor = skSystemFiscalInterfaceGuatemalaInfileNITEmisor;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexNombreComercial = skSystemFiscalInterfaceGuatemalaInfileNombreComercial;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexNombreEmisor = skSystemFiscalInterfaceGuatemalaInfileNombreEmisor;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexPais = skSystemFiscalInterfaceGuatemalaInfilePais;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexUsuarioCert = skSystemFiscalInterfaceGuatemalaInfileUsuarioCert;
+        public static string skSystemFiscalInterfaceGuatemalaBrivinexUsuarioFirma = skSystemFiscalInterfaceGuatemalaInfileUsuarioFirma;
+        #endregion
     }
 }

@@ -3,7 +3,6 @@ using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Model.Admin.Security;
 using System.Linq;
-using Galtefen.JSMS.Business.Model.JsText;
 
 namespace Galtefen.JSMS.Business.Data
 {

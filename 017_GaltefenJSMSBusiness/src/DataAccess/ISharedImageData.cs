@@ -1,4 +1,3 @@
-using Galtefen.JSMS.Business.Model.Data;
 
 namespace Galtefen.JSMS.Business.DataAccess
 {

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.DataAccess.Product;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using DevExpress.Data.Filtering;
 
 namespace Galtefen.JSMS.Business.DataAccess
 {

@@ -1,8 +1,6 @@
 using System.Linq;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Admin.SalesPos;
 using Galtefen.JSMS.Business.Model.Admin.Security;
-using Galtefen.JSMS.Business.Model.Locations;
 using DevExpress.Xpo;
 
 

@@ -20,7 +20,7 @@ namespace Galtefen.JSMS.Business.Database
         Ninject.IKernel _kernel;
         ICharmConfigurationService _configService;
         ServerState _state;
-        static Logger _logger = LogManager.GetCurrentClassLogger();
+        static NLog.Logger _logger = LogManager.GetCurrentClassLogger();
         
         /// <summary>
         /// Takes the DI kernel so Initialize can rebind IDataLayer and ServerConnectionInfo for the

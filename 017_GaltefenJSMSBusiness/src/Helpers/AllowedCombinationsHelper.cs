@@ -4,7 +4,6 @@ using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using Galtefen.JSMS.Business.Services.Localization;
-using Galtefen.JSMS.Business.Services.WebGui;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using DevExpress.Xpo;
 using DotLiquid;
 using NLog;
 using Galtefen.Framework.Business;
-using Galtefen.Framework.Business.Helpers;
 using Galtefen.Framework.Business.Services.Settings;
 using Galtefen.JSMS.Business.Model;
 using System;
@@ -14,7 +13,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Diagnostics;
 using System.Diagnostics.SymbolStore;
-using Galtefen.Framework.Business.Exceptions;
+using Galtefen.JSMS.Business.Helpers.Framework;
 
 namespace Galtefen.JSMS.Business.Helpers
 {

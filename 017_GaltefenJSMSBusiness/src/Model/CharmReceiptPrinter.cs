@@ -2,7 +2,6 @@ using System;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model.Base;
 using System.Collections.Generic;
-using Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers.DspFerma.ReceiptModel.Receipt;
 using Galtefen.JSMS.Business.Resources;
 
 namespace Galtefen.JSMS.Business.Model

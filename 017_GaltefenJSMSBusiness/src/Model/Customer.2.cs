@@ -1,14 +1,9 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using Galtefen.Charm.Objects.Constants;
-using Galtefen.Charm.Objects.Customer;
 using Galtefen.Charm.Objects.DTO.Customer;
 using Galtefen.Charm.Objects.DTO.Lookups;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Reports.Business;
-using Galtefen.JSMS.Business.Util;
 using System;
-using Galtefen.JSMS.Business.Model.Framework.Model.Common;
 
 namespace Galtefen.JSMS.Business.Model
 {

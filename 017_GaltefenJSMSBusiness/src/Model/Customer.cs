@@ -5,6 +5,7 @@ using System.Linq;
 using Galtefen.Charm.Objects;
 using DevExpress.Xpo;
 using Galtefen.Charm.Objects.Customers;
+using CustomerType = Galtefen.Charm.Objects.Customers.CustomerType;
 using Galtefen.Charm.Objects.DTO.Customer;
 using Galtefen.Charm.Objects.Dto;
 using Galtefen.Charm.Objects.Specs.Store.Customer;
@@ -914,7 +915,7 @@ namespace Galtefen.JSMS.Business.Model {
             return new StoreCustomerDto() {
                 MasterId = this.id,
                 Gid= this.Gid,
-                CustomerType = this.CustomerType,
+                CustomerType = (Galtefen.Charm.Objects.DTO.Customer.CustomerType)this.CustomerType,
                 Number = this.number,
                 FirstName = this.firstName,
                 MiddleName = this.middleName,

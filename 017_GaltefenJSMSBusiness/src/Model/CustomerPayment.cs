@@ -1,4 +1,3 @@
-using Galtefen.JSMS.Business.Common.ApplicationLog;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 

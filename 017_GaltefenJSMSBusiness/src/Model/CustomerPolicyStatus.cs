@@ -1,5 +1,4 @@
 using DevExpress.Xpo;
-using Galtefen.Charm.Objects.DTO.Customers;
 using Galtefen.Charm.Objects.DTO.Policies;
 using Galtefen.Charm.Objects.Dto;
 using Galtefen.JSMS.Business.Model.Base;
@@ -285,7 +284,7 @@ namespace Galtefen.JSMS.Business.Model
                 PolicyOptInDate = _policyOptInDate.AsRepV3DateTime(),
                 PolicyOptOutDate = _policyOptOutDate.AsRepV3DateTime(),
                 PolicyShownDate = _policyShownDate.AsRepV3DateTime(),
-                State = _state,
+                State = (Galtefen.Charm.Objects.DTO.Policies.CustomerPolicyState)_state,
                 LogEntries = LogEntries.Select(thisLogEntry => new StoreCustomerPolicyStatusLogDto { Message = thisLogEntry.Message, MasterId = thisLogEntry.id, CustomerPolicyStatusMasterId = thisLogEntry.CustomerPolicyStatus.id, TimeStamp = thisLogEntry.TimeStamp.AsRepV3DateTime() }).OrderBy(le => le.MasterId),
                 CustomerMasterId = this.Customer?.id,
                 PolicyMasterId = this.Policy?.id,

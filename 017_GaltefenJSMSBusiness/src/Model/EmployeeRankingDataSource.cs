@@ -1,6 +1,5 @@
 using System;
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Configuration.Interfaces;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Model.Base;
 

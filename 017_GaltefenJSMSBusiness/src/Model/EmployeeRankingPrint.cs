@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Reports.Employees;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System.Collections.Generic;
 using System.Data;

@@ -1,11 +1,9 @@
 using System;
 using Galtefen.Charm.Common;
 using Galtefen.Charm.Objects;
-using Galtefen.Charm.Common.Data;
 using Galtefen.Charm.Configuration;
 
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.Charm.Common.Business;
 
 namespace Galtefen.JSMS.Business.Model
 {

@@ -376,7 +376,7 @@ namespace Galtefen.JSMS.Business.Model {
                 Name = this._name,
                 NumberOfRunsPerLocation = this.NumberOfRunsPerLocation,
                 CanCountLocationMoreThanOnce = this.CanCountLocationMoreThanOnce,
-                InventoryAuditStatus = this.InventoryAuditStatus,
+                InventoryAuditStatus = (Galtefen.Charm.Objects.DTO.Inventory.InventoryAuditStatus)this.InventoryAuditStatus,
                 DateStarted = DateStarted.AsRepV3DateTime(),
                 DateCompleted = DateCompleted.AsRepV3DateTime(),
                 TotalStylesInSystemAtStart = this.TotalStylesInSystemAtStart,

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Utils.Extensions;
 using DevExpress.Xpo;
-using Galtefen.Charm.Objects.Common.ValueObjects.Validation;
 using Galtefen.Charm.Objects.DTO.Inventory;
 using Galtefen.Charm.Objects.Specs;
 using Galtefen.Charm.Objects.DTO.Inventory;
@@ -649,8 +648,8 @@ namespace Galtefen.JSMS.Business.Model {
 				CreatedDate = DtoHelper.AsRepV3DateTime(CreatedDate),
 				TotalQtyCounted = TotalQtyCounted,
 				TotalStyles = TotalStyles,
-				Status = Status,
-				Type = Type,
+				Status = (Galtefen.Charm.Objects.Specs.Store.Inventory.InventoryTaskStatus)Status,
+				Type = (Galtefen.Charm.Objects.Specs.Store.Inventory.InventoryTaskType)Type,
 				Comments = comments,
 			    CreatedBy = createdBy?.Gid,
 			    CreatedTime = DtoHelper.AsRepV3DateTime(createdTime),
@@ -661,7 +660,7 @@ namespace Galtefen.JSMS.Business.Model {
 			    CompletedPercent = CompletedPercent,
 			    CreatedByMasterId = createdBy?.id,
 			    InventoryAuditMasterId = InventoryAudit?.id,
-			    InventoryValuesUpdateTime = InventoryValuesUpdateTime,
+			    InventoryValuesUpdateTime = (Galtefen.Charm.Objects.DTO.Inventory.InventoryValuesUpdateTime)InventoryValuesUpdateTime,
 			    LocationMasterId = Location?.id,
 			    ModifiedByMasterId = modifiedBy?.id,
 			    TaskNumber = TaskNumber,

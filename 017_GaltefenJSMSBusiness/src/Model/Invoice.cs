@@ -5,13 +5,8 @@ using System.Linq;
 using System.Security.Cryptography;
 using Galtefen.Charm.Objects.Invoices;
 using DevExpress.Xpo;
-using Galtefen.Charm.Common.Extensions;
-using Galtefen.JSMS.Business.CreditCardProcessing.CreditCardGateway;
 using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Contracts;
-using Galtefen.JSMS.Business.DataAccess.Helpers;
-using Galtefen.JSMS.Business.Extensions;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Interfaces;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Properties;
 using Galtefen.JSMS.Business.Resources;
@@ -22,7 +17,6 @@ using Galtefen.JSMS.Business.Model.Admin.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services;
 using Galtefen.JSMS.Business.Services.Store.InventoryLog;
 using Galtefen.JSMS.Business.Services.ProductLocations;
-using Galtefen.JSMS.Business.Common;
 using Galtefen.JSMS.Business.Services.Framework.Services.Base;
 using Galtefen.JSMS.Business.Services.Localization;
 using Galtefen.JSMS.Business.DataAccess.Repositories;
@@ -31,12 +25,11 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using Galtefen.Charm.Common.TaxCalculation;
 using Galtefen.JSMS.Business.Services.ControlCodeGenerator;
 using Galtefen.Charm.Objects.Dto.Transactions;
-using Galtefen.JSMS.Business.Model.Base.RepV3;
 using Galtefen.Charm.Objects.Dto;
 using Galtefen.Charm.Objects.Specs.Store.Inventory;
 using Galtefen.JSMS.Business.Services.Compliance;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService;
-using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
+using static Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Common;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.Interface;
 
@@ -45,7 +38,7 @@ using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.Interf
 
 namespace Galtefen.JSMS.Business.Model
 {
-    using Resources = Galtefen.JSMS.Business.Properties.Resources;
+using Galtefen.Charm.Objects.Specs.Store.Compliance;
 
     public class Invoice : BaseRBO, IOrder, IInvoice , IRepV3RootEntityReplicatedToSlave<StoreTransactionDto>
     {
@@ -1685,7 +1678,7 @@ namespace Galtefen.JSMS.Business.Model
 
         public void SetAsShipped()
         {
-            if (hasShipped) throw new InvalidOperationException(Resources.Invoice_SetAsShipped_Invoice_already_shipped);
+            if (hasShipped) throw new InvalidOperationException(Properties.Resources.Invoice_SetAsShipped_Invoice_already_shipped);
             // Totals are recalculated before the fulfillment captures the details and again after
             // posting, so the check that follows sees current figures.
             CalculateTotals();
@@ -2488,38 +2481,38 @@ namespace Galtefen.JSMS.Business.Model
             ValidationErrors errors = new ValidationErrors();
             if (details.Where(d=>d.widgetType == InvoiceDetail.WidgetType.Product).Where(d=>d.product?.productType != ProductType.Service).Any(d => d.location == null))
             {
-                errors.Add("", Resources.Invoice_ValidateForPosting_Some_line_items_are_missing_location_);
+                errors.Add("", Properties.Resources.Invoice_ValidateForPosting_Some_line_items_are_missing_location_);
             }
             if (details.Where(d => d.product != null).Any(d => d.product.productType == ProductType.ConfigurableParent))
             {
-                errors.Add("", Resources.Invoice_ValidateForPosting_Invoice_contains_products_with_options_not_selected__i_e__no_size_);
+                errors.Add("", Properties.Resources.Invoice_ValidateForPosting_Invoice_contains_products_with_options_not_selected__i_e__no_size_);
             }
 
             if (Thread.CurrentThread.CurrentCulture.Name == "es-DO" && _invoiceType == InvoiceType.Sale)
             {
                 if (Class == null)
-                    errors.Add("", Resources.Invoice_ValidateForPosting_Necessita_selecionar_clase_de_factura);
+                    errors.Add("", Properties.Resources.Invoice_ValidateForPosting_Necessita_selecionar_clase_de_factura);
                 else
                 {
                     if (Class.Code == "01")
                     {
                         if (customer == null)
                         {
-                            errors.Add("", Resources.Invoice_ValidateForPosting_Necessita_selecionar_el_cliente);
+                            errors.Add("", Properties.Resources.Invoice_ValidateForPosting_Necessita_selecionar_el_cliente);
                         }
                         else
                         {
                             if (string.IsNullOrWhiteSpace(customer.company))
-                                errors.Add("", Resources.Invoice_ValidateForPosting_Necessita_entrar_Razon_Social_cuando_estan_usando_Credito_Fiscal);
+                                errors.Add("", Properties.Resources.Invoice_ValidateForPosting_Necessita_entrar_Razon_Social_cuando_estan_usando_Credito_Fiscal);
 
                             if (string.IsNullOrWhiteSpace(customer.ClientId))
-                                errors.Add("", Resources.Invoice_ValidateForPosting_Necessita_entrar_Cedula_RNC);
+                                errors.Add("", Properties.Resources.Invoice_ValidateForPosting_Necessita_entrar_Cedula_RNC);
                             else
                             {
                                 // The identifier must be exactly 11 or 9 characters.
                                 if (customer.ClientId.Length != 11 && customer.ClientId.Length != 9)
                                 {
-                                    errors.Add("", Resources.Invoice_ValidateForPosting_Cedla_RNC_debe_ser_11_o_9_caracteres);
+                                    errors.Add("", Properties.Resources.Invoice_ValidateForPosting_Cedla_RNC_debe_ser_11_o_9_caracteres);
                                 }
                             }
                         }
@@ -2538,7 +2531,7 @@ namespace Galtefen.JSMS.Business.Model
                 {
                     if ((Class?.id ?? -1) != mustHaveSpecificClass.id)
                     {
-                        errors.Add("", string.Format(Resources.Invoice_ValidateForPosting_Compra_de__0__requiere_que_esta_nota_de_credito_es__1_, mustHaveSpecificClassDetail.product.styleNumber, mustHaveSpecificClass.Name));
+                        errors.Add("", string.Format(Properties.Resources.Invoice_ValidateForPosting_Compra_de__0__requiere_que_esta_nota_de_credito_es__1_, mustHaveSpecificClassDetail.product.styleNumber, mustHaveSpecificClass.Name));
                     }
                 }
             }
@@ -2571,7 +2564,7 @@ namespace Galtefen.JSMS.Business.Model
 
         public void Cancel(string cancelComments)
         {
-            if (CanCancel() == false) throw new InvalidOperationException(Resources.Invoice_Cancel_This_invoice_can_t_be_cancelled_);
+            if (CanCancel() == false) throw new InvalidOperationException(Properties.Resources.Invoice_Cancel_This_invoice_can_t_be_cancelled_);
 
             state = InvoiceState.Cancelled;
             comments = "Cancelled: " + cancelComments;
@@ -2592,14 +2585,14 @@ namespace Galtefen.JSMS.Business.Model
         {
             if (CanSetReadyForPickup() == false) throw new InvalidOperationException();
             state = InvoiceState.ReadyForPickup;
-            AddLogMessage(InvoiceLog.LogEntryType.letInfo, Resources.Invoice_SetReadyToPickup_Set_as_Ready_For_Pickup);
+            AddLogMessage(InvoiceLog.LogEntryType.letInfo, Properties.Resources.Invoice_SetReadyToPickup_Set_as_Ready_For_Pickup);
         }
 
         public void ConvertToLayaway()
         {
-            if (invoiceType != InvoiceType.Sale) throw new InvalidOperationException(Resources.Invoice_ConvertToLayaway_Only_a_sale_can_be_converted_to_a_layaway);
+            if (invoiceType != InvoiceType.Sale) throw new InvalidOperationException(Properties.Resources.Invoice_ConvertToLayaway_Only_a_sale_can_be_converted_to_a_layaway);
             // Any return line blocks converting the ticket to a layaway.
-            if (details.Any(d => d.invoiceDetailType != InvoiceDetail.InvoiceDetailType.Sale)) throw new InvalidOperationException(Resources.Invoice_ConvertToLayaway_Only_a_regular_invoice_can_be_converted_to_a_layaway__this_invoice_has_returns_);
+            if (details.Any(d => d.invoiceDetailType != InvoiceDetail.InvoiceDetailType.Sale)) throw new InvalidOperationException(Properties.Resources.Invoice_ConvertToLayaway_Only_a_regular_invoice_can_be_converted_to_a_layaway__this_invoice_has_returns_);
             invoiceType = InvoiceType.Layaway;
             state = InvoiceState.InProgress;
             foreach (InvoiceDetail d in details)
@@ -2616,13 +2609,13 @@ namespace Galtefen.JSMS.Business.Model
             // payments.
             if(getBalance() < 0)//credit balance
             {
-                if (amountToValidate > 0) errors.Add("ia", Resources.Invoice_ValidatePaymentAmount_Payment_Amount_Must_Be_a_Credit);
-                if (amountToValidate < getBalance()) errors.Add("ia", Resources.Invoice_ValidatePaymentAmount_Credit_Amount_can_not_be_more_than_invoice_balance);
+                if (amountToValidate > 0) errors.Add("ia", Properties.Resources.Invoice_ValidatePaymentAmount_Payment_Amount_Must_Be_a_Credit);
+                if (amountToValidate < getBalance()) errors.Add("ia", Properties.Resources.Invoice_ValidatePaymentAmount_Credit_Amount_can_not_be_more_than_invoice_balance);
             }
             else
             {
-                if (amountToValidate < 0 && Math.Abs(amountToValidate) > getPaymentTotal()) errors.Add("ia", Resources.Invoice_ValidatePaymentAmount_Credit_amount_is_more_than_total_of_payments_);
-                if (amountToValidate > getBalance()) errors.Add("ia", Resources.Invoice_ValidatePaymentAmount_Amount_can_not_be_more_than_invoice_balance);
+                if (amountToValidate < 0 && Math.Abs(amountToValidate) > getPaymentTotal()) errors.Add("ia", Properties.Resources.Invoice_ValidatePaymentAmount_Credit_amount_is_more_than_total_of_payments_);
+                if (amountToValidate > getBalance()) errors.Add("ia", Properties.Resources.Invoice_ValidatePaymentAmount_Amount_can_not_be_more_than_invoice_balance);
             }           
             return errors;
         }
@@ -2635,22 +2628,22 @@ namespace Galtefen.JSMS.Business.Model
             {
                 if (d.location == null)
                 {
-                    errors.Add("NDF",string.Format(Resources.Invoice_ValidateCanConvertToLayaway_Selling_location_is_not_set_for_product___0_,d.product.styleNumber));
+                    errors.Add("NDF",string.Format(Properties.Resources.Invoice_ValidateCanConvertToLayaway_Selling_location_is_not_set_for_product___0_,d.product.styleNumber));
                 }
             }
 
             // Converting to a layaway needs a default reserve location for layaways.
             if (!Session.Query<ProductLocationDefault>().Any(df => df.type == DefaultLocationType.ReservedForLayaway))
             {
-                errors.Add("NDF",Resources.Invoice_ValidateCanConvertToLayaway_Default_location_for_layaway_reserve_is_not_set_);
+                errors.Add("NDF",Properties.Resources.Invoice_ValidateCanConvertToLayaway_Default_location_for_layaway_reserve_is_not_set_);
             }
             if (state == InvoiceState.Fulfilled)
             {
-                errors.Add("AF",Resources.Invoice_ValidateCanConvertToLayaway_Invoice_is_already_fulfilled);
+                errors.Add("AF",Properties.Resources.Invoice_ValidateCanConvertToLayaway_Invoice_is_already_fulfilled);
             }
             if (state == InvoiceState.Voided)
             {
-                errors.Add("IV",Resources.Invoice_ValidateCanConvertToLayaway_Invoice_is_voided);
+                errors.Add("IV",Properties.Resources.Invoice_ValidateCanConvertToLayaway_Invoice_is_voided);
             }
 
             return errors;
@@ -2769,7 +2762,7 @@ namespace Galtefen.JSMS.Business.Model
                 
 
                 // Throws when no default invoice location exists, before any detail is added.
-                throw new Exception(Resources.Invoice_getInvoiceDefaultLocation_There_is_no_Default_Location_Set_for_Invoice__please_Set_Default_Location_and_then_continue_);
+                throw new Exception(Properties.Resources.Invoice_getInvoiceDefaultLocation_There_is_no_Default_Location_Set_for_Invoice__please_Set_Default_Location_and_then_continue_);
 
             }
         }
@@ -2901,10 +2894,10 @@ namespace Galtefen.JSMS.Business.Model
                 Payments = payments.OrderBy(d => d.id).Select(thisPayment => thisPayment.AsCharmObject()).ToList(),
                 Addresses = addresses,
                 LogEntries = logEntries.OrderBy(d => d.id).Select(thisLogEntry => thisLogEntry.AsCharmObject()).ToList(),
-                InvoiceType = _invoiceType,
+                InvoiceType = (Galtefen.Charm.Objects.Invoices.Invoice.InvoiceType)_invoiceType,
                 State = (Charm.Objects.Invoices.Invoice.InvoiceState)_state,
                 PreviousState = (Charm.Objects.Invoices.Invoice.InvoiceState?)_previousState,
-                Source = _source,
+                Source = (Galtefen.Charm.Objects.Invoices.Invoice.InvoiceSource)_source,
                 ParkedComments = _parkedComments,
                 FulfilledDate = _fulfilledDate.AsRepV3DateTime(),
                 ItemsHaveBeenReturned = ItemsHaveBeenReturned,

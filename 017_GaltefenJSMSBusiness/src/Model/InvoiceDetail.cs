@@ -13,8 +13,7 @@ using Galtefen.Charm.Objects.Dto;
 using Galtefen.Charm.Objects.Dto.Transactions;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Common;
-using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
-using Galtefen.JSMS.Business.Services.Base.Stores;
+using static Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
 using Galtefen.JSMS.Business.Services.Localization;
 using Ninject;
 
@@ -468,7 +467,7 @@ namespace Galtefen.JSMS.Business.Model
                 {
                     // The primary image is preferred. Otherwise the first image is used; the Count
                     // check above keeps First from throwing.
-                    var image = _product.productImages.Cast<ProductImage>().FirstOrDefault(i => i.Type == ProductImageType.Primary) ?? _product.productImages.Cast<ProductImage>().First();
+                    var image = _product.productImages.Cast<ProductImage>().FirstOrDefault(i => i.type != null && i.type.id == (int)Product.ImageSize.Main) ?? _product.productImages.Cast<ProductImage>().First();
                     
                     return image.image;
                 }
@@ -1128,7 +1127,7 @@ namespace Galtefen.JSMS.Business.Model
                 QtyBackOrdered = _QtyBackOrdered,
                 Taxable = _taxable,
                 Taxable2 = _taxable2,
-                WidgetType = _widgetType,
+                WidgetType = (Galtefen.Charm.Objects.Invoices.InvoiceDetail.InvoiceDetailWidgetType)_widgetType,
                 ListPrice = _listPrice,
                 Price = _price,
                 Cost = _cost,
@@ -1138,7 +1137,7 @@ namespace Galtefen.JSMS.Business.Model
                 SuggestedRetail = _suggestedRetail,
                 DiscountAmount = _discountAmount,
                 DiscountPercent = _discountPercent,
-                DiscountType = _discountType,
+                DiscountType = (Galtefen.Charm.Objects.Invoices.InvoiceDetail.InvoiceDetailDiscountType)_discountType,
                 Total = _total,
                 GiftCertificateCreditApplied = _giftCertificateCreditApplied,
                 GiftCertificateCreditApprovalCode = _giftCertificateCreditApprovalCode,
@@ -1168,7 +1167,7 @@ namespace Galtefen.JSMS.Business.Model
                 RefTransactionDetailMasterId = refInvoiceDetail?.id,
                 ReserveLocationMasterId = reserveLocation?.id,
                 ReturnTypeMasterId = returnType?.id,
-                TransactionDetailType = invoiceDetailType,
+                TransactionDetailType = (Galtefen.Charm.Objects.Invoices.InvoiceDetail.InvoiceDetailType)invoiceDetailType,
                 ReferencedProductEan = product?.ean,
                 ReferencedProductGid = product?.Gid,
                 ReferencedProductStyleNumber = product?.styleNumber,

@@ -7,7 +7,7 @@ using Galtefen.Charm.Objects.Dto.Transactions;
 using Galtefen.Charm.Objects.Global;
 using Galtefen.JSMS.Business.CreditCardProcessing.Common;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService;
-using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
+using static Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
 using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.JSMS.Business.Model.Base;
@@ -845,7 +845,7 @@ namespace Galtefen.JSMS.Business.Model {
 				    .FirstOrDefault(tt => (int)tt.CardType == (int)_creditCardType && tt.Parent == newTenderType);
 			    if (cardTenderType == null) {
 				    cardTenderType = base.Session.Query<TenderType>().First(tt =>
-						tt.CardType == CreditCardType.unknown && tt.Parent == newTenderType);
+						tt.CardType == Galtefen.Charm.Objects.Global.CreditCardType.unknown && tt.Parent == newTenderType);
 			    }
 
 			    newTenderType = cardTenderType;
@@ -1054,8 +1054,8 @@ namespace Galtefen.JSMS.Business.Model {
 	    public void PrepareForPosting() {
 		    if (TenderType == null) return;
 
-		    method = TenderType.EffectivePaymentMethodType();
-		    creditCardType = TenderType.EffectiveCreditCardType().Value;
+		    method = (InvoicePaymentMethodType)TenderType.EffectivePaymentMethodType();
+		    creditCardType = (CreditCardHelper.CreditCardType)TenderType.EffectiveCreditCardType().Value;
 
 		    EnsureInvoiceDetailIsCorrectForThisPayment();
 
@@ -1178,26 +1178,26 @@ namespace Galtefen.JSMS.Business.Model {
 		    }
 	    }
 
-	    public static CreditCardHelper.CreditCardType? From(CreditCardType? originalCreditCardType) {
+	    public static CreditCardHelper.CreditCardType? From(Galtefen.Charm.Objects.Global.CreditCardType? originalCreditCardType) {
 		    if (!originalCreditCardType.HasValue) {
 			    return null;
 		    }
 
 		    switch (originalCreditCardType.Value) {
 			    
-				case CreditCardType.unknown:
+				case Galtefen.Charm.Objects.Global.CreditCardType.unknown:
 				    return CreditCardHelper.CreditCardType.unknown;
-			    case CreditCardType.masterCard:
+			    case Galtefen.Charm.Objects.Global.CreditCardType.masterCard:
 				    return CreditCardHelper.CreditCardType.masterCard;
-			    case CreditCardType.visa:
+			    case Galtefen.Charm.Objects.Global.CreditCardType.visa:
 				    return CreditCardHelper.CreditCardType.visa;
-			    case CreditCardType.amex:
+			    case Galtefen.Charm.Objects.Global.CreditCardType.amex:
 				    return CreditCardHelper.CreditCardType.amex;
-			    case CreditCardType.discover:
+			    case Galtefen.Charm.Objects.Global.CreditCardType.discover:
 				    return CreditCardHelper.CreditCardType.discover;
-			    case CreditCardType.dinersClub:
+			    case Galtefen.Charm.Objects.Global.CreditCardType.dinersClub:
 				    return CreditCardHelper.CreditCardType.dinersClub;
-			    case CreditCardType.clave:
+			    case Galtefen.Charm.Objects.Global.CreditCardType.clave:
 				    return CreditCardHelper.CreditCardType.clave;
 			    default:
 				    throw new ArgumentOutOfRangeException();
@@ -1380,9 +1380,9 @@ namespace Galtefen.JSMS.Business.Model {
                 IsVoided = _isVoided,
                 SigCaptured = _sigCaptured,
                 Processed = _processed,
-                Type = _type,
+                Type = (Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentType)_type,
                 Method = (Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType?)_method,
-                CreditCardType = _creditCardType,
+                CreditCardType = (Galtefen.Charm.Objects.Global.CreditCardType)_creditCardType,
                 CcpProcessorTransactionId = _ccpProcessorTransactionId,
                 CcpApprovalCode = _ccpApprovalCode,
                 CcpSwiped = _ccpSwiped,

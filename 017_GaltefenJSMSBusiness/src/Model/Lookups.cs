@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Model.Framework.Model.Common;
-using Galtefen.Charm.Objects.Constants;
 using Galtefen.Charm.Objects.DTO.Lookups;
 using Galtefen.JSMS.Business.Model.Base;
 

@@ -1,7 +1,6 @@
 using DevExpress.Xpo;
 using Galtefen.Charm.Objects.DTO.Lookups;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Framework.Model.Common;
 using System;
 
 namespace Galtefen.JSMS.Business.Model

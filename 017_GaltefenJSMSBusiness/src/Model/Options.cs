@@ -9,7 +9,12 @@ namespace Galtefen.JSMS.Business.Model
         InProgress = 10,
         Breached = 15,
         Completed = 20,
-        Adjusted = 30
+        Adjusted = 30,
+
+        // The same states under the names the audit code uses.
+        Setup = Created,
+        ResultsReady = Completed,
+        Reported = Adjusted
     }
 
     /// <summary>
@@ -20,6 +25,12 @@ namespace Galtefen.JSMS.Business.Model
         NotSet,
         WhenCreated,
         WhenStarted,
-        WhenCompleted
+        WhenCompleted,
+
+        // The same times under the names the task code uses.
+        None = NotSet,
+        BeforeProcesing = WhenCreated,
+        Processing = WhenStarted,
+        AfterProcessing = WhenCompleted
     }
 }

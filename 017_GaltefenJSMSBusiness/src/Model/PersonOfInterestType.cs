@@ -1,5 +1,4 @@
 using System;
-using Galtefen.JSMS.Business.Common.ApplicationLog;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using Galtefen.Framework.Business;

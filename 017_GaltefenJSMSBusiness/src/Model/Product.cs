@@ -9,18 +9,15 @@ using System.ComponentModel;
 using Galtefen.Charm.Common.TaxCalculation;
 using Galtefen.Charm.Objects.Specs.Store.Inventory;
 using Galtefen.Charm.Objects.Specs.System;
-using Galtefen.Charm.Objects.Entity;
 using Galtefen.Charm.Objects.DTO.Inventory;
-using Galtefen.Charm.Objects.Useful;
 using Galtefen.Charm.Objects.Dto;
-using Galtefen.Charm.Objects.Specs.Couch;
-using Galtefen.Charm.Objects.Specs.Afip;
+using Galtefen.JSMS.Business.Services.Business.Model;
 
 namespace Galtefen.JSMS.Business.Model
 {
     [Persistent("Product")]
     [OptimisticLocking(false)]
-    public class Product : ReplicatedEntityBO, ICouchReplicatedByGid, IRepV3RootEntityReplicatedToSlave<StoreProductDto>, IRepV3EntityReplicatedToSlave
+    public partial class Product : ReplicatedEntityBO, ICouchReplicatedByGid, IRepV3RootEntityReplicatedToSlave<StoreProductDto>, IRepV3EntityReplicatedToSlave
     {
         private ITaxCalculator _taxCalculator;
         private IProductDataProvider _myDataHelper;
@@ -1155,7 +1152,7 @@ namespace Galtefen.JSMS.Business.Model
                     CreatedTime = createdTime.AsRepV3DateTime(),
                     Comments = comments,
                     MasterId = id,
-                    Type = productType,
+                    Type = (Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType)productType,
                     Attributes = AttributeOptions.OrderBy(ao => ao.id).Where(ao => ao.ProductAttributeOption != null).Select(ao => new StoreProductProductAttributeOptionDto
                         {
                             MasterId = ao.id,

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Utils.Extensions;
 using DevExpress.Xpo;
-using Galtefen.Charm.Core.Helpers;
 using Galtefen.Charm.Objects.DTO.Inventory;
 using Galtefen.Charm.Objects.Dto;
 using Galtefen.Charm.Objects.Specs;

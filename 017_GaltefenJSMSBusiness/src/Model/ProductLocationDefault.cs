@@ -1,5 +1,4 @@
 using DevExpress.Xpo;
-using Galtefen.Charm.Objects.Specs.Store.Product;
 using Galtefen.JSMS.Business.Model.Base;
 
 namespace Galtefen.JSMS.Business.Model

@@ -10,8 +10,20 @@ namespace Galtefen.JSMS.Business.Model
     {
         Product = 1,
         ProductGroup = 2,
-        ProductKit = 3
-        
+        ProductKit = 3,
+
+        // The same types under the names the invoice and product code use.
+        StandardProduct = Product,
+        Group = ProductGroup,
+        GroupHead = ProductGroup,
+        Kit = ProductKit,
+        ItemKit = ProductKit,
+
+        // Types the invoice checks for (no location needed for a service, no sale of a configurable
+        // parent, no serial or kit handling for equipment); no product is stored with them.
+        Service = 10,
+        Equipment = 11,
+        ConfigurableParent = 12
     }
 
 }

@@ -3,9 +3,7 @@ using System.Linq;
 
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Framework.Model.Common;
 using Galtefen.Charm.Objects.DTO.Lookups;
-using Galtefen.Charm.Objects.Specs.Stores;
 
 namespace Galtefen.JSMS.Business.Model
 {

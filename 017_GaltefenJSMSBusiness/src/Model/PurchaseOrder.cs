@@ -512,17 +512,17 @@ namespace Galtefen.JSMS.Business.Model {
         public CanDoOperationState CanSubmit()
         {
             if (purchaseOrderDetails.Count == 0) {
-                return CanDoOperationState.False(Resources.PurchaseOrder_CanSubmit_Nothing_to_submit);
+                return CanDoOperationState.False(Properties.Resources.PurchaseOrder_CanSubmit_Nothing_to_submit);
             }
             if (status != PurchaseOrderStatus.Draft) {
-                return CanDoOperationState.False(Resources.OnlyAPOInDraftStatusMayBeSubmitted);
+                return CanDoOperationState.False(Properties.Resources.OnlyAPOInDraftStatusMayBeSubmitted);
             }
 
             if (DefaultLocation == null) {
-                return CanDoOperationState.False(Resources.AProductLocationHasNotBeenSetForPurchaseOrders);
+                return CanDoOperationState.False(Properties.Resources.AProductLocationHasNotBeenSetForPurchaseOrders);
             }
             if (vendor == null) {
-                return CanDoOperationState.False(Resources.PurchaseOrder_CanSubmit_VendorIsNotSet);
+                return CanDoOperationState.False(Properties.Resources.PurchaseOrder_CanSubmit_VendorIsNotSet);
             }
             // Electronic orders need a shipping address only when the vendor has at least one
             // address on file.
@@ -569,10 +569,10 @@ namespace Galtefen.JSMS.Business.Model {
         public CanDoOperationState CanUnSubmit() {
             if (type == PurchaseOrderType.Normal && status != PurchaseOrderStatus.Submitted) {
                 return CanDoOperationState.False(
-                    Resources.PurchaseOrder_CanUnSubmit_CanOnlyUnsubmitASubmittedPOWithNoReceivedOrders);
+                    Properties.Resources.PurchaseOrder_CanUnSubmit_CanOnlyUnsubmitASubmittedPOWithNoReceivedOrders);
             }
             if (type == PurchaseOrderType.Electronic) {
-                return CanDoOperationState.False(Resources.PurchaseOrder_CanUnSubmit_OrderHasAlreadyBeenElectronicallySubmitted);
+                return CanDoOperationState.False(Properties.Resources.PurchaseOrder_CanUnSubmit_OrderHasAlreadyBeenElectronicallySubmitted);
             }
             return CanDoOperationState.True;
         }
@@ -583,7 +583,7 @@ namespace Galtefen.JSMS.Business.Model {
         /// </summary>
         public CanDoOperationState CanChangeType() {
             if (status != PurchaseOrderStatus.Draft) {
-                return CanDoOperationState.False(Resources.PurchaseOrder_CanChangeType_CanOnlyChangeTypeInDraftStatus);
+                return CanDoOperationState.False(Properties.Resources.PurchaseOrder_CanChangeType_CanOnlyChangeTypeInDraftStatus);
             }
             return CanDoOperationState.True;
         }
@@ -607,7 +607,7 @@ namespace Galtefen.JSMS.Business.Model {
         /// </summary>
         public CanDoOperationState CanClose() {
             if ((status != PurchaseOrderStatus.Submitted) && (status != PurchaseOrderStatus.PartiallyReceived) && (status != PurchaseOrderStatus.Acknowledged) && (status != PurchaseOrderStatus.Draft)) {
-                return CanDoOperationState.False(Resources.PurchaseOrder_CanClose_OrderIsAlreadyClosed);
+                return CanDoOperationState.False(Properties.Resources.PurchaseOrder_CanClose_OrderIsAlreadyClosed);
             }
             return CanDoOperationState.True;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Galtefen.Framework.Business;
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Services.WebsitesRBO;
 
 
 namespace Galtefen.JSMS.Business.Model

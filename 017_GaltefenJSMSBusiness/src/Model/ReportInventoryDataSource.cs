@@ -120,11 +120,11 @@ namespace Galtefen.JSMS.Business.Model
                     // are not submitted.
                     if (receiveOrder.status != ReceivedOrderStatus.canceled)
                     {
-                        return Resources.rptStoreTransferLabelSended;
+                        return Properties.Resources.rptStoreTransferLabelSended;
                     }
                     else
                     {
-                        return Resources.rptStoreTransferLabelCancel;
+                        return Properties.Resources.rptStoreTransferLabelCancel;
                     }
                 }
                 return "";

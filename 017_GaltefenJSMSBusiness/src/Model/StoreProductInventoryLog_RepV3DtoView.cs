@@ -188,7 +188,7 @@ namespace Galtefen.JSMS.Business.Model
                 CreatedBy = CreatedBy,
                 CreatedByMasterId = CreatedByMasterId,
                 CreatedTime = CreatedTime.AsRepV3DateTime(),
-                InventoryAdjustmentType = InventoryAdjustmentType,
+                InventoryAdjustmentType = (Galtefen.Charm.Objects.Specs.Store.Inventory.InventoryAdjustmentType)InventoryAdjustmentType,
                 InventoryTaskDetail = InventoryTaskDetail,
                 InventoryTaskDetailMasterId = InventoryTaskDetailMasterId,
                 Invoice = Invoice,

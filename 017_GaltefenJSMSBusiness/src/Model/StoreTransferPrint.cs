@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Galtefen.CharmSysCloud.Dto.StoreApi.InterStoreTransfers;
-using Galtefen.JSMS.Business.Reports.Inventory;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
 namespace Galtefen.JSMS.Business.Model

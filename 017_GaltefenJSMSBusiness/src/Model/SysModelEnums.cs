@@ -11,7 +11,11 @@ namespace Galtefen.JSMS.Business.Model
     {
         Automatic = 2,
         Manual = 1,
-        None = 0
+        None = 0,
+
+        // The same types under the names the task and audit code use.
+        Daily = Automatic,
+        SkuCount = Manual
 
     }
 
@@ -25,8 +29,14 @@ namespace Galtefen.JSMS.Business.Model
         NotStarted = 1,
         InProgress = 2,
         Reconciling = 3,
-        Completed = 4
-        
+        Completed = 4,
+
+        // The same states under the names the task and audit code use.
+        Pending = NotStarted,
+        DoneCounting = Reconciling,
+        Complete = Completed,
+        Committed = Completed
+
     }
 
 }

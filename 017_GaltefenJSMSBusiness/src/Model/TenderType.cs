@@ -3,7 +3,7 @@ using Galtefen.Charm.Common.TaxCalculation;
 using Galtefen.Charm.Objects.Dto;
 using Galtefen.Charm.Objects.DTO.Invoice;
 using Galtefen.Charm.Objects.Global;
-using Galtefen.Charm.Objects.Invoices.InvoicePayment;
+using static Galtefen.Charm.Objects.Invoices.InvoicePayment;
 using Galtefen.JSMS.Business.Model.Base;
 using System;
 using System.Collections.Generic;
@@ -21,7 +21,7 @@ namespace Galtefen.JSMS.Business.Model
     {
         private string _title;
         private InvoicePaymentMethodType _systemPaymentType;
-        private CreditCardType? _cardType;
+        private Galtefen.Charm.Objects.Global.CreditCardType? _cardType;
         private bool _active;
         private bool _reconcile;
         private string _code;
@@ -117,7 +117,7 @@ namespace Galtefen.JSMS.Business.Model
             }
         }
 
-        public CreditCardType? CardType
+        public Galtefen.Charm.Objects.Global.CreditCardType? CardType
         {
             get
             {
@@ -392,7 +392,7 @@ namespace Galtefen.JSMS.Business.Model
                 : Parent.EffectivePaymentMethodType();
         }
 
-        public CreditCardType? EffectiveCreditCardType()
+        public Galtefen.Charm.Objects.Global.CreditCardType? EffectiveCreditCardType()
         {
             // The nearest card type set on this node or any ancestor wins.
             return CardType ?? Parent?.EffectiveCreditCardType();
@@ -579,7 +579,7 @@ namespace Galtefen.JSMS.Business.Model
         public string SubType { get; set; }
         public string Installments { get; set; }
         public InvoicePaymentMethodType SystemPaymentType { get; set; }
-        public CreditCardType? CardType { get; set; }
+        public Galtefen.Charm.Objects.Global.CreditCardType? CardType { get; set; }
     }
 
 }

@@ -1,8 +1,6 @@
 using System;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using Galtefen.JSMS.Business.Model.Exceptions;
-using Galtefen.JSMS.Business.Model.Util;
 using Galtefen.JSMS.Business.Model.Base;
 using Galtefen.JSMS.Business.DataAccess;
 using Galtefen.JSMS.Business.Helpers;

@@ -1,11 +1,9 @@
 using DevExpress.XtraPrinting;
 using DevExpress.Xpo;
-using Galtefen.Charm.DataModel;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrintingLinks;
 using System.Web;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Realtime;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
 namespace Galtefen.JSMS.Business.Reports

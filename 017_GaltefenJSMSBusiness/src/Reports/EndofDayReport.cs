@@ -2,7 +2,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Reports.TemplateReport;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
 using System.Collections.Generic;

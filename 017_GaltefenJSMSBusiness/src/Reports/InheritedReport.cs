@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
-using Galtefen.JSMS.Business.Reports.TemplateReport;
 
 namespace Galtefen.JSMS.Business.Reports
 {

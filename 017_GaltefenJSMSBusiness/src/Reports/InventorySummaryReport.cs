@@ -2,7 +2,6 @@ using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Inventory;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
 

@@ -1,5 +1,4 @@
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.JsmsObjects;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;

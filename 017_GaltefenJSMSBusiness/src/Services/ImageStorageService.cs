@@ -3,7 +3,6 @@ using System.IO;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.DataAccess;
 using Galtefen.JSMS.Business.Helpers;
-using Galtefen.JSMS.Business.Model.Data;
 
 namespace Galtefen.JSMS.Business.Services
 {

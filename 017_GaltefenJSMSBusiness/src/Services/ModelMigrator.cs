@@ -2,10 +2,9 @@ using System;
 using System.Linq;
 using DevExpress.Xpo;
 using NLog;
-using Galtefen.Charm.Objects.Invoices.InvoicePayment;
+using static Galtefen.Charm.Objects.Invoices.InvoicePayment;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
-using Galtefen.JSMS.Business.Model.ModelCache;
 using Galtefen.JSMS.Business.Services.Analytics;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 

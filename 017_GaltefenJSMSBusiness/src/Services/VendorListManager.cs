@@ -2,11 +2,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Services.Framework.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Services.Reporting;
-using Galtefen.JSMS.Business.Services.Reporting.Vendor;
-using Galtefen.JSMS.Business.Services.Utils.BarcodeGeneration;
 
 
 namespace Galtefen.JSMS.Business.Services

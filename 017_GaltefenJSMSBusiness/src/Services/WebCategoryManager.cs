@@ -2,7 +2,6 @@ using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Data;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Services.Utils.ImageProcessing;
 using System;
 using System.Dynamic;
 using System.Net.Http;

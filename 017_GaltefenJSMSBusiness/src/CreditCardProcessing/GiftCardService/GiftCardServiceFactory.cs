@@ -3,7 +3,6 @@ using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using System;
 using System.Collections.Generic;
-using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Charm;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Common;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.ProfitPoint;
 

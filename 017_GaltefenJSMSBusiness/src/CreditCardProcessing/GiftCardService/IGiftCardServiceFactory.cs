@@ -1,4 +1,3 @@
-using Module;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Common;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.Interface;

@@ -3,7 +3,6 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService
     using System.CodeDom;
     using Ninject;
     using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService;
-    using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Charm;
     using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra;
     using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.Interface;
     using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.ProfitPoint;

@@ -1,6 +1,6 @@
 using DevExpress.Xpo;
 
-namespace Galtefen.JSMS.Business.DataAccess.Product
+namespace Galtefen.JSMS.Business.DataAccess
 {
     /// <summary>
     /// Non-persistent pairing of a product id with a product location id; not mapped to a table.

@@ -1,10 +1,7 @@
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.Charm.DB;
-using Galtefen.JSMS.Business.Services.Framework.Services.Factory;
 using Galtefen.JSMS.Business.Model.Admin.Security;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Reports.PrintData;
 using DevExpress.Xpo.Logger.Transport;
 using Galtefen.JSMS.Business.DataAccess.Reports.Sales;
 

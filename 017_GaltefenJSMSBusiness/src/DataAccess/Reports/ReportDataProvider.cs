@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Inventory;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports

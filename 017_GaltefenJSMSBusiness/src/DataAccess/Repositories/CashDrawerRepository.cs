@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.ReportTemplates;
 
 namespace Galtefen.JSMS.Business.DataAccess.Repositories
 {

@@ -1,7 +1,6 @@
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.MultiCurrency;
-using Galtefen.JSMS.Business.Model.ReportTemplates;
 using System.Collections.Generic;
 using System.Linq;
 

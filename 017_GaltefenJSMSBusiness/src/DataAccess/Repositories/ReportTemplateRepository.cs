@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.ReportTemplates;
 
 namespace Galtefen.JSMS.Business.DataAccess.Repositories
 {

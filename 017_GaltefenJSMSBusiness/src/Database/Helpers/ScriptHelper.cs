@@ -13,7 +13,7 @@ namespace Galtefen.JSMS.Business.Database.Helpers
         {
             // Splits only on lines that contain just GO, which may be followed by a -- comment.
             // Case is ignored, and blank pieces are dropped.
-            return Regex.Split(sqlScript, @"^\s*GO\s* ($ | \-\- .*$)", RegexOptions.MultiLine | RegexOptions.IgnorePatternWhitespace | RegexOptions.IgnoreCase).Where(x => !String.IsNullOrWhiteSpace(x)).Select(x => x.Trim(' ', '\r', '\n'));
+            return Regex.Split(sqlScript, @"^\s*GO\s* ($ | \-\- .*$)", RegexOptions.Multiline | RegexOptions.IgnorePatternWhitespace | RegexOptions.IgnoreCase).Where(x => !String.IsNullOrWhiteSpace(x)).Select(x => x.Trim(' ', '\r', '\n'));
         }
 
         public static void RunScript(this ITransformationProvider db, string script)

@@ -4,25 +4,6 @@ using Migrator.Framework;
 using Galtefen.JSMS.Business.Database.Helpers;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model.Admin;
-using Galtefen.JSMS.Business.Model.Admin.Helpers;
-using Galtefen.JSMS.Business.Model.Core;
-using Galtefen.JSMS.Business.Model.Services;
-using Galtefen.JSMS.Business.Model.RAS.Model;
-using Galtefen.JSMS.Business.Model.RAS.Helpers;
-using Galtefen.JSMS.Business.Model.RAS.Services;
-using Galtefen.JSMS.Business.Model.Store.Services;
-using Galtefen.JSMS.Business.Model.Ixmezo;
-using Galtefen.JSMS.Business.Model.Finance.Model;
-using Galtefen.JSMS.Business.Model.Finance.Helpers;
-using Galtefen.JSMS.Business.Model.Finance.Services;
-using Galtefen.JSMS.Business.Model.Inventory.Model;
-using Galtefen.JSMS.Business.Model.Inventory.Services;
-using Galtefen.JSMS.Business.Model.Inventory.Helpers;
-using Galtefen.JSMS.Business.Model.Inventory.Reports;
-using Galtefen.JSMS.Business.Model.Reporting;
-using Galtefen.JSMS.Business.Model.Reporting.TextExport;
-using Galtefen.JSMS.Business.Model.Admin.Framework;
-using HasarLibreriaFiscal3561;
 using Galtefen.JSMS.Business.Database.Framework;
 
 namespace Galtefen.JSMS.Business.Database.StoredProcedures

@@ -1,4 +1,3 @@
-using Galtefen.JSMS.Business.DataAccess.Reports.Invoices;
 
 
 namespace Galtefen.JSMS.Business.Database.Tests

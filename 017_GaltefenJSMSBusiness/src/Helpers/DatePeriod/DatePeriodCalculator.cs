@@ -2,7 +2,6 @@ using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Model.Base;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.DataLayer;
 using Galtefen.JSMS.Business.Resources;
 using System;
 using System.Linq;

@@ -9,7 +9,6 @@ using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi.Dto;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Interface.CharmSysCloudExtSiteApi;
-using Galtefen.JSMS.Business.Services.Framework.Exceptions;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 

@@ -18,11 +18,9 @@
   using Galtefen.JSMS.Business.Model.Lookups;
   using Galtefen.JSMS.Business.Services.EMail;
   using Galtefen.JSMS.Business.Services.Framework.Services.Base;
-  using Galtefen.JSMS.Business.Services.Framework.Services.Objects;
   using Galtefen.JSMS.Business.Services.Framework.Services.Security;
   using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
   using Galtefen.JSMS.Business.Services.Localization;
-  using Galtefen.JSMS.Business.Services.ProductLookups;
   using Galtefen.JSMS.Business.Services.ReceiptPrinting.Services;
   using Galtefen.CharmSysCloud.Client;
   using Galtefen.JSMS.Business.Model.Interface.CharmSysCloudExtSiteApi;

@@ -10,7 +10,6 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Base;
 using Galtefen.Charm.Objects.Specs;
 using Galtefen.Charm.Objects.Specs.System;
 using Galtefen.Charm.Objects.DTO.System;
-using HasarLibreriaFiscal3561;
 using Galtefen.Charm.Objects.Replication;
 
 namespace Galtefen.JSMS.Business.Model.Base

@@ -9,6 +9,7 @@ using Galtefen.JSMS.Business.Model.Store;
 using Galtefen.JSMS.Business.Services.Compliance.Model;
 using System;
 using System.Linq;
+using Galtefen.Charm.Objects.Specs.Store.Compliance;
 
 namespace Galtefen.JSMS.Business.Model.Compliance
 {

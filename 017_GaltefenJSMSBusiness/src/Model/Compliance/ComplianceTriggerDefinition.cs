@@ -8,6 +8,7 @@ using System;
 using System.Linq;
 using System.Text;
 using Galtefen.Charm.Objects.Dto;
+using Galtefen.Charm.Objects.Specs.Store.Compliance;
 using Enum = System.Enum;
 
 namespace Galtefen.JSMS.Business.Model.Compliance
@@ -31,13 +32,13 @@ namespace Galtefen.JSMS.Business.Model.Compliance
             switch (t)
             {
                 case TriggerActionTypes.justLog:
-                    ret = Resources.TriggerActionTypesjustLog;
+                    ret = Properties.Resources.TriggerActionTypesjustLog;
                     break;
                 case TriggerActionTypes.forceComplianceResolveDialog:
-                    ret = Resources.TriggerActionTypesforceComplianceResolveDialog;
+                    ret = Properties.Resources.TriggerActionTypesforceComplianceResolveDialog;
                     break;
                 case TriggerActionTypes.disallowSaleToProceed:
-                    ret = Resources.TriggerActionTypesdisallowSaleToProceed;
+                    ret = Properties.Resources.TriggerActionTypesdisallowSaleToProceed;
                     break;
                 default:
                     break;
@@ -56,19 +57,19 @@ namespace Galtefen.JSMS.Business.Model.Compliance
             switch (t)
             {
                 case TriggerAppliesTo.PurchaseTotal:
-                    ret = Resources.TriggerAppliesToPurchaseTotal;
+                    ret = Properties.Resources.TriggerAppliesToPurchaseTotal;
                     break;
                 case TriggerAppliesTo.PurchaseTotalWithTax:
-                    ret = Resources.TriggerAppliesToPurchaseTotalWithTax;
+                    ret = Properties.Resources.TriggerAppliesToPurchaseTotalWithTax;
                     break;
                 case TriggerAppliesTo.CashPaymentTotal:
-                    ret = Resources.TriggerAppliesToCashPaymentTotal;
+                    ret = Properties.Resources.TriggerAppliesToCashPaymentTotal;
                     break;
                 case TriggerAppliesTo.IndividualItemAmount:
-                    ret = Resources.TriggerAppliesToIndividualItemAmount;
+                    ret = Properties.Resources.TriggerAppliesToIndividualItemAmount;
                     break;
                 case TriggerAppliesTo.IndividualItemAmountWithTax:
-                    ret = Resources.TriggerAppliesToIndividualItemAmountWithTax;
+                    ret = Properties.Resources.TriggerAppliesToIndividualItemAmountWithTax;
                     break;
             }
 
@@ -190,7 +191,7 @@ namespace Galtefen.JSMS.Business.Model.Compliance
         private string GetTriggerReason(string format, decimal amount)
         {
             var purchasationType = amount.ToString("c2");
-            var taxInclusion = IsTaxInclusive() ? Resources.TriggerReasonWithTax : Resources.TriggerReasonWithoutTax;
+            var taxInclusion = IsTaxInclusive() ? Properties.Resources.TriggerReasonWithTax : Properties.Resources.TriggerReasonWithoutTax;
             var includeCustomerHistoryDys = IncludeCustomerHistoryDays.ToString();
             var triggerAmount = TriggerAmount.ToString("c2");
             return string.Format(format, purchasationType, taxInclusion, includeCustomerHistoryDys, triggerAmount);
@@ -210,13 +211,13 @@ namespace Galtefen.JSMS.Business.Model.Compliance
                         if (IncludeCustomerHistory)
                         {
                             return GetTriggerReason(
-                                Resources.DescribeWhyTriggeredPurchaseTotalWithTax,
+                                Properties.Resources.DescribeWhyTriggeredPurchaseTotalWithTax,
                                 amount);
                         }
                         else
                         {
                             return GetTriggerReason(
-                                Resources.TriggerAppliesToPurchaseTotalDescription,
+                                Properties.Resources.TriggerAppliesToPurchaseTotalDescription,
                                 amount);
                         }
                     }
@@ -225,13 +226,13 @@ namespace Galtefen.JSMS.Business.Model.Compliance
                         if (IncludeCustomerHistory)
                         {
                             return GetTriggerReason(
-                                Resources.DescribeWhyTriggeredCashPaymentTotal,
+                                Properties.Resources.DescribeWhyTriggeredCashPaymentTotal,
                                 amount);
                         }
                         else
                         {
                             return GetTriggerReason(
-                                Resources.DescribeWhyTriggeredCashPaymentTotalNoHist,
+                                Properties.Resources.DescribeWhyTriggeredCashPaymentTotalNoHist,
                                 amount);
                         }
                     }
@@ -239,11 +240,11 @@ namespace Galtefen.JSMS.Business.Model.Compliance
                 case TriggerAppliesTo.IndividualItemAmountWithTax:
                     {
                         return GetTriggerReason(
-                            Resources.DescribeWhyTriggeredIndividualItemAmountWithTax,
+                            Properties.Resources.DescribeWhyTriggeredIndividualItemAmountWithTax,
                             amount);
                     }
                 default:
-                    return Resources.DescribeWhyTriggeredDefault;
+                    return Properties.Resources.DescribeWhyTriggeredDefault;
 
             }
         }
@@ -260,7 +261,7 @@ namespace Galtefen.JSMS.Business.Model.Compliance
             // was skipped.
             if (!Active)
             {
-                sb.AppendLine(Resources.IsTriggeredByNoActive);
+                sb.AppendLine(Properties.Resources.IsTriggeredByNoActive);
                 return ret.NotTriggered();
             }
 
@@ -272,14 +273,14 @@ namespace Galtefen.JSMS.Business.Model.Compliance
                 triggerAmount = TriggerAmount * conversionRate;
                 sb.AppendLine(
                     string.Format(
-                    Resources.IsTriggeredByTriggerAmountLocal,
+                    Properties.Resources.IsTriggeredByTriggerAmountLocal,
                     triggerAmount));
             }
             else
             {
                 sb.AppendLine(
                     string.Format(
-                        Resources.IsTriggeredByTriggerAmount,
+                        Properties.Resources.IsTriggeredByTriggerAmount,
                         triggerAmount));
             }
 
@@ -302,7 +303,7 @@ namespace Galtefen.JSMS.Business.Model.Compliance
                 {
                     sb.AppendLine(
                         string.Format(
-                            Resources.IsTriggeredByTriggerPreviousSale,
+                            Properties.Resources.IsTriggeredByTriggerPreviousSale,
                             history.InvoiceNumber,
                             history.FulfilledDate,
                             history.SubTotal,
@@ -322,7 +323,7 @@ namespace Galtefen.JSMS.Business.Model.Compliance
             // as zeros, so the trace always has the same shape.
             sb.AppendLine(
                 string.Format(
-                    Resources.IsTriggeredByTriggerHistorical,
+                    Properties.Resources.IsTriggeredByTriggerHistorical,
                     historicalSubTotal,
                     historicalTotal,
                     historicalCashTotal));

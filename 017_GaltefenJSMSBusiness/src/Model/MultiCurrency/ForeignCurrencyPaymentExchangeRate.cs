@@ -115,7 +115,7 @@ namespace Galtefen.JSMS.Business.Model.MultiCurrency
         /// Rate 0 returns the amount unchanged. The snap amount is rounded up to cents. Example:
         /// local 100, rate 3: 33.33333 rounds up to 33.34, where plain rounding gives 33.33.
         /// </summary>
-        public static decimal ConvertLocalToForegin(decimal localAmount, decimal rate, decimal? localSnapToAmount)
+        public static decimal ConvertLocalToForegin(decimal localAmount, decimal rate, decimal? localSnapToAmount = null)
         {
             if (rate == 0)
                 return localAmount;

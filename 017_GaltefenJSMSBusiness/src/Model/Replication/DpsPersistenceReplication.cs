@@ -5,8 +5,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Galtefen.Charm.Objects.Specs.System;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Base.v2;
-using Galtefen.JSMS.Business.Model.JsmsSettings;
 
 namespace Galtefen.JSMS.Business.Model.Replication
 {

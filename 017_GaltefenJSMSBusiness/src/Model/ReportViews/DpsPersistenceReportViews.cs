@@ -355,7 +355,7 @@ namespace Galtefen.JSMS.Business.Model.ReportViews
     {
         [Key]
         [Persistent]
-        public RptKey key;
+        public RptSaleByEmployeeVendorDate.RptKey key;
 
         public decimal total{ get; set;}
         public int daysAgo{ get; set;}

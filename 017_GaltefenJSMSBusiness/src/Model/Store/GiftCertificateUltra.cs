@@ -1,7 +1,5 @@
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Store.Exceptions;
-using Galtefen.JSMS.Business.Model.Utils;
 using System;
 
 namespace Galtefen.JSMS.Business.Model.Store

@@ -127,6 +127,12 @@ namespace Galtefen.JSMS.Business.Model.Store
         }
 
         /// <summary>
+        /// The id of this class's CouchDB document ("invoiceClass:{id}", as the lookups sync reads it).
+        /// </summary>
+        [NonPersistent]
+        public string CouchDocId => $"{Services.Couch.LookupsSync.InvoiceClassDoc.CouchType}:{id}";
+
+        /// <summary>
         /// References go out as Gids behind null-conditional access, so an unset creator, modifier,
         /// tax table or return class becomes null instead of throwing. The dates skip .Value, so
         /// the transfer object accepts a null date here.

@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.WebDesigner;
 
 namespace Galtefen.JSMS.Business.Model.Web
 {

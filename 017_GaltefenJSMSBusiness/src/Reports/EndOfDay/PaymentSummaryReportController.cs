@@ -117,11 +117,11 @@ namespace Galtefen.JSMS.Business.Reports.EndOfDay
             // were no such payments.
             var mainResultList = new List<PaymentBreakdownByMethodReportModel>()
             {
-                new PaymentBreakdownByMethodReportModel() { MethodId = 1, MethodName = Resources.PaymentMethodCash },
-                new PaymentBreakdownByMethodReportModel() { MethodId = 2, MethodName = Resources.PaymentMethodCheck },
-                new PaymentBreakdownByMethodReportModel() { MethodId = 5, MethodName = Resources.PaymentMethodGiftCertificate },
-                new PaymentBreakdownByMethodReportModel() { MethodId = 7, MethodName = Resources.PaymentMethodStoreCredit },
-                new PaymentBreakdownByMethodReportModel() { MethodId = 8, MethodName = Resources.PaymentMethodExternalVoucher },
+                new PaymentBreakdownByMethodReportModel() { MethodId = 1, MethodName = Properties.Resources.PaymentMethodCash },
+                new PaymentBreakdownByMethodReportModel() { MethodId = 2, MethodName = Properties.Resources.PaymentMethodCheck },
+                new PaymentBreakdownByMethodReportModel() { MethodId = 5, MethodName = Properties.Resources.PaymentMethodGiftCertificate },
+                new PaymentBreakdownByMethodReportModel() { MethodId = 7, MethodName = Properties.Resources.PaymentMethodStoreCredit },
+                new PaymentBreakdownByMethodReportModel() { MethodId = 8, MethodName = Properties.Resources.PaymentMethodExternalVoucher },
             };
 
 
@@ -150,8 +150,8 @@ namespace Galtefen.JSMS.Business.Reports.EndOfDay
 
 
             // Card rows always follow the fixed and "Other" rows.
-            mainResultList.AddRange(CardsToReportModel(3, "Debit - ", Resources.PaymentMethodDebitCard, breakdown, amountFieldSelector));
-            mainResultList.AddRange(CardsToReportModel(4, "Credit -", Resources.PaymentMethodCreditCard, breakdown, amountFieldSelector));
+            mainResultList.AddRange(CardsToReportModel(3, "Debit - ", Properties.Resources.PaymentMethodDebitCard, breakdown, amountFieldSelector));
+            mainResultList.AddRange(CardsToReportModel(4, "Credit -", Properties.Resources.PaymentMethodCreditCard, breakdown, amountFieldSelector));
 
             return mainResultList;
         }

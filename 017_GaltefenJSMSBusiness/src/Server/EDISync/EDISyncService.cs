@@ -1,8 +1,5 @@
 using NLog;
 using Galtefen.Framework.Business;
-using Galtefen.JSMS.Business.Modules.WareHouse.Inventory;
-using Galtefen.JSMS.Business.Server.Common;
-using Galtefen.JSMS.Business.Services.Dispatch.Print;
 using Galtefen.JSMS.Business.Services.EDI;
 using System;
 using System.Threading;

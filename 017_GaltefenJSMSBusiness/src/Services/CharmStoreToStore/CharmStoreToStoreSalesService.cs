@@ -7,7 +7,6 @@ using Galtefen.JSMS.Business.Model.Admin.Security;
 using Galtefen.JSMS.Business.Model.Store;
 using Galtefen.JSMS.Business.Services.CharmStoreToStore.Docs;
 using Galtefen.JSMS.Business.Services.CharmStoreToStore.Repositories;
-using Galtefen.JSMS.Business.Services.Core;
 using Galtefen.JSMS.Business.Services.Framework.Services.Base;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;

@@ -6,7 +6,6 @@ using Medallion.Threading.SqlServer;
 using NLog;
 using Galtefen.CharmSysCloud.Client;
 using Galtefen.CharmSysCloud.Dto.StoreApi.InterStoreTransfers;
-using Galtefen.CharmSysCloud.Dto.StoreApi.Models;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model.CloudData;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;

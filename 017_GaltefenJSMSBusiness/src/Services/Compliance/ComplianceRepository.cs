@@ -1,10 +1,7 @@
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Repository.Base;
-using Galtefen.JSMS.Business.Repository.Base.Criteria;
 using Galtefen.JSMS.Business.Services.Compliance.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Services.SAT.Model;
 using Galtefen.Charm.Configuration;
 using System;
 using System.Data;

@@ -12,6 +12,7 @@ namespace Galtefen.JSMS.Business.Services.Compliance
     using System.Runtime.CompilerServices;
     using System.Threading.Tasks;
     using DevExpress.Xpo;
+using Galtefen.Charm.Objects.Specs.Store.Compliance;
 
     public class ComplianceTriggerCheckService : IComplianceTriggerCheckService
     {

@@ -1,10 +1,8 @@
 using System;
 using NLog;
-using Galtefen.JSMS.Business.Services.Couch.CustomerSync;
 using Galtefen.JSMS.Business.Services.Couch.ProductSync;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
-using Galtefen.JSMS.Business.Services.Framework.Services.Status;
 
 namespace Galtefen.JSMS.Business.Services.Couch
 {

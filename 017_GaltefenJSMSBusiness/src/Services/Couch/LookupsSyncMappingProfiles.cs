@@ -1,6 +1,4 @@
 using DevExpress.Xpo;
-using Galtefen.Charm.Objects.Companies;
-using Galtefen.Charm.Objects.Companies.Stores.CashDrawers;
 using Galtefen.Charm.Objects.Products;
 using Galtefen.JSMS.Business.Services.Couch;
 using Ninject;
@@ -11,7 +9,6 @@ using Galtefen.Charm.Objects.Lookups;
 using Galtefen.Charm.Objects.Lookups.Base;
 using Galtefen.Charm.Objects.DTO.Promotions;
 using Galtefen.JSMS.Business.Model.Store.Promotions;
-using Galtefen.Charm.Objects.DTO.Store;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using Galtefen.JSMS.Business.Model.Lookups;
 using Galtefen.Charm.Objects.DTO.Customer;

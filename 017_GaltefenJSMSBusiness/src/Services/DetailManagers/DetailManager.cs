@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Framework.Manager;
 using Galtefen.JSMS.Business.Services.Framework.Services;
 using Galtefen.JSMS.Business.Services.Framework.Services.Base;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;

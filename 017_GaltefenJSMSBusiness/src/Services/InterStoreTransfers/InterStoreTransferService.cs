@@ -10,7 +10,6 @@ using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.CharmSysCloud.Dto.StoreApi.InterStoreTransfers;
 using Galtefen.Charm.Objects.Specs.Store.Inventory;
-using Galtefen.CharmSysCloud.Dto.Responses;
 using Galtefen.JSMS.Business.Model.ECom;
 using Galtefen.Charm.Objects.DTO.ECom;
 using Galtefen.JSMS.Business.Services.Analytics;

@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Enums;
 
 namespace Galtefen.JSMS.Business.Services.InventoryTasks
 {

@@ -1,7 +1,6 @@
 using DevExpress.Xpo;
 using NLog;
 using Galtefen.JSMS.Business.DataAccess;
-using Galtefen.JSMS.Business.ExtensionMethods;
 using Galtefen.JSMS.Business.Services.Analytics;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;

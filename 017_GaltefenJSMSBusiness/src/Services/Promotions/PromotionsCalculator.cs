@@ -471,7 +471,7 @@ namespace Galtefen.JSMS.Business.Services.Promotions
                 {
                 var promoInvoice = new PromoInvoice {
                     Details = invoice.details
-                                .Where (p=> p.product != null && p.location != null && p.product.productType != Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.Gift)
+                                .Where (p=> p.product != null && p.location != null && (int)p.product.productType != (int)Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.Gift)
                                 .Select (idet => new PromoInvoiceDetail {
                         ProductStyleNumber = idet.product.styleNumber, 
                         ProductVendorName = idet.product.vendor?.name ?? "", 

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using NLog;
 using Galtefen.Charm.Configuration;
 using Galtefen.CharmSysCloud.Client;
-using Galtefen.JSMS.Business.Container;
 using Galtefen.JSMS.Business.Helpers;
 using Galtefen.JSMS.Business.Services.Framework.SystemValues;
 

@@ -111,7 +111,7 @@ namespace Galtefen.JSMS.Business.Services.Store
 
 			if (invoiceClass != null)
 			{
-				numberRow = session.Query<InvoiceNumber>().OrderBy(nr => nr.id).FirstOrDefault(nr => nr.InvoiceClass.id == invoiceClass.id && nr.InvoiceType == (int?)invoiceType);
+				numberRow = session.Query<InvoiceNumber>().OrderBy(nr => nr.id).FirstOrDefault(nr => nr.InvoiceClass.id == invoiceClass.id && (int?)nr.InvoiceType == (int?)invoiceType);
 			}
 
 			if (invoiceClass != null && numberRow == null)
@@ -121,7 +121,7 @@ namespace Galtefen.JSMS.Business.Services.Store
 
 			if (numberRow == null)
 			{
-				numberRow = session.Query<InvoiceNumber>().OrderBy(nr => nr.id).FirstOrDefault(nr => nr.InvoiceType == (int?)invoiceType && invoiceClass == null);
+				numberRow = session.Query<InvoiceNumber>().OrderBy(nr => nr.id).FirstOrDefault(nr => (int?)nr.InvoiceType == (int?)invoiceType && invoiceClass == null);
 			}
 
 			if (numberRow == null)

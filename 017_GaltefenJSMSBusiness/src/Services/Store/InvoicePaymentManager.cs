@@ -9,7 +9,6 @@ using Galtefen.JSMS.Business.CreditCardProcessing;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Data;
-using Galtefen.JSMS.Business.OsControllers;
 
 namespace Galtefen.JSMS.Business.Services.Store
 {

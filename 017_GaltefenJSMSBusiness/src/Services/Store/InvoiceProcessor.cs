@@ -3,7 +3,6 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Base;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.ProductManagers;
-using Galtefen.Charm.Objects.Objects;
 
 
 

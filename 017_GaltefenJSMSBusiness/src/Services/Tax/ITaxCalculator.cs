@@ -11,8 +11,8 @@ namespace Galtefen.JSMS.Business.Services.Tax
         /// <summary>
         /// A null taxTable leaves the choice of table to the implementation.
         /// </summary>
-        decimal TaxAmountFor(decimal price, int qty, Product product, Store.TaxTable taxTable = null);
-        decimal SecondaryTaxAmountFor(decimal price, int qty, Product product, Store.TaxTable taxTable = null);
+        decimal TaxAmountFor(decimal price, int qty, Product product, Model.Store.TaxTable taxTable = null);
+        decimal SecondaryTaxAmountFor(decimal price, int qty, Product product, Model.Store.TaxTable taxTable = null);
         decimal TotalTaxForInvoice(Invoice invoice);
         decimal TotalSecondaryTaxForInvoice(Invoice invoice);
         decimal PriceIncludingTaxes(Product product);

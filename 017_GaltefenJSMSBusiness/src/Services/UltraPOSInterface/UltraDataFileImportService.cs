@@ -6,7 +6,6 @@ using NLog;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Interface.UltraPOS;
-using Galtefen.JSMS.Business.Reports.Custom.UltraImport;
 using Galtefen.JSMS.Business.Services.EMail;
 using Galtefen.JSMS.Business.Services.Framework.Services.Base;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;

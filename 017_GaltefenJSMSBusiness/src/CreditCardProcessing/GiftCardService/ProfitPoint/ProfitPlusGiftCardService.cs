@@ -11,7 +11,6 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.ProfitPoin
     using Galtefen.JSMS.Business.Model;
     using Galtefen.JSMS.Business.Services.Framework.Services.Security;
     using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
-    using Galtefen.JSMS.Business.Utils;
     using DevExpress.Xpo;
 
 

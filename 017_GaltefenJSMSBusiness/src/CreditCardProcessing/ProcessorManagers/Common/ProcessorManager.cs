@@ -1,7 +1,6 @@
 using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Common;
 using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Contracts;
 using Galtefen.JSMS.Business.CreditCardProcessing.PayWare;
-using Galtefen.JSMS.Business.CreditCardProcessing.ProcessorManagers.TestProcessor;
 using Galtefen.JSMS.Business.Interfaces.Contracts;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.JSMS.Business.Model.Base;

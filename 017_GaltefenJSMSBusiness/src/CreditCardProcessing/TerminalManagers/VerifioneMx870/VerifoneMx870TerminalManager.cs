@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using NLog;
 using Galtefen.JSMS.Business.CreditCardProcessing.Helper;
-using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Common;
 using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Contracts;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.Mx800NetInterface;

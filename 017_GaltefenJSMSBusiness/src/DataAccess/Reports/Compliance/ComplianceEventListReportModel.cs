@@ -1,4 +1,5 @@
 using Galtefen.JSMS.Business.Model.Compliance;
+using Galtefen.Charm.Objects.Specs.Store.Compliance;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Compliance;
 

@@ -5,16 +5,7 @@ using System.IO;
 using System.Linq;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
-using Galtefen.JSMS.Business.Model.CashCount;
 
-using Galtefen.JSMS.Business.Model.CheckReceipt;
-using Galtefen.JSMS.Business.Model.Currency;
-using Galtefen.JSMS.Business.Model.ProductsListModel;
-using Galtefen.JSMS.Business.Model.Receipt;
-using Galtefen.JSMS.Business.Model.Repair;
-using Galtefen.JSMS.Business.Model.ReportModel;
-using Galtefen.JSMS.Business.Model.ReportModel.Customer;
-using Galtefen.JSMS.Business.Model.ReportModel.Receipt;
 using Model;
 using DevExpress.Xpo;
 
@@ -22,9 +13,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model.listViews;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Model.Admin.PersonalizedDocs;
 
-using Galtefen.JSMS.Business.Model.ReportModel;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Customer
 {

@@ -1,7 +1,6 @@
 using System;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Model.Cashier.Sales;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Customer
 {

@@ -1,10 +1,6 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using Galtefen.JSMS.Business.Model.Admin.Configuration;
 using Galtefen.JSMS.Business.Model.Admin.Security;
-using Galtefen.JSMS.Business.Model.Cashier.Sales;
-using Galtefen.JSMS.Business.Model.Employee;
-using Galtefen.JSMS.Business.Model.Inventory;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
 using System.Collections.Generic;

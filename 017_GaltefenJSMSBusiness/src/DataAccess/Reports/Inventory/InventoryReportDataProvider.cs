@@ -1,9 +1,7 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using Galtefen.JSMS.Business.DataAccess.Exceptions;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.listViews;
-using Galtefen.JSMS.Business.Services.ApplicationServices.Invoice;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
 using System.Collections.Generic;

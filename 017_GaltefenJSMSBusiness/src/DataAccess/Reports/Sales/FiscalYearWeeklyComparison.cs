@@ -1,6 +1,5 @@
 using System;
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Managers.Sale;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
     /// <summary>

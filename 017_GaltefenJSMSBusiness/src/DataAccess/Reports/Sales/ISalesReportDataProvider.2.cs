@@ -120,6 +120,6 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
         decimal GetTotalGiftCertificatesSold(DateTime startDate, DateTime endDate);
         decimal GetTotalSales(DateTime startDate, DateTime endDate);
 
-        (decimal fedRate, decimal stateRate) GetDefaultTaxRates();
+        (decimal taxRate, decimal secondaryTaxRate) GetDefaultTaxRates();
     }
 }

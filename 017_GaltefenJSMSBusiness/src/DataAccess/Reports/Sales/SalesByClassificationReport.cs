@@ -1,7 +1,6 @@
 using System;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Products;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
     [NonPersistent]

@@ -1,7 +1,5 @@
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Document;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Control;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +9,7 @@ using static Galtefen.JSMS.Business.Model.ItemLocation;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
 
-    public class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider {
+    public partial class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider {
 
         public IEnumerable<RUAPaymentInvoiceDetailReportModel> GetRUAInvoiceDetailReport(DateTime startDate, DateTime endDate, bool paymentDetailed) {
             Session session = new Session(dataLayer);

@@ -1,5 +1,4 @@
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Api;
 using Galtefen.JSMS.Business.Model;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,7 @@ using System.Linq;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
 {
-    public class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider
+    public partial class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider
     {
         /// <summary>
         /// Compares full timestamps, not dates, so a _toDate at midnight leaves out invoices

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
 {
-    public class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider
+    public partial class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider
     {
         /// <summary>
         /// Returns the commissioned sale, return and reserve-and-sale lines for one user on

@@ -2,8 +2,6 @@ using DevExpress.Data.Linq.Helpers;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payware;
-using Galtefen.JSMS.Business.CreditCardProcessing.Framework.CreditCardProcessor;
-using Galtefen.JSMS.Business.Helpers.DTO.PayPal;
 using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
@@ -13,7 +11,7 @@ using System.Linq;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
 {
-    public class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider
+    public partial class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider
     {
 
         

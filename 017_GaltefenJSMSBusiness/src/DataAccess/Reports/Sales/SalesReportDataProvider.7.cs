@@ -1,5 +1,4 @@
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.DataAccess.Migrations.M009.Tables;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
 using System;

@@ -1,28 +1,21 @@
 using DevExpress.Xpo;
-using Galtefen.CharmSysCloud.Util;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Employee;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Galtefen.JSMS.Business.Model.ERP;
 using System.Net.Http;
-using Galtefen.JSMS.Business.Util;
-using Galtefen.CharmERP.Objects.DTO.Request;
-using Galtefen.CharmERP.Objects.DTO.Request.Items;
 using AutoMapper;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
 using System.ServiceModel;
 using LoveSeat;
 using System.Data;
-using Galtefen.JSMS.Business.DataAccess.Reports.Products.Extended;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
 {
-    public class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider
+    public partial class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider
     {
         public List<ReportEmployeeTotal> getSalesByEmployee(DateTime startDate, DateTime endDate, bool allowNegatives, int vendorId = 0, bool ignoreInvoiceTypeReturn = false)
         {

@@ -10,10 +10,8 @@ using System.Threading.Tasks;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
 {
-    public class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider
+    public partial class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider
     {
-        private readonly IAppSession _appSession;
-
         public object getBackOrdersPending(DateTime startDate, DateTime endDate)
         {
             using (var uow = new UnitOfWork(dataLayer))

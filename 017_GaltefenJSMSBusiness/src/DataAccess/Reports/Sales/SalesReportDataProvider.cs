@@ -5,16 +5,12 @@ using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Store;
 using Galtefen.JSMS.Business.Model.ReportViews;
-using Galtefen.JSMS.Business.Model.ReportViews.Classes;
 using Galtefen.JSMS.Business.Helpers;
 using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using static Galtefen.JSMS.Business.Helpers.EmailHelper;
-using Galtefen.CharmSysCloud.Client.Core;
 using static Galtefen.JSMS.Business.Helpers.SSRSReportsV2.Helpers;
 using static Galtefen.JSMS.Business.SSRSReportsV2;
-using Galtefen.JSMS.Business.Model.ReportViews.Reports;
-using Galtefen.JSMS.Business.DataAccess.Reports.Framework;
 using ImpuestosBolivianos;
 using static Galtefen.JSMS.Business.Model.Invoice;
 using Galtefen.JSMS.Business.Model.Admin.Security;
@@ -25,7 +21,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
     /// <summary>
     /// This class provides data for report objects in the sales subsystem.
     /// </summary>
-    public class SalesReportDataProvider :
+    public partial class SalesReportDataProvider :
         ReportDataProvider, ISalesReportDataProvider
     {
         private readonly IAppSession _appSession;

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using Migrator.Framework;
 using Galtefen.Charm.Objects;
-using Galtefen.Charm.Objects.Tasks;
-using Galtefen.Charm.Objects.Objects.Business;
 using System.Data;
 
 namespace Galtefen.JSMS.Business.Database.Changes._2014_01

@@ -1,8 +1,6 @@
 using System.Linq;
 using Migrator.Framework;
 using Galtefen.Charm.Objects;
-using Galtefen.Charm.Objects.Tasks;
-using Galtefen.Charm.Objects.Objects.Business;
 
 namespace Galtefen.JSMS.Business.Database.Changes._2014_03
 {

@@ -1,7 +1,5 @@
 using Migrator.Framework;
 using Galtefen.Charm.Objects;
-using Galtefen.Charm.Objects.Tasks;
-using Galtefen.Charm.Objects.Objects.Business;
 
 
 namespace Galtefen.JSMS.Business.Database.Changes._2014_04

@@ -1,8 +1,6 @@
 using System;
 using Migrator.Framework;
 using Galtefen.Charm.Objects;
-using Galtefen.Charm.Objects.Tasks;
-using Galtefen.Charm.Objects.Objects.Business;
 using System.Data;
 
 

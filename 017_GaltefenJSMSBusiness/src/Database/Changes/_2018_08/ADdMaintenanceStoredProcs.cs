@@ -1,5 +1,4 @@
 using Migrator.Framework;
-using Galtefen.Charm.Common.Util;
 using Galtefen.JSMS.Business.Database.Helpers;
 
 namespace Galtefen.JSMS.Business.Database.Changes._2018_08

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Migrator.Framework;
-using Galtefen.Charm.Utility.Persistence;
 using Galtefen.JSMS.Business.Database.Changes._2018_09;
 
 namespace Galtefen.JSMS.Business.Database.Changes._2019_09

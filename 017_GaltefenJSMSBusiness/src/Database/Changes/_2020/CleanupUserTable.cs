@@ -1,5 +1,4 @@
 using Migrator.Framework;
-using Galtefen.JSMS.Common.Extensions;
 
 namespace Galtefen.JSMS.Business.Database.Changes._2020
 {

@@ -1,6 +1,4 @@
 using Migrator.Framework;
-using Galtefen.JSMS.Common;
-using Galtefen.JSMS.Common.DataServices;
 using Galtefen.Charm.Objects.Specs.System;
 using System;
 

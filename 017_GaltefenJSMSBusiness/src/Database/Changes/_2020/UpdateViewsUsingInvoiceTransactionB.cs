@@ -1,7 +1,5 @@
 using Migrator.Framework;
-using Galtefen.Charm.Common.DotNet;
 using Galtefen.JSMS.Business.Database.Helpers;
-using Galtefen.JSMS.Common;
 
 namespace Galtefen.JSMS.Business.Database.Changes._2020
 {

@@ -1,8 +1,5 @@
-using Galtefen.JSMS.Business.Entities;
-using Galtefen.JSMS.Business.Services.Security;
 using Galtefen.Charm.Objects.Specs.System;
 using Galtefen.JSMS.Business.Database.Changes._2020;
-using Galtefen.JSMS.Business.Enums;
 using Migrator.Framework;
 using Galtefen.JSMS.Business.Database.Helpers;
 

@@ -1,5 +1,4 @@
 using System;
-using Galtefen.JSMS.Business.Enums;
 using Migrator.Framework;
 using System.Data;
 

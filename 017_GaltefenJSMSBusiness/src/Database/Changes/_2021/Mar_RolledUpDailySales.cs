@@ -3,7 +3,6 @@ using Galtefen.Charm.Common;
 using System.Linq;
 using Galtefen.Charm.Objects;
 using Galtefen.JSMS.Business.Database;
-using Galtefen.JSMS.Business.Models;
 using DevExpress.Xpo;
 
 using Migrator.Framework;

@@ -18,9 +18,9 @@ namespace Galtefen.JSMS.Business.Database.Changes._2022_12
 
         public override void Up()
         {
-            // The trigger is added with isFollowerOnly set for both tables.
-            RepV3MigrationHelper.AddReplicationTrigger(Database, "Municipalities", ReplicatedEntityType.Municipality, isFollowerOnly: true);
-            RepV3MigrationHelper.AddReplicationTrigger(Database, "AllowedInternationalAddressCombinations", ReplicatedEntityType.AllowedInternationalAddressCombination, isFollowerOnly: true);
+            // The trigger is added with its sequences for both tables.
+            RepV3MigrationHelper.AddReplicationTrigger(Database, "Municipalities", ReplicatedEntityType.Municipality, createSequences: true);
+            RepV3MigrationHelper.AddReplicationTrigger(Database, "AllowedInternationalAddressCombinations", ReplicatedEntityType.AllowedInternationalAddressCombination, createSequences: true);
         }
     }
 }

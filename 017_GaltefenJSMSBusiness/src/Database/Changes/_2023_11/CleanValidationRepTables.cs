@@ -1,7 +1,5 @@
 using Migrator.Framework;
-using Galtefen.Charm.Objects.Specs.Erp;
 using Galtefen.Charm.Objects.Specs.System;
-using Galtefen.Charm.Objects.Specs.Sysviews;
 using Galtefen.JSMS.Business.Database.Changes._2020;
 using System;
 using System.Data;

@@ -2,9 +2,7 @@ using System;
 using System.Threading.Tasks;
 using DevExpress.XtraGrid.Columns;
 using Galtefen.Charm.Configuration;
-using Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices.HasarDirect;
 using Galtefen.JSMS.Business.FiscalDocuments.Generating.ConfigProvider;
-using Galtefen.JSMS.Business.FiscalDocuments.Generating.ConfigProvider.Testing;
 using Galtefen.JSMS.Business.FiscalDocuments.Model;
 using Galtefen.JSMS.Business.FiscalDocuments.Model.Config;
 using Galtefen.JSMS.Business.Model;
@@ -12,7 +10,6 @@ using Galtefen.JSMS.Business.Model.FiscalDocuments;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Xml.Serialization;
-using Galtefen.Charm.Common.Utility;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
 namespace Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices.Testing

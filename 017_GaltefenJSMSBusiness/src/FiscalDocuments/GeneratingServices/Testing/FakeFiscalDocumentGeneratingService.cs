@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using DevExpress.XtraGrid.Columns;
 using Galtefen.Charm.Configuration;
 using Galtefen.JSMS.Business.FiscalDocuments.Generating.ConfigProvider;
-using Galtefen.JSMS.Business.FiscalDocuments.Generating.ConfigProvider.Testing;
 using Galtefen.JSMS.Business.FiscalDocuments.Model;
 using Galtefen.JSMS.Business.FiscalDocuments.Model.Config;
 using Galtefen.JSMS.Business.Interfaces;
@@ -17,7 +16,6 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Text;
 using System.Linq;
-using Galtefen.Charm.Common.Utility;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using DevExpress.Xpo;
 

@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using NLog;
-using Galtefen.CharmSysCloud.Dto.Response;
 using Galtefen.Charm.Common.TaxCalculation;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
@@ -23,7 +22,6 @@ using System.Threading.Tasks;
 using System.Collections;
 using System.Xml;
 using System.Xml.Linq;
-using Galtefen.JSMS.Business.Model.Enums;
 using System.Diagnostics;
 using Galtefen.Charm.Common;
 using Galtefen.JSMS.Business.FiscalDocuments.Services;

@@ -12,23 +12,14 @@ using Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices;
 using Galtefen.JSMS.Business.FiscalDocuments.Generating.ConfigProvider;
 using Galtefen.JSMS.Business.FiscalDocuments.Model;
 using Galtefen.JSMS.Business.FiscalDocuments.Model.Config;
-using Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele.Interface;
-using Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele.Interface.Objects;
-using Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele.Interface.Objects.FaceleJson;
 using Galtefen.JSMS.Business.FiscalDocuments.Services;
-using Galtefen.JSMS.Business.FiscalDocuments.Utilities;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.FiscalDocuments;
-using Galtefen.JSMS.Business.Model.Jobs;
-using Galtefen.JSMS.Business.Model.InventoryItemTransformOperation;
-using Galtefen.JSMS.Business.Services.Framework.Services.ProductAvailability.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
-using Galtefen.JSMS.DataServiceClient;
 using NLog;
 using System.Xml.Linq;
 using System.Text;
-using Galtefen.JSMS.Business.FiscalDocuments.Services.Receipts;
 
 namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
 {

@@ -16,7 +16,6 @@ using Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruJDM.Interface.Objects
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.FiscalDocuments;
 using Galtefen.JSMS.Business.Model.Store;
-using Galtefen.JSMS.Business.Services.FileStorage;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 

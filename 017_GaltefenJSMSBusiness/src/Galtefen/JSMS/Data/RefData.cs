@@ -7,8 +7,6 @@ using Galtefen.JSMS.Business.Services.Framework.Services;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
 using Galtefen.JSMS.Business.Model.Framework.Model.Settings;
-using Galtefen.JSMS.Business.Classes;
-using Galtefen.JSMS.Business.IModel;
 using System.Data;
 
 namespace Galtefen.JSMS.Data

@@ -48,7 +48,7 @@ namespace Galtefen.JSMS.Data
         {
             // The query runs over the customer list view and copies its fields into plain result
             // objects, so callers get no persistent objects.
-            return (from customers in new XPQuery<Model.listViews.CustomerList>(_session)
+            return (from customers in new XPQuery<Business.Model.listViews.CustomerList>(_session)
                    where  (customers.email.StartsWith(searchString) ||
                            customers.email.EndsWith(searchString) ||
                            customers.email.Contains(searchString) ||
@@ -80,10 +80,10 @@ namespace Galtefen.JSMS.Data
         /// Returns only active products whose style number or title contains the search text.
         /// Unlike the customer search, the result count has no cap.
         /// </summary>
-        internal List<Model.listViews.ProductList> findProductByStyleNumberOrTitle(string searchString)
+        internal List<Business.Model.listViews.ProductList> findProductByStyleNumberOrTitle(string searchString)
         {
             // The selected list view objects are returned as they are, still tied to this session.
-            return (from products in new XPQuery<Model.listViews.ProductList>(_session)
+            return (from products in new XPQuery<Business.Model.listViews.ProductList>(_session)
                     where  (products.styleNumber.StartsWith(searchString) ||
                             products.styleNumber.EndsWith(searchString) ||
                             products.styleNumber.Contains(searchString) ||

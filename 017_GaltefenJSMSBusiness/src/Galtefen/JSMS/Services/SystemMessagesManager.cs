@@ -4,7 +4,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Base;
-using Galtefen.JSMS.Business.Services.Framework.Services.Cache;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Data;
 

@@ -1,4 +1,3 @@
-using Galtefen.Charm.Objects.DTO.Product;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Lookups;

@@ -1,4 +1,3 @@
-using Galtefen.Charm.Objects.DTO.Product;
 
 namespace Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi.Dto
 {

@@ -1,4 +1,3 @@
-using Galtefen.JSMS.Business.BusinessLogic.Models;
 
 namespace Galtefen.JSMS.Business.Interfaces.DTO.v21
 {

@@ -1,5 +1,4 @@
 using Galtefen.JSMS.Business.Annotations;
-using Galtefen.JSMS.Business.BusinessLogic.Models;
 
 namespace Galtefen.JSMS.Business.Interfaces.DTO.v21
 {

@@ -6,7 +6,6 @@ using System.ServiceModel.Web;
 using System.IO;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.JSMS.Business.Interfaces.Contracts;
-using Galtefen.JSMS.Business.Server.IntegrationService;
 
 namespace Galtefen.JSMS.Business.Interfaces.Services.v11
 {

@@ -20,10 +20,9 @@ using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payware;
 using Galtefen.JSMS.Business.Printers;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.Charm.Common;
-using Galtefen.Charm.Objects.Communications;
 using Galtefen.Charm.Objects.Specs;
-using Galtefen.Charm.Objects.Specs.CustomerObjects;
 using Galtefen.Charm.Objects.Specs.Store.Inventory;
+using ProductType = Galtefen.JSMS.Business.Model.ProductType;
 
 namespace Galtefen.JSMS.Business.Mappers.DTO.v11
 {

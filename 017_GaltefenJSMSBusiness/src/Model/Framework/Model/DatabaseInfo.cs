@@ -1,6 +1,4 @@
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Model.Admin.System;
-using Galtefen.JSMS.Business.Model.Reference;
 using Galtefen.JSMS.Business.Services.Framework.Services;
 
 namespace Galtefen.JSMS.Business.Model.Framework.Model

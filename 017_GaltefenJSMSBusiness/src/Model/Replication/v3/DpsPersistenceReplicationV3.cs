@@ -7,8 +7,6 @@ using Galtefen.Charm.Objects.Dto;
 using Galtefen.Charm.Objects.DTO.System;
 using Galtefen.Charm.Objects.Specs.System;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Base.v2;
-using Galtefen.JSMS.Business.Model.JsmsSettings;
 using Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3;
 using Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3.FullValidation;
 

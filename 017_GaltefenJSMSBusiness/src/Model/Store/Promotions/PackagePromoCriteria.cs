@@ -4,13 +4,9 @@ using System.Linq;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using Galtefen.Charm.Objects.Specs.Store.Products;
 using Galtefen.Charm.Objects.Specs.Store.Promotions;
-using Galtefen.Charm.Objects.Enums.Products;
 using System.Globalization;
-using Galtefen.Charm.Objects.DTO.Products;
 using Galtefen.Charm.Objects.DTO.Promotions;
-using Galtefen.Charm.Objects.Extensions.Store.Promotions;
 using Galtefen.JSMS.Business.Helpers.Filters.Products;
 using Galtefen.JSMS.Business.Services.Promotions;
 

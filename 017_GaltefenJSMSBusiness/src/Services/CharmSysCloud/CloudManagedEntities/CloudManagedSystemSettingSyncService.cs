@@ -9,7 +9,6 @@ using Galtefen.Charm.Objects.Dto.CloudManagedEntities;
 using Galtefen.CharmSysCloud.Client;
 using Galtefen.JSMS.Business.Database;
 using Galtefen.JSMS.Business.Model.Framework.Model.Settings;
-using Galtefen.JSMS.Business.Services.Framework.Services.Database;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.SystemValues;
 

@@ -6,7 +6,6 @@ using NLog;
 using Galtefen.CharmSysCloud.Dto.StoreApi.License;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model.Framework.Model.Settings;
-using Galtefen.JSMS.Business.Services.Framework.Services.Database;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
 namespace Galtefen.JSMS.Business.Services.CharmSysCloudQueue.Config;

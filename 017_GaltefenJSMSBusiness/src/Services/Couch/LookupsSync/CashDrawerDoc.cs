@@ -1,5 +1,4 @@
 using System;
-using Galtefen.Charm.Objects.Companies.Stores.CashDrawers;
 
 namespace Galtefen.JSMS.Business.Services.Couch.LookupsSync
 {

@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using System.Linq;
 using Galtefen.JSMS.Business.Services.Couch.ProductSync;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.CharmSysCloud.Client.Model;
 using Galtefen.Charm.Common.TaxCalculation;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using Galtefen.JSMS.Business.Constants;

@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using Galtefen.JSMS.Business.Services.Couch.CustomerSync;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 

@@ -5,10 +5,8 @@ using System.Threading;
 using DevExpress.Xpo;
 using Newtonsoft.Json.Linq;
 using NLog;
-using Galtefen.JSMS.Business.Services.Couch.CustomerSync;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Services.Framework.Services.Status;
 
 namespace Galtefen.JSMS.Business.Services.Couch.ProductLocationSync
 {

@@ -7,11 +7,9 @@ using Newtonsoft.Json.Linq;
 using NLog;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Services.Couch.CustomerSync;
 using Galtefen.JSMS.Business.Services.Couch.ProductLocationSync;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
-using Galtefen.JSMS.Business.Services.Framework.Services.Status;
 using Galtefen.Charm.Common.TaxCalculation;
 
 namespace Galtefen.JSMS.Business.Services.Couch.ProductSync

@@ -1,7 +1,5 @@
 using DevExpress.Xpo;
 using Galtefen.Charm.Common;
-using Galtefen.JSMS.Business.Model.Admin.Configuration.Entities;
-using Galtefen.JSMS.Business.Model.Admin.Configuration.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Galtefen.Charm.Objects.Specs.Store.Inventory;
-using Galtefen.JSMS.Business.Enums;
-using Galtefen.JSMS.Business.Extensions;
 using Galtefen.JSMS.Business.Helpers;
 using Galtefen.JSMS.Business.Model;
 

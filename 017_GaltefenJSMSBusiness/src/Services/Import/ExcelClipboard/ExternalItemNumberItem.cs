@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Annotations;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Accessories;
-using Galtefen.JSMS.Business.Model.Products;
 
 namespace Galtefen.JSMS.Business.Services.Import.ExcelClipboard {
 /// <summary>

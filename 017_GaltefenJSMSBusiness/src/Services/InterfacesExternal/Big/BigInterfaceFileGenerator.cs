@@ -8,7 +8,6 @@ using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using NLog;
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Model.Archive;
 namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Big
 {
     public class BigInterfaceFileGenerator : IBigInterfaceFileGenerator
@@ -94,7 +93,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Big
                     // vendor is this supplier.
                     var invoiceList = uow.Query<InvoiceDetail>()
                         .Where(d => d.product.vendor.id == vendor.id
-                                    && d.Invoice.state == (int)Invoice.States.fulfilled);
+                                    && d.Invoice.state == Invoice.InvoiceState.Fulfilled);
                     var artifactList = invoiceList.Select(d => new
                     {
                         CustomerInvoiceNumber = d.Invoice.invoiceNumber,

@@ -2,7 +2,6 @@ using Galtefen.Framework.Business.Services.Settings;
 using Galtefen.Framework.Business;
  using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.Charm.Objects.Extensions;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;

@@ -31,7 +31,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
             _appSession = appSession;
             // Read once at construction, so a changed store id setting only takes effect for a new
             // instance.
-            _storeInternationalId = _settingsCoordinator.system[Business.Constants.SettingKeys.skSystemInternationalStoreId];
+            _storeInternationalId = _settingsCoordinator.system[global::Galtefen.JSMS.Business.Constants.SettingKeys.skSystemInternationalStoreId];
         }
 
         public string GetFileNameForType(string type)
@@ -244,13 +244,13 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
             // transaction file refuses to start without it.
             if (string.IsNullOrWhiteSpace(_storeInternationalId))
             {
-                throw new Business.Services.Framework.Services.Base.ConfigurationNeededException(100, "International ID", "Store does not have an international ID");
+                throw new global::Galtefen.JSMS.Business.Services.Framework.Services.Base.ConfigurationNeededException(100, "International ID", "Store does not have an international ID");
             }
 
             // Eight characters is accepted even though the message says "more than 8".
             if (_storeInternationalId.Length < 8)
             {
-                throw new Business.Services.Framework.Services.Base.ConfigurationNeededException(101, "International Id Short", "International ID should be more than 8 characters");
+                throw new global::Galtefen.JSMS.Business.Services.Framework.Services.Base.ConfigurationNeededException(101, "International Id Short", "International ID should be more than 8 characters");
             }
 
 

@@ -1,6 +1,5 @@
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model.Interface.Clutch;
-using Galtefen.JSMS.Business.Services.Settings;
 using System;
 using System.Linq;
 

@@ -7,8 +7,6 @@ using Galtefen.JSMS.Business.FiscalDocuments;
 using Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruJDM.Interface.Objects;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.FiscalDocuments;
-using Galtefen.JSMS.Business.Model.Global;
-using Galtefen.JSMS.Business.Model.Process;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using Quartz;

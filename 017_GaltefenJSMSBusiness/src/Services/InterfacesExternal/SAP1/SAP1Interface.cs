@@ -6,18 +6,11 @@ using NLog;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using System.Web;
-using Galtefen.JSMS.Business.Services.Framework.Services.DocumentPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using Galtefen.JSMS.Business.Utilities;
-using Galtefen.JSMS.Business.Utilities.Xpo;
 
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Converters;
-using Galtefen.JSMS.Business.Model.InterfacesExternal;
-using Galtefen.JSMS.Business.Model.Mssql.Base.ExternalData;
 using Galtefen.JSMS.Business.Reports;
-using Galtefen.JSMS.Business.Reports.ParameterValueDefinitions.Invoices;
 
 namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP1
 {

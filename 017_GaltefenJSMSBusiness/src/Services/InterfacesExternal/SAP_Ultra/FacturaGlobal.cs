@@ -8,19 +8,11 @@ using System.Xml;
 using DevExpress.Xpo;
 using Newtonsoft.Json;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Services.SAP_Ultra;
-using Galtefen.JSMS.Business.Services.Framework.Services.Invoice;
-using Galtefen.JSMS.Business.Services.Framework.Objects.Invoice;
-using Galtefen.JSMS.Business.Extensions;
 using Galtefen.JSMS.Business.Model.FiscalDocuments;
 using Galtefen.JSMS.Business.Constants;
-using Galtefen.JSMS.Business.Competition.Support;
-using Galtefen.JSMS.Business.Core.Interfaces.Application;
-using Galtefen.JSMS.Business.CustomReports.ReportModel;
 using Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis.Interface.Objects;
 using Galtefen.JSMS.Business.FiscalDocuments.Services;
 using System.Security.Cryptography;
-using Galtefen.JSMS.Business.UltraGenesis_pro;
 using System.IO;
 
 namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra

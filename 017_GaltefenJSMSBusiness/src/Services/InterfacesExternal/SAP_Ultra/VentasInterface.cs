@@ -5,7 +5,6 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
     using Galtefen.JSMS.Business.Constants;
     using Galtefen.JSMS.Business.Model;
     using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-    using Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra.Objects.SAPVentas;
     using NLog;
     using Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra.Objects;
     using Quartz;

@@ -2,14 +2,12 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using NLog;
 using Galtefen.Charm.Objects.DTO.Inventory;
-using Galtefen.JSMS.Business.ExtensionMethods;
 using Galtefen.JSMS.Business.Model.Replication.v3;
 using Galtefen.JSMS.Business.Services.Analytics;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System.Collections.Generic;
 using System.Linq;
 using Galtefen.JSMS.Business.DataAccess;
-using Galtefen.JSMS.Business.Model.Financial;
 using Galtefen.JSMS.Business.Services.Framework.SystemValues;
 
 namespace Galtefen.JSMS.Business.Services.Products.Inventory

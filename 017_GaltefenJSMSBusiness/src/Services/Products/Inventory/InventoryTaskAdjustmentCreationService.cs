@@ -1,9 +1,6 @@
 using DevExpress.Xpo;
-using Galtefen.Charm.Objects.DTO.Store;
-using Galtefen.Charm.Objects.DTO.Store.Inventory;
 using Galtefen.Charm.Objects.Specs.Store.Inventory;
 using Galtefen.JSMS.Business.DataAccess;
-using Galtefen.JSMS.Business.ExtensionMethods;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;

@@ -1,8 +1,4 @@
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Reports.ReceiptReports;
-using Galtefen.JSMS.Business.Services.Company;
-using Galtefen.JSMS.Business.Services.EMail.Models;
-using Galtefen.JSMS.Business.Services.Generic;
 
 namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Services
 {

@@ -6,7 +6,6 @@ using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting.Services.CharmPrinting;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting.Services.WindowsPrinting;
-using Galtefen.JSMS.Business.Services.Settings;
 
 namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Services
 {

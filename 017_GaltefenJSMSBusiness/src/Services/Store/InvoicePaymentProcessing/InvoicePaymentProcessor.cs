@@ -4,7 +4,7 @@ using DevExpress.Xpo;
 using NLog;
 using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Common;
 using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Contracts;
-using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
+using static Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
 using Galtefen.JSMS.Business.CreditCardProcessing.Helper;
 using Galtefen.JSMS.Business.CreditCardProcessing.PayWare;
 using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Contracts;

@@ -1,4 +1,4 @@
-using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
+using static Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
 using Galtefen.JSMS.Business.Interfaces.Contracts;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;

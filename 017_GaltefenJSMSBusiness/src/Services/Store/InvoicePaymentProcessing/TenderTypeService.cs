@@ -4,7 +4,6 @@ using System.Linq;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Services.CommStore;
 
 namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
 {
@@ -51,14 +50,14 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
 
         public bool HasCuotasDefined(UnitOfWork uow, CreditCardHelper.CreditCardType type)
         {
-            var ttlist = (from x in uow.Query<TenderType>() where x.CardType == type && x.Parent != null && (int)x.Parent.SystemPaymentType == 4 select x).ToList();
+            var ttlist = (from x in uow.Query<TenderType>() where (int?)x.CardType == (int)type && x.Parent != null && (int)x.Parent.SystemPaymentType == 4 select x).ToList();
             // True when any credit tender type of this card has at least one child plan.
             return ttlist.Any(x => x.Children.Any());
         }
 
         public bool HasCuotasDefinedForDebit(UnitOfWork uow, CreditCardHelper.CreditCardType type)
         {
-            var ttlist = (from x in uow.Query<TenderType>() where x.CardType == type && x.Parent != null && (int)x.Parent.SystemPaymentType == 3 select x).ToList();
+            var ttlist = (from x in uow.Query<TenderType>() where (int?)x.CardType == (int)type && x.Parent != null && (int)x.Parent.SystemPaymentType == 3 select x).ToList();
             return ttlist.Any(x => x.Children.Any());
         }
 

@@ -1,11 +1,8 @@
 using System;
 using System.Security.Cryptography;
 using System.Web;
-using Galtefen.JSMS.Business.Documents.CreditCards;
 using Galtefen.JSMS.Business.Infrastructure;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Settings.Component.System.SystemComponent;
-using Galtefen.JSMS.Business.Settings.Component.System.SystemComponent.MallInterface.CampaignSetting;
 using VtolClientLib;
 
 namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.Interface
@@ -36,16 +33,16 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.In
 
             //CONFIGURAMOS EL VTOL CLIENT
             StaticVtolClient vtl = new StaticVtolClient();
-            vtl.SetParameter(VtolParam.Store, _vtolSettings.POS);
-            vtl.SetParameter(VtolParam.Host, _vtolSettings.Host);
-            vtl.SetParameter(VtolParam.Port, _vtolSettings.Puerto);
-            vtl.SetParameter(VtolParam.CompTimeout, 30000);
-            vtl.SetParameter(VtolParam.UseSSL, true);
-            vtl.SetParameter(VtolParam.Finder, new DefaultVtolClientFinder());
-            vtl.SetParameter(VtolParam.ResTimeout, _vtolSettings.ResTimeout);
-            vtl.SetParameter(VtolParam.RecoverMode, false);
-            vtl.SetParameter(VtolParam.EncryptAlgorithm, "DESede");
-            vtl.SetParameter(VtolParam.EncryptPassword, "<VTOL_ENCRYPT_PASSWORD>");
+            vtl.SetParameter(VtolParam.StoreId, _vtolSettings.POS);
+            vtl.SetParameter(VtolParam.HostIp, _vtolSettings.Host);
+            vtl.SetParameter(VtolParam.HostPort, _vtolSettings.Puerto);
+            vtl.SetParameter(VtolParam.TimeOutConnectionHost, 30000);
+            vtl.SetParameter(VtolParam.UseEncryptedData, true);
+            vtl.SetParameter(VtolParam.VtolClientFinder, new DefaultVtolClientFinder());
+            vtl.SetParameter(VtolParam.ResponseTimeout, _vtolSettings.ResTimeout);
+            vtl.SetParameter(VtolParam.UseVtolClientFinder, false);
+            vtl.SetParameter(VtolParam.Encrypter, "DESede");
+            vtl.SetParameter(VtolParam.EncrypterKey, "<VTOL_ENCRYPT_PASSWORD>");
 
             // Initalize the interface
             vtl.Init();
@@ -117,16 +114,16 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.In
         {
             //CONFIGURAMOS EL VTOL CLIENT
             StaticVtolClient vtl = new StaticVtolClient();
-            vtl.SetParameter(VtolParam.Store, _vtolSettings.POS);
-            vtl.SetParameter(VtolParam.Host, _vtolSettings.Host);
-            vtl.SetParameter(VtolParam.Port, _vtolSettings.Puerto);
-            vtl.SetParameter(VtolParam.CompTimeout, 30000);
-            vtl.SetParameter(VtolParam.UseSSL, true);
-            vtl.SetParameter(VtolParam.Finder, new DefaultVtolClientFinder());
-            vtl.SetParameter(VtolParam.ResTimeout, _vtolSettings.ResTimeout);
-            vtl.SetParameter(VtolParam.RecoverMode, false);
-            vtl.SetParameter(VtolParam.EncryptAlgorithm, "DESede");
-            vtl.SetParameter(VtolParam.EncryptPassword, "<VTOL_ENCRYPT_PASSWORD>");
+            vtl.SetParameter(VtolParam.StoreId, _vtolSettings.POS);
+            vtl.SetParameter(VtolParam.HostIp, _vtolSettings.Host);
+            vtl.SetParameter(VtolParam.HostPort, _vtolSettings.Puerto);
+            vtl.SetParameter(VtolParam.TimeOutConnectionHost, 30000);
+            vtl.SetParameter(VtolParam.UseEncryptedData, true);
+            vtl.SetParameter(VtolParam.VtolClientFinder, new DefaultVtolClientFinder());
+            vtl.SetParameter(VtolParam.ResponseTimeout, _vtolSettings.ResTimeout);
+            vtl.SetParameter(VtolParam.UseVtolClientFinder, false);
+            vtl.SetParameter(VtolParam.Encrypter, "DESede");
+            vtl.SetParameter(VtolParam.EncrypterKey, "<VTOL_ENCRYPT_PASSWORD>");
 
             // Initalize the interface
             vtl.Init();
@@ -197,16 +194,16 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.In
             StaticVtolClient vtl = new StaticVtolClient();
             giftCardNumber = completeCard(giftCardNumber);
 
-            vtl.SetParameter(VtolParam.Store, _vtolSettings.POS);
-            vtl.SetParameter(VtolParam.Host, _vtolSettings.Host);
-            vtl.SetParameter(VtolParam.Port, _vtolSettings.Puerto);
-            vtl.SetParameter(VtolParam.CompTimeout, 30000);
-            vtl.SetParameter(VtolParam.UseSSL, true);
-            vtl.SetParameter(VtolParam.Finder, new DefaultVtolClientFinder());
-            vtl.SetParameter(VtolParam.ResTimeout, _vtolSettings.ResTimeout);
-            vtl.SetParameter(VtolParam.RecoverMode, false);
-            vtl.SetParameter(VtolParam.EncryptAlgorithm, "DESede");
-            vtl.SetParameter(VtolParam.EncryptPassword, "<VTOL_ENCRYPT_PASSWORD>");
+            vtl.SetParameter(VtolParam.StoreId, _vtolSettings.POS);
+            vtl.SetParameter(VtolParam.HostIp, _vtolSettings.Host);
+            vtl.SetParameter(VtolParam.HostPort, _vtolSettings.Puerto);
+            vtl.SetParameter(VtolParam.TimeOutConnectionHost, 30000);
+            vtl.SetParameter(VtolParam.UseEncryptedData, true);
+            vtl.SetParameter(VtolParam.VtolClientFinder, new DefaultVtolClientFinder());
+            vtl.SetParameter(VtolParam.ResponseTimeout, _vtolSettings.ResTimeout);
+            vtl.SetParameter(VtolParam.UseVtolClientFinder, false);
+            vtl.SetParameter(VtolParam.Encrypter, "DESede");
+            vtl.SetParameter(VtolParam.EncrypterKey, "<VTOL_ENCRYPT_PASSWORD>");
 
             // Initalize the interface
             vtl.Init();

@@ -1,12 +1,8 @@
 using System.IO.Compression;
 using System.Xml.Serialization;
-using Galtefen.Charm.Configuration.DataTypes;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.Settings;
-using Galtefen.JSMS.Business.Documents.CreditCards;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Settings.Component.System.SystemComponent;
-using Galtefen.JSMS.Business.Settings.Component.System.SystemComponent.MallInterface.CampaignSetting;
 
 namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.Interface
 {

@@ -1,6 +1,5 @@
 namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.ProfitPoint.Settings
 {
-    using Galtefen.JSMS.Business.com.profitpointinc.api;
     using Galtefen.JSMS.Business.Constants;
     using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 

@@ -7,7 +7,6 @@ using Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices;
 using Galtefen.JSMS.Business.FiscalDocuments.Model;
 using Galtefen.JSMS.Business.FiscalDocuments.Model.Config;
 using Galtefen.JSMS.Business.FiscalDocuments.Providers.Chile.AlreVan.Interface;
-using Galtefen.JSMS.Business.FiscalDocuments.Providers.Chile.AlreVan.Interface.Objects;
 using Galtefen.JSMS.Business.FiscalDocuments.Services;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.FiscalDocuments;

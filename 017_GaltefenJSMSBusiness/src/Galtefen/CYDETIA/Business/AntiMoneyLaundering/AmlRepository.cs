@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using DevExpress.Xpo;
 using Galtefen.Framework.Business;
-using Galtefen.CYDETIA.Business.Model;
+using Galtefen.JSMS.Business.Model;
 using static Galtefen.CYDETIA.Business.Model.InvoicePayment;
 
 namespace Galtefen.CYDETIA.Business.AntiMoneyLaundering

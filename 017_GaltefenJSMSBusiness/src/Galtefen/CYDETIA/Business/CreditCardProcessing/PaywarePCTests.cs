@@ -1,12 +1,11 @@
-using Galtefen.CharmSysCloud.Dto.Base;
 
 namespace Galtefen.CYDETIA.Business.CreditCardProcessing
 {
     using System.Xml;
     using System.Data.SqlClient;
-    using Galtefen.CYDETIA.Business.Services.Framework.Services.Security;
     using NLog;
-    using Galtefen.CYDETIA.Business.CreditCardProcessing.CardProcessorManagers.Payware;
+    using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+    using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payware;
 
     public class PaywarePCTests : SimpleXMLTCPClient
     {

@@ -1,4 +1,4 @@
-namespace Galtefen.CYDETIA.Business.Infrastructure
+namespace Galtefen.JSMS.Business.Infrastructure
 {
     using System;
 

@@ -2,9 +2,9 @@ using System.Security.Principal;
 using System.Threading;
 using Ninject;
 using Ninject.Activation;
-using Galtefen.CYDETIA.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
-namespace Galtefen.CYDETIA.Business.Infrastructure
+namespace Galtefen.JSMS.Business.Infrastructure
 {
     public class CurrentCharmIdentityProvider : Provider<CharmIdentity>
     {

@@ -7,16 +7,16 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Helpers;
 using NLog;
-using Galtefen.CYDETIA.Business.Application;
-using Galtefen.CYDETIA.Business.Database;
-using Galtefen.CYDETIA.Business.DataAccess;
-using Galtefen.CYDETIA.Business.Helpers.Framework;
-using Galtefen.CYDETIA.Business.Model.Admin.Security;
-using Galtefen.CYDETIA.Business.Services.Framework.Services;
-using Galtefen.CYDETIA.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Application;
+using Galtefen.JSMS.Business.Database;
+using Galtefen.JSMS.Business.DataAccess;
+using Galtefen.JSMS.Business.Helpers.Framework;
+using Galtefen.JSMS.Business.Model.Admin.Security;
+using Galtefen.JSMS.Business.Services.Framework.Services;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Environment = System.Environment;
 
-namespace Galtefen.CYDETIA.Business.Infrastructure
+namespace Galtefen.JSMS.Business.Infrastructure
 {
     public class SecurityManager : ISecurityManager
     {
@@ -74,7 +74,7 @@ namespace Galtefen.CYDETIA.Business.Infrastructure
             Trace.Write("Checking Admin User");
             using (var uow = new UnitOfWork(_dataLayer))
             {
-                var user = new SecurityData(uow);
+                var user = new Services.Framework.Services.Security.SecurityData(uow);
 
                 if (new XPQuery<User>(uow).Any(u => u.UserName.ToLower() == "admin".ToLower()))
                     return;

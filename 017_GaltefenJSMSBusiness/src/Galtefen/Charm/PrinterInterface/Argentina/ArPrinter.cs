@@ -1,6 +1,4 @@
 using Galtefen.Charm.PrinterInterface.Argentina.Objects;
-using Galtefen.Charm.PrinterInterface.Common;
-using Galtefen.Charm.PrinterInterface.Objects;
 using System;
 using System.Collections.Generic;
 

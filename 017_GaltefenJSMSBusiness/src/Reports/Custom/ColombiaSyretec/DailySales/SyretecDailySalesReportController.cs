@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Xpo;
 using Ninject;
-using Galtefen.Charm.Logging;
 using Galtefen.JSMS.Business.DataAccess.Reports.Sales;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Properties;
@@ -227,27 +226,27 @@ namespace Galtefen.JSMS.Business.Reports.Custom.ColombiaSyretec.DailySales
             // Payment rows keep this insertion order in the report: cheque, cash, credit, debit,
             // voucher, store credit and external voucher. Credit-note, unknown and other payment
             // types come after them.
-            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "02", PaymentTypeDescription = Resources.SyretecFPCheque, Amount = PaymentMethodsList.check });
-            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "01", PaymentTypeDescription = Resources.SyretecFPEfectivo, Amount = PaymentMethodsList.cash });
+            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "02", PaymentTypeDescription = Properties.Resources.SyretecFPCheque, Amount = PaymentMethodsList.check });
+            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "01", PaymentTypeDescription = Properties.Resources.SyretecFPEfectivo, Amount = PaymentMethodsList.cash });
 
             // The credit card row combines in-house and external credit into one amount.
-            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "04", PaymentTypeDescription = Resources.SyretecFPTarjetaCredito, Amount = (PaymentMethodsList.totalCredit + PaymentMethodsList.creditExternal) });
-            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "03", PaymentTypeDescription = Resources.SyretecFPTarjetaDebito, Amount = PaymentMethodsList.debit });
+            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "04", PaymentTypeDescription = Properties.Resources.SyretecFPTarjetaCredito, Amount = (PaymentMethodsList.totalCredit + PaymentMethodsList.creditExternal) });
+            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "03", PaymentTypeDescription = Properties.Resources.SyretecFPTarjetaDebito, Amount = PaymentMethodsList.debit });
 
-            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "0B", PaymentTypeDescription = Resources.SyretecFPBono, Amount = PaymentMethodsList.giftCertificate });
-            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "SC", PaymentTypeDescription = Resources.SyretecFPCreditoTienda, Amount = PaymentMethodsList.storeCredit });
+            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "0B", PaymentTypeDescription = Properties.Resources.SyretecFPBono, Amount = PaymentMethodsList.giftCertificate });
+            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "SC", PaymentTypeDescription = Properties.Resources.SyretecFPCreditoTienda, Amount = PaymentMethodsList.storeCredit });
             // These fixed rows are always shown, even when their amount is zero.
-            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "", PaymentTypeDescription = Resources.SyretecFPExternalVoucher, Amount = PaymentMethodsList.externalVoucher });
+            model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "", PaymentTypeDescription = Properties.Resources.SyretecFPExternalVoucher, Amount = PaymentMethodsList.externalVoucher });
 
             // Credit notes and unknown payments appear only when they are non-zero.
             if (PaymentMethodsList.creditNote != 0)
             {
-                model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "", PaymentTypeDescription = Resources.SyretecFPNotaCredito, Amount = PaymentMethodsList.creditNote });
+                model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "", PaymentTypeDescription = Properties.Resources.SyretecFPNotaCredito, Amount = PaymentMethodsList.creditNote });
             }
 
             if (PaymentMethodsList.unknown != 0)
             {
-                model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "", PaymentTypeDescription = Resources.SyretecFPUnknown, Amount = PaymentMethodsList.unknown });
+                model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "", PaymentTypeDescription = Properties.Resources.SyretecFPUnknown, Amount = PaymentMethodsList.unknown });
             }
 
             var other = AppSession.BeginUnitOfWork();

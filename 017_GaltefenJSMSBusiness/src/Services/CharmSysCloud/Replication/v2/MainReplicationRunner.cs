@@ -1,15 +1,12 @@
 using Galtefen.CharmSysCloud.Client;
-using Galtefen.Charm.Http.Client;
 using Galtefen.Charm.Objects.DTO.Ipad;
 using Galtefen.Charm.Objects.DTO.Inventory;
 using Galtefen.Charm.Objects.DTO;
 using Galtefen.Charm.Replication;
 using Galtefen.CharmSysCloud.Client.Store;
 using Galtefen.Charm.Objects.DTO.Invoice;
-using Galtefen.Charm.Objects.DTO.BillPay;
 using Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v2.EndPoints;
 using Galtefen.Charm.Objects.Specs.System;
-using Galtefen.JSMS.Business.Modules.Replication;
 
 namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v2
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using NLog;
-using Galtefen.Charm.Objects.Extensions;
 using Galtefen.CharmSysCloud.Dto;
 using Galtefen.CharmSysCloud.Client;
 using Galtefen.Charm.Objects.Replication;

@@ -2,16 +2,12 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Galtefen.CharmSysCloud.Client;
-using Galtefen.CharmSysCloud.Dto.OldDtos2;
 using Galtefen.Charm.Objects.Specs.System;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using NLog;
 using Galtefen.Charm.Objects.Replication;
-using Galtefen.CharmSysCloud.Dto.Collections;
 using System.Threading;
-using Galtefen.CharmSysCloud.Dto.OldDtos;
 using Galtefen.JSMS.Business.Application;
-using Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3.ServerCode;
 
 namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Galtefen.JSMS.Business.Model.Base;
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Model.Framework.Model.Common;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
 namespace Galtefen.JSMS.Business.Services.Framework.Services.Base

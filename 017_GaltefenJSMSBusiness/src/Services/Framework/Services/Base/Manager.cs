@@ -100,13 +100,13 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Base
 			if (_xpoSession.IsNewObject(bo))
 			{
 				if (_appSession.user != null)
-					bo.createdBy = _xpoSession.GetObjectByKey<Business.Model.Admin.Security.User>(_appSession.user.id);
+					bo.createdBy = _xpoSession.GetObjectByKey<Galtefen.JSMS.Business.Model.Admin.Security.User>(_appSession.user.id);
 
 				bo.createdTime = DateTime.Now;
 			}
 
 			if (_appSession.user != null)
-				bo.modifiedBy = _xpoSession.GetObjectByKey<Business.Model.Admin.Security.User>(_appSession.user.id);
+				bo.modifiedBy = _xpoSession.GetObjectByKey<Galtefen.JSMS.Business.Model.Admin.Security.User>(_appSession.user.id);
 
 
 			bo.modifiedTime = DateTime.Now;

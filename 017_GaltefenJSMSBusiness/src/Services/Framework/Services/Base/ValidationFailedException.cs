@@ -33,7 +33,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Base
             }
         }
 
-        public ValidationFailedException(string id, string message, string property)
+        public ValidationFailedException(string id, string message, string property = null)
         {
             ValidationError ve = new ValidationError(id, message, property);
             this.validationErrors = new ValidationErrors();

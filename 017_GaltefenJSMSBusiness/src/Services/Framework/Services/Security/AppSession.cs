@@ -3,27 +3,10 @@ using DevExpress.Xpo.DB;
 using NLog;
 using Galtefen.Charm.Common;
 using Galtefen.Charm.Configuration;
-using Galtefen.Charm.Objects.Printing;
 using Galtefen.JSMS.Business.Helpers.Framework;
-using Galtefen.JSMS.Business.Model.Admin.Configuration.Entities;
-using Galtefen.JSMS.Business.Model.Admin.Parameters.Entities;
-using Galtefen.JSMS.Business.Model.Admin.Parameters.Services;
 using Galtefen.JSMS.Business.Model.Admin.Security;
-using Galtefen.JSMS.Business.Model.Admin.Tax.Entities;
-using Galtefen.JSMS.Business.Model.Admin.Tax.Services;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Framework.Model.DTO;
-using Galtefen.JSMS.Business.Services.Admin.Commerce;
-using Galtefen.JSMS.Business.Services.Admin.Common;
-using Galtefen.JSMS.Business.Services.Admin.Configuration;
-using Galtefen.JSMS.Business.Services.Admin.Inventory;
-using Galtefen.JSMS.Business.Services.Admin.Parameters;
-using Galtefen.JSMS.Business.Services.Admin.Security;
-using Galtefen.JSMS.Business.Services.Admin.Tax;
-using Galtefen.JSMS.Business.Services.Cloud;
-using Galtefen.JSMS.Business.Services.Framework.Model.Settings;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
-using Galtefen.JSMS.Business.Services.Reports;
 using System;
 using System.Collections.Generic;
 using System.IO.Compression;
@@ -246,7 +229,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Security
             if (_station != null)
                 station_id = _station.id;
 
-            return Encryption.Encrypt(string.Format("{0};{1};{2}", _user.id, station_id, DateTime.Now), true, "TOKEN_PEPPER_PLACEHOLDER");
+            return Encryption.Encrypt(string.Format("{0};{1};{2}", _user.id, station_id, DateTime.Now), true, "TICKET_KEY_PLACEHOLDER");
         }
 
         #region IDisposable Members

@@ -1,12 +1,10 @@
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Model.Admin.Configuration.Entities;
 using Galtefen.JSMS.Business.Model.Admin.Security;
-using Galtefen.JSMS.Business.Model.Framework.Model.Common;
 using Galtefen.JSMS.Business.Model.Framework.Model.Settings;
-using Galtefen.JSMS.Business.Model.Framework.Model.Settings.Enum;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using IWebCustomer = Galtefen.Framework.Business.Model.IWebCustomer;
 
 namespace Galtefen.JSMS.Business.Services.Framework.Services.Security
 {

@@ -101,7 +101,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
             return defaultValue;
         }
 
-        public DateTime? GetSettingAsDateTime(string key, DateTime? defaultValue)
+        public DateTime? GetSettingAsDateTime(string key, DateTime? defaultValue = null)
         {
             Setting setting = _setProv.getSetting(key);
             DateTime result;

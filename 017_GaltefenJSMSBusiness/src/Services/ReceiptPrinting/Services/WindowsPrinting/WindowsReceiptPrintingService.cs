@@ -11,7 +11,6 @@ using Galtefen.JSMS.Business.Services.EMail;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting.Mappers;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers;
-using Galtefen.JSMS.Business.Services.Settings.Preferences;
 
 namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Services.WindowsPrinting
 {
@@ -189,7 +188,7 @@ namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Services.WindowsPrinti
         {
             using (var uow = _appSession.BeginUnitOfWork())
             {
-                var order = uow.Query<Business.Model.ECom.EComOrder>().FirstOrDefault(i => i.id == eComOrderId);
+                var order = uow.Query<Galtefen.JSMS.Business.Model.ECom.EComOrder>().FirstOrDefault(i => i.id == eComOrderId);
                 if (order == null)
                 {
                     return false;
@@ -239,7 +238,7 @@ namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Services.WindowsPrinti
         {
             using (var uow = _appSession.BeginUnitOfWork())
             {
-                var order = uow.Query<Business.Model.ECom.EComOrder>().FirstOrDefault(i => i.id == eComOrderId);
+                var order = uow.Query<Galtefen.JSMS.Business.Model.ECom.EComOrder>().FirstOrDefault(i => i.id == eComOrderId);
                 if (order == null)
                 {
                     return null;

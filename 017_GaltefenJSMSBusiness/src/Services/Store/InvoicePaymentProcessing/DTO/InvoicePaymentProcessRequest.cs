@@ -1,7 +1,7 @@
-using Galtefen.JSMS.Business.Model.InvoicePayment;
+using static Galtefen.JSMS.Business.Model.InvoicePayment;
 using System;
 using Galtefen.JSMS.Business.CreditCardProcessing;
-using Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
+using static Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module;
 
 namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO
 {

@@ -1,4 +1,3 @@
-using Galtefen.JSMS.Business.FiscalDocuments.Providers.Chile.AlreVan.Interface.Objects;
 using System.Linq;
 using System.Xml.Linq;
 using static Galtefen.JSMS.Business.FiscalDocuments.Providers.Chile.AlreVan.Interface.Objects.AlreVanInvoice;

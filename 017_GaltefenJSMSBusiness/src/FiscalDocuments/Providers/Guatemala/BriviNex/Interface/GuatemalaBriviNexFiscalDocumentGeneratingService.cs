@@ -1,7 +1,6 @@
 using Microsoft.CSharp.RuntimeBinder;
 using NLog;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Services.Framework.Static;
 using System;
 using System.Threading.Tasks;
 
@@ -18,8 +17,6 @@ using System.IO;
 using System.Threading;
 using System.Linq.Expressions;
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Services.Logging;
-using Galtefen.JSMS.Business.Services.Services.CharmSysCloud;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.FiscalDocuments.Generating;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
@@ -28,7 +25,6 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using conectorfelv2;
 using Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.Interface.Objects;
 using Newtonsoft.Json;
-using Galtefen.JSMS.Business.Model.Setup;
 using Newtonsoft.Json.Linq;
 
 namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.Interface

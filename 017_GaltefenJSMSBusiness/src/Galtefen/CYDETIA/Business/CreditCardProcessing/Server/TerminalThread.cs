@@ -1,14 +1,13 @@
 using System;
 using System.Threading;
 using NLog;
-using Galtefen.CYDETIA.Business.Common;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.CardProcessorManagers.Contracts;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.Server.Contracts;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Contracts;
-using Galtefen.CYDETIA.Business.Interfaces.DTO.v11;
-using Galtefen.CYDETIA.Business.Services.Framework.Services.Base;
-using Galtefen.CYDETIA.Business.Services.Framework.Services.Security;
-using Galtefen.CYDETIA.Business.Services.Store.InvoicePaymentProcessing;
+using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Contracts;
+using Galtefen.JSMS.Business.CreditCardProcessing.Server.Contracts;
+using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Contracts;
+using Galtefen.JSMS.Business.Interfaces.DTO.v11;
+using Galtefen.JSMS.Business.Services.Framework.Services.Base;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing;
 
 namespace Galtefen.CYDETIA.Business.CreditCardProcessing.Server
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Contracts;
 using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.FakeTerminal;
+using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Contracts;
 
 namespace Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers
 {

@@ -1,12 +1,9 @@
 using DevExpress.Xpo;
 using Galtefen.Framework.Business;
-using Galtefen.CYDETIA.Business.Model;
-using Galtefen.CYDETIA.Business.Services.Inventory;
 using System.Linq;
 using Galtefen.Framework.Business.Model.Base;
-using Galtefen.Framework.Business.Model.ReportViewer;
 using Galtefen.Framework.Business.Services;
-using Galtefen.CYDETIA.Business.Model.Services;
+using Galtefen.JSMS.Business.Model;
 
 
 namespace Galtefen.CYDETIA.Business.Services.Store {

@@ -6,7 +6,6 @@ using Galtefen.Charm.Objects;
 using Galtefen.Charm.Objects.DTO;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v2.EndPoints;
-using Galtefen.Charm.Objects.Filters.Blank;
 using Galtefen.Charm.Objects.DTO.Inventory;
 using Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v2;
 

@@ -11,7 +11,6 @@ using Galtefen.Charm.Replication.Protocol.API;
 using Galtefen.Charm.Replication.Protocol.Objects;
 using Galtefen.Framework.Business.Model.Base;
 using Galtefen.JSMS.Business.Model.Replication;
-using Galtefen.JSMS.Business.Model.Replication.Rules;
 using ReplicationRevisionList =
     System.Collections.Generic.IEnumerable<
         Galtefen.Charm.Replication.Protocol.Objects.ReplicatedEntityRevision>;

@@ -6,7 +6,6 @@ using Galtefen.Charm.Objects.DTO.System;
 using Galtefen.Charm.Objects.Specs.System;
 using Galtefen.JSMS.Business.Database;
 using Galtefen.JSMS.Business.Model.Replication.v3;
-using Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3.UploadService;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.SystemValues;
 using System;

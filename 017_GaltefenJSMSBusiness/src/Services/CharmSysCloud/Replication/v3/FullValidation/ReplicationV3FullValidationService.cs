@@ -1,5 +1,4 @@
 using Galtefen.CharmSysCloud.Client;
-using Galtefen.Charm.Objects.Dto.Replication.v3;
 using Galtefen.Charm.Objects.Specs.System;
 using Galtefen.JSMS.Business.Model.Replication.v3;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;

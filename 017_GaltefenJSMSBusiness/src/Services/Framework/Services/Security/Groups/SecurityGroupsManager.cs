@@ -13,7 +13,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Security.Groups
   public class GroupFunctionAssignmentNode : INotifyPropertyChanged
   {
     private GroupFunctionAssignmentNode _parent;
-    private Business.Model.Admin.Security.Function _function;
+    private Galtefen.JSMS.Business.Model.Admin.Security.Function _function;
     private Group _group;
     private List<GroupFunctionAssignmentNode> _nodes;
 
@@ -24,7 +24,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Security.Groups
     /// </summary>
     public int parentID => _function.ParentFunction == null ? 0 : _function.ParentFunction.id ;
 
-    public GroupFunctionAssignmentNode(Business.Model.Admin.Security.Function f, Group g, List<GroupFunctionAssignmentNode> nodes)
+    public GroupFunctionAssignmentNode(Galtefen.JSMS.Business.Model.Admin.Security.Function f, Group g, List<GroupFunctionAssignmentNode> nodes)
     {
       _function = f;
       _group = g;

@@ -56,7 +56,7 @@ namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers.DspFerma.Rece
             get => this._puerto;
             set {
                 if (value < 1 || value > 4)
-                    throw new System.ArgumentOutOfRangeException(nameof(Puerto), Resources.Receipt_Puerto_Value_should_be_between_1_4);
+                    throw new System.ArgumentOutOfRangeException(nameof(Puerto), Properties.Resources.Receipt_Puerto_Value_should_be_between_1_4);
                 this._puerto = value;
             }
         }
@@ -111,7 +111,7 @@ namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers.DspFerma.Rece
                 if (!_printerDocumentTypes[this.PrinterType].ContainsKey(value))
                     throw new System.ArgumentOutOfRangeException(
                         nameof(TipoDocumento),
-                        Resources.Receipt_TipoDocumento_Printer_doesn_t_support_this_type_of_document);
+                        Properties.Resources.Receipt_TipoDocumento_Printer_doesn_t_support_this_type_of_document);
 
                 this._tipoDocumento = value;
             }
@@ -122,7 +122,7 @@ namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers.DspFerma.Rece
             get => this._caja;
             set {
                 if (value < 0 || value > 9999)
-                    throw new System.ArgumentOutOfRangeException(nameof(Caja), Resources.Receipt_Caja_Sould_be_betweeen_0___9999);
+                    throw new System.ArgumentOutOfRangeException(nameof(Caja), Properties.Resources.Receipt_Caja_Sould_be_betweeen_0___9999);
                 this._caja = value;
             }
         }
@@ -132,7 +132,7 @@ namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers.DspFerma.Rece
             get => this._sucursal;
             set {
                 if (value < 0 || value > 9999)
-                    throw new System.ArgumentOutOfRangeException(nameof(Sucursal), Resources.Receipt_Caja_Sould_be_betweeen_0___9999);
+                    throw new System.ArgumentOutOfRangeException(nameof(Sucursal), Properties.Resources.Receipt_Caja_Sould_be_betweeen_0___9999);
                 this._sucursal = value;
             }
         }
@@ -147,7 +147,7 @@ namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers.DspFerma.Rece
             get => this._copias;
             set {
                 if (value < 1 || value > 4)
-                    throw new System.ArgumentOutOfRangeException(nameof(Copias), Resources.Receipt_Puerto_Value_should_be_between_1_4);
+                    throw new System.ArgumentOutOfRangeException(nameof(Copias), Properties.Resources.Receipt_Puerto_Value_should_be_between_1_4);
 
                 this._copias = value;
             }

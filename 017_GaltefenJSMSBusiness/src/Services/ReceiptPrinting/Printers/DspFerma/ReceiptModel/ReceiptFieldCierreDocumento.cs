@@ -1,5 +1,4 @@
 using Galtefen.JSMS.Business.Helpers;
-using Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers.DspFerma.Utils;
 
 namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Printers.DspFerma.ReceiptModel
 {

@@ -1,7 +1,6 @@
 using System;
 using NLog;
 using Galtefen.Framework.Business;
-using Galtefen.Framework.Business.Helpers;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.Verifone.DeviceInterface.Commands;
 using Galtefen.Verifone.DeviceInterface.Responses;

@@ -1,16 +1,15 @@
 using System;
 using System.Data.SqlClient;
 using System.Threading;
-using Galtefen.CYDETIA.Business.Base;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.CardProcessorManagers.Common;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.CardProcessorManagers.Contracts;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.Common;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.Helper;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.ProcessorManagers.Common;
-using Galtefen.CYDETIA.Business.Interfaces.Common;
-using Galtefen.CYDETIA.Business.Model.Base;
-using Galtefen.CYDETIA.Business.Services.Framework.Services.Base;
-using Galtefen.CYDETIA.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Common;
+using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Contracts;
+using Galtefen.JSMS.Business.CreditCardProcessing.Common;
+using Galtefen.JSMS.Business.CreditCardProcessing.Helper;
+using Galtefen.JSMS.Business.CreditCardProcessing.ProcessorManagers.Common;
+using Galtefen.JSMS.Business.Interfaces.Common;
+using Galtefen.JSMS.Business.Model.Base;
+using Galtefen.JSMS.Business.Services.Framework.Services.Base;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
 namespace Galtefen.CYDETIA.Business.CreditCardProcessing.ProcessorManagers.TestProcessor
 {

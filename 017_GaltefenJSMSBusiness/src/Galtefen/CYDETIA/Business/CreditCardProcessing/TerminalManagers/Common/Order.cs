@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Contracts;
+using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Contracts;
 
 namespace Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Common
 {

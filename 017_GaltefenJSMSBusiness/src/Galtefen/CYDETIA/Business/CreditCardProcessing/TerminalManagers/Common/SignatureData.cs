@@ -1,4 +1,4 @@
-using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Contracts;
+using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Contracts;
 
 namespace Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Common
 {

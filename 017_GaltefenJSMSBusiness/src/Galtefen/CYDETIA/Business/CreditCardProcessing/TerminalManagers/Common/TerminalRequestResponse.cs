@@ -1,5 +1,5 @@
-using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Contracts;
-using Galtefen.CYDETIA.Business.Interfaces.DTO.v11;
+using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Contracts;
+using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 
 
 namespace Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Common

@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Common;
-using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Contracts;
-using Galtefen.CYDETIA.Business.Interfaces.DTO.v11;
+using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Contracts;
+using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 
 namespace Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.FakeTerminal
 {

@@ -1,4 +1,4 @@
-namespace Galtefen.CYDETIA.Business.Database.Changes.InternationalAddresses {
+namespace Galtefen.JSMS.Business.Database.Changes.InternationalAddresses {
     using System;
     using Migrator.Framework;
     

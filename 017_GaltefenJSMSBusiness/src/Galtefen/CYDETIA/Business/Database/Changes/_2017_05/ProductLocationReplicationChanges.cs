@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using DotNetProjects.Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2017_05
+namespace Galtefen.JSMS.Business.Database.Changes._2017_05
 {
     [Migration(2017, 5, 11, 21, 47, 02)]
     public class ProductLocationReplicationChanges : Migration

@@ -1,6 +1,6 @@
 using DotNetProjects.Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2017_06
+namespace Galtefen.JSMS.Business.Database.Changes._2017_06
 {
     [Migration(2017, 6, 29, 9, 28, 01)]
     public class AddInvoiceLookupCodeUniqueConstraint : Migration

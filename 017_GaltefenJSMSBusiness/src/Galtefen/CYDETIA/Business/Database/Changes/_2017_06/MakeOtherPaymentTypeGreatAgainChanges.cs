@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using DotNetProjects.Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2017_06
+namespace Galtefen.JSMS.Business.Database.Changes._2017_06
 {
     [Migration(2017, 6, 26, 21, 27, 00)]
     public class MakeOtherPaymentTypeGreatAgainChanges: Migration

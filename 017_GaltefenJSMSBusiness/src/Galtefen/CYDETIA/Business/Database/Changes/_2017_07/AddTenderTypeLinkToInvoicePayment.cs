@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using DotNetProjects.Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2017_07
+namespace Galtefen.JSMS.Business.Database.Changes._2017_07
 {
     [Migration(2017, 8, 7, 9, 48, 00)]
     public class AddTenderTypeLinkToInvoicePayment: Migration

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using DotNetProjects.Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2017_07
+namespace Galtefen.JSMS.Business.Database.Changes._2017_07
 {
     [Migration(2017, 8, 30, 10, 49, 04)]
     public class CreatePromotionTable: Migration

@@ -1,6 +1,6 @@
 using DotNetProjects.Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2017_10
+namespace Galtefen.JSMS.Business.Database.Changes._2017_10
 {
     [Migration(2017, 10, 23, 1, 1 ,1)]
     public class CreateIndexOnReplicatedEntity: Migration

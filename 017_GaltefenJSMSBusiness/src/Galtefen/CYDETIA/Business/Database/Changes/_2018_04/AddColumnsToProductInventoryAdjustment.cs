@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using DotNetProjects.Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2018_04
+namespace Galtefen.JSMS.Business.Database.Changes._2018_04
 {
     [Migration(2018, 4, 11, 9, 11, 00)]
     public class AddColumnsToProductInventoryAdjustment: Migration

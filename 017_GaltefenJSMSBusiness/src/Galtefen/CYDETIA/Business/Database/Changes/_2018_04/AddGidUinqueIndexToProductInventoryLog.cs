@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using DotNetProjects.Migrator.Framework;
-using Galtefen.CYDETIA.Business.Database.Helpers;
+using Galtefen.JSMS.Business.Database.Helpers;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2018_04
+namespace Galtefen.JSMS.Business.Database.Changes._2018_04
 {
     [Migration(2018, 5, 11, 9, 11, 01)]
     public class AddGidUinqueIndexToProductInventoryLog: Migration

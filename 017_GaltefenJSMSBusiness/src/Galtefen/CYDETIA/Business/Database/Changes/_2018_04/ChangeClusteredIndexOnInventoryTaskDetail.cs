@@ -1,9 +1,9 @@
 using System.Linq;
 using System.Threading.Tasks;
 using DotNetProjects.Migrator.Framework;
-using Galtefen.CYDETIA.Business.Database.Helpers;
+using Galtefen.JSMS.Business.Database.Helpers;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2018_04
+namespace Galtefen.JSMS.Business.Database.Changes._2018_04
 {
     [Migration(2019, 5, 16, 19, 54, 19)]
     public class ChangeClusteredIndexOnInventoryTaskDetail: Migration

@@ -1,7 +1,7 @@
 using DotNetProjects.Migrator.Framework;
-using Galtefen.CYDETIA.Business.Database.Helpers;
+using Galtefen.JSMS.Business.Database.Helpers;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2018_04
+namespace Galtefen.JSMS.Business.Database.Changes._2018_04
 {
     [Migration(2018, 5, 16, 20, 54, 20)]
     public class CreateSomeMOreIndexes: Migration

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using DotNetProjects.Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2018_04
+namespace Galtefen.JSMS.Business.Database.Changes._2018_04
 {
     [Migration(2018, 5, 16, 20, 54, 19)]
     public class CreateUniqueIndexOnInventoryTask: Migration

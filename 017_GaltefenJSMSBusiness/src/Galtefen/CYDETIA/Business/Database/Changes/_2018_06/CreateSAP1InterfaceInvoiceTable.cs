@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using DotNetProjects.Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2018_06
+namespace Galtefen.JSMS.Business.Database.Changes._2018_06
 {
     /// <summary>
     /// The migration runner orders and records steps by this timestamp, so it must stay unique and

@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using System.Linq;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2019_08
+namespace Galtefen.JSMS.Business.Database.Changes._2019_08
 {
     /// <summary>
     /// Adds the referenced invoice column to InvoicePayment and the referencing payments flag to Invoice

@@ -1,7 +1,7 @@
 using System.Linq;
 using Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2019_08
+namespace Galtefen.JSMS.Business.Database.Changes._2019_08
 {
     /// <summary>
     /// Creates the store and employee performance procedures for a month and year

@@ -1,7 +1,7 @@
 using System.Linq;
 using Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2020
+namespace Galtefen.JSMS.Business.Database.Changes._2020
 {
     /// <summary>
     /// Creates the RepV3 change tracking tables, status view and customer triggers
@@ -179,7 +179,7 @@ GO
         {
             // The script relies on GO batch splitting, since CREATE VIEW and CREATE TRIGGER must
             // each start their own batch.
-            Galtefen.CYDETIA.Business.Database.Helpers.ScriptHelper.RunScript(Database, script);
+            Galtefen.JSMS.Business.Database.Helpers.ScriptHelper.RunScript(Database, script);
         }
         /// <summary>
         /// Empty because the script drops and recreates the tracking tables, so there is nothing to

@@ -1,7 +1,7 @@
 using Migrator.Framework;
-using Galtefen.CYDETIA.Business.Database.Helpers;
+using Galtefen.JSMS.Business.Database.Helpers;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2020
+namespace Galtefen.JSMS.Business.Database.Changes._2020
 {
     /// <summary>
     /// Generates triggers and initial population for RepV3 - CRV3Mar20

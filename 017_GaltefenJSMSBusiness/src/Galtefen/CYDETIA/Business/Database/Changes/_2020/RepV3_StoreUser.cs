@@ -1,6 +1,6 @@
 using Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2020
+namespace Galtefen.JSMS.Business.Database.Changes._2020
 {
     /// <summary>
     /// Generates triggers and initial population for StoreUser - CRV3Mar20

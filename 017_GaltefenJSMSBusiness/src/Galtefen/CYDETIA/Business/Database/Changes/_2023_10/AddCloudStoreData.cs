@@ -1,11 +1,9 @@
 using Migrator.Framework;
-using Galtefen.CYDETIA.Business.Jobs.Replication;
-using Galtefen.CYDETIA.Business.Database.Changes._2022_07;
-using Galtefen.CYDETIA.Business.Database.Changes._2020;
+using Galtefen.JSMS.Business.Database.Changes._2020;
 using Galtefen.Charm.Objects.Specs.System;
 using System.Data;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2023_10
+namespace Galtefen.JSMS.Business.Database.Changes._2023_10
 {
     [Migration(2023, 10, 31, 1, 1, 1)]
     public class AddCloudStoreData : Migration

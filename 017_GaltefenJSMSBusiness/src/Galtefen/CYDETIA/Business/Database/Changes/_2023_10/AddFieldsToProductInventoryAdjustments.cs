@@ -1,12 +1,10 @@
 using Migrator.Framework;
-using Galtefen.CYDETIA.Business.Jobs.Replication;
-using Galtefen.CYDETIA.Business.Database.Changes._2022_07;
-using Galtefen.CYDETIA.Business.Database.Changes._2020;
+using Galtefen.JSMS.Business.Database.Changes._2020;
 using Galtefen.Charm.Objects.Specs.System;
 using System.Data;
 using System;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2023_10
+namespace Galtefen.JSMS.Business.Database.Changes._2023_10
 {
     /// <summary>
     /// The timestamp sorts before the other 2023-10 changes even though the file sits with them, so

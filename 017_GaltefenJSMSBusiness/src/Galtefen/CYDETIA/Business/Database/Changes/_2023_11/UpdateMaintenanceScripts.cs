@@ -1,8 +1,8 @@
 using Migrator.Framework;
-using Galtefen.CYDETIA.Business.Database.Helpers;
 using System;
+using Galtefen.JSMS.Business.Database.Helpers;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2023_11
+namespace Galtefen.JSMS.Business.Database.Changes._2023_11
 {
     public class UpdateMaintenanceScripts
     {

@@ -1,7 +1,7 @@
 using Migrator.Framework;
-using Galtefen.CYDETIA.Business.Database.Helpers;
+using Galtefen.JSMS.Business.Database.Helpers;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2023_11
+namespace Galtefen.JSMS.Business.Database.Changes._2023_11
 {
     [Migration(2023, 11, 16, 18, 12, 0)]
     public class UpdateNewEmployeeRankingsStoredProc : Migration

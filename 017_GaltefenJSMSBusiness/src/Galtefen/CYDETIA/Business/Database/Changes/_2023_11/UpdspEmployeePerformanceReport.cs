@@ -1,6 +1,6 @@
 using Migrator.Framework;
 
-namespace Galtefen.CYDETIA.Business.Database.Changes._2023_11
+namespace Galtefen.JSMS.Business.Database.Changes._2023_11
 {
     /// <summary>
     /// This timestamp sorts before the ranking procedure change, so both report procedures are

@@ -14,25 +14,23 @@ using NLog;
 
 // xpo
 using DevExpress.Xpo;
-using Galtefen.CYDETIA.Business.FiscalDocuments.Generating.ConfigProvider;
-using Galtefen.CYDETIA.Business.FiscalDocuments.Services;
+using Galtefen.JSMS.Business.FiscalDocuments.Generating.ConfigProvider;
+using Galtefen.JSMS.Business.FiscalDocuments.Services;
+using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Business.Constants;
+using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices;
+using Galtefen.JSMS.Business.FiscalDocuments.Model;
+using Galtefen.JSMS.Business.FiscalDocuments.Model.Config;
+using Galtefen.JSMS.Business.Model.Store;
+using Galtefen.JSMS.Business.Model.FiscalDocuments;
 
 // business
-using Galtefen.CYDETIA.Business.Model;
-using Galtefen.CYDETIA.Business.Constants;
-using Galtefen.CYDETIA.Business.Services.Framework.Services.Settings;
-using Galtefen.CYDETIA.Business.Services.Framework.Services.Security;
 
-using Galtefen.CYDETIA.Business.FiscalDocuments.GeneratingServices;
-using Galtefen.CYDETIA.Business.FiscalDocuments.Model;
-using Galtefen.CYDETIA.Business.FiscalDocuments.Model.Config;
 
-using Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Uruguay.Sicfe.Interface.Objects;
-using Galtefen.CYDETIA.Business.Model.Store;
 using static Galtefen.CYDETIA.Business.Model.InvoiceLog;
-using Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Uruguay.Sicfe.Interface.Objects.CFE_Resp;
 
-using Galtefen.CYDETIA.Business.Model.FiscalDocuments;
 
 namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Uruguay.Sicfe
 {
