@@ -38,12 +38,12 @@ namespace Galtefen.JSMS.Business.Services.ReceiptPrinting.Services
     {
         ReceiptPrinterSettings GetSettings();
         void EmailReceipt(int invoiceId, string emailAddress);
-        XtraReport GetReceiptXtraReport(int invoiceId, ReceiptTypeToPrint typeToPrint = ReceiptTypeToPrint.Regular, IEnumerable<PartialGiftReceiptDetailDTO> partialGiftDetail = null);
+        XtraReport GetReceiptXtraReport(int invoiceId, ReceiptTypeToPrint receiptType = ReceiptTypeToPrint.Regular, IEnumerable<PartialGiftReceiptDetailDTO> partialGiftDetail = null);
         XtraReport GetPaymentReceiptXtraReport(int invoicePaymentId);
         bool PrintPaymentReceipt(int paymentId, string printerCode);
         XtraReport GetEComOrderReceipt(int eComOrderId);
         bool PrintEComOrderReceipt(int eComOrderId, string printerCode);
         bool PrintTestReceipt(string printerCode, ReceiptTypeToPrint receiptTypingType);
-        bool PrintReceipt( int invoiceId, string printerCode, short copies = 1, ReceiptTypeToPrint typeToPrint = ReceiptTypeToPrint.Regular, IEnumerable<PartialGiftReceiptDetailDTO> partialGiftDetail = null );
+        bool PrintReceipt( int invoiceId, string printerCode, short copies = 1, ReceiptTypeToPrint receiptType = ReceiptTypeToPrint.Regular, IEnumerable<PartialGiftReceiptDetailDTO> partialGiftDetail = null );
     }
 }
