@@ -136,6 +136,7 @@ namespace DevExpress.Xpo
         }
 
         protected void OnChanged(string propertyName) => OnChanged(propertyName, null, null);
+        protected void RaisePropertyChangedEvent(string propertyName) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         protected void OnChanged() => RaiseChanged(new ObjectChangeEventArgs(_session, this, ObjectChangeReason.Reset));
 
@@ -205,7 +206,7 @@ namespace DevExpress.Xpo
             return true;
         }
 
-        protected XPCollection<T> GetCollection<T>(string propertyName) where T : class
+        protected XPCollection<T> GetCollection<T>([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) where T : class
         {
             if (Collections == null) Collections = new Dictionary<string, XPBaseCollection>();
             if (!Collections.TryGetValue(propertyName, out var c))

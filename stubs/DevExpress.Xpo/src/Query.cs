@@ -25,6 +25,9 @@ namespace DevExpress.Xpo
 
         public XPQuery(IDataLayer dataLayer) : this(new Session(dataLayer)) { }
 
+        /// <summary>The same query over the objects as they stand in the session's open changes.</summary>
+        public XPQuery<T> InTransaction() => new XPQuery<T>(Session, true, _expression);
+
         XPQuery(Session session, bool inTransaction, Expression expression) : this(session, inTransaction)
         {
             _expression = expression;

@@ -762,6 +762,8 @@ namespace DevExpress.Xpo
         // ---------------------------------------------------------------- commit
 
         /// <summary>Runs the saving events, then writes the pending inserts, updates, links and deletes in one transaction.</summary>
+        public void FlushChanges() => Flush();
+
         internal virtual void Flush()
         {
             if (ToSave.Count == 0 && ToDelete.Count == 0 && Links.Count == 0) return;
@@ -1314,7 +1316,6 @@ namespace DevExpress.Xpo
             DropChanges();
         }
 
-        public void FlushChanges() => Flush();
     }
 
     /// <summary>

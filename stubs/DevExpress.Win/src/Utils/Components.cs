@@ -244,7 +244,16 @@ namespace DevExpress.Utils.Layout
 
 // Namespaces the code names in using directives only.
 namespace DevExpress.Utils.MVVM { internal static class Namespace { } }
-namespace DevExpress.Utils.Extensions { internal static class Namespace { } }
+namespace DevExpress.Utils.Extensions
+{
+    public static class EnumerableExtensions
+    {
+        public static void ForEach<T>(this System.Collections.Generic.IEnumerable<T> source, System.Action<T> action)
+        {
+            foreach (var item in source) action(item);
+        }
+    }
+}
 namespace DevExpress.XtraEditors.ViewInfo { internal static class Namespace { } }
 namespace DevExpress.XtraEditors.Filtering { internal static class Namespace { } }
 namespace DevExpress.XtraGrid.Rows { internal static class Namespace { } }
