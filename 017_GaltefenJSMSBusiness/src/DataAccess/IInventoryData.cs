@@ -17,7 +17,7 @@ namespace Galtefen.JSMS.Business.DataAccess
         /// Null parameters mean no filter. A vendor id is honoured only when the location stocks
         /// that vendor alone.
         /// </summary>
-        IEnumerable<CurrentProductInventory> GetAllProductsForTask(int? productLocationId, int? vendorId);
+        IEnumerable<CurrentProductInventory> GetAllProductsForTask(int? productLocationId, int? vendorId = null);
         IEnumerable<ProductVendor> GetAllVendorsForLocation(int? productLocationId);
     }
 }

@@ -1,4 +1,4 @@
-
+using Galtefen.JSMS.Business.Model;
 namespace Galtefen.JSMS.Business.DataAccess
 {
     public interface ISharedImageData

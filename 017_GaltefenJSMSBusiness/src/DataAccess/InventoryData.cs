@@ -126,7 +126,7 @@ namespace Galtefen.JSMS.Business.DataAccess
         /// applied when every vendor at the location has the requested id. Otherwise all stock rows
         /// are returned unfiltered.
         /// </summary>
-        public IEnumerable<CurrentProductInventory> GetAllProductsForTask(int? productLocationId,int? vendorId)
+        public IEnumerable<CurrentProductInventory> GetAllProductsForTask(int? productLocationId,int? vendorId = null)
         {
             IQueryable<CurrentProductInventory> returnedData = _sess.Query<CurrentProductInventory>()
                 .Where(cpi => cpi.qtyOnHand > 0  || cpi.qtyOnHandReserved > 0);

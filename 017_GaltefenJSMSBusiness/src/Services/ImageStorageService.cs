@@ -3,6 +3,7 @@ using System.IO;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.DataAccess;
 using Galtefen.JSMS.Business.Helpers;
+using Galtefen.JSMS.Business.Model;
 
 namespace Galtefen.JSMS.Business.Services
 {

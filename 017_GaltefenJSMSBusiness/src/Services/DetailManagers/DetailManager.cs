@@ -11,7 +11,7 @@ namespace Galtefen.JSMS.Business.Services.DetailManagers
     /// <summary>
     /// Base for detail managers that need an XPO session and the application session.
     /// </summary>
-    public class DetailManager : Services
+    public class DetailManager : Framework.Services.Services
     {
         protected Session xpoSession;
         protected AppSession _appSession;

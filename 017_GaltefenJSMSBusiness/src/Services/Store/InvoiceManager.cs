@@ -9,6 +9,7 @@ using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.JSMS.Business.Model;
+using ProductType = Galtefen.JSMS.Business.Model.ProductType;
 using Galtefen.JSMS.Business.Model.Base;
 using Galtefen.JSMS.Business.Model.Admin.Security;
 using Galtefen.JSMS.Business.Model.Store;

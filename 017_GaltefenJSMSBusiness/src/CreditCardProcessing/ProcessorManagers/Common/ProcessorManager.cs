@@ -1,6 +1,7 @@
 using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Common;
 using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Contracts;
 using Galtefen.JSMS.Business.CreditCardProcessing.PayWare;
+using Galtefen.CYDETIA.Business.CreditCardProcessing.ProcessorManagers.TestProcessor;
 using Galtefen.JSMS.Business.Interfaces.Contracts;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.JSMS.Business.Model.Base;

@@ -1,5 +1,7 @@
 using System;
 using System.Threading;
+using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers;
+using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.Common;
 using NLog;
 using Galtefen.JSMS.Business.CreditCardProcessing.Helper;
 using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Contracts;

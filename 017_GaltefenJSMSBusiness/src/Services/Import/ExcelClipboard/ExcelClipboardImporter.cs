@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using DevExpress.Xpo;
 using System.Windows.Forms;
 using Galtefen.Charm.Objects.Specs.Store.Inventory;
 using Galtefen.JSMS.Business.Helpers;
 using Galtefen.JSMS.Business.Model;
+using ProductType = Galtefen.JSMS.Business.Model.ProductType;
 
 namespace Galtefen.JSMS.Business.Services.Import.ExcelClipboard {
 /// <summary>

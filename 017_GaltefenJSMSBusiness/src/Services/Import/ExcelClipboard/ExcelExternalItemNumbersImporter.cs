@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using DevExpress.Xpo;
 using System.Windows.Forms;
 using Galtefen.JSMS.Business.Helpers;
 using Galtefen.JSMS.Business.Model;

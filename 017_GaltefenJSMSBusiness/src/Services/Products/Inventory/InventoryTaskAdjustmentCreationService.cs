@@ -5,6 +5,7 @@ using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
 using System.Linq;
+using InventoryTaskType = Galtefen.JSMS.Business.Model.InventoryTaskType;
 
 namespace Galtefen.JSMS.Business.Services.Products.Inventory
 {

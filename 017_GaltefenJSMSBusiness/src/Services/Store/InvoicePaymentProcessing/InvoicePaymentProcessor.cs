@@ -12,6 +12,7 @@ using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Interfaces.Common;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.JSMS.Business.Model;
+using CreditCardType = Galtefen.JSMS.Business.Interfaces.Common.CreditCardType;
 using Galtefen.JSMS.Business.Model.Base;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 

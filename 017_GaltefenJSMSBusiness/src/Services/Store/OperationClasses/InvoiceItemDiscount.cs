@@ -22,7 +22,7 @@ namespace Galtefen.JSMS.Business.Services.Store.OperationClasses
             _mgr = mgr;
             _id = id;
             // Supplies LocalizationHelper, which percent discounts need for rounding.
-            ServiceLocator.Inject<InvoiceItemDiscount>(this);
+            ServiceLocator.Inject(this);
         }
 
         public ValidationErrors validate()

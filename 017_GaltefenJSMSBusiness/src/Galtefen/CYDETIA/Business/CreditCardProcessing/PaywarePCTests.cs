@@ -11,7 +11,7 @@ namespace Galtefen.CYDETIA.Business.CreditCardProcessing
     {
 
        
-                public Galtefen.CYDETIA.Business.CreditCardProcessing.CardProcessorManagers.Payware.PaywareTransactionResult CreditCardSaleManual()
+                public Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payware.PaywareTransactionResult CreditCardSaleManual()
 		        {
                     // A fresh client per call, so no connection or state is shared between the two
                     // sample sales.
@@ -63,7 +63,7 @@ namespace Galtefen.CYDETIA.Business.CreditCardProcessing
        /// Same sale as the manual one, but the card is given as swiped track data instead of keyed
        /// fields.
        /// </summary>
-       public Galtefen.CYDETIA.Business.CreditCardProcessing.CardProcessorManagers.Payware.PaywareTransactionResult CreditCardSaleStripe()
+       public Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payware.PaywareTransactionResult CreditCardSaleStripe()
 		        {
                     SimpleXMLTCPClient simpleXMLTCPClient = new SimpleXMLTCPClient();
 

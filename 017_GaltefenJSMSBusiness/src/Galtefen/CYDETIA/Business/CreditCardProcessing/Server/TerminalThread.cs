@@ -195,7 +195,7 @@ namespace Galtefen.CYDETIA.Business.CreditCardProcessing.Server
             }
             finally
             {
-                _request.Status.State = Interfaces.Contracts.RequestState.Completed;
+                _request.Status.State = Galtefen.JSMS.Business.Interfaces.Contracts.RequestState.Completed;
                 // The lock is already held by ThreadMain; .NET monitors allow the same thread to
                 // enter again.
                 lock (_myLock)

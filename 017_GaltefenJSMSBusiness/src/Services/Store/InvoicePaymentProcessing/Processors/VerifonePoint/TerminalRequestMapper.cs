@@ -4,6 +4,7 @@ using Galtefen.Framework.Business;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.Verifone.DeviceInterface.Commands;
 using Galtefen.Verifone.DeviceInterface.Responses;
+using Galtefen.JSMS.Business.Helpers.Framework;
 
 // ReSharper disable once CheckNamespace
 namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.Processors.VerifonePoint
@@ -43,16 +44,16 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.Process
             switch (responseMediaType.ToUpper())
             {
                 case "VISA":
-                    return CreditCardHelper.CreditCardType.Visa;
+                    return CreditCardHelper.CreditCardType.visa;
                 case "MC":
                 case "MASTERCARD":
-                    return CreditCardHelper.CreditCardType.MasterCard;
+                    return CreditCardHelper.CreditCardType.masterCard;
                 case "AMEX":
-                    return CreditCardHelper.CreditCardType.Amex;
+                    return CreditCardHelper.CreditCardType.amex;
                 case "DISC":
-                    return CreditCardHelper.CreditCardType.Discover;
+                    return CreditCardHelper.CreditCardType.discover;
             }
-            return CreditCardHelper.CreditCardType.None;
+            return CreditCardHelper.CreditCardType.unknown;
         }
 
         /// <summary>
