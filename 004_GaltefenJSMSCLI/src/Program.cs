@@ -52,6 +52,10 @@ using Galtefen.JSMS.Business.Services.InterfacesExternal.SAP1;
 using Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra;
 using Galtefen.JSMS.Business.Services.MultiCurrency;
 using Galtefen.JSMS.Business.Services.PuntaCarretas;
+using Galtefen.JSMS.Business.Services.Firewall;
+using Galtefen.JSMS.Business.Services.Couch.ProductLocationSync;
+using Galtefen.Charm.Configuration;
+using Galtefen.Charm.Configuration.Config;
 
 
 
@@ -144,6 +148,7 @@ namespace Galtefen.JSMS.CLI
       charmc.exe fixmexico
       charmc.exe s2s
       charmc.exe repv3 run
+      charmc.exe repv3 (genbulkfile | sendbulkfile) [--entity=<entity>]
       charmc.exe cscsite inventory
       charmc.exe cscsite sales
       charmc.exe cscsite sale <ordernumber> (reprocess | resendreceipt )
@@ -213,6 +218,55 @@ Options:
                     Console.WriteLine("{0} {1} {2} {3} {4}", server.ApiKey, server.IpAddress, server.StoreName,
                         server.IsLocal, server.Version);
                 }
+                return;
+            }
+
+            // localsettings shows or changes the database connection in charm.config, the one
+            // DatalayerManager opens. It runs before the database is opened, so a connection that
+            // does not work can still be mended with it.
+            if (parameters["localsettings"].IsTrue)
+            {
+                var configService = ServiceLocator.Resolve<ICharmConfigurationService>();
+                var connection = configService.Config.Connection;
+
+                if (parameters["set"].IsTrue)
+                {
+                    if (parameters["--dbname"] != null) connection.DatabaseName = parameters["--dbname"].ToString();
+                    if (parameters["--dblocation"] != null) connection.DatabaseLocation = parameters["--dblocation"].ToString();
+                    if (parameters["--dbuser"] != null) connection.DatabaseUser = parameters["--dbuser"].ToString();
+                    if (parameters["--dbpass"] != null) connection.DatabasePassword = parameters["--dbpass"].ToString();
+                    if (parameters["--server"].IsTrue) connection.DatabaseServerType = CharmConnectionConfig.DatabaseServerTypes.CharmServer;
+                    if (parameters["--sql"].IsTrue) connection.DatabaseServerType = CharmConnectionConfig.DatabaseServerTypes.MsSqlServer;
+
+                    // With --test the new settings are saved only when a connection with them works.
+                    if (parameters["--test"].IsTrue)
+                    {
+                        var results = ServiceLocator.Resolve<DatalayerManager>().TestConnection(connection);
+                        if (results.Errored)
+                        {
+                            Console.WriteLine("Test failed after step {0}: {1}", results.LastSuccessfullStep, results.ErrorMessage);
+                            Console.WriteLine("Settings not saved");
+                            return;
+                        }
+                        Console.WriteLine("Test passed");
+                    }
+
+                    configService.Save();
+                    Console.WriteLine("Settings saved");
+                }
+
+                Console.WriteLine("DatabaseType = {0}", connection.DatabaseServerType == CharmConnectionConfig.DatabaseServerTypes.CharmServer ? "server" : "sql");
+                Console.WriteLine("Location = {0}", connection.DatabaseLocation);
+                Console.WriteLine("User = {0}", connection.DatabaseUser);
+                Console.WriteLine("Password = {0}", connection.DatabasePassword);
+                Console.WriteLine("Name = {0}", connection.DatabaseName);
+                return;
+            }
+
+            // Opening the firewall needs no database either.
+            if (parameters["firewall"].IsTrue)
+            {
+                ServiceLocator.Resolve<FirewallPuncher>().PunchThrough();
                 return;
             }
 
@@ -1037,13 +1091,15 @@ Options:
                     {
                         var lookupSync = ServiceLocator.Resolve<Business.Services.Couch.LookupsSync.LookupSyncService>();
                         // The token comes from a source that is never cancelled, so the sync
-                        // cannot be stopped through it. Only invoiceClass is acted on here.
-                        // "lookup productLocation" matches the grammar but performs no sync in
-                        // this branch.
+                        // cannot be stopped through it.
                         var ctok = new CancellationTokenSource().Token;
                         if (parameters["invoiceClass"].IsTrue)
                         {
                             lookupSync.SyncInvoiceClass(ctok);
+                        }
+                        if (parameters["productLocation"].IsTrue)
+                        {
+                            ServiceLocator.Resolve<CouchProductLocationSync>().DoSync(ctok);
                         }
                     }
 
