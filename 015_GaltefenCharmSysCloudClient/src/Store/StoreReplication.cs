@@ -60,6 +60,11 @@ namespace Galtefen.CharmSysCloud.Client.Store
 		{
             return await _restInterface.PutAndReceive<ReplicationV3JobDto>("storeapi/v2/replication/v3/store2cloudjob", dto, token);
 		}
+
+		public async Task<ReplicationV3JobDto> BeginJob(ReplicationV3JobStartDto dto, CancellationToken token)
+		{
+            return await _restInterface.PostAndReceive<ReplicationV3JobDto>("storeapi/v2/replication/v3/store2cloudjob", dto, token);
+		}
 	}
 
     public class StoreReplicationV3ValidationRequests : CharmSysCloudClientBase

@@ -35,7 +35,7 @@ namespace Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi
                 NamingStrategy = new CamelCaseNamingStrategy()
             },
             Formatting = Formatting.Indented,
-            NullValueHandling = NullValueHandling.Ignore,
+            NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore,
             DateTimeZoneHandling = DateTimeZoneHandling.Utc
         };
 

@@ -85,7 +85,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud
 
                         uow.CommitChanges();
                         _logger.Info("All Good");
-                        _client.UpdateOrderStatus(order.Gid, OrderStatuses.InProgress).Wait();
+                        _client.UpdateOrderStatus(order.Gid, OrderStatuses.ReceivedByStore).Wait();
                     }
                 }catch(Exception ex)
                 {

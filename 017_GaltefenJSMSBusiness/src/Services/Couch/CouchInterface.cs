@@ -85,6 +85,11 @@ namespace Galtefen.JSMS.Business.Services.Couch
             Database.AddAttachment(docId, data, attachmentName, contentType);
         }
 
+        public Stream GetAttachment(string docId, string attachmentName)
+        {
+            return Database.GetAttachmentStream(docId, attachmentName);
+        }
+
         public void DelAttachment(string docId, string attachmentName)
         {
             try

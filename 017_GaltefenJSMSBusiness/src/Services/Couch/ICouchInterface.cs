@@ -26,6 +26,9 @@ namespace Galtefen.JSMS.Business.Services.Couch
 
         void DelAttachment(string docId, string attachmentName);
 
+        /// <summary>The attachment's data, or null when the document or the attachment is missing.</summary>
+        Stream GetAttachment(string docId, string attachmentName);
+
         /// <summary>The documents of a type by gid, with their modified time and schema version (view charm/modtime).</summary>
         Dictionary<Guid, ModifiedTimeMapRow> GetModtimeMapView(string type);
 

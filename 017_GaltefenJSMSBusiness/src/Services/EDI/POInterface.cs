@@ -12,6 +12,6 @@ namespace Galtefen.JSMS.Business.Services.EDI {
     }
     public interface IPOInterface {
         void Transmit(Model.PurchaseOrder po, EDIFileType type,  bool isTest = false);
-        void Receive(Framework.Business.AppSession was, bool isTest = false);
+        void Receive(global::Galtefen.Framework.Business.AppSession was, bool isTest = false);
     }
 }

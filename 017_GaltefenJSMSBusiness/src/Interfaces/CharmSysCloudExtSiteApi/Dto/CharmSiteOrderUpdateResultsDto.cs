@@ -1,3 +1,4 @@
+using System;
 namespace Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi.Dto
 {
     /// <summary>

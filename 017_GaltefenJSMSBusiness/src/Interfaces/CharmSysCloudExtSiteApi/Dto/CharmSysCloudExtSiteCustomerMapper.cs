@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Lookups;

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Galtefen.Charm.Objects.DTO.ECom;
 
 namespace Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi.Dto

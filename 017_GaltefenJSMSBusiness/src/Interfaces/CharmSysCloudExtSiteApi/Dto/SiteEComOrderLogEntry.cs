@@ -1,3 +1,4 @@
+using System;
 using Galtefen.Charm.Objects.DTO.ECom;
 
 namespace Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi.Dto

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 namespace Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi.Dto
 {
     /// <summary>

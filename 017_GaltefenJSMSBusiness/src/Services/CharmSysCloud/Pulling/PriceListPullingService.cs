@@ -115,7 +115,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Pulling
                 progress("Pulling pricing from local database");
                 // Snapshot of current values keyed by Gid, used only to decide which products need
                 // updating; the per-product writes reload from the database.
-                var products = uow.Query<Business.Model.Product>()
+                var products = uow.Query<global::Galtefen.JSMS.Business.Model.Product>()
                         .Select(p => new { 
                                     Gid = p.Gid,
                                     Cost = p.cost,

@@ -5,7 +5,7 @@ using NLog;
 using Galtefen.Charm.Replication.Common;
 using Galtefen.Charm.Replication.Protocol.API;
 using Galtefen.Charm.Replication.Protocol.Objects;
-using Galtefen.Framework.Application;
+using Galtefen.JSMS.Business.Application;
 
 namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication
 {

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Galtefen.Charm.Objects.Helpers;
 using Galtefen.Charm.Objects.Specs.System;
+using Galtefen.JSMS.Business.Model.Base;
+using NLog;
 
 namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3
 {
@@ -18,6 +21,42 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3
         public static int WeightOf(this ReplicatedEntityType type)
         {
             return Attributes.Value.TryGetValue(type, out var attribute) ? attribute.Weight : 1;
+        }
+
+        public static IEnumerable<ReplicatedEntityTypeDescription> GetAllDescriptions()
+        {
+            return ReplicationHelper.GetReplicatedEntityTypeDescriptions();
+        }
+
+        public static Type GetDtoType(ReplicatedEntityType type)
+        {
+            return ReplicationHelper.GetDtoTypeForReplicatedEntityType(type);
+        }
+
+        /// <summary>
+        /// The store's model class replicated as the type's DTO (the root entity that implements
+        /// IRepV3RootEntityReplicatedToSlave of that DTO), or null.
+        /// </summary>
+        public static Type GetCharmEntityType(ReplicatedEntityType type)
+        {
+            var dtoType = GetDtoType(type);
+            if (dtoType == null)
+                return null;
+            var rootInterface = typeof(IRepV3RootEntityReplicatedToSlave<>).MakeGenericType(dtoType);
+            return typeof(ReplicatedEntityHelper).Assembly.GetTypes()
+                .FirstOrDefault(t => t.IsClass && !t.IsAbstract && t.GetInterfaces().Contains(rootInterface));
+        }
+
+        /// <summary>
+        /// Logs each replicated entity type with its DTO, store model class and weight.
+        /// </summary>
+        public static void LogEntityMaps()
+        {
+            var logger = LogManager.GetCurrentClassLogger();
+            foreach (var description in GetAllDescriptions().OrderBy(d => d.Name))
+            {
+                logger.Debug($"{description.Name} ({(int)description.ReplicatedEntityType}): dto {description.DtoType?.Name}, entity {GetCharmEntityType(description.ReplicatedEntityType)?.Name}, weight {description.ReplicatedEntityType.WeightOf()}");
+            }
         }
 
         private static Dictionary<ReplicatedEntityType, ReplicatedEntityAttribute> LoadAttributes()

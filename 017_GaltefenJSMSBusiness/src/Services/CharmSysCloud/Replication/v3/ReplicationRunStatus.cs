@@ -40,8 +40,8 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3 {
             return $"LastUpdatedSequence = {this.LastUpdatedSequence} ({this.InitialCloudSeq}->{this.InitialLocalSeq}) U={this.EntitiesUpdated} C={this.EntitiesCreated} D={this.EntitiesDeleted} M={this.EntitiesMatched}";
         }
 
-        public ReplicationV3JobProgressDto AsJobProgressDto() {
-            return new ReplicationV3JobProgressDto() {
+        public Galtefen.Charm.Objects.Replication.ReplicationV3JobDto AsJobProgressDto() {
+            return new Galtefen.Charm.Objects.Replication.ReplicationV3JobDto() {
                 JobGid = this.JobGid,
                 EntitiesCreated = this.EntitiesCreated,
                 EntitiesUpdated = this.EntitiesUpdated,
@@ -60,7 +60,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3 {
         /// be set before this is called.
         /// </summary>
         public async Task ReportStartToCloud(CancellationToken token) {
-            await _client.StoreData.ReplicationV3.Store2Cloud.BeginJob(new ReplicationV3JobStartDto(){
+            await _client.StoreData.ReplicationV3.Store2Cloud.BeginJob(new Galtefen.Charm.Objects.Replication.ReplicationV3JobStartDto(){
                 JobGid = JobGid,
                 TargetSequence = InitialLocalSeq,
             },token);
