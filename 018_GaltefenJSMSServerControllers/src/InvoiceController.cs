@@ -2,7 +2,6 @@ using DevExpress.Xpo;
 using Galtefen.Charm.Objects.Invoices;
 using Galtefen.Charm.Objects.Searches;
 using Galtefen.JSMS.Business.Infrastructure;
-using Galtefen.JSMS.Business.Infrastructure.Search;
 using Galtefen.JSMS.Business.Model.ReportViews;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;

@@ -1,6 +1,5 @@
 using Galtefen.JSMS.Business.Interfaces.DTO.v21;
 using Galtefen.JSMS.Business.Interfaces.DTO.v21.Base;
-using Galtefen.JSMS.Business.Services.Framework.Services.Coordinator;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Server.OwinSelfHosting;
 using System.Web.Http;

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Web.Http;
 using DevExpress.Xpo;
-using Galtefen.JSMS.Business.Extensions;
 using Galtefen.JSMS.Business.Interfaces.DTO.v21;
 using Galtefen.JSMS.Business.Interfaces.DTO.v21.Base;
 using Galtefen.JSMS.Business.Model;
