@@ -224,6 +224,7 @@ namespace Charm.Tests.Server
         public void UltraBiExportsTheFulfilledSalesOfThePeriod()
         {
             var from = DateTime.Now.AddMinutes(-1);
+            string folio;
             using (var uow = _server.SystemSession.BeginUnitOfWork())
             {
                 var product = new Product(uow) { styleNumber = "SRV-BI", title = "Bracelet", ExternalItemNumber = "EXT-77" };
@@ -233,6 +234,7 @@ namespace Charm.Tests.Server
                 new InvoicePayment(uow) { Invoice = invoice, TenderType = tender, amount = 100m, cpAmountTendered = 100m, postedDate = DateTime.Now };
                 new Invoice(uow) { invoiceType = Invoice.InvoiceType.Sale, state = Invoice.InvoiceState.Open, invoiceNumber = "BI-OPEN" };
                 uow.CommitChanges();
+                folio = invoice.invoiceNumber;
             }
             var to = DateTime.Now.AddMinutes(1);
 
@@ -240,7 +242,7 @@ namespace Charm.Tests.Server
 
             Assert.False((bool)export["error"], export.ToString());
             var sale = export["response"].Single();
-            Assert.Equal("BI-100", (string)sale["Folio"]);
+            Assert.Equal(folio, (string)sale["Folio"]);
             Assert.Equal("EXT-77", (string)sale["Details"].Single()["IdMaterial"]);
             Assert.Equal(2m, (decimal)sale["Details"].Single()["Piezas"]);
             Assert.Equal("01-EF", (string)sale["Payments"].Single()["IdFormaPago"]);
