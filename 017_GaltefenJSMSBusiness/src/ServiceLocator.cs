@@ -123,7 +123,7 @@ namespace Galtefen.JSMS.Business
             //scoped by the service owner, not per call
             _kernel.Bind<ShutdownToken>().To<ShutdownToken>().InSingletonScope();
             _kernel.Bind<ICurrentCultureProvider>().To<CurrentCultureProvider>();
-            _kernel.Bind<Services.Tax.ITaxCalculator>().ToProvider<Services.Tax.TaxCalculatorProvider>();
+            _kernel.Bind<Charm.Common.TaxCalculation.ITaxCalculator>().ToProvider<Services.Tax.TaxCalculatorProvider>();
             _kernel.Bind<IRealtimeSystemSettingProvider>().To<RealtimeSystemSettingProvider>();
             _kernel.Bind<ISystemSettingsManager>().To<SystemSettingsManager>();
             _kernel.Bind<IUltraWebServiceWrapper>().To<UltraWebServiceWrapper>();
