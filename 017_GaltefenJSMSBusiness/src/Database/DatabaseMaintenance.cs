@@ -15,6 +15,15 @@ namespace Galtefen.JSMS.Business.Database
             _dl = dl;
         }
 
+        /// <summary>
+        /// Runs the database's maintenance procedure, Maint_Main, which the migrations create.
+        /// </summary>
+        public void Execute()
+        {
+            _logger.Info("Running database maintenance");
+            new Session(_dl).ExecuteNonQuery("EXEC Maint_Main");
+        }
+
         private static Logger _logger = LogManager.GetCurrentClassLogger();
     }
     

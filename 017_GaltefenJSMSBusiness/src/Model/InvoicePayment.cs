@@ -797,6 +797,16 @@ namespace Galtefen.JSMS.Business.Model {
 		    credit,
 	    }
 	    
+	    /// <summary>
+	    /// The payment methods as the int values reports read from the method column.
+	    /// </summary>
+	    public static class PaymentMethod {
+		    public const int Cash = (int)InvoicePaymentMethodType.cash, Check = (int)InvoicePaymentMethodType.check,
+			    Debit = (int)InvoicePaymentMethodType.debitCard, CreditCard = (int)InvoicePaymentMethodType.creditCard,
+			    GiftCertificate = (int)InvoicePaymentMethodType.giftCertificate, OtherPaymentType = (int)InvoicePaymentMethodType.other,
+			    StoreCredit = (int)InvoicePaymentMethodType.storeCredit;
+	    }
+
 	    public enum InvoicePaymentMethodType {
 		    cash = 1,
 		    check,

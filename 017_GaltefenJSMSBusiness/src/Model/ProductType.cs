@@ -14,6 +14,7 @@ namespace Galtefen.JSMS.Business.Model
 
         // The same types under the names the invoice and product code use.
         StandardProduct = Product,
+        Physical = Product,
         Inventory = Product,
         Group = ProductGroup,
         GroupHead = ProductGroup,

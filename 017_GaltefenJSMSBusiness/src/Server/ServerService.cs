@@ -11,6 +11,7 @@ using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.JSMS.Business.Interfaces.Services.v11;
 using Galtefen.JSMS.Business.Printers;
 using Galtefen.JSMS.Business.Server.CharmSysCloud;
+using Galtefen.JSMS.Business.Server.Common;
 using Galtefen.JSMS.Business.Server.PaymentProcessing;
 using Galtefen.JSMS.Business.Services;
 using Galtefen.JSMS.Business.Services.Framework.Services.Application;
@@ -206,6 +207,9 @@ namespace Galtefen.JSMS.Business.Server
 
             _charmSysCloudService = new CharmSysCloudService(_appSession);
             _charmSysCloudService.Start();
+
+            _serviceDiscoveryHostService = ServiceLocator.Resolve<ServiceDiscovery.ServiceDiscoveryHostService>();
+            _serviceDiscoveryHostService.Start();
 
             // The scheduler starts last, after everything its jobs depend on has been created and
             // bound.

@@ -23,7 +23,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports
         /// Opens a new session over the application session's data layer rather than sharing an
         /// existing session.
         /// </summary>
-        public MsSqlReportDataProvider(Services.Framework.Services.Security.AppSession s)
+        public MsSqlReportDataProvider(Business.Services.Framework.Services.Security.AppSession s)
         {
             this._session = new Session(s.dataLayer); 
         }

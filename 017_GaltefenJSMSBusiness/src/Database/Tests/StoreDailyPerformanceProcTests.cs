@@ -47,7 +47,7 @@ namespace Galtefen.JSMS.Business.Database.Tests
                 sw.Restart();
                 // Only completed invoices with a fulfilled date are counted. They are grouped by
                 // calendar day to match the proc, which reports one row per day.
-                var invoices = unitOfWork.Query<RptInvoiceListView>().Where(r => r.fulfilledDate != null && r.state == InvoiceState.WorkCompleted).GroupBy(r => r.fulfilledDate.Date).ToList();
+                var invoices = unitOfWork.Query<RptInvoiceListView>().Where(r => r.fulfilledDate != null && r.state == (int)Invoice.InvoiceState.Fulfilled).GroupBy(r => r.fulfilledDate.Date).ToList();
                 Console.WriteLine("\t\t{0} Recs in {1}ms", invoices.Count(), sw.ElapsedMilliseconds);
                 sw.Restart();
 

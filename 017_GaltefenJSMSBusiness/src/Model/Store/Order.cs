@@ -213,6 +213,14 @@ namespace Galtefen.JSMS.Business.Model.Store
             get { return _qtyShipped; }
             set { SetPropertyValue("QtyShipped", ref _qtyShipped, value); }
         }
+
+        /// <summary>
+        /// What is ordered and not yet invoiced.
+        /// </summary>
+        public int QtyPendingInvoice()
+        {
+            return QtyOrdered - QtyInvoiced;
+        }
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using Microsoft.AspNet.SignalR.Client;
 using NLog;
 using Galtefen.Charm.Configuration;
 using Galtefen.Framework.Application;
+using Galtefen.JSMS.Business.Application;
 using System;
 using System.Threading;
 using System.Threading.Tasks;

@@ -1,6 +1,7 @@
 using NLog;
 using Galtefen.Framework.Business;
 using Galtefen.JSMS.Business.Services.EDI;
+using Galtefen.JSMS.Business.Server.Common;
 using System;
 using System.Threading;
 

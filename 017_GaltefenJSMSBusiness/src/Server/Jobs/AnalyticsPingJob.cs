@@ -4,6 +4,7 @@ using System;
 using System.Diagnostics;
 using System.Net.Http;
 using System.Reflection;
+using System.Threading.Tasks;
 
 namespace Galtefen.JSMS.Business.Server.Jobs
 {
@@ -21,6 +22,8 @@ namespace Galtefen.JSMS.Business.Server.Jobs
         }
 
         
+
+        Task IJob.Execute(IJobExecutionContext context) { Execute(context); return Task.CompletedTask; }
 
         public void Execute(IJobExecutionContext context)
         {

@@ -6,6 +6,7 @@ using Galtefen.JSMS.Business.CreditCardProcessing.Server;
 using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers;
 using Galtefen.JSMS.Business.Interfaces.Contracts;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
+using Galtefen.JSMS.Business.Server.Common;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing;
 using System;

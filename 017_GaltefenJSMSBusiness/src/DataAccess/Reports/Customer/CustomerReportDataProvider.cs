@@ -6,7 +6,6 @@ using System.Linq;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
 
-using Model;
 using DevExpress.Xpo;
 
 using DevExpress.Data.Filtering;

@@ -2,7 +2,6 @@ using System.Data.OleDb;
 
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
-using Model;
 using DevExpress.Xpo;
 
 using DevExpress.Data.Filtering;

@@ -1,6 +1,5 @@
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
-using Model;
 using DevExpress.Xpo;
 
 using DevExpress.Data.Filtering;

@@ -1,6 +1,7 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Galtefen.JSMS.Business.Model.Admin.Security;
+using Galtefen.JSMS.Business.Model.Employee;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
 using System.Collections.Generic;

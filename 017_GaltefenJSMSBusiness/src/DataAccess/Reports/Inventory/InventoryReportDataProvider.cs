@@ -44,7 +44,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Inventory
             using (UnitOfWork uow = new UnitOfWork(dataLayer))
             {
                 var costOfGoods = new XPQuery<ProductList>(uow)
-                    .Where(p => p.productType == ProductList.ProductType.product)
+                    .Where(p => p.productType == ProductType.Product)
                     .Sum(p => p.qtyTimesCostIgnoringNegative);
                 return costOfGoods;
             }
@@ -59,7 +59,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Inventory
             using (UnitOfWork uow = new UnitOfWork(dataLayer))
             {
                 var totalQtyOnHand = new XPQuery<ProductList>(uow)
-                    .Where(p => p.productType == ProductList.ProductType.product)
+                    .Where(p => p.productType == ProductType.Product)
                     .Where(p => p.qtyOnHandReserved + p.qtyOnHand > 0)
                     .Sum(prd => prd.qtyOnHandReserved + prd.qtyOnHand);
                 return totalQtyOnHand;
@@ -75,7 +75,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Inventory
             using (UnitOfWork uow = new UnitOfWork(dataLayer))
             {
                 var totalQtyOnOrder = new XPQuery<ProductList>(uow)
-                    .Where(p => p.productType == ProductList.ProductType.product)
+                    .Where(p => p.productType == ProductType.Product)
                     .Where(p => p.qtyOnOrderReserved + p.qtyOnOrder > 0)
                     .Sum(prd => prd.qtyOnOrderReserved + prd.qtyOnOrder);
                 return totalQtyOnOrder;
@@ -92,12 +92,12 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Inventory
             using (UnitOfWork uow = new UnitOfWork(dataLayer))
             {
                 var retailOnHand = new XPQuery<ProductList>(uow)
-                    .Where(p => p.productType == ProductList.ProductType.product)
+                    .Where(p => p.productType == ProductType.Product)
                     .Where(prd => prd.qtyOnHand > 0 && prd.price != (decimal)9999999.99)
                     .Sum(p => p.qtyOnHand * p.price);
 
                 var retailOnHandReserved = new XPQuery<ProductList>(uow)
-                    .Where(p => p.productType == ProductList.ProductType.product)
+                    .Where(p => p.productType == ProductType.Product)
                     .Where(prd => prd.qtyOnHandReserved > 0 && prd.price != (decimal)9999999.99)
                     .Sum(p => p.qtyOnHandReserved * p.price);
 
@@ -115,7 +115,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Inventory
             using (UnitOfWork uow = new UnitOfWork(dataLayer))
             {
                 var merchandiseDamaged = new XPQuery<ProductList>(uow)
-                    .Where(p => p.productType == ProductList.ProductType.product)
+                    .Where(p => p.productType == ProductType.Product)
                     .Sum(p => p.qtyTimesCostIgnoringNegative);
                 return merchandiseDamaged;
             }
@@ -759,7 +759,7 @@ select
                 .Sum(p => p.totalCost);
 
                 var costOfGoods = new XPQuery<ProductList>(uow)
-                    .Where(p => p.productType == ProductList.ProductType.product)
+                    .Where(p => p.productType == ProductType.Product)
                     .Sum(p => p.qtyTimesCostIgnoringNegative);
 
                 netInventory = (decimal)(costOfGoods - merchandiseDiscrepancies - merchandiseDamaged);

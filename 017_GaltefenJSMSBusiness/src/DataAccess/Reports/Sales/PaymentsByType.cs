@@ -5,6 +5,13 @@ using Galtefen.JSMS.Business.Model;
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
     [NonPersistent]
     public class PaymentsByType {
+        /// <summary>
+        /// otherPaymentType of the summary rows (method -1) of spGetDailyFinancialSummary.
+        /// </summary>
+        public static class Type {
+            public const int NetSales = -1, Tax = -2, Total = -3, GiftCardActivation = -4;
+        }
+
         public DateTime date {
             get;
             set;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using static Galtefen.JSMS.Business.Model.InvoiceDetail;
 using static Galtefen.JSMS.Business.Model.InvoicePayment;
-using static Galtefen.JSMS.Business.Model.ItemLocation;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
 

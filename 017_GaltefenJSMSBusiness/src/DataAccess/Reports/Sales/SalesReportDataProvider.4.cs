@@ -1,19 +1,15 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
-using HasarLibreriaFiscal3561;
 using NLog;
 using Galtefen.CharmSysCloud.Dto;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
-using ReportServices.DataAccess.Reports.Sales;
-using ReportServices.DataAccess.Reports.StoreKeeping;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using Galtefen.JSMS.Business.Model.ReportViews;
-using ReportServices.DataAccess.Reports;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
 {
@@ -150,7 +146,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                 // totals may not line up with the sales totals for the same range.
                 return (from det in new XPQuery<InvoicePayment>(uow)
                         where det.posted 
-                        && (det.method == InvoicePayment.InvoicePaymentMethodType.cash || det.method == InvoicePayment.InvoicePaymentMethodType.check || det.method == InvoicePayment.InvoicePaymentMethodType.creditCard && det.creditCardType != 5 || det.method == InvoicePayment.InvoicePaymentMethodType.debitCard && det.creditCardType != 5) 
+                        && (det.method == InvoicePayment.InvoicePaymentMethodType.cash || det.method == InvoicePayment.InvoicePaymentMethodType.check || det.method == InvoicePayment.InvoicePaymentMethodType.creditCard && (int)det.creditCardType != 5 || det.method == InvoicePayment.InvoicePaymentMethodType.debitCard && (int)det.creditCardType != 5) 
                         && det.postedDate.Date >= startDate.Date && det.postedDate.Date <= endDate.Date
                         select det.amount).ToList().Sum(z => z);
             }
@@ -167,7 +163,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
             {
                 return (from det in new XPQuery<InvoicePayment>(uow)
                         where det.posted 
-                        && (((det.method == InvoicePayment.InvoicePaymentMethodType.creditCard || det.method == InvoicePayment.InvoicePaymentMethodType.debitCard) && det.creditCardType == 5))
+                        && (((det.method == InvoicePayment.InvoicePaymentMethodType.creditCard || det.method == InvoicePayment.InvoicePaymentMethodType.debitCard) && (int)det.creditCardType == 5))
                         && det.postedDate.Date >= startDate.Date && det.postedDate.Date <= endDate.Date
                         select det.amount).ToList().Sum(z => z);
             }

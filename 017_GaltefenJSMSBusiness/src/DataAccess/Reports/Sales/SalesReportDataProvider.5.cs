@@ -11,16 +11,10 @@ using System.Data;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
-using VtolClientLib.Classes;
 using static Galtefen.JSMS.Business.Model.Invoice;
-using static Galtefen.JSMS.Business.Model.InvoicePendingItem;
-using static Galtefen.JSMS.Business.Model.TaxAgency;
-using static Galtefen.JSMS.Business.Model.TaxRateOverride;
 using Amazon.S3.Model;
 using Renci.SshNet.Common;
-using VtolClientLib.DTO;
 using Galtefen.CharmSysCloud.Dto;
-using CharmSysCloudClient.Service;
 
 namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
 	public partial class SalesReportDataProvider : ReportDataProvider, ISalesReportDataProvider {

@@ -1,6 +1,7 @@
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
+using Galtefen.JSMS.Business.Model.Employee;
 using Galtefen.JSMS.Business.Model.Base;
 using System;
 using System.Collections.Generic;

@@ -9,8 +9,6 @@ using Galtefen.JSMS.Business.Helpers;
 using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using static Galtefen.JSMS.Business.Helpers.EmailHelper;
-using static Galtefen.JSMS.Business.Helpers.SSRSReportsV2.Helpers;
-using static Galtefen.JSMS.Business.SSRSReportsV2;
 using ImpuestosBolivianos;
 using static Galtefen.JSMS.Business.Model.Invoice;
 using Galtefen.JSMS.Business.Model.Admin.Security;
@@ -246,7 +244,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
 
                 // Tax-free, positive-total, fulfilled store invoices with a named billing state.
                 // Zero-total and online invoices never appear.
-                var invoices = xPQuery.Where(invTrans => invTrans.fulfilledDate >= _fromDate && invTrans.fulfilledDate <= _toDate && invTrans.tax == 0.00m && invTrans.total > 0 && invTrans.invoiceType == InvoiceType.Store && invTrans.state == InvoiceState.Fulfilled && !string.IsNullOrEmpty(invTrans.billingAddress.state.name))
+                var invoices = xPQuery.Where(invTrans => invTrans.fulfilledDate >= _fromDate && invTrans.fulfilledDate <= _toDate && invTrans.tax == 0.00m && invTrans.total > 0 && invTrans.invoiceType == InvoiceType.Sale && invTrans.state == InvoiceState.Fulfilled && !string.IsNullOrEmpty(invTrans.billingAddress.state.name))
                                 .Select(invTrans => new OutOfTownSales {
                                     invoiceNumber = invTrans.invoiceNumber,
                                     total = invTrans.total,

@@ -34,7 +34,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
         public string paymentDescription {
             get {
                 if ( InvoicePayment.invoicePaymentMethodTypeLookupTable.ContainsKey( paymentMethod ) ) {
-                    if ( paymentMethod == (int) InvoicePayment.InvoicePaymentMethodType.Other ) {
+                    if ( paymentMethod == (int) InvoicePayment.InvoicePaymentMethodType.other ) {
                         return description;
                     }
                     return InvoicePayment.invoicePaymentMethodTypeLookupTable[ paymentMethod ];
