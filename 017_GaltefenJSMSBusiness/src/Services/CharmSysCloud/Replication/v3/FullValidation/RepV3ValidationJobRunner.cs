@@ -187,7 +187,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3.FullValid
         private async Task RunValidationEntityJob(RepV3ValidationEntityStateDto state, CancellationToken token = default)
         {
             var validator = ServiceLocator.Resolve<RepV3EntityValidator>();
-            await validator.RunForEntityJob(state.Id.Value, token);
+            await validator.RunForEntityJob(state.Id, token);
         }
 
 
