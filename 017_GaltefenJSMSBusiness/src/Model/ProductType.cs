@@ -25,7 +25,10 @@ namespace Galtefen.JSMS.Business.Model
         // parent, no serial or kit handling for equipment); no product is stored with them.
         Service = 10,
         Equipment = 11,
-        ConfigurableParent = 12
+        ConfigurableParent = 12,
+
+        // The place of an invoice line with no product when the Argentine printer orders the lines.
+        Discount = 13
     }
 
 }

@@ -294,7 +294,7 @@ public class ArgentinaPrinterFiscalDocumentGeneratingService : IFiscalDocumentGe
         // Math.Abs), so a credit note carries the same positive values as the invoice it reverses;
         // the document type alone marks it as a return.
         ticket.Details = invoice.details
-            .OrderBy(d => d.product?.productType ?? ProductType.Discount)
+            .OrderBy(d => d.product?.productType ?? Galtefen.JSMS.Business.Model.ProductType.Discount)
             .Select(td =>
             {
                 return new ArPrinterTicketDetail

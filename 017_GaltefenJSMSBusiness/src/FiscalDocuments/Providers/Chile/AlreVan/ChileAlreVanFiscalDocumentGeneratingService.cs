@@ -20,7 +20,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Xml;
-using xmlns.sii.cl.sv._1;
+using Galtefen.JSMS.Business.FiscalDocuments.Providers.Chile.AlreVan.Interface.Objects;
 using FiscalDocumentHelper = Galtefen.JSMS.Business.Model.FiscalDocuments.CharmInvoiceFiscalDocument;
 
 

@@ -5,14 +5,14 @@ using System.Collections.Generic;
 namespace Galtefen.Charm.PrinterInterface.Argentina
 {
     /// <summary>
-    /// Wraps one Hasar RG3561 printer connection; every public entry point that can start a session
+    /// Wraps one RG3561 printer connection; every public entry point that can start a session
     /// calls Connect first, which reuses the open handle.
     /// </summary>
     public class ArPrinter
     {
         public string IpAddress { get; set; } = "127.0.0.1";
         public int? Port { get; set; }
-        private solrorix.argentina.HasarImpresoraFiscalRG3561 _p;
+        private solrorix.argentina.DalralorImpresoraFiscalRG3561 _p;
 
         public void Connect()
         {
@@ -21,7 +21,7 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
             if (_p is not null)
                 return;
 
-            _p = new solrorix.argentina.HasarImpresoraFiscalRG3561();
+            _p = new solrorix.argentina.DalralorImpresoraFiscalRG3561();
             if (Port is not null)
                 _p.conectar(IpAddress, Port.Value);
             else
@@ -65,7 +65,7 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
             Connect();
             // Z report closes the fiscal day on the device; this cannot be undone, so call it once
             // per day.
-            var result = _p.CerrarJornadaFiscal(solrorix.argentina.HasarImpresoraFiscalRG3561.TipoReporte.Z);
+            var result = _p.CerrarJornadaFiscal(solrorix.argentina.DalralorImpresoraFiscalRG3561.TipoReporte.REPORTE_Z);
             return new ArPrinterCloseOutDetails
             {
                 Fecha = result.Z.getFecha(),
@@ -98,9 +98,9 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
         public void PrintNonFiscalDocument(string[] text)
         {
             Connect();
-            var atributos = new solrorix.argentina.Hasar_Funcs.AtributosDeTexto();
+            var atributos = new solrorix.argentina.Dalralor_Funcs.AtributosDeTexto();
             atributos.setCentrado(false);
-            var aperturaResult = _p.AbrirDocumento(solrorix.argentina.HasarImpresoraFiscalRG3561.TiposComprobante.NoFiscalGeneral);
+            var aperturaResult = _p.AbrirDocumento(solrorix.argentina.DalralorImpresoraFiscalRG3561.TiposComprobante.GENERICO);
             Console.WriteLine("Numero de comprobante: " + aperturaResult.getNumeroComprobante());
             // A failure on one line is logged and skipped so the rest of the document still prints
             // and the document is still closed.
@@ -127,12 +127,12 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
         public void BeginNonFiscalDocument()
         {
             Connect();
-            var aperturaResult = _p.AbrirDocumento(solrorix.argentina.HasarImpresoraFiscalRG3561.TiposComprobante.NoFiscalGeneral);
+            var aperturaResult = _p.AbrirDocumento(solrorix.argentina.DalralorImpresoraFiscalRG3561.TiposComprobante.GENERICO);
         }
 
         public void PrintNonFiscalLine(string text, bool bold)
         {
-            var atributos = new solrorix.argentina.Hasar_Funcs.AtributosDeTexto();
+            var atributos = new solrorix.argentina.Dalralor_Funcs.AtributosDeTexto();
             atributos.setCentrado(false);
             atributos.setNegrita(bold);
             _p.ImprimirTextoGenerico(atributos, text);
@@ -143,7 +143,7 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
         /// </summary>
         public void CloseNonFiscalDocument(int copies = 1)
         {
-            _p.CerrarDocumento(copies);
+            _p.CerrarDocumento(copies, "");
 
         }
 
@@ -157,16 +157,16 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
             try
             {
                 ConfigureTextLines(ArPrinterReceiptLineTemplate.TestTemplate());
-                var aperturaResult = _p.AbrirDocumento(solrorix.argentina.HasarImpresoraFiscalRG3561.TiposComprobante.B);
+                var aperturaResult = _p.AbrirDocumento(solrorix.argentina.DalralorImpresoraFiscalRG3561.TiposComprobante.TIQUE_FACTURA_B);
 
-                _p.ImprimirItem(descripcion: "TEST ITEM 001 NO EXCISE", cantidad: 1, precio: 1000, responsabilidadIVA: solrorix.argentina.HasarImpresoraFiscalRG3561.CondicionesIVA.ConsumidorFinal, alicuotaIVA: 21, modoMonto: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeMonto.Bruto, modoImpuestosInternos: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeImpuestosInternos.AmountBetweenTaxes, importeImpuestosInternos: 0, modoDisplay: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.MostrarSiempre, modoPrecioUnitario: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDePrecio.IncluyeImpuestos, CodigoInterno: "TEST001");
-                _p.ImprimirItem(descripcion: "TEST ITEM 001 NO EXCISE", cantidad: 2, precio: 1000, responsabilidadIVA: solrorix.argentina.HasarImpresoraFiscalRG3561.CondicionesIVA.ConsumidorFinal, alicuotaIVA: 21, modoMonto: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeMonto.Bruto, modoImpuestosInternos: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeImpuestosInternos.AmountBetweenTaxes, importeImpuestosInternos: 0, modoDisplay: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.MostrarSiempre, modoPrecioUnitario: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDePrecio.IncluyeImpuestos, CodigoInterno: "TEST001");
-                _p.ImprimirItem(descripcion: "TEST ITEM 002 WITH EXCISE", cantidad: 1, precio: 1000, responsabilidadIVA: solrorix.argentina.HasarImpresoraFiscalRG3561.CondicionesIVA.ConsumidorFinal, alicuotaIVA: 21, modoMonto: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeMonto.Bruto, modoImpuestosInternos: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeImpuestosInternos.AmountWithTaxes, importeImpuestosInternos: 25, modoDisplay: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.MostrarSiempre, modoPrecioUnitario: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDePrecio.IncluyeImpuestos, CodigoInterno: "TEST001");
-                _p.ImprimirItem(descripcion: "TEST ITEM 002 WITH EXCISE", cantidad: 2, precio: 1000, responsabilidadIVA: solrorix.argentina.HasarImpresoraFiscalRG3561.CondicionesIVA.ConsumidorFinal, alicuotaIVA: 21, modoMonto: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeMonto.Bruto, modoImpuestosInternos: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeImpuestosInternos.AmountWithTaxes, importeImpuestosInternos: 25, modoDisplay: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.MostrarSiempre, modoPrecioUnitario: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDePrecio.IncluyeImpuestos, CodigoInterno: "TEST001");
+                _p.ImprimirItem(Descripcion: "TEST ITEM 001 NO EXCISE", Cantidad: 1, PrecioUnitario: 1000, CondicionIVA: solrorix.argentina.DalralorImpresoraFiscalRG3561.CondicionesIVA.GRAVADO, AlicuotaIVA: 21, OperacionMonto: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeMonto.MODO_SUMA_MONTO, TipoImpuestoInterno: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeImpuestosInternos.II_FIJO_KIVA, MagnitudImpuestoInterno: 0, ModoDisplay: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeDisplay.DISPLAY_SI, ModoBaseTotal: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDePrecio.MODO_PRECIO_TOTAL, CodigoInterno: "TEST001");
+                _p.ImprimirItem(Descripcion: "TEST ITEM 001 NO EXCISE", Cantidad: 2, PrecioUnitario: 1000, CondicionIVA: solrorix.argentina.DalralorImpresoraFiscalRG3561.CondicionesIVA.GRAVADO, AlicuotaIVA: 21, OperacionMonto: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeMonto.MODO_SUMA_MONTO, TipoImpuestoInterno: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeImpuestosInternos.II_FIJO_KIVA, MagnitudImpuestoInterno: 0, ModoDisplay: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeDisplay.DISPLAY_SI, ModoBaseTotal: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDePrecio.MODO_PRECIO_TOTAL, CodigoInterno: "TEST001");
+                _p.ImprimirItem(Descripcion: "TEST ITEM 002 WITH EXCISE", Cantidad: 1, PrecioUnitario: 1000, CondicionIVA: solrorix.argentina.DalralorImpresoraFiscalRG3561.CondicionesIVA.GRAVADO, AlicuotaIVA: 21, OperacionMonto: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeMonto.MODO_SUMA_MONTO, TipoImpuestoInterno: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeImpuestosInternos.II_FIJO_MONTO, MagnitudImpuestoInterno: 25, ModoDisplay: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeDisplay.DISPLAY_SI, ModoBaseTotal: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDePrecio.MODO_PRECIO_TOTAL, CodigoInterno: "TEST001");
+                _p.ImprimirItem(Descripcion: "TEST ITEM 002 WITH EXCISE", Cantidad: 2, PrecioUnitario: 1000, CondicionIVA: solrorix.argentina.DalralorImpresoraFiscalRG3561.CondicionesIVA.GRAVADO, AlicuotaIVA: 21, OperacionMonto: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeMonto.MODO_SUMA_MONTO, TipoImpuestoInterno: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeImpuestosInternos.II_FIJO_MONTO, MagnitudImpuestoInterno: 25, ModoDisplay: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeDisplay.DISPLAY_SI, ModoBaseTotal: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDePrecio.MODO_PRECIO_TOTAL, CodigoInterno: "TEST001");
 
 
 
-                _p.ImprimirPago("Efectivo ya", 6000, solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDePago.CerrarDocLuegoPagos);
+                _p.ImprimirPago("Efectivo ya", 6000, solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDePago.PAGAR);
                 _p.CerrarDocumento();
 
             }
@@ -185,22 +185,22 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
         public void CargarDatosCliente(ArPrinterClientData data)
         {
             Connect();
-            var tipoDocumento = solrorix.argentina.HasarImpresoraFiscalRG3561.TiposDeDocumentoCliente.DNI;
+            var tipoDocumento = solrorix.argentina.DalralorImpresoraFiscalRG3561.TiposDeDocumentoCliente.TIPO_DNI;
             Enum.TryParse((int)data.TipoDocumento + "", out tipoDocumento);
-            var respIVA = solrorix.argentina.HasarImpresoraFiscalRG3561.TiposDeResponsabilidadesCliente.ConsumidorFinal;
+            var respIVA = solrorix.argentina.DalralorImpresoraFiscalRG3561.TiposDeResponsabilidadesCliente.CONSUMIDOR_FINAL;
             Enum.TryParse((int)data.ResponsabilidadIVA + "", out respIVA);
 
 
 
 
 
-            _p.CargarDatosCliente(nombre: data.RazonSocial, nroDocumento: data.NumeroDocument,
-                responsabilidadIVA: respIVA,
-                tipoDocumento: tipoDocumento,
-                domicilio: data.Domicilio,
-                datosAdicionales1: data.DatosAdicionales1,
-                datosAdicionales2: data.DatosAdicionales2,
-                datosAdicionales3: data.DatosAdicionales3);
+            _p.CargarDatosCliente(RazonSocial: data.RazonSocial, NumeroDocumento: data.NumeroDocument,
+                ResponsabilidadIVA: respIVA,
+                TipoDocumento: tipoDocumento,
+                Domicilio: data.Domicilio,
+                DatosAdicionales1: data.DatosAdicionales1,
+                DatosAdicionales2: data.DatosAdicionales2,
+                DatosAdicionales3: data.DatosAdicionales3);
         }
 
         /// <summary>
@@ -210,52 +210,52 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
         public void ConfigureTextLines(ArPrinterReceiptLineTemplate template)
         {
             Connect();
-            ConfigurarZona(1, template.ZonaFantasia[0], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.FANTASIA);
-            ConfigurarZona(2, template.ZonaFantasia[1], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.FANTASIA);
+            ConfigurarZona(1, template.ZonaFantasia[0], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_FANTASIA);
+            ConfigurarZona(2, template.ZonaFantasia[1], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_FANTASIA);
 
-            ConfigurarZona(1, template.ZonaDomicilioEmisor[0], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.DOMICILIO_EMISOR);
-            ConfigurarZona(2, template.ZonaDomicilioEmisor[1], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.DOMICILIO_EMISOR);
-            ConfigurarZona(3, template.ZonaDomicilioEmisor[2], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.DOMICILIO_EMISOR);
-            ConfigurarZona(4, template.ZonaDomicilioEmisor[3], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.DOMICILIO_EMISOR);
+            ConfigurarZona(1, template.ZonaDomicilioEmisor[0], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_DOMICILIO_EMISOR);
+            ConfigurarZona(2, template.ZonaDomicilioEmisor[1], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_DOMICILIO_EMISOR);
+            ConfigurarZona(3, template.ZonaDomicilioEmisor[2], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_DOMICILIO_EMISOR);
+            ConfigurarZona(4, template.ZonaDomicilioEmisor[3], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_DOMICILIO_EMISOR);
 
-            ConfigurarZona(1, template.Zona1Encabezado[0], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA1_ENCABEZADO);
-            ConfigurarZona(2, template.Zona1Encabezado[1], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA1_ENCABEZADO);
-            ConfigurarZona(3, template.Zona1Encabezado[2], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA1_ENCABEZADO);
+            ConfigurarZona(1, template.Zona1Encabezado[0], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_1_ENCABEZADO);
+            ConfigurarZona(2, template.Zona1Encabezado[1], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_1_ENCABEZADO);
+            ConfigurarZona(3, template.Zona1Encabezado[2], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_1_ENCABEZADO);
 
 
-            ConfigurarZona(1, template.Zona2Encabezado[0], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA2_ENCABEZADO);
-            ConfigurarZona(2, template.Zona2Encabezado[1], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA2_ENCABEZADO);
-            ConfigurarZona(3, template.Zona2Encabezado[2], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA2_ENCABEZADO);
+            ConfigurarZona(1, template.Zona2Encabezado[0], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_2_ENCABEZADO);
+            ConfigurarZona(2, template.Zona2Encabezado[1], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_2_ENCABEZADO);
+            ConfigurarZona(3, template.Zona2Encabezado[2], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_2_ENCABEZADO);
 
-            ConfigurarZona(1, template.Zona1Cola[0], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA1_PIE);
-            ConfigurarZona(2, template.Zona1Cola[1], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA1_PIE);
-            ConfigurarZona(3, template.Zona1Cola[2], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA1_PIE);
-            ConfigurarZona(4, template.Zona1Cola[3], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA1_PIE);
+            ConfigurarZona(1, template.Zona1Cola[0], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_1_COLA);
+            ConfigurarZona(2, template.Zona1Cola[1], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_1_COLA);
+            ConfigurarZona(3, template.Zona1Cola[2], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_1_COLA);
+            ConfigurarZona(4, template.Zona1Cola[3], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_1_COLA);
 
             // ZONA2_PIE is the only zone written starting at line 0, six lines, so Zona2Cola needs
             // at least 6 entries; the other arrays need 2, 4, 3, 3 and 4.
-            ConfigurarZona(0, template.Zona2Cola[0], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA2_PIE);
-            ConfigurarZona(1, template.Zona2Cola[1], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA2_PIE);
-            ConfigurarZona(2, template.Zona2Cola[2], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA2_PIE);
-            ConfigurarZona(3, template.Zona2Cola[3], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA2_PIE);
-            ConfigurarZona(4, template.Zona2Cola[4], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA2_PIE);
-            ConfigurarZona(5, template.Zona2Cola[5], solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA2_PIE);
+            ConfigurarZona(0, template.Zona2Cola[0], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_2_COLA);
+            ConfigurarZona(1, template.Zona2Cola[1], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_2_COLA);
+            ConfigurarZona(2, template.Zona2Cola[2], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_2_COLA);
+            ConfigurarZona(3, template.Zona2Cola[3], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_2_COLA);
+            ConfigurarZona(4, template.Zona2Cola[4], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_2_COLA);
+            ConfigurarZona(5, template.Zona2Cola[5], solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario.ZONA_2_COLA);
         }
 
-        internal void ConfigurarZona(int lineNumber, ReceiptTextLine text, solrorix.argentina.HasarImpresoraFiscalRG3561.ZonasDeLineasDeUsuario zone)
+        internal void ConfigurarZona(int lineNumber, ReceiptTextLine text, solrorix.argentina.DalralorImpresoraFiscalRG3561.ZonasDeLineasDeUsuario zone)
         {
             Connect();
             // Blank or whitespace text sends a delete attribute with empty text instead of
             // printing an empty line.
             if (string.IsNullOrWhiteSpace(text.Text))
             {
-                var atributos = new solrorix.argentina.Hasar_Funcs.AtributosDeTexto();
+                var atributos = new solrorix.argentina.Dalralor_Funcs.AtributosDeTexto();
                 atributos.setBorradoTexto(true);
-                _p.ConfigurarZona(lineNumber, atributos, "", solrorix.argentina.HasarImpresoraFiscalRG3561.TiposDeEstacion.TODAS_LAS_ESTACIONES, zone);
+                _p.ConfigurarZona(lineNumber, atributos, "", solrorix.argentina.DalralorImpresoraFiscalRG3561.TiposDeEstacion.ESTACION_POR_DEFECTO, zone);
             }
             else
             {
-                _p.ConfigurarZona(lineNumber, text.Atributos, text.Text, solrorix.argentina.HasarImpresoraFiscalRG3561.TiposDeEstacion.TODAS_LAS_ESTACIONES, zone);
+                _p.ConfigurarZona(lineNumber, text.Atributos, text.Text, solrorix.argentina.DalralorImpresoraFiscalRG3561.TiposDeEstacion.ESTACION_POR_DEFECTO, zone);
             }
         }
 
@@ -287,7 +287,7 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
                 {
                     CargarDatosCliente(ticket.ClientData);
                 }
-                var aperturaResult = _p.AbrirDocumento(ticket.TicketType);
+                var aperturaResult = _p.AbrirDocumento((solrorix.argentina.DalralorImpresoraFiscalRG3561.TiposComprobante)(int)ticket.TicketType);
                 ticketNumber = aperturaResult.getNumeroComprobante();
                 documentNumber = terminalNumber.Value.ToString("D5") + "-" + ticketNumber.Value.ToString("D8");
 
@@ -304,48 +304,48 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
                 {
                     // Prices count as tax-included; TaxRate1 is the IVA rate and TaxRate2 is
                     // passed as the internal tax amount.
-                    _p.ImprimirItem(descripcion: detail.ItemDescription,
-                        cantidad: Convert.ToDouble(detail.ItemQty),
-                        precio: Convert.ToDouble(detail.UnitPrice),
-                        responsabilidadIVA: solrorix.argentina.HasarImpresoraFiscalRG3561.CondicionesIVA.ConsumidorFinal,
-                        alicuotaIVA: Convert.ToDouble(detail.TaxRate1),
-                        modoMonto: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeMonto.Bruto,
-                        modoImpuestosInternos: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeImpuestosInternos.AmountWithTaxes,
-                        importeImpuestosInternos: Convert.ToDouble(detail.TaxRate2),
-                        modoDisplay: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.MostrarSiempre,
-                        modoPrecioUnitario: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDePrecio.IncluyeImpuestos,
+                    _p.ImprimirItem(Descripcion: detail.ItemDescription,
+                        Cantidad: Convert.ToDouble(detail.ItemQty),
+                        PrecioUnitario: Convert.ToDouble(detail.UnitPrice),
+                        CondicionIVA: solrorix.argentina.DalralorImpresoraFiscalRG3561.CondicionesIVA.GRAVADO,
+                        AlicuotaIVA: Convert.ToDouble(detail.TaxRate1),
+                        OperacionMonto: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeMonto.MODO_SUMA_MONTO,
+                        TipoImpuestoInterno: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeImpuestosInternos.II_FIJO_MONTO,
+                        MagnitudImpuestoInterno: Convert.ToDouble(detail.TaxRate2),
+                        ModoDisplay: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeDisplay.DISPLAY_SI,
+                        ModoBaseTotal: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDePrecio.MODO_PRECIO_TOTAL,
                         CodigoInterno: detail.ItemNumber);
 
                     // A discount is printed straight after its item, so it applies to that line.
                     if (detail.LineItemDiscount != 0)
                     {
                         _p.ImprimirDescuentoItem(
-                            descripcion: "Discount",
-                            cantidad: Convert.ToDouble(detail.LineItemDiscount),
-                            modoDisplay: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.MostrarSiempre,
-                            modoPrecioUnitario: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDePrecio.IncluyeImpuestos
+                            Descripcion: "Discount",
+                            Monto: Convert.ToDouble(detail.LineItemDiscount),
+                            ModoDisplay: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeDisplay.DISPLAY_SI,
+                            ModoBaseTotal: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDePrecio.MODO_PRECIO_TOTAL
                             );
                     }
                 }
 
                 foreach (var payment in ticket.Payments)
                 {
-                    var paymentType = solrorix.argentina.HasarImpresoraFiscalRG3561.TiposPago.OTRAS_FORMAS_PAGO;
+                    var paymentType = solrorix.argentina.DalralorImpresoraFiscalRG3561.TiposPago.OTROS_MEDIOS_PAGO;
                     // A null payment type or an unknown value falls back to OTRAS_FORMAS_PAGO.
                     if (payment.Type is not null)
                         Enum.TryParse((int)payment.Type.Value + "", out paymentType);
                     _p.ImprimirPago(
-                        descripcion: payment.Descrip,
-                        importe: Convert.ToDouble(Math.Abs(payment.Amount)),
-                        modoPago: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDePago.CerrarDocLuegoPagos,
-                        modoDisplay: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.MostrarSiempre,
-                        tipoPago: paymentType);
+                        Descripcion: payment.Descrip,
+                        Monto: Convert.ToDouble(Math.Abs(payment.Amount)),
+                        Operacion: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDePago.PAGAR,
+                        ModoDisplay: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeDisplay.DISPLAY_SI,
+                        CodigoFormaPago: paymentType, DescripcionAdicional: "", Cuotas: 0, Cupones: "", Referencia: "");
 
                 }
 
 
 
-                _p.CerrarDocumento(numberOfCopies);
+                _p.CerrarDocumento(numberOfCopies, "");
                 return documentNumber;
             }
             catch (Exception exception)
@@ -367,13 +367,13 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
             Connect();
             try
             {
-                var aperturaResult = _p.AbrirDocumento(solrorix.argentina.HasarImpresoraFiscalRG3561.TiposComprobante.B);
-                var atributosDeTexto = new solrorix.argentina.Hasar_Funcs.AtributosDeTexto();
+                var aperturaResult = _p.AbrirDocumento(solrorix.argentina.DalralorImpresoraFiscalRG3561.TiposComprobante.TIQUE_FACTURA_B);
+                var atributosDeTexto = new solrorix.argentina.Dalralor_Funcs.AtributosDeTexto();
                 atributosDeTexto.setNegrita(true);
                 atributosDeTexto.setDobleAncho(false);
                 atributosDeTexto.setCentrado(true);
-                _p.ImprimirItem(descripcion: "TEST ITEM 001 NO EXCISE", cantidad: 1, precio: 10, responsabilidadIVA: solrorix.argentina.HasarImpresoraFiscalRG3561.CondicionesIVA.ConsumidorFinal, alicuotaIVA: 21, modoMonto: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeMonto.Bruto, modoImpuestosInternos: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeImpuestosInternos.AmountWithTaxes, importeImpuestosInternos: 25, modoDisplay: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.MostrarSiempre, modoPrecioUnitario: solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDePrecio.IncluyeImpuestos, CodigoInterno: "TEST001");
-                _p.ImprimirPago("Efectivo ya", 100, solrorix.argentina.HasarImpresoraFiscalRG3561.ModosDePago.CerrarDocLuegoPagos);
+                _p.ImprimirItem(Descripcion: "TEST ITEM 001 NO EXCISE", Cantidad: 1, PrecioUnitario: 10, CondicionIVA: solrorix.argentina.DalralorImpresoraFiscalRG3561.CondicionesIVA.GRAVADO, AlicuotaIVA: 21, OperacionMonto: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeMonto.MODO_SUMA_MONTO, TipoImpuestoInterno: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeImpuestosInternos.II_FIJO_MONTO, MagnitudImpuestoInterno: 25, ModoDisplay: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDeDisplay.DISPLAY_SI, ModoBaseTotal: solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDePrecio.MODO_PRECIO_TOTAL, CodigoInterno: "TEST001");
+                _p.ImprimirPago("Efectivo ya", 100, solrorix.argentina.DalralorImpresoraFiscalRG3561.ModosDePago.PAGAR);
                 _p.CerrarDocumento();
             }
             catch (Exception e)

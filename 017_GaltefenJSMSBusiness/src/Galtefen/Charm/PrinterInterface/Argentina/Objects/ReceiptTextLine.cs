@@ -61,9 +61,9 @@ namespace Galtefen.Charm.PrinterInterface.Argentina.Objects {
 		/// Builds a new library object on each read, so changes made to it are not saved back to
 		/// this line.
 		/// </summary>
-		public Hasar_Funcs.AtributosDeTexto Atributos {
+		public solrorix.argentina.Dalralor_Funcs.AtributosDeTexto Atributos {
 			get {
-				Hasar_Funcs.AtributosDeTexto atDeTexto = new Hasar_Funcs.AtributosDeTexto();
+				solrorix.argentina.Dalralor_Funcs.AtributosDeTexto atDeTexto = new solrorix.argentina.Dalralor_Funcs.AtributosDeTexto();
 				atDeTexto.setCentrado( this.IsCentered );
 				atDeTexto.setBorradoTexto( this.IsHidden );
 				atDeTexto.setDobleAncho( this.IsWide );
