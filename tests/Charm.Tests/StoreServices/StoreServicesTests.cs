@@ -59,29 +59,59 @@ namespace Charm.Tests.StoreServices
             }
         }
 
+        /// <summary>The store's default tax table (10%, made once): the tax calculator's rates.</summary>
+        private void DefaultTax()
+        {
+            // the line detail manager's (TaxManager) single rate, a fraction as the tax table's
+            var settings = new Galtefen.JSMS.Business.Services.Framework.Services.Settings.SettingsCoordinator(Session);
+            settings.system.setSetting("system.tax.percent", "0.10");
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                if (uow.Query<Galtefen.JSMS.Business.Model.Store.TaxTable>().Any(t => t.defaultRate)) return;
+                new Galtefen.JSMS.Business.Model.Store.TaxTable(uow) { Description = "Sales tax", rate = 0.10m, defaultRate = true, Active = true };
+                uow.CommitChanges();
+            }
+        }
+
+        /// <summary>A new sale of one of each product, as the retail screen builds it.</summary>
+        private InvoiceManager NewSale(int? customer, params int[] products)
+        {
+            DefaultTax();
+            SalesFloor();
+            var im = new InvoiceManager(Session);
+            im.createNew();
+            foreach (var p in products)
+                im.invoice.AddSale(im.getProdById(p));
+            if (customer.HasValue)
+                im.assignCustomerToInvoice(customer.Value);
+            im.updateTotals();
+            return im;
+        }
+
+        /// <summary>Pays the balance in cash, as the payments wizard does; the payment posts the invoice.</summary>
+        private static void PayCash(InvoiceManager im)
+        {
+            var ipm = im.getNewPaymentManager();
+            ipm.invoicePayment.method = InvoicePayment.InvoicePaymentMethodType.cash;
+            ipm.invoicePayment.type = im.invoice.balance < 0 ? InvoicePayment.InvoicePaymentType.credit : InvoicePayment.InvoicePaymentType.payment;
+            ipm.invoicePayment.amount = im.invoice.balance;
+            Assert.True(ipm.processCashPayment());
+        }
+
         [Fact]
-        public void ARetailSaleOfTwoProductsToACustomerIsPaidInCashAndCommitted()
+        public void ARetailSaleOfTwoProductsToACustomerIsTaxedPaidInCashAndCommitted()
         {
             var shirt = NewProduct("Shirt", 20m);
             var belt = NewProduct("Belt", 15m);
             var customer = NewCustomer("Ana");
             var floor = SalesFloor();
 
-            var im = new InvoiceManager(Session);
-            im.createNew();
-            im.invoice.AddSale(im.getProdById(shirt));
-            im.invoice.AddSale(im.getProdById(belt));
-            im.assignCustomerToInvoice(customer);
-            im.updateTotals();
-
+            var im = NewSale(customer, shirt, belt);
             Assert.Equal(35m, im.invoice.subTotal);
-            Assert.Equal(im.invoice.subTotal + im.invoice.tax, im.invoice.total);
+            Assert.Equal(3.50m, im.invoice.tax);
+            Assert.Equal(38.50m, im.invoice.total);
 
-            var ipm = im.getNewPaymentManager();
-            ipm.invoicePayment.method = InvoicePayment.InvoicePaymentMethodType.cash;
-            ipm.invoicePayment.amount = im.invoice.balance;
-            Assert.True(ipm.processCashPayment());
-            im.paymentSaved(ipm);
+            PayCash(im);
 
             using (var uow = Session.BeginUnitOfWork())
             {
@@ -89,10 +119,54 @@ namespace Charm.Tests.StoreServices
                 Assert.Equal(Invoice.InvoiceState.Fulfilled, saved.state);
                 Assert.False(string.IsNullOrEmpty(saved.invoiceNumber));
                 Assert.Equal(0m, saved.balance);
+                Assert.Equal(38.50m, saved.total);
                 Assert.Equal(customer, saved.customer.id);
                 var log = uow.Query<ProductInventoryLog>().Where(l => l.invoice.id == saved.id).ToList();
                 Assert.Equal(2, log.Count);
                 Assert.All(log, l => { Assert.Equal(floor, l.productLocation.id); Assert.Equal(-1, l.qtyOnHand); });
+            }
+        }
+
+        [Fact]
+        public void OneLineOfAPaidSaleIsReturnedIntoTheReturnBinAndRefunded()
+        {
+            var cap = NewProduct("Cap", 10m);
+            var scarf = NewProduct("Scarf", 30m);
+            var customer = NewCustomer("Luis");
+            var sale = NewSale(customer, cap, scarf);
+            PayCash(sale);
+            int returnBin;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var bin = uow.Query<ProductLocation>().FirstOrDefault(l => l.returnBin) ?? new ProductLocation(uow) { description = "Returns", returnBin = true };
+                uow.CommitChanges();
+                returnBin = bin.id;
+            }
+
+            var im = new InvoiceManager(Session);
+            im.createNew();
+            var rm = im.getNewReturnManager();
+            Assert.True(rm.setPreviousInvoice(sale.invoice.id));
+            Assert.Equal(2, rm.itemsToReturn.Count);
+            rm.itemsToReturn.Single(i => i.product.id == scarf).qtyReturning = 1;
+            Assert.True(rm.AddItemsBeingReturned().ItemsAdded);
+
+            var line = im.invoice.details.Single();
+            Assert.Equal(InvoiceDetail.InvoiceDetailType.Return, line.invoiceDetailType);
+            Assert.Equal(-1, line.qty);
+            Assert.Equal(returnBin, line.location.id);
+            Assert.Equal(-33m, im.invoice.total);
+
+            PayCash(im);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var saved = uow.Query<Invoice>().Single(i => i.id == im.invoice.id);
+                Assert.Equal(Invoice.InvoiceState.Fulfilled, saved.state);
+                Assert.Equal(customer, saved.customer.id);
+                var log = uow.Query<ProductInventoryLog>().Where(l => l.invoice.id == saved.id).ToList();
+                // the scarf alone goes back on hand, into the return bin
+                Assert.All(log, l => { Assert.Equal(scarf, l.product.id); Assert.Equal(returnBin, l.productLocation.id); });
+                Assert.Equal(1, log.Sum(l => l.qtyOnHand));
             }
         }
     }
