@@ -437,7 +437,7 @@ namespace Galtefen.JSMS.Business.Services.UltraPOSInterface
                             invoice.balance);
 
                         p.type = isCredit ? InvoicePayment.InvoicePaymentType.credit
-                            : InvoicePayment.InvoicePaymentType.debit;
+                            : InvoicePayment.InvoicePaymentType.payment;
                         p.posted = true;
                         p.postedDate = DateTime.Now;
 
