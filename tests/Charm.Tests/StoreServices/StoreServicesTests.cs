@@ -169,5 +169,45 @@ namespace Charm.Tests.StoreServices
                 Assert.Equal(1, log.Sum(l => l.qtyOnHand));
             }
         }
+
+        [Fact]
+        public void APromotionDiscountsTheSaleThatReachesItsAmountAndNotAnother()
+        {
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                new Galtefen.JSMS.Business.Model.Store.Promotions.Promotion(uow)
+                {
+                    Code = "SPEND50",
+                    Title = "10% off a purchase of 50",
+                    PromotionType = Galtefen.Charm.Objects.Specs.Store.Promotions.PromotionType.General,
+                    StartDate = DateTime.Today.AddDays(-1),
+                    EndDate = DateTime.Today.AddDays(1),
+                    PurchaseAmount = 50m,
+                    PurchaseProductFilterCriteria = Galtefen.JSMS.Business.Helpers.Filters.Products.ProductFilterCriteria.AllProducts(),
+                    DiscountProductFilterCriteria = Galtefen.JSMS.Business.Helpers.Filters.Products.ProductFilterCriteria.AllProducts(),
+                    DiscountType = Galtefen.Charm.Objects.Specs.Store.Promotions.PromotionDiscountType.Percentage,
+                    DiscountAmount = 0.10m,
+                    ApplyTo = Galtefen.Charm.Objects.Specs.Store.Promotions.PromotionApplyTo.InvoiceTotal,
+                    ApplyUpToTimes = 1
+                };
+                uow.CommitChanges();
+            }
+            var promotions = Galtefen.JSMS.Business.ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.Promotions.PromotionsCalculatorService>();
+            Assert.Contains("SPEND50", promotions.GetActivePromotions().Keys);
+
+            var big = NewSale(null, NewProduct("Coat", 60m));
+            big.invoice.PromotionCode = "SPEND50";
+            promotions.RecalcuatePromotionOnInvoice(big.invoice);
+            big.updateTotals();
+            Assert.Equal(54m, big.invoice.subTotal);
+            Assert.Equal(6m, big.invoice.details.Single().discountAmount);
+
+            var small = NewSale(null, NewProduct("Socks", 20m));
+            small.invoice.PromotionCode = "SPEND50";
+            promotions.RecalcuatePromotionOnInvoice(small.invoice);
+            small.updateTotals();
+            Assert.Equal(20m, small.invoice.subTotal);
+            Assert.Equal(0m, small.invoice.details.Single().discountAmount);
+        }
     }
 }
