@@ -403,15 +403,17 @@ public class ReplicationV3BulkFileGenerator
 		// Keyset paging: only rows with id above the last batch's highest id, in id order, so each
 		// batch resumes where the previous one stopped and no row is read twice. This holds only
 		// while ids are positive; a row with id 0 or below is never exported.
-		List<TSource> items = (from i in uow.Query<TSource>()
-			where i.id > fromKey
-			orderby i.id
-			select i).Take(take).ToList();
+		// The exported types share no base that declares id (objects and views alike), so the id
+		// is reached by name.
+		var entity = System.Linq.Expressions.Expression.Parameter(typeof(TSource), "i");
+		var idOf = System.Linq.Expressions.Expression.Lambda<Func<TSource, int>>(System.Linq.Expressions.Expression.Property(entity, "id"), entity);
+		var afterKey = System.Linq.Expressions.Expression.Lambda<Func<TSource, bool>>(System.Linq.Expressions.Expression.GreaterThan(idOf.Body, System.Linq.Expressions.Expression.Constant(fromKey)), entity);
+		List<TSource> items = uow.Query<TSource>().Where(afterKey).OrderBy(idOf).Take(take).ToList();
 		int loadedTotal = items.Count();
 		// Zero when the batch is empty, but that value is never used, because the caller stops on
 		// an empty batch. Example: a batch with ids 5001 to 10000 returns (5000, 10000), and the
 		// next query starts after 10000.
-		int fromKey2 = ((loadedTotal > 0) ? items.Max((TSource i) => i.id) : 0);
+		int fromKey2 = ((loadedTotal > 0) ? items.Max(idOf.Compile()) : 0);
 		_logger.Info($"   --> Loaded {items.Count} {propertyName} in {sw.ElapsedMilliseconds}ms");
 		// Customers, products and invoices have their collections prefetched for the whole batch
 		// in one pass. This avoids one lazy load per object while AsCharmObject serializes them.
