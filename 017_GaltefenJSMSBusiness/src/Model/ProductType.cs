@@ -20,6 +20,15 @@ namespace Galtefen.JSMS.Business.Model
         GroupHead = ProductGroup,
         Kit = ProductKit,
         ItemKit = ProductKit,
+        // The names of the product XML export (its type column: 1 product, 2 group, 3 certificate)
+        // and of the cloud's product sync (a configurable product, an individual one that needs a
+        // group option name, a stock product).
+        GaltefenProduct = Product,
+        Stock = Product,
+        GroupProduct = ProductGroup,
+        Individual = ProductGroup,
+        Certificate = ProductKit,
+        Configurable = ConfigurableParent,
 
         // Types the invoice checks for (no location needed for a service, no sale of a configurable
         // parent, no serial or kit handling for equipment); no product is stored with them.

@@ -4,6 +4,7 @@ using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
+using ProductType = Galtefen.JSMS.Business.Model.ProductType;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;

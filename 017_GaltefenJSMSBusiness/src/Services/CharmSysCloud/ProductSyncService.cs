@@ -9,6 +9,7 @@ using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using System;
+using ProductType = Galtefen.JSMS.Business.Model.ProductType;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
