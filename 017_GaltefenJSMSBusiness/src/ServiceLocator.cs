@@ -163,6 +163,8 @@ namespace Galtefen.JSMS.Business
             // after anything those modules register, so a module binding the same interface ends
             // up with two bindings.
             _kernel.Load(Assembly.GetExecutingAssembly());
+            // the Point device's command and network interfaces (003), which Services/Verifone hands out
+            _kernel.Load(new Galtefen.Verifone.Module());
 
             _kernel.Bind<IShopperTrakInterfaceRepository>().To<ShopperTrakInterfaceRepository>();
 

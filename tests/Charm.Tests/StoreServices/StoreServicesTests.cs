@@ -209,5 +209,51 @@ namespace Charm.Tests.StoreServices
             Assert.Equal(20m, small.invoice.subTotal);
             Assert.Equal(0m, small.invoice.details.Single().discountAmount);
         }
+
+        [Fact]
+        public void ASaleIsPaidByCardOnTheVerifonePointDeviceItIsRegisteredWith()
+        {
+            using (var device = new Charm.StandIns.VerifonePoint.VerifonePointStandIn { EntryCode = "4321" })
+            {
+                device.Start(0, 0);
+                var registered = Galtefen.JSMS.Business.ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.Verifone.UnmanagedDevices.IUnmanagedDeviceInterfaceService>()
+                    .RegisterDevice("127.0.0.1", device.Port, "4321").Result;
+                Assert.True(registered.Success, registered.ErrorMessage);
+                int terminal;
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var point = new VerifonePointDevice(uow)
+                    {
+                        DeviceName = "Lane 1", DeviceAddress = "127.0.0.1", DevicePort = device.Port, DeviceSecondaryPort = device.SecondaryPort,
+                        Mac = registered.DeviceMacKey, MacLabel = registered.DeviceMacLabel, Active = true
+                    };
+                    uow.CommitChanges();
+                    terminal = point.id;
+                }
+
+                var sale = NewSale(null, NewProduct("Boots", 80m));
+                sale.commitChanges();
+                var request = new Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.InvoicePaymentProcessRequestDto
+                {
+                    RequestType = Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.RequestTypeEnum.Capture,
+                    ProcessMethodType = Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.ProcessMethodTypeEnum.Terminal,
+                    TerminalId = terminal,
+                    InvoiceId = sale.invoice.id,
+                    Amount = 88m
+                };
+                Galtefen.JSMS.Business.ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.IInvoicePaymentRequestProcessingService>().ProcessRequest(request);
+                Assert.True(request.Success, request.ErrorMessage);
+
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var payment = uow.Query<InvoicePayment>().Single(p => p.id == request.NewPaymentId);
+                    Assert.Equal(sale.invoice.id, payment.Invoice.id);
+                    Assert.True(payment.posted);
+                    Assert.Equal(88m, payment.amount);
+                    Assert.Equal(InvoicePayment.InvoicePaymentMethodType.creditCard, payment.method);
+                    Assert.Equal(0m, uow.Query<Invoice>().Single(i => i.id == sale.invoice.id).balance);
+                }
+            }
+        }
     }
 }

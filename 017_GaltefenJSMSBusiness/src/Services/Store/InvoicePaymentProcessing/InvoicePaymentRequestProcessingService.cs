@@ -32,8 +32,10 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
                         p.ProcessPaymentRequest(request);
                         break;
                     case ProcessMethodTypeEnum.Terminal:
-                    // Terminal, ManualCard and RefPayment do no work here, so they end Processed
-                    // with Success still false and the initial message.
+                        ServiceLocator.Resolve<Processors.VerifonePoint.VerifonePointPaymentProcessor>().ProcessPaymentRequest(request);
+                        break;
+                    // ManualCard and RefPayment do no work here, so they end Processed with
+                    // Success still false and the initial message.
                     case ProcessMethodTypeEnum.ManualCard:
                     case ProcessMethodTypeEnum.RefPayment:
                         break;

@@ -42,6 +42,7 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
             // Validation
             Bind<InvoicePaymentRequestValidator>().To<InvoicePaymentRequestValidator>();
             Bind<IInvoiceRepositoryForProcessor>().To<InvoiceRepositoryForProcessor>();
+            Bind<Processors.VerifonePoint.ITerminalRequestMapper>().To<Processors.VerifonePoint.TerminalRequestMapper>();
 
             // bind service
             Bind<IInvoicePaymentRequestProcessingService>().ToProvider<InvoicePaymentRequestProcessingServiceProvider>().InSingletonScope();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using NLog;
 using Galtefen.Framework.Business;
+using IAppSession = Galtefen.JSMS.Business.Services.Framework.Services.Security.IAppSession;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.Verifone.DeviceInterface;
 using Galtefen.Verifone.DeviceInterface.Commands;

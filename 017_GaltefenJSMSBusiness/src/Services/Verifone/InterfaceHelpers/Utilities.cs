@@ -1,6 +1,7 @@
 using System.Linq;
 using NLog;
 using Galtefen.Framework.Business;
+using IAppSession = Galtefen.JSMS.Business.Services.Framework.Services.Security.IAppSession;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.Verifone.DeviceInterface.Network;
 using Galtefen.Verifone.DeviceInterface.Responses;
