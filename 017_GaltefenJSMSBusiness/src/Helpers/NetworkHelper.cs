@@ -15,19 +15,7 @@ namespace Galtefen.JSMS.Business.Helpers
         {
             try
             {
-                var endPoint = new IPEndPoint(IPAddress.Parse("8.8.8.8"), 0);
-                var socket = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                var socketAddress = endPoint.Serialize();
-                var clonedSocketAddress = new byte[socketAddress.Size];
-                for (int i = 0; i < socketAddress.Size; i++)
-                    clonedSocketAddress[i] = socketAddress[i];
-                var outValue = new byte[clonedSocketAddress.Length];
-                socket.IOControl(IOControlCode.RoutingInterfaceQuery, clonedSocketAddress, outValue);
-                for (int i = 0; i < socketAddress.Size; i++)
-                    socketAddress[i] = outValue[i];
-                // The query writes the chosen local address into the socket address buffer, and
-                // that result is parsed back here.
-                return (endPoint.Create(socketAddress) as IPEndPoint).Address.ToString();
+                return GetIpAddressForConnectingTo("8.8.8.8");
             }
             catch (Exception)
             {
@@ -82,17 +70,13 @@ namespace Galtefen.JSMS.Business.Helpers
         {
             try
             {
-                var endPoint = new IPEndPoint(IPAddress.Parse(ipAddress), 0);
-                var socket = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                var socketAddress = endPoint.Serialize();
-                var clonedSocketAddress = new byte[socketAddress.Size];
-                for (int i = 0; i < socketAddress.Size; i++)
-                    clonedSocketAddress[i] = socketAddress[i];
-                var outValue = new byte[clonedSocketAddress.Length];
-                socket.IOControl(IOControlCode.RoutingInterfaceQuery, clonedSocketAddress, outValue);
-                for (int i = 0; i < socketAddress.Size; i++)
-                    socketAddress[i] = outValue[i];
-                return (endPoint.Create(socketAddress) as IPEndPoint).Address.ToString();
+                // Connecting a UDP socket picks the local address by the routing table and sends
+                // nothing (the Windows-only RoutingInterfaceQuery does not run under Mono).
+                using (var socket = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+                {
+                    socket.Connect(new IPEndPoint(IPAddress.Parse(ipAddress), 9));
+                    return ((IPEndPoint)socket.LocalEndPoint).Address.ToString();
+                }
             }
             catch (Exception)
             {

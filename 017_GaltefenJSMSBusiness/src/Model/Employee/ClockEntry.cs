@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DevExpress.Xpo;
+using Galtefen.Charm.Objects.DTO.Management;
 using Galtefen.JSMS.Business.Model.Admin.Security;
 
 namespace Galtefen.JSMS.Business.Model.Employee
@@ -10,7 +11,7 @@ namespace Galtefen.JSMS.Business.Model.Employee
     /// both ends, and the minutes between them once the entry is closed.
     /// </summary>
     [Persistent("ClockEntry")]
-    public class ClockEntry : Base.BaseDOWithGid
+    public class ClockEntry : Base.BaseDOWithGid, Base.IRepV3RootEntityReplicatedToSlave<StoreClockEntryDto>
     {
         public ClockEntry(Session session) : base(session) { }
 
@@ -65,6 +66,30 @@ namespace Galtefen.JSMS.Business.Model.Employee
             {
                 TotalMinutes = (int)(_endTimeStamp.Value - _startTimeStamp.Value).TotalMinutes;
             }
+        }
+
+        object Base.IRepV3EntityReplicatedToSlave.AsCharmObject()
+        {
+            return this.AsCharmObject();
+        }
+
+        /// <summary>
+        /// The entry as replication v3 sends it to the cloud.
+        /// </summary>
+        public StoreClockEntryDto AsCharmObject()
+        {
+            return new StoreClockEntryDto
+            {
+                MasterId = this.id,
+                Gid = this.Gid,
+                EmployeeGid = this.Employee?.Gid ?? Guid.Empty,
+                EmployeeMasterId = this.Employee?.id,
+                StartTimeStamp = this.StartTimeStamp,
+                EndTimeStamp = this.EndTimeStamp,
+                StartTimeStampServer = this.StartTimeStampServer,
+                EndTimeStampServer = this.EndTimeStampServer,
+                TotalMinutes = this.TotalMinutes
+            };
         }
 
         /// <summary>

@@ -16,6 +16,11 @@ namespace Galtefen.JSMS.Business.Server.ServiceDiscovery
         public BindingList<ServiceDiscoveryServer> Servers { get; private set; } = new BindingList<ServiceDiscoveryServer>();
 
         /// <summary>
+        /// Where the request is sent: the broadcast address, or one machine's address.
+        /// </summary>
+        public IPAddress DiscoveryAddress { get; set; } = IPAddress.Broadcast;
+
+        /// <summary>
         /// Broadcasts a discovery request and collects replies for about delay seconds, one server
         /// per IP address.
         /// </summary>
@@ -27,7 +32,7 @@ namespace Galtefen.JSMS.Business.Server.ServiceDiscovery
             client.EnableBroadcast = true;
 
             // Sent to the broadcast address on the fixed port servers listen on.
-            var response = client.Send(sendBytes, sendBytes.Length, new IPEndPoint(IPAddress.Broadcast, 10173));
+            var response = client.Send(sendBytes, sendBytes.Length, new IPEndPoint(DiscoveryAddress, 10173));
 
             var startTime = DateTime.Now;
             var list = new List<ServiceDiscoveryServer>();

@@ -74,7 +74,7 @@ namespace Galtefen.JSMS.Business.Server.ServiceDiscovery {
 							string charmApiKey = _settingsCoordinator.system[Constants.SettingKeys.skCharmAPIKey];
 							string storeName = _settingsCoordinator.system[Constants.SettingKeys.skSystemStoreName];
 							string lanStatus = Helpers.NetworkHelper.IsOnMainLAN(remoteEndpoint.Address.ToString()).ToString();
-							var versionInfo = System.Reflection.Assembly.GetEntryAssembly().GetName().Version;
+							var versionInfo = (System.Reflection.Assembly.GetEntryAssembly() ?? typeof(ServiceDiscoveryHostService).Assembly).GetName().Version;
 							string response = $"{ipToReturn}\n{charmApiKey}\n{storeName}\n{lanStatus}\n{versionInfo}";
 							byte[] responseBytes = Encoding.UTF8.GetBytes(response);
 							_logger.Trace("Recived {0} from {1}, sending response", receivedMessage, remoteEndpoint.Address);
