@@ -255,5 +255,48 @@ namespace Charm.Tests.StoreServices
                 }
             }
         }
+
+        /// <summary>
+        /// The gift-card payment reaches CRUltraInterface with the VTOL settings, and ends there:
+        /// the DESede key it sets is a placeholder of 23 characters, which Triple DES refuses
+        /// before anything is sent, so the card keeps its balance and no payment is posted.
+        /// </summary>
+        [Fact]
+        public void AnUltraGiftCardPaymentStopsAtTheVtolClientsPlaceholderKey()
+        {
+            using (var vtol = new Charm.StandIns.VtolServer.VtolServerStandIn { Key = "<VTOL_ENCRYPT_PASSWORD>" })
+            {
+                vtol.Start(0);
+                vtol.Balances["6000123412341234"] = 10000m; // 100.00 in cents
+                var settings = new Galtefen.JSMS.Business.Services.Framework.Services.Settings.SettingsCoordinator(Session);
+                settings.system.setSetting("system.mallinterface.vtol.ambiente", "Calidad");
+                settings.system.setSetting("system.mallinterface.vtol.hostcalidad", "127.0.0.1");
+                settings.system.setSetting("system.mallinterface.vtol.puerto", vtol.Port.ToString());
+                settings.system.setSetting("system.mallinterface.vtol.pos", "1");
+                settings.system.setSetting("system.mallinterface.vtol.restimeout", "10000");
+
+                var sale = NewSale(null, NewProduct("Wallet", 40m));
+                sale.commitChanges();
+                var request = new Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.InvoicePaymentProcessRequestDto
+                {
+                    RequestType = Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.RequestTypeEnum.Capture,
+                    ProcessMethodType = Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.ProcessMethodTypeEnum.Internal,
+                    MethodType = InvoicePayment.InvoicePaymentMethodType.giftCertificate,
+                    InvoiceId = sale.invoice.id,
+                    Amount = 44m,
+                    GiftCardPaymentInfo = new Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.GiftCardPaymentInfo
+                    {
+                        CardNumber = "6000123412341234",
+                        GiftCardType = Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.Module.GiftCardServices.CRUltra
+                    }
+                };
+                Galtefen.JSMS.Business.ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.IInvoicePaymentRequestProcessingService>().ProcessRequest(request);
+                Assert.False(request.Success);
+                Assert.Contains("key is not a valid size", request.ErrorMessage);
+                Assert.Equal(10000m, vtol.Balances["6000123412341234"]);
+                using (var uow = Session.BeginUnitOfWork())
+                    Assert.False(uow.Query<InvoicePayment>().Any(p => p.Invoice.id == sale.invoice.id && p.posted));
+            }
+        }
     }
 }
