@@ -298,5 +298,40 @@ namespace Charm.Tests.StoreServices
                     Assert.False(uow.Query<InvoicePayment>().Any(p => p.Invoice.id == sale.invoice.id && p.posted));
             }
         }
+
+        [Fact]
+        public void AMoveOfStockBetweenTwoLocationsIsPostedAsANumberedAdjustment()
+        {
+            var hat = NewProduct("Hat", 12m);
+            var floor = SalesFloor();
+            int back;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var room = new ProductLocation(uow) { description = "Back room" };
+                uow.CommitChanges();
+                back = room.id;
+            }
+
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var moves = new Galtefen.JSMS.Business.Services.MoveManager(uow, Session);
+                moves.moveProduct(new System.Collections.Generic.List<ProductMove> { new ProductMove(uow.GetObjectByKey<Product>(hat), 2) }, floor, back, "Hats to the back room");
+                uow.CommitChanges();
+            }
+
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var adjustment = uow.Query<ProductInventoryAdjustment>().Single(a => a.comments == "Hats to the back room");
+                Assert.True(adjustment.IsPosted);
+                Assert.False(string.IsNullOrEmpty(adjustment.Number));
+                var details = adjustment.Details.OrderBy(d => d.QtyOnHandAdjustment).ToList();
+                Assert.Equal(2, details.Count);
+                Assert.Equal(floor, details[0].ProductLocation.id);
+                Assert.Equal(-2, details[0].QtyOnHandAdjustment);
+                Assert.Equal(back, details[1].ProductLocation.id);
+                Assert.Equal(2, details[1].QtyOnHandAdjustment);
+                Assert.All(details, d => Assert.Equal(hat, d.Product.id));
+            }
+        }
     }
 }
