@@ -14,7 +14,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using VtolClientLib.BackHandling;
 
 
 namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.EcuadorAZUR

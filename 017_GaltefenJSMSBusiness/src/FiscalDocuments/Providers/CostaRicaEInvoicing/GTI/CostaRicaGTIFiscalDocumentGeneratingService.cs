@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using DevExpress.Xpo.Helpers;
-using HasarLibreria;
 using ImpuestosBolivianos;
 using Newtonsoft.Json;
 using NLog;
@@ -137,8 +136,8 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.CostaRicaEInvoicing.G
                         {
                             // JSON de debug resultado
                             string ticketData = JsonConvert.SerializeObject(invoicetoPost);
-                            invoice.AddLogMessage(Model.InvoiceLog.LogEntryType.letInfo, "Requesting Fiscal Document");
-                            invoice.AddLogMessage(Model.InvoiceLog.LogEntryType.letInfo, "TicketData = " + ticketData);
+                            invoice.AddLogMessage(Galtefen.JSMS.Business.Model.InvoiceLog.LogEntryType.letInfo, "Requesting Fiscal Document");
+                            invoice.AddLogMessage(Galtefen.JSMS.Business.Model.InvoiceLog.LogEntryType.letInfo, "TicketData = " + ticketData);
                             _logger.Trace("Sending data to GTI -> " + ticketData);
                             status.StatusText = "Sending data to GTI";
                             
@@ -148,7 +147,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.CostaRicaEInvoicing.G
                             if (result != null)
                             {
                                 fiscalDoc.DataReceived = JsonConvert.SerializeObject(result);
-                                invoice.AddLogMessage(Model.InvoiceLog.LogEntryType.letInfo, "Received = " + fiscalDoc.DataReceived);
+                                invoice.AddLogMessage(Galtefen.JSMS.Business.Model.InvoiceLog.LogEntryType.letInfo, "Received = " + fiscalDoc.DataReceived);
                                 // The overall reply counts as success only when Error equals "ok",
                                 // ignoring case. After that, every entry in Respuestas must have
                                 // Codigo 0. The first non-zero entry logs its error and detail and
@@ -170,8 +169,8 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.CostaRicaEInvoicing.G
                                         }
                                         else
                                         {
-                                            invoice.AddLogMessage(Model.InvoiceLog.LogEntryType.letInfo, "Error: " + respuesta.Error);
-                                            invoice.AddLogMessage(Model.InvoiceLog.LogEntryType.letInfo, "Detalle: " + respuesta.Detalle);
+                                            invoice.AddLogMessage(Galtefen.JSMS.Business.Model.InvoiceLog.LogEntryType.letInfo, "Error: " + respuesta.Error);
+                                            invoice.AddLogMessage(Galtefen.JSMS.Business.Model.InvoiceLog.LogEntryType.letInfo, "Detalle: " + respuesta.Detalle);
                                             throw new Exception(respuesta.Error + "\n" + respuesta.Detalle);
                                         }
                                     }
@@ -185,7 +184,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.CostaRicaEInvoicing.G
                             {
                                 // A null reply throws nothing. The invoice stays ungenerated, yet
                                 // the changes are still committed and Success is returned.
-                                invoice.AddLogMessage(Model.InvoiceLog.LogEntryType.letInfo, "Received NULL Response");
+                                invoice.AddLogMessage(Galtefen.JSMS.Business.Model.InvoiceLog.LogEntryType.letInfo, "Received NULL Response");
                             }
                         }
                         else
@@ -211,7 +210,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.CostaRicaEInvoicing.G
                     // original exception text.
                     if (invoice != null)
                     {
-                        invoice.AddLogMessage(Model.InvoiceLog.LogEntryType.letError, "Exception " + ex.Message);
+                        invoice.AddLogMessage(Galtefen.JSMS.Business.Model.InvoiceLog.LogEntryType.letError, "Exception " + ex.Message);
 
                         try
                         {

@@ -83,7 +83,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
             return !int.TryParse(setting.value, out result) ? defaultValue : result;
         }
 
-        public bool getSettingAsBool(string key, bool defaultValue)
+        public bool getSettingAsBool(string key, bool defaultValue = false)
         {
             Setting setting = _setProv.getSetting(key);
             if (setting != null)

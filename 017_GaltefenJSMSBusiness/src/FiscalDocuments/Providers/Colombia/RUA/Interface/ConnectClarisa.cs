@@ -9,9 +9,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
     /// </summary>
     public class ConnectClarisa {
 
-        private Services.Framework.Services.Security.AppSession _appSession;
+        private Galtefen.JSMS.Business.Services.Framework.Services.Security.AppSession _appSession;
 
-        public ConnectClarisa(Services.Framework.Services.Security.AppSession appSession) {
+        public ConnectClarisa(Galtefen.JSMS.Business.Services.Framework.Services.Security.AppSession appSession) {
             this._appSession = appSession;
         }
 
