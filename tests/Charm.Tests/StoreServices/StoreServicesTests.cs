@@ -333,5 +333,46 @@ namespace Charm.Tests.StoreServices
                 Assert.All(details, d => Assert.Equal(hat, d.Product.id));
             }
         }
+
+        [Fact]
+        public void AStoreTransferOutIsCreatedLocallyAndTakesItsStockOffTheLocationOnceSubmitted()
+        {
+            var bag = NewProduct("Bag", 50m);
+            var floor = SalesFloor();
+            int order;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                // as the store transfer screen creates it: a transfer out of the floor, one line
+                var transfer = new ReceivedOrder(uow)
+                {
+                    type = Galtefen.Charm.Objects.Specs.Store.Inventory.ReceivedOrderType.TransferOut,
+                    location = uow.GetObjectByKey<ProductLocation>(floor)
+                };
+                transfer.AddNewTransferOutDetail(uow.GetObjectByKey<Product>(bag), 3);
+                transfer.WillSave();
+                uow.CommitChanges();
+                order = transfer.id;
+            }
+
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var saved = uow.GetObjectByKey<ReceivedOrder>(order);
+                Assert.Equal(3, saved.receivedOrderDetails.Single().qtyreceived);
+                // nothing leaves the floor until the transfer is submitted (sent)
+                Assert.False(uow.Query<ProductInventoryLog>().Any(l => l.ReceivedOrder.id == order));
+
+                saved.isSubmitted = true;
+                saved.WillSave();
+                uow.CommitChanges();
+            }
+
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var log = uow.Query<ProductInventoryLog>().Where(l => l.ReceivedOrder.id == order).ToList();
+                Assert.Equal(bag, log.Single().product.id);
+                Assert.Equal(floor, log.Single().productLocation.id);
+                Assert.Equal(-3, log.Single().qtyOnHand);
+            }
+        }
     }
 }
