@@ -374,5 +374,43 @@ namespace Charm.Tests.StoreServices
                 Assert.Equal(-3, log.Single().qtyOnHand);
             }
         }
+
+        [Fact]
+        public void ACashComplianceTriggerFiresOnTheSaleThatReachesItAndAsksForConfirmation()
+        {
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                new Galtefen.JSMS.Business.Model.Compliance.ComplianceTriggerDefinition(uow)
+                {
+                    Active = true,
+                    Code = "CASH1000",
+                    Title = "Cash over 1000",
+                    TriggerAppliesTo = Galtefen.Charm.Objects.Specs.Store.Compliance.TriggerAppliesTo.CashPaymentTotal,
+                    TriggerAmount = 1000m,
+                    ActionType = Galtefen.Charm.Objects.Specs.Store.Compliance.TriggerActionTypes.forceComplianceResolveDialog
+                };
+                uow.CommitChanges();
+            }
+            var compliance = Galtefen.JSMS.Business.ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.Compliance.IComplianceTriggerCheckService>();
+
+            var watch = NewSale(NewCustomer("Rosa"), NewProduct("Watch", 1200m));
+            watch.commitChanges();
+            Assert.Equal(Galtefen.Charm.Objects.Specs.Store.Compliance.ComplianceCheckResult.ComplianceEventsNeedConfirmation,
+                compliance.UpdateAmlTriggersBeforeInvoicePaymentForInvoice(watch.invoice.id, watch.invoice.balance, true).Result);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var ev = uow.Query<Galtefen.JSMS.Business.Model.Compliance.ComplianceEvent>().Single(e => e.Invoice.id == watch.invoice.id);
+                Assert.Equal("CASH1000", ev.SourceTriggerCode);
+                Assert.True(ev.IsActive);
+            }
+
+            // the same sale paid by card, and a small cash sale, trigger nothing
+            Assert.Equal(Galtefen.Charm.Objects.Specs.Store.Compliance.ComplianceCheckResult.NoComplianceEventsTriggered,
+                compliance.UpdateAmlTriggersBeforeInvoicePaymentForInvoice(watch.invoice.id, watch.invoice.balance, false).Result);
+            var ring = NewSale(null, NewProduct("Ring", 300m));
+            ring.commitChanges();
+            Assert.Equal(Galtefen.Charm.Objects.Specs.Store.Compliance.ComplianceCheckResult.NoComplianceEventsTriggered,
+                compliance.UpdateAmlTriggersBeforeInvoicePaymentForInvoice(ring.invoice.id, ring.invoice.balance, true).Result);
+        }
     }
 }
