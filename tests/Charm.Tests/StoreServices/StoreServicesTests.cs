@@ -73,10 +73,22 @@ namespace Charm.Tests.StoreServices
             }
         }
 
+        /// <summary>The store's cash tender type (made once), which a saved cash payment takes.</summary>
+        private void CashTender()
+        {
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                if (uow.Query<TenderType>().Any(t => t.SystemPaymentType == Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.cash)) return;
+                new TenderType(uow) { Title = "Cash", Code = "CASH", SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.cash, Active = true };
+                uow.CommitChanges();
+            }
+        }
+
         /// <summary>A new sale of one of each product, as the retail screen builds it.</summary>
         private InvoiceManager NewSale(int? customer, params int[] products)
         {
             DefaultTax();
+            CashTender();
             SalesFloor();
             var im = new InvoiceManager(Session);
             im.createNew();
@@ -411,6 +423,30 @@ namespace Charm.Tests.StoreServices
             ring.commitChanges();
             Assert.Equal(Galtefen.Charm.Objects.Specs.Store.Compliance.ComplianceCheckResult.NoComplianceEventsTriggered,
                 compliance.UpdateAmlTriggersBeforeInvoicePaymentForInvoice(ring.invoice.id, ring.invoice.balance, true).Result);
+        }
+
+        [Fact]
+        public void TheReceiptOfAPaidSaleCarriesItsNumberLinesTotalsAndCashPayment()
+        {
+            var customer = NewCustomer("Marta");
+            var sale = NewSale(customer, NewProduct("Gloves", 25m), NewProduct("Tie", 15m));
+            PayCash(sale);
+
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var invoice = uow.GetObjectByKey<Invoice>(sale.invoice.id);
+                var mapper = Galtefen.JSMS.Business.ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.ReceiptPrinting.Mappers.InvoiceToReceiptModelMapper>();
+                var receipt = mapper.MapInvoiceToReceipt(invoice);
+
+                Assert.Equal(invoice.invoiceNumber, receipt.InvoiceNumber);
+                Assert.Contains("Marta", receipt.CustomerFullName);
+                Assert.Equal(new[] { "GLOVES", "TIE" }, receipt.InvoiceDetails.Select(d => d.ProductStyleNumber).OrderBy(n => n));
+                Assert.Equal(40m, receipt.SubTotal);
+                Assert.Equal(4m, receipt.Tax);
+                Assert.Equal(44m, receipt.Total);
+                Assert.Equal(0m, receipt.Balance);
+                Assert.Equal(44m, receipt.CashPayments.Sum(p => p.CashPaymentAmount));
+            }
         }
     }
 }
