@@ -448,5 +448,44 @@ namespace Charm.Tests.StoreServices
                 Assert.Equal(44m, receipt.CashPayments.Sum(p => p.CashPaymentAmount));
             }
         }
+
+        [Fact]
+        public void TheReceiptOfASaleIsEMailedThroughTheStoresSmtpServer()
+        {
+            using (var smtp = new Charm.StandIns.SmtpServer.SmtpServerStandIn { User = "store", Password = "s3cret" })
+            {
+                smtp.Start(0);
+                var settings = new Galtefen.JSMS.Business.Services.Framework.Services.Settings.SettingsCoordinator(Session);
+                settings.system.setSetting("system.smtp.server.address", "127.0.0.1");
+                settings.system.setSetting("system.smtp.server.port", smtp.Port);
+                settings.system.setSetting("system.smtp.server.user", "store");
+                settings.system.setSetting("system.smtp.server.password", "s3cret");
+                settings.system.setSetting("system.receipt.email.from", "receipts@store.test");
+                settings.system.setSetting("system.receipt.email.subject", "Your receipt");
+                settings.system.setSetting("system.receipt.email.text", "Thank you for your purchase.");
+                settings.system.setSetting("system.receipt.email.attachmentfilename", "receipt.pdf");
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    if (!uow.Query<ReceiptReportTemplate>().Any(t => t.receiptType == ReceiptReportType.StoreReceipt))
+                    {
+                        var layout = new ReportTemplate(uow) { name = "Store receipt", report = new byte[0] };
+                        new ReceiptReportTemplate(uow) { rpt = layout, receiptType = ReceiptReportType.StoreReceipt };
+                        uow.CommitChanges();
+                    }
+                }
+
+                var sale = NewSale(NewCustomer("Elena"), NewProduct("Belt buckle", 9m));
+                PayCash(sale);
+                Galtefen.JSMS.Business.ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.ReceiptPrinting.Services.IReceiptPrintingService>()
+                    .EmailReceipt(sale.invoice.id, "elena@customer.test");
+
+                var mail = smtp.Messages.Single();
+                Assert.Equal("receipts@store.test", mail.From);
+                Assert.Equal(new[] { "elena@customer.test" }, mail.To);
+                Assert.Contains("Subject: Your receipt", mail.Data);
+                Assert.Contains("Thank you for your purchase.", mail.Data);
+                Assert.Contains("receipt.pdf", mail.Data);
+            }
+        }
     }
 }
