@@ -9,6 +9,8 @@ namespace Galtefen.JSMS.Business.Services.S3Sharing
     using Amazon.Runtime;
     using Amazon.S3;
     using Amazon.S3.Model;
+    using Galtefen.JSMS.Business.Constants;
+    using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
     /// <summary>
     /// Lists, reads and writes shared files in one S3 bucket, grouped by key prefix.
@@ -25,8 +27,21 @@ namespace Galtefen.JSMS.Business.Services.S3Sharing
         /// <summary>
         /// A new client is built on every call, in the US East 1 region.
         /// </summary>
+        private readonly ISettingsCoordinator _settings;
+
+        public S3SharingService(ISettingsCoordinator settings)
+        {
+            _settings = settings;
+        }
+
         private IAmazonS3 GetClient()
         {
+            // system.s3sharing.serviceurl sends the bucket's calls to another S3 address, by path.
+            var serviceUrl = _settings.system.getSettingAsString(SettingKeys.skS3SharingServiceUrl, "");
+            if (!string.IsNullOrWhiteSpace(serviceUrl))
+            {
+                return new AmazonS3Client(new BasicAWSCredentials(AccessKeyId, SecretAccessKey), new AmazonS3Config { ServiceURL = serviceUrl, ForcePathStyle = true });
+            }
             return new AmazonS3Client(new BasicAWSCredentials(AccessKeyId, SecretAccessKey), RegionEndpoint.USEast1);
         }
 

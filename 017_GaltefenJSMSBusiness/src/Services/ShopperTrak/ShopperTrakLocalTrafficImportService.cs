@@ -12,8 +12,8 @@ using NLog;
 /// Imports the hourly counts of the store's own counting device (charmc shoppertrak import, the
 /// ShopperTrak device job): the device writes its counts as ShopperTrak lines into the folder that
 /// system.shoppertrak.localaddress names, and each hour of the day is taken into the day's traffic
-/// entry as device data, unless the hour already holds the service's data or was imported from the
-/// device after it ended (force imports it again).
+/// entry as device data (an hour that holds the service's data keeps it as its total), unless the
+/// hour was imported from the device after it ended (force imports it again).
 /// </summary>
 public class ShopperTrakLocalTrafficImportService
 {
@@ -73,7 +73,7 @@ public class ShopperTrakLocalTrafficImportService
             var entry = _repository.GetOrCreateTrafficEntryForDate(uow, day.Date);
             foreach (var detail in dayData.Details.OrderBy(d => d.Hour))
             {
-                if (entry.HasServiceDataForHour(detail.Hour) || (!force && !entry.NeedsLocalImportFor(detail.Hour)))
+                if (!force && !entry.NeedsLocalImportFor(detail.Hour))
                 {
                     Logger.Trace("Skipping hour {0}", detail.Hour);
                     continue;

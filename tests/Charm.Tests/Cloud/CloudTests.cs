@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Amazon.S3;
+using Amazon.S3.Model;
+using Newtonsoft.Json;
+using Charm.Tests.Business;
+using CloudApi;
+using Galtefen.Charm.Configuration;
+using Galtefen.CharmSysCloud.Dto.StoreApi.ProductData;
+using Galtefen.JSMS.Business;
+using Galtefen.JSMS.Business.Constants;
+using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Business.Model.TrafficCounter;
+using Galtefen.JSMS.Business.Services.CharmSysCloud;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
+using Galtefen.JSMS.Business.Services.Licensing;
+using Galtefen.JSMS.Business.Services.S3Sharing;
+using Galtefen.JSMS.Business.Services.ShopperTrak;
+using Xunit;
+
+namespace Charm.Tests.Cloud
+{
+    /// <summary>
+    /// The cloud stand-in (stubs/CloudApi) on a free port of 127.0.0.1 with its own data folder and
+    /// one store account; charm.config's cloud section points the store at it, as an install's does.
+    /// </summary>
+    public sealed class CloudStandIn : IDisposable
+    {
+        public const string ApiKey = "key-store-1";
+        public readonly CloudApiServer Server;
+        public readonly string DataFolder = Path.Combine(Path.GetTempPath(), "charm-cloud-" + Guid.NewGuid().ToString("N"));
+        public string StoreFolder => Path.Combine(DataFolder, "store-1");
+
+        public CloudStandIn()
+        {
+            Directory.CreateDirectory(StoreFolder);
+            File.WriteAllText(Path.Combine(DataFolder, "stores.json"),
+                "[{\"ApiKey\": \"" + ApiKey + "\", \"Id\": 1, \"Name\": \"Centro\", \"Code\": \"S1\", \"Gid\": \"" + Guid.NewGuid() + "\"}]");
+            Server = new CloudApiServer(CloudTests.FreePort(), DataFolder);
+            Server.Start();
+            var config = CharmConfigurationService.Shared.Config;
+            config.ApiKey = ApiKey;
+            config.ComputerGuid = Guid.NewGuid();
+            config.CharmCloud.CharmCloudUrl = Server.BaseUrl;
+        }
+
+        public void Write(string name, object data) =>
+            File.WriteAllText(Path.Combine(StoreFolder, name), JsonConvert.SerializeObject(data));
+
+        public void Dispose() => Server.Dispose();
+    }
+
+    [Collection("Business")]
+    public class CloudTests
+    {
+        private readonly BusinessFixture _fixture;
+
+        public CloudTests(BusinessFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        private AppSession Session => _fixture.AppState.systemSession;
+
+        internal static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void TheLicenceRefreshIsRefusedAndTheLicenceStaysEmpty()
+        {
+            using (new CloudStandIn())
+            {
+                var licensing = ServiceLocator.Resolve<ILicensingManager>();
+                licensing.RefreshFromCloud();
+                var licence = licensing.License;
+                Assert.True(licence == null || !(licence.WebSync || licence.InventorySync || licence.SalesSync || licence.CustomerOrders));
+                Assert.True(licence == null || licence.Info == null || !licence.Info.StartsWith("CSC-"));
+            }
+        }
+
+        [Fact]
+        public void ProductsArePulledFromTheCloudIntoTheStore()
+        {
+            using (var cloud = new CloudStandIn())
+            {
+                var shirt = new StoreProductDto
+                {
+                    Gid = Guid.NewGuid(), StyleNumber = " CLOUD-SHIRT ", Title = "Cloud shirt", Descrip = "A shirt made in the cloud",
+                    Cost = 10m, Price = 25m, Taxable = true, Active = true, ProductType = 1, LastModifiedTime = new DateTime(2026, 12, 1, 10, 0, 0),
+                    Attributes = new Guid[0], Classifications = new Guid[0],
+                };
+                var group = new StoreProductDto
+                {
+                    Gid = Guid.NewGuid(), StyleNumber = "CLOUD-GROUP", Title = "Cloud group", Descrip = "", Price = 30m, Active = true,
+                    ProductType = 2, GroupOptionName = "", LastModifiedTime = new DateTime(2026, 12, 1, 11, 0, 0),
+                    Attributes = new Guid[0], Classifications = new Guid[0],
+                };
+                // the images come from the stand-in, which has none: the products come in without them
+                foreach (var p in new[] { shirt, group })
+                {
+                    p.ImageMainUrlNew = cloud.Server.BaseUrl + "images/none-main";
+                    p.ImageSmallIpadUrlNew = cloud.Server.BaseUrl + "images/none-small";
+                    p.ImageLargeIpadUrlNew = cloud.Server.BaseUrl + "images/none-large";
+                }
+                cloud.Write("products.json", new[] { shirt, group });
+
+                // the image types the products' images are kept under (main 1, iPad small 3 and large 5)
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    for (var n = uow.Query<ProductImageType>().Count(); n < 5; n++)
+                        new ProductImageType(uow) { description = "type " + (n + 1) };
+                    uow.CommitChanges();
+                }
+                var sync = ServiceLocator.Resolve<ProductSyncService>();
+                sync.PullProducts(CancellationToken.None).Wait(TimeSpan.FromSeconds(60));
+
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var pulled = uow.Query<Product>().FirstOrDefault(p => p.Gid == shirt.Gid);
+                    Assert.NotNull(pulled);
+                    Assert.Equal("CLOUD-SHIRT", pulled.styleNumber);
+                    Assert.Equal(25m, pulled.price);
+                    Assert.Equal(ProductType.Stock, pulled.productType);
+                    Assert.Equal(shirt.LastModifiedTime, pulled.CloudRevTime);
+
+                    // a cloud type 2 product needs a group option name: it gets the default one
+                    var pulledGroup = uow.Query<Product>().First(p => p.Gid == group.Gid);
+                    Assert.Equal(ProductType.Individual, pulledGroup.productType);
+                    Assert.Equal("Option", pulledGroup.groupOptionName);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheCountingDevicesFileIsImportedIntoTheDaysTraffic()
+        {
+            var folder = Path.Combine(_fixture.Dir, "shoppertrak-device");
+            Directory.CreateDirectory(folder);
+            // the device's lines: store, date, time ending the hour, enters, exits; another store's line is ignored
+            File.WriteAllLines(Path.Combine(folder, "20261201.txt"), new[]
+            {
+                "SHOPPERTRAK,ST-1,0,20261201,110000,40,35,A",
+                "SHOPPERTRAK,ST-1,0,20261201,120000,55,50,A",
+                "SHOPPERTRAK,ST-2,0,20261201,120000,999,999,A",
+            });
+            var settings = new SettingsCoordinator(Session);
+            settings.system.setSetting(SettingKeys.skSystemShopperTrakLocalAddress, folder);
+            settings.system.setSetting(SettingKeys.skSystemShopperTrakStoreId, "ST-1");
+            settings.system.setSetting(SettingKeys.skSystemShopperTrakTypeInterface, 1);
+
+            var import = ServiceLocator.Resolve<ShopperTrakLocalTrafficImportService>();
+            Assert.Equal(eTypeTrack.DEVICE, import.TypeTrack());
+            import.ImportForDay(new DateTime(2026, 12, 1), false);
+
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var day = uow.Query<StoreDailyTrafficEntry>().Single(e => e.ReportDate == new DateTime(2026, 12, 1));
+                Assert.Equal(95, day.TotalEnters);
+                Assert.Equal(85, day.TotalExits);
+                Assert.NotNull(day.LastImportFromDevice);
+            }
+        }
+
+        [Fact]
+        public void ABookSharedToTheBucketIsListedAndImportedBack()
+        {
+            var port = FreePort();
+            Process moto;
+            try
+            {
+                moto = Process.Start(new ProcessStartInfo("python3", $"-m moto.server -H 127.0.0.1 -p {port}")
+                    { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            }
+            catch (Exception e)
+            {
+                throw new Exception("moto (python3 -m moto.server) is needed as the S3 stand-in", e);
+            }
+            var endpoint = $"http://127.0.0.1:{port}";
+            // the system setting of the sharing bucket's address points the sharing service at the stand-in
+            new SettingsCoordinator(Session).system.setSetting(SettingKeys.skS3SharingServiceUrl, endpoint);
+            try
+            {
+                WaitForPort(port, TimeSpan.FromSeconds(20));
+                using (var s3 = new AmazonS3Client("test", "test", new AmazonS3Config { ServiceURL = endpoint, ForcePathStyle = true }))
+                    s3.PutBucketAsync("charm.files.example").Wait(TimeSpan.FromSeconds(20));
+
+                int bookId;
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var book = new Book(uow) { Code = "SHARE-1", description = "Shared book" };
+                    book.CreateNewSheet("Cover", "The cover", 1, 0);
+                    uow.CommitChanges();
+                    bookId = book.id;
+                }
+
+                var sharing = ServiceLocator.Resolve<BookSharing>();
+                sharing.ShareBook(bookId, "share-1.json").Wait(TimeSpan.FromSeconds(30));
+                var listed = sharing.ListBooks().Result.ToList();
+                Assert.Contains(listed, f => f.Key == "books/share-1.json");
+
+                // the same code is there: brought in again only when overwriting
+                var refused = Assert.Throws<AggregateException>(() => sharing.ImportBook("share-1.json", false).Wait());
+                Assert.Contains("--overwrite", refused.InnerException.Message);
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    uow.GetObjectByKey<Book>(bookId).description = "Changed here";
+                    uow.CommitChanges();
+                }
+                sharing.ImportBook("share-1.json", true).Wait(TimeSpan.FromSeconds(30));
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var book = uow.Query<Book>().Single(b => b.Code == "SHARE-1");
+                    Assert.Equal("Shared book", book.description);
+                    Assert.Equal("Cover", book.Sheets.Single().Title);
+                }
+            }
+            finally
+            {
+                try { moto.Kill(); } catch (InvalidOperationException) { }
+                moto.WaitForExit(5000);
+            }
+        }
+
+        private static void WaitForPort(int port, TimeSpan timeout)
+        {
+            var until = DateTime.Now + timeout;
+            while (true)
+            {
+                try
+                {
+                    using (var client = new TcpClient())
+                    {
+                        client.Connect(IPAddress.Loopback, port);
+                        return;
+                    }
+                }
+                catch (SocketException) when (DateTime.Now < until)
+                {
+                    Thread.Sleep(200);
+                }
+            }
+        }
+    }
+}
