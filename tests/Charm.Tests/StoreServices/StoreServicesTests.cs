@@ -487,5 +487,53 @@ namespace Charm.Tests.StoreServices
                 Assert.Contains("receipt.pdf", mail.Data);
             }
         }
+
+        [Fact]
+        public void ACardDeclinedOnThePointDevicePostsNothingAndFreesTheTerminal()
+        {
+            using (var device = new Charm.StandIns.VerifonePoint.VerifonePointStandIn { EntryCode = "1357", CreditLimit = 50m })
+            {
+                device.Start(0, 0);
+                var registered = Galtefen.JSMS.Business.ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.Verifone.UnmanagedDevices.IUnmanagedDeviceInterfaceService>()
+                    .RegisterDevice("127.0.0.1", device.Port, "1357").Result;
+                int terminal;
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var point = new VerifonePointDevice(uow)
+                    {
+                        DeviceName = "Lane 2", DeviceAddress = "127.0.0.1", DevicePort = device.Port, DeviceSecondaryPort = device.SecondaryPort,
+                        Mac = registered.DeviceMacKey, MacLabel = registered.DeviceMacLabel, Active = true
+                    };
+                    uow.CommitChanges();
+                    terminal = point.id;
+                }
+                var payments = Galtefen.JSMS.Business.ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.IInvoicePaymentRequestProcessingService>();
+                Func<InvoiceManager, Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.InvoicePaymentProcessRequestDto> pay = sale =>
+                {
+                    sale.commitChanges();
+                    var request = new Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.InvoicePaymentProcessRequestDto
+                    {
+                        RequestType = Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.RequestTypeEnum.Capture,
+                        ProcessMethodType = Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO.ProcessMethodTypeEnum.Terminal,
+                        TerminalId = terminal,
+                        InvoiceId = sale.invoice.id,
+                        Amount = sale.invoice.balance
+                    };
+                    payments.ProcessRequest(request);
+                    return request;
+                };
+
+                var coat = NewSale(null, NewProduct("Raincoat", 90m));
+                var declined = pay(coat);
+                Assert.False(declined.Success);
+                Assert.StartsWith("Result=", declined.ErrorMessage);
+                using (var uow = Session.BeginUnitOfWork())
+                    Assert.False(uow.Query<InvoicePayment>().Any(p => p.Invoice.id == coat.invoice.id));
+
+                // the terminal's session was finished and its lock released: the next sale goes through
+                var socks = pay(NewSale(null, NewProduct("Wool socks", 10m)));
+                Assert.True(socks.Success, socks.ErrorMessage);
+            }
+        }
     }
 }
