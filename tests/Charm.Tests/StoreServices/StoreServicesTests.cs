@@ -535,5 +535,26 @@ namespace Charm.Tests.StoreServices
                 Assert.True(socks.Success, socks.ErrorMessage);
             }
         }
+
+        [Fact]
+        public void AnMxTerminalIsDrivenByItsManagerThroughTheMxInterface()
+        {
+            using (var terminal = new Charm.StandIns.Mx800Terminal.Mx800TerminalStandIn())
+            {
+                var config = new Galtefen.JSMS.Business.CreditCardProcessing.PayWare.paywareTerminalConfig
+                {
+                    code = "MX1", terminalType = "mx915", ipAddress = "127.0.0.1", port = terminal.Start(0)
+                };
+                var manager = Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.TerminalManager.TerminalManagerForType(config);
+                Assert.IsType<Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.VerifioneMx870.VerifoneMx870TerminalManager>(manager);
+
+                Assert.True(manager.Connect());
+                Assert.Equal("MX915", manager.ModelNumber);
+                var card = manager.GetCardSwipe();
+                Assert.Equal(terminal.Track1, card.Track1);
+                Assert.Equal(terminal.Track2, card.Track2);
+                Assert.True(manager.Close());
+            }
+        }
     }
 }

@@ -55,13 +55,13 @@ namespace Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers
                 throw new Exception("Unknown Terminal");
             }
 
-            // Matching ignores case, so "mx915" and "MX915" pick the same manager; every known
-            // type currently gets the simulated terminal.
+            // Matching ignores case, so "mx915" and "MX915" pick the same manager; the MX models
+            // get the MX terminal manager, TEST the simulated terminal.
             switch (config.terminalType.ToUpper())
             {
                 case "MX870":
                 case "MX915":
-                return new FakeTerminalManager(config);
+                return new Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.VerifioneMx870.VerifoneMx870TerminalManager(config);
                 case "TEST":
                     return new FakeTerminalManager(config);
                 default:
