@@ -771,7 +771,7 @@
                                       // When a retail product on a return has no list price, the
                                       // list price and discount are copied from the original sale
                                       // line.
-                                      if (id.listPrice == 0m && refInv.product.productType == ProductType.RetailProduct)
+                                      if (id.listPrice == 0m && refInv.product.productType == Model.ProductType.Product)
                                       {
                                           id.listPrice = refInv.listPrice;
                                           id.discountAmount = refInv.discountAmount;
@@ -860,7 +860,7 @@
                           p.TenderType = tenderType;
 
                           p.type = InvoicePayment.InvoicePaymentType.payment;
-                          p.method = tenderType.SystemPaymentType;
+                          p.method = (InvoicePayment.InvoicePaymentMethodType)tenderType.SystemPaymentType;
                           p.otherType = uow.Query<OtherPaymentType>()
                               .FirstOrDefault(opt => opt.description == tenderType.Title);
                           p.amount = dtoPayment.PaymentAmount;

@@ -4,6 +4,7 @@ using Galtefen.JSMS.Business.CreditCardProcessing.PayWare;
 using Galtefen.JSMS.Business.CreditCardProcessing.ProcessorManagers.Common;
 using Galtefen.JSMS.Business.CreditCardProcessing.Server;
 using Galtefen.CYDETIA.Business.CreditCardProcessing.Server;
+using Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers;
 using Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers;
 using Galtefen.JSMS.Business.Interfaces.Contracts;
 using Galtefen.JSMS.Business.Interfaces.DTO.v11;
