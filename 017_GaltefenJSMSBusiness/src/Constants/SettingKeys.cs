@@ -284,6 +284,7 @@ namespace Galtefen.JSMS.Business.Constants
         public static string skCloudServiceImageSyncSecretKey = "system.service.cloud.imagesync.secretkey";
         public static string skCloudServiceImageSyncBucketName = "system.service.cloud.imagesync.bucketname";
         public static string skS3SharingServiceUrl = "system.s3sharing.serviceurl";
+        public static string skCurrenciesUrl = "system.currencies.url";
         #endregion
         #region Cloud CharmSysCloud settings
         public static string skCharmSysCloudServiceUser = "system.service.charmsyscloud.serviceuser";

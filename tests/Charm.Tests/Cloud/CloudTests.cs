@@ -23,6 +23,11 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using Galtefen.JSMS.Business.Services.Licensing;
 using Galtefen.JSMS.Business.Services.S3Sharing;
 using Galtefen.JSMS.Business.Services.ShopperTrak;
+using Galtefen.JSMS.Business.Services.MultiCurrency;
+using Galtefen.JSMS.Business.Services.Store;
+using Galtefen.JSMS.Business.Model.MultiCurrency;
+using Galtefen.JSMS.Business.Model.Replication;
+using Galtefen.CharmSysCloud.Client;
 using Xunit;
 
 namespace Charm.Tests.Cloud
@@ -231,6 +236,111 @@ namespace Charm.Tests.Cloud
             {
                 try { moto.Kill(); } catch (InvalidOperationException) { }
                 moto.WaitForExit(5000);
+            }
+        }
+
+        [Fact]
+        public void ASaleIsReplicatedToTheCloudAndItsDayStatusMatchesTheStore()
+        {
+            using (var cloud = new CloudStandIn())
+            {
+                var invoice = PaidSale();
+
+                var sync = ServiceLocator.Resolve<InvoiceSyncService>();
+                sync.CloudUpdateInvoice(invoice.gid);
+
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var status = uow.Query<RepCloudStatus>().Single(r => r.ItemGid == invoice.gid);
+                    Assert.Equal(RepCloudStatus.ReplicationItemType.Invoice, status.ItemType);
+                    Assert.NotNull(status.TimeReplicated);
+                }
+
+                // the validation's view of the cloud: the day's statuses carry the sale as the store has it
+                var client = ServiceLocator.Resolve<CharmSysCloudClient>();
+                var day = client.StoreData.GetStatusForDay(invoice.fulfilledDate.Date).Result;
+                var sent = Assert.Single(day.Statuses, st => st.Gid == invoice.gid);
+                Assert.Equal(invoice.total, sent.Total);
+                Assert.Equal(invoice.modifiedTime, sent.ModifiedDateTime);
+                Assert.Equal(6, sent.SchemaVersion);
+            }
+        }
+
+        /// <summary>A sale of one product paid in cash, as the retail screen makes it (the store services' way).</summary>
+        private Invoice PaidSale()
+        {
+            var settings = new SettingsCoordinator(Session);
+            settings.system.setSetting("system.tax.percent", "0.10");
+            int productId;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                if (!uow.Query<Galtefen.JSMS.Business.Model.Store.TaxTable>().Any(t => t.defaultRate))
+                    new Galtefen.JSMS.Business.Model.Store.TaxTable(uow) { Description = "Sales tax", rate = 0.10m, defaultRate = true, Active = true };
+                if (!uow.Query<TenderType>().Any(t => t.SystemPaymentType == Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.cash))
+                    new TenderType(uow) { Title = "Cash", Code = "CASH", SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.cash, Active = true };
+                if (!uow.Query<ProductLocationDefault>().Any(d => d.type == DefaultLocationType.Invoice))
+                    new ProductLocationDefault(uow) { location = new ProductLocation(uow) { description = "Floor" }, type = DefaultLocationType.Invoice };
+                var product = new Product(uow) { styleNumber = "REPL-1", title = "Replicated", price = 40m, cost = 20m, Taxable = true };
+                uow.CommitChanges();
+                productId = product.id;
+            }
+
+            var im = new InvoiceManager(Session);
+            im.createNew();
+            im.invoice.AddSale(im.getProdById(productId));
+            im.updateTotals();
+            var ipm = im.getNewPaymentManager();
+            ipm.invoicePayment.method = InvoicePayment.InvoicePaymentMethodType.cash;
+            ipm.invoicePayment.type = InvoicePayment.InvoicePaymentType.payment;
+            ipm.invoicePayment.amount = im.invoice.balance;
+            Assert.True(ipm.processCashPayment());
+            using (var uow = Session.BeginUnitOfWork())
+                return uow.Query<Invoice>().Single(i => i.id == im.invoice.id);
+        }
+
+        [Fact]
+        public void CurrenciesArePulledFromTheExchangeRateServiceAndExistingOnesKept()
+        {
+            // the exchange-rate service's currency list (code to name), served on 127.0.0.1
+            var port = FreePort();
+            var listener = new HttpListener();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            var served = new Thread(() =>
+            {
+                try
+                {
+                    var context = listener.GetContext();
+                    var body = System.Text.Encoding.UTF8.GetBytes("{\"GTQ\": \"Guatemalan Quetzal\", \"USD\": \"United States Dollar\"}");
+                    context.Response.ContentType = "application/json";
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+                catch (HttpListenerException) { }
+            }) { IsBackground = true };
+            served.Start();
+            try
+            {
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    if (!uow.Query<Currency>().Any(c => c.Code == "USD"))
+                        new Currency(uow) { Code = "usd", Descrip = "Dollar (ours)" };
+                    uow.CommitChanges();
+                }
+                new SettingsCoordinator(Session).system.setSetting(SettingKeys.skCurrenciesUrl, $"http://127.0.0.1:{port}/currencies.json");
+
+                ServiceLocator.Resolve<CurrencyTableUpdaterService>().DownloadCurrencies().Wait(TimeSpan.FromSeconds(30));
+
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    Assert.Equal("Guatemalan Quetzal", uow.Query<Currency>().Single(c => c.Code == "GTQ").Descrip);
+                    // matched without regard to case and not overwritten
+                    Assert.Equal("Dollar (ours)", uow.Query<Currency>().Single(c => c.Code.ToUpper() == "USD").Descrip);
+                }
+            }
+            finally
+            {
+                listener.Close();
             }
         }
 

@@ -1,6 +1,7 @@
 using DevExpress.Xpo;
 using Newtonsoft.Json;
 using NLog;
+using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model.MultiCurrency;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
@@ -37,7 +38,7 @@ namespace Galtefen.JSMS.Business.Services.MultiCurrency
             {
                 _logger.Info("Downloading Currencies");
                 // The download is started before the local query so the two can overlap.
-                Task<Dictionary<string, string>> curriencyTask = OpenExchangeRatesHelper.GetCurrencies();
+                Task<Dictionary<string, string>> curriencyTask = OpenExchangeRatesHelper.GetCurrencies(_appSession.settings.system.getSettingAsString(SettingKeys.skCurrenciesUrl, ""));
 
                 var localCurrencies = uow.Query<Currency>().ToList();
                 Dictionary<string, string> remoteCurrencies = await curriencyTask;

@@ -35,9 +35,10 @@ namespace Galtefen.JSMS.Business.Services.MultiCurrency
         /// <summary>
         /// Returns currency code to name; the map is empty when the service cannot be reached.
         /// </summary>
-        public static async Task<Dictionary<string, string>> GetCurrencies()
+        /// <param name="url">Another address of the currency list, when given.</param>
+        public static async Task<Dictionary<string, string>> GetCurrencies(string url = null)
         {
-            return await _download_serialized_json_data<Dictionary<string, string>>(OpenExchangeRatesUrl);
+            return await _download_serialized_json_data<Dictionary<string, string>>(string.IsNullOrWhiteSpace(url) ? OpenExchangeRatesUrl : url);
         }
     }
 }
