@@ -27,6 +27,8 @@ using Galtefen.JSMS.Business.Services.MultiCurrency;
 using Galtefen.JSMS.Business.Services.Store;
 using Galtefen.JSMS.Business.Model.MultiCurrency;
 using Galtefen.JSMS.Business.Model.Replication;
+using Galtefen.JSMS.Business.Model.FiscalDocuments;
+using Galtefen.JSMS.Business.Services.InterfacesExternal.IRSA_Arg;
 using Galtefen.CharmSysCloud.Client;
 using Xunit;
 
@@ -264,6 +266,40 @@ namespace Charm.Tests.Cloud
                 Assert.Equal(invoice.modifiedTime, sent.ModifiedDateTime);
                 Assert.Equal(6, sent.SchemaVersion);
             }
+        }
+
+        [Fact]
+        public void TheIrsaMallInterfaceWritesTheDaysPostedSaleAndMarksItReported()
+        {
+            var invoice = PaidSale();
+            Guid docGid;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var saved = uow.GetObjectByKey<Invoice>(invoice.id);
+                saved.Class = new Galtefen.JSMS.Business.Model.Store.InvoiceClass(uow) { Code = "FacB" };
+                saved.FiscalDocumentNumber = "3-125";
+                var doc = new CharmInvoiceFiscalDocument(uow) { InvoiceGid = saved.gid, IsPosted = true, FiscalNumber = "3-125", IsReportedToMall = false };
+                uow.CommitChanges();
+                docGid = doc.Gid;
+            }
+            var file = Path.Combine(_fixture.Dir, "irsa-" + Guid.NewGuid().ToString("N") + ".txt");
+            var settings = new SettingsCoordinator(Session);
+            settings.system.setSetting(SettingKeys.skSystemMallInterfaceIrsaEnabled, true);
+            settings.system.setSetting(SettingKeys.skSystemMallInterfaceIrsaNumeroLocal, "L77");
+            settings.system.setSetting(SettingKeys.skSystemMallInterfaceIrsaNumeroDePos, "4");
+            settings.system.setSetting(SettingKeys.skSystemMallInterfaceIrsaNumeroContrato, "991");
+            settings.system.setSetting(SettingKeys.skSystemMallInterfaceIrsaNombreDeArchivo, file);
+
+            ServiceLocator.Resolve<IRSAInterface>().RunInterface();
+
+            var lines = File.ReadAllLines(file).Where(l => l.Contains("000300000125")).ToList();
+            // the sale: local, contract and POS, date and time, class B, the fiscal number, then its amounts
+            var header = Assert.Single(lines, l => l.Contains("000040.00000004.00"));
+            Assert.StartsWith("L77       0000000991" + "04" + invoice.fulfilledDate.ToString("yyyyMMddHHmmss") + "B", header);
+            // and one line of its cash payment
+            Assert.Single(lines, l => l != header);
+            using (var uow = Session.BeginUnitOfWork())
+                Assert.True(uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.Gid == docGid).IsReportedToMall);
         }
 
         /// <summary>A sale of one product paid in cash, as the retail screen makes it (the store services' way).</summary>
