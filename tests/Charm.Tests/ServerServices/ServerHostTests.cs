@@ -64,9 +64,7 @@ namespace Charm.Tests.ServerServices
             runner.Start();
             try
             {
-                var scheduler = SchedulerRepository.Instance.LookupAll().Result.Single(s => s.IsStarted && !s.IsShutdown);
-                var jobTypes = scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).Result
-                    .Select(k => scheduler.GetJobDetail(k).Result.JobType).ToList();
+                var jobTypes = RegisteredJobTypes();
                 Assert.Contains(typeof(BackupJob), jobTypes);
                 Assert.Contains(typeof(NightlyMaintenanceJob), jobTypes);
                 Assert.Contains(typeof(CalcPricingJob), jobTypes);
@@ -83,6 +81,51 @@ namespace Charm.Tests.ServerServices
             finally
             {
                 runner.Shutdown();
+            }
+        }
+
+        private static System.Collections.Generic.List<Type> RegisteredJobTypes()
+        {
+            var scheduler = SchedulerRepository.Instance.LookupAll().Result.Single(s => s.IsStarted && !s.IsShutdown);
+            return scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).Result
+                .Select(k => scheduler.GetJobDetail(k).Result.JobType).ToList();
+        }
+
+        [Fact]
+        public void TheSettingsChooseTheTransferJobAndTheUltraJobsTheScheduleRunnerRegisters()
+        {
+            var settings = new Galtefen.JSMS.Business.Services.Framework.Services.Settings.SettingsCoordinator(_fixture.AppState.systemSession);
+            var runner = ServiceLocator.Resolve<ScheduleRunner>();
+            runner.Start();
+            try
+            {
+                var jobTypes = RegisteredJobTypes();
+                Assert.Contains(typeof(TransfersDownloadJob), jobTypes);
+                Assert.DoesNotContain(typeof(CheckForIncomingClickAndCollectTransfersJob), jobTypes);
+                Assert.DoesNotContain(typeof(UltraPollingJob), jobTypes);
+            }
+            finally
+            {
+                runner.Shutdown();
+            }
+
+            settings.system.setSetting(Galtefen.JSMS.Business.Constants.SettingKeys.skCharmSysCloudExtSiteApiReceiveClickAndCollectTransfers, true);
+            settings.system.setSetting(Galtefen.JSMS.Business.Constants.SettingKeys.skSystemInterfaceUltraPOSEnabled, true);
+            runner = ServiceLocator.Resolve<ScheduleRunner>();
+            runner.Start();
+            try
+            {
+                var jobTypes = RegisteredJobTypes();
+                Assert.Contains(typeof(CheckForIncomingClickAndCollectTransfersJob), jobTypes);
+                Assert.DoesNotContain(typeof(TransfersDownloadJob), jobTypes);
+                Assert.Contains(typeof(UltraPollingJob), jobTypes);
+                Assert.Contains(typeof(UltraFileCheckingJob), jobTypes);
+            }
+            finally
+            {
+                runner.Shutdown();
+                settings.system.setSetting(Galtefen.JSMS.Business.Constants.SettingKeys.skCharmSysCloudExtSiteApiReceiveClickAndCollectTransfers, false);
+                settings.system.setSetting(Galtefen.JSMS.Business.Constants.SettingKeys.skSystemInterfaceUltraPOSEnabled, false);
             }
         }
 
