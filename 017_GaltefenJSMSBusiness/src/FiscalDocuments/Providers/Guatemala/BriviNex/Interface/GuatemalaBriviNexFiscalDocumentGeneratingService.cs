@@ -311,7 +311,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.In
                                         // rejection with an empty list makes this line throw
                                         // instead, and that exception's message becomes the
                                         // reported error.
-                                        throw new Exception(json.descripcion_errores[0].mensaje_error);
+                                        throw new Exception((string)json.descripcion_errores[0].mensaje_error);
                                     }
                                 }
                                 else
