@@ -130,6 +130,26 @@ namespace Charm.Tests.ServerServices
         }
 
         [Fact]
+        public void TheIntegrationServiceAnswersItsProxyOn127001()
+        {
+            var payments = new Galtefen.JSMS.Business.Server.PaymentProcessing.ServerPaymentProcessingService(_fixture.AppState.systemSession);
+            var integration = new IntegrationServiceHostService(null, payments);
+            integration.Start();
+            try
+            {
+                // as the desktop client reaches the server named by its database location
+                var proxy = new Galtefen.JSMS.Business.Services.IntegrationServiceProxy(
+                    new Galtefen.Charm.Configuration.Config.CharmConnectionConfig { DatabaseLocation = "127.0.0.1" });
+                Assert.Equal(typeof(IntegrationServiceHostService).Assembly.GetName().Version.ToString(), proxy.version());
+                Assert.Equal(ServiceLocator.Resolve<Galtefen.JSMS.Business.Database.ServerConnectionInfo>().XpoConnectionString, proxy.connectionString());
+            }
+            finally
+            {
+                integration.Stop();
+            }
+        }
+
+        [Fact]
         public void TheServerServiceAnswersAClientChannelOn127001()
         {
             // the service's address is fixed (port 8080); wait while another server on this machine holds it
