@@ -9,6 +9,7 @@ using System.Threading;
 using Amazon.S3;
 using Amazon.S3.Model;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Charm.Tests.Business;
 using CloudApi;
 using Galtefen.Charm.Configuration;
@@ -29,6 +30,8 @@ using Galtefen.JSMS.Business.Model.MultiCurrency;
 using Galtefen.JSMS.Business.Model.Replication;
 using Galtefen.JSMS.Business.Model.FiscalDocuments;
 using Galtefen.JSMS.Business.Services.InterfacesExternal.IRSA_Arg;
+using Galtefen.JSMS.Business.Services.Couch;
+using Galtefen.JSMS.Business.Services.Couch.PartitionedProductSync;
 using Galtefen.CharmSysCloud.Client;
 using Xunit;
 
@@ -300,6 +303,56 @@ namespace Charm.Tests.Cloud
             Assert.Single(lines, l => l != header);
             using (var uow = Session.BeginUnitOfWork())
                 Assert.True(uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.Gid == docGid).IsReportedToMall);
+        }
+
+        /// <summary>
+        /// npm's pouchdb-server in memory as the CouchDB host (installed under /tmp/couch, or the folder
+        /// CHARM_POUCHDB_DIR names): the store's product documents synced into it, then compacted.
+        /// </summary>
+        [Fact]
+        public void ProductsAreSyncedToCouchDbPerVendorThenTheDatabaseIsCompacted()
+        {
+            var dir = Environment.GetEnvironmentVariable("CHARM_POUCHDB_DIR") ?? "/tmp/couch";
+            var server = Path.Combine(dir, "node_modules", ".bin", "pouchdb-server");
+            Assert.True(File.Exists(server), "pouchdb-server is needed as the CouchDB host: " + server);
+            var port = FreePort();
+            var couch = Process.Start(new ProcessStartInfo(server, $"--in-memory --host 127.0.0.1 --port {port} -n")
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = dir });
+            try
+            {
+                WaitForPort(port, TimeSpan.FromSeconds(30));
+                new SettingsCoordinator(Session).system.setSetting(SettingKeys.skCharmSysCloudCouchURL, $"http://127.0.0.1:{port}/charmstore");
+                int vendorId;
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var vendor = new ProductVendor(uow) { code = "CV", name = "Couch vendor" };
+                    new Product(uow) { styleNumber = "COUCH-1", title = "Couch one", price = 12m, vendor = vendor, Active = true };
+                    new Product(uow) { styleNumber = "COUCH-2", title = "Couch two", price = 14m, vendor = vendor, Active = true };
+                    uow.CommitChanges();
+                    vendorId = vendor.id;
+                }
+
+                var couchInterface = ServiceLocator.Resolve<ICouchInterface>();
+                var sync = ServiceLocator.Resolve<PartitionedProductSyncService>();
+                sync.SyncChangedProducts();
+
+                var doc = couchInterface.GetDocument<ProductsDocument>(ProductsDocument.GetId(vendorId, "", 0));
+                Assert.NotNull(doc);
+                Assert.Equal(new[] { "COUCH-1", "COUCH-2" }, doc.Products.Select(p => p.StyleNumber).OrderBy(n => n));
+                var stats = couchInterface.GetPartitionProductsStatsView().Rows.Single(r => r["key"][0].Value<int>() == vendorId);
+                Assert.Equal(2, stats["value"]["total"].Value<int>());
+
+                // nothing changed: the vendor's stats agree and its document stays as it is
+                sync.SyncChangedProducts();
+                Assert.Equal(doc.Rev, couchInterface.GetDocument<ProductsDocument>(doc.Id).Rev);
+
+                couchInterface.Compact();
+            }
+            finally
+            {
+                try { couch.Kill(); } catch (InvalidOperationException) { }
+                couch.WaitForExit(5000);
+            }
         }
 
         /// <summary>A sale of one product paid in cash, as the retail screen makes it (the store services' way).</summary>
