@@ -102,7 +102,7 @@ namespace Charm.Tests.Cloud
         }
 
         [Fact]
-        public void ProductsArePulledFromTheCloudIntoTheStore()
+        public void ProductsAndThePriceListArePulledFromTheCloudIntoTheStore()
         {
             using (var cloud = new CloudStandIn())
             {
@@ -151,6 +151,25 @@ namespace Charm.Tests.Cloud
                     Assert.Equal(ProductType.Individual, pulledGroup.productType);
                     Assert.Equal("Option", pulledGroup.groupOptionName);
                 }
+
+                // the store's price list: the shirt's new price comes in, and the store keeps the list's revision
+                var priceList = new Galtefen.Charm.Objects.DTO.Pulling.PriceLists.PriceListDto
+                {
+                    Name = "Winter", IsActive = true, Gid = Guid.NewGuid(), Rev = 3, RevTime = "2026-12-02T08:00:00",
+                    Details = new[] { new Galtefen.Charm.Objects.DTO.Pulling.PriceLists.PriceListDetailDto { ProductGid = shirt.Gid, Cost = 11m, Price = 29m, SRP = 35m, Taxable = true } },
+                };
+                cloud.Write("pricelist.json", priceList);
+                var pricing = ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.CharmSysCloud.Pulling.PriceListPullingService>();
+                Assert.NotNull(pricing.PullPriceListAndUpdatePricing(false).Result);
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var priced = uow.Query<Product>().Single(p => p.Gid == shirt.Gid);
+                    Assert.Equal(29m, priced.price);
+                    Assert.Equal(35m, priced.suggestedRetail);
+                }
+                var status = pricing.GetPriceListStatus().Result;
+                Assert.Equal(priceList.Gid, status.StoreGid);
+                Assert.Equal(3, status.StoreRev);
             }
         }
 
