@@ -32,7 +32,8 @@
           public enum DownloadMode
           {
               PendingOrders, 
-              SingeOrder
+              SingeOrder,
+              Single = SingeOrder
           }
 
           public DownloadMode Mode { get; set; }
