@@ -2,7 +2,6 @@ using DevExpress.Xpo;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Enum;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Services.Services.SystemService;
 using System;
 using System.Collections.Generic;
 using System.Text;

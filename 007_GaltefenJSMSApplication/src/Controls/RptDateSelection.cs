@@ -2,20 +2,10 @@
 
 using System;
 using DevExpress.XtraEditors;
-using Galtefen.Charm.Objects.Framework.BusinessObjects;
-using Galtefen.Charm.Objects.Framework.BusinessObjects.Components.Clock;
-using Galtefen.Charm.Objects.Framework.Objects.Attributes;
-using Galtefen.Charm.Objects.Framework.Objects.XPO.Clock;
-using Galtefen.JSMS.Application.Classes.Financial;
-using Galtefen.JSMS.Application.Framework.Classes;
-using Galtefen.JSMS.Application.Framework.Controls;
 using Galtefen.JSMS.Application.Framework.Views;
 using Galtefen.JSMS.Business;
-using Galtefen.JSMS.Business.Enums;
 using Galtefen.JSMS.Business.Helpers.DatePeriod;
 using Galtefen.JSMS.Business.Helpers.Framework;
-using Galtefen.Charm.Objects.Framework.BusinessObjects.Components.Financial;
-using Galtefen.Charm.Objects.Framework.Objects.XPO.Financial;
 
 #endregion
 

@@ -1,11 +1,9 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.Xpo;
-using Galtefen.Charm.Objects.XPO.Security;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.ExportImport;
-using Galtefen.JSMS.Business.ExportImport.Data;
 using Galtefen.JSMS.Business.ExportImport.Model;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Base;

@@ -1,6 +1,4 @@
 namespace Galtefen.JSMS.Application.MLJWebService {
-    using System.Web.Services;
-    using System.Web.Services.Protocols;
     using System.Xml.Serialization;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]

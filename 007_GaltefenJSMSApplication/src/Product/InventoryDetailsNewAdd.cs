@@ -8,7 +8,6 @@ using Galtefen.JSMS.Application.Inventory.InventoryRun;
 using Galtefen.JSMS.Application.Properties;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Specs.Inventory;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Galtefen.JSMS.Application.Controls.BaseForms;

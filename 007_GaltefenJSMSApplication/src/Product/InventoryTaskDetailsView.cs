@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Galtefen.JSMS.Application.Framework;
-using Galtefen.JSMS.Business.Framework;
 using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -9,10 +8,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout.Utils;
 using Galtefen.Charm.Common;
-using Galtefen.JSMS.Application.ActionsAndFilters;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Services.Framework.Basic;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;

@@ -13,17 +13,10 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraLayout;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Common;
-using Galtefen.JSMS.Common.Settings;
 using DevExpress.XtraPrinting;
-using Galtefen.JSMS.Application.Credentials;
 using Galtefen.JSMS.Business;
-using Galtefen.JSMS.Common.Logging;
-using Galtefen.JSMS.Common.Models;
-using Galtefen.JSMS.Common.Printing.Reports;
 using Galtefen.CharmSysCloud.Client;
 using Galtefen.CharmSysCloud.Dto;
-using Galtefen.JSMS.Application.Lookups;
 
 namespace Galtefen.JSMS.Application.Product
 {

@@ -1,8 +1,5 @@
-using Galtefen.JSMS.Application.v22_2;
 using Galtefen.Charm.Common;
-using Galtefen.Charm.Common.Controls;
 using Galtefen.JSMS.Application.Controls.BaseForms;
-using Galtefen.Charm.Common.Controls.XtraGridWithCRUD;
 using DevExpress.XtraLayout;
 using DevExpress.Xpo;
 using DevExpress.XtraBars;
@@ -13,7 +10,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using Galtefen.JSMS.Business.v22_2;
 using Galtefen.Charm.Objects;
 
 namespace Galtefen.JSMS.Application.Product {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Services;
-using Galtefen.JSMS.Business.Services.Framework.Services.Credit;
 using Galtefen.JSMS.Business.Model.Admin.Security;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Store;

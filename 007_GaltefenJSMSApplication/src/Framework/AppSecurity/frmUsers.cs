@@ -6,7 +6,6 @@ namespace Galtefen.JSMS.Application.Framework.AppSecurity
     using Galtefen.JSMS.Business.Services.Framework.Services;
     using Galtefen.JSMS.Business.Model.Admin.Security;
     using Galtefen.JSMS.Business.Services.Framework.Services.Base;
-    using Galtefen.JSMS.Business.Services.Framework.Services.Builders;
     using Galtefen.JSMS.Business.Services.Framework.Services.Security;
     using Galtefen.JSMS.Business.Services.Framework.Services.Security.Users;
 

@@ -7,7 +7,6 @@ using Ninject;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 
 using Galtefen.JSMS.Business;
-using Galtefen.JSMS.Business.Model.CloudingOn;
 
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraWaitForm;
 using Ninject;
-using Galtefen.Charm.Objects.model;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Model;

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using Ninject;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business;
-using Galtefen.JSMS.Business.Model.Storefront;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
 using System.Linq;

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using Galtefen.JSMS.Application.Choices;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Application.Properties;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;

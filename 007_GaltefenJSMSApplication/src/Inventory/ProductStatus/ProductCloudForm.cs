@@ -1,6 +1,5 @@
 using DevExpress.Utils.Extensions;
 using Galtefen.JSMS.Application.Properties;
-using Galtefen.JSMS.Business.Entities.CharmSysCloud;
 using Galtefen.JSMS.Business.Services.CharmSysCloud;
 using System;
 using System.Windows.Forms;

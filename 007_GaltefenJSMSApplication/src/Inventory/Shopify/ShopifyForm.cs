@@ -6,8 +6,6 @@ namespace Galtefen.JSMS.Application.Inventory.Shopify
     using DevExpress.Xpo;
     using Galtefen.JSMS.Application.Controls.BaseForms;
     using Galtefen.JSMS.Business.Model;
-    using Galtefen.JSMS.Business.Model.DevExpress;
-    using Galtefen.JSMS.Business.Services.FileService;
     using Galtefen.JSMS.Business.Services.Framework.Services.Security;
     using System;
     using System.ComponentModel;

@@ -13,7 +13,6 @@ using Galtefen.JSMS.Business.Services.CloudData;
 using Galtefen.JSMS.Business.Services.Framework.Services;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
-using Galtefen.JSMS.Business.Services.Import.Base;
 using Galtefen.JSMS.Business.Services.Import.ExcelClipboard;
 using Galtefen.JSMS.Business.Services.InterStoreTransfers;
 using Galtefen.JSMS.Business.Services.Products;

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Application.TabControls.Popups.Ultra;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra;
 using System;
 using System.Windows.Forms;
 

@@ -1,5 +1,4 @@
 namespace Galtefen.JSMS.Application.TabControls.StoreControl {
-    using Galtefen.JSMS.Business.Helpers.DelegatesAndEvents;
     using DevExpress.XtraCharts;
     using Galtefen.JSMS.Business;
     using Galtefen.JSMS.Business.Helpers;

@@ -1,8 +1,5 @@
 namespace Galtefen.JSMS.Application.TabControls.StoreControl {
     using DevExpress.XtraNavBar;
     using Galtefen.JSMS.Application.TabControls.SubControls;
-    using Galtefen.JSMS.Business.DAO;
-    using Galtefen.JSMS.Business.Helpers.DelegatesAndEvents;
-    using Galtefen.JSMS.Business.Model.Enums;
     using Galtefen.JSMS.Business.Model.Store;
 }

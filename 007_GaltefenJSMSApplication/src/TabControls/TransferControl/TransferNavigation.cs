@@ -1,5 +1,4 @@
 namespace Galtefen.JSMS.Application.TabControls.TransferControl {
     using DevExpress.XtraNavBar;
     using Galtefen.JSMS.Application.TabControls.SubControls;
-    using Galtefen.JSMS.Business.Helpers.DelegatesAndEvents;
 }

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business.Model.ECom;
-using Galtefen.JSMS.Business.Model.Receipt;
 using Galtefen.JSMS.Business.Services;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting;
 using DevExpress.XtraReports.UI;

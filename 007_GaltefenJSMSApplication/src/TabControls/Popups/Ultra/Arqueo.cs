@@ -7,16 +7,8 @@ using DevExpress.XtraEditors;
 using DevExpress.Xpo.DB.Helpers;
 
 using Galtefen.JSMS.Application.Controls.BaseForms;
-using Galtefen.JSMS.Application.Controls.BaseTabControls;
 
 using Galtefen.Charm.Common;
-using Galtefen.Charm.Interface.Common;
-using Galtefen.JSMS.Application.Controls.BaseReports;
-using Galtefen.JSMS.Application.Controls.BaseControls;
-using Galtefen.JSMS.Application.Controls.BaseUserControls;
-using Galtefen.JSMS.Business.Services.Framework.Services.Business;
-using Galtefen.JSMS.Common.Base;
-using Galtefen.JSMS.Business.Services.Framework.Services.Logging;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;

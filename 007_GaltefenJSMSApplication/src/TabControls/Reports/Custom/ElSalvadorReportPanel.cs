@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using Galtefen.JSMS.Application.Controls;
-using Galtefen.JSMS.Application.Forms.Dialogs;
 using Galtefen.JSMS.Application.Helper;
 using Galtefen.JSMS.Application.Helpers;
 using Galtefen.JSMS.Business.Constants;

@@ -1,8 +1,5 @@
-using Galtefen.JSMS.Application.Forms.Dialogs;
 using Galtefen.JSMS.Application.Helpers;
-using Galtefen.JSMS.Application.TabControls.SubControls.Reports.Custom;
 using Galtefen.JSMS.Business.Constants;
-using Galtefen.JSMS.Business.Services.Reports_Manager.Services.Reports;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using Galtefen.JSMS.Application.Controls;
 using Galtefen.JSMS.Application.Helper;
 using Galtefen.JSMS.Application.Helpers;
-using Galtefen.JSMS.Application.Singleton;
 using Galtefen.JSMS.Application.Store.InvoiceScreens;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.DataAccess.Reports.Sales;

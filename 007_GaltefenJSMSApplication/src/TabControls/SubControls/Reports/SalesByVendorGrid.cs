@@ -8,7 +8,6 @@ using Galtefen.JSMS.Application.Controls;
 using Galtefen.JSMS.Application.Helper;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.DataAccess.Reports.Sales;
-using Galtefen.JSMS.Business.DataAccess.Vendors;
 using Galtefen.JSMS.Business.Services.Framework.Services;
 
 namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using DevExpress.Xpo;
 using Galtefen.Framework.Business;
 using Galtefen.JSMS.Application.Annotations;
-using Galtefen.JSMS.Business.Model.Rules.Invoices;
 using Galtefen.JSMS.Business.Services.Rules.Invoices;
 
 namespace Galtefen.JSMS.Application.TabControls.SystemTab.Rules;

@@ -2,22 +2,17 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Application.Admin.Resources;
 using DevExpress.XtraLayout;
 using DevExpress.Xpo;
 using DevExpress.Xpo.Helpers;
 using DevExpress.XtraTreeList;
 using DevExpress.Data.Filtering;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Application.Admin.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Galtefen.JSMS.Business.Services.Framework.Services;
 using DevExpress.XtraBars;
-using Galtefen.JSMS.Business.Services.Messaging;
 using Galtefen.JSMS.Business.Services;
 using DevExpress.XtraEditors.Controls;
-using Galtefen.JSMS.Application.Admin.Core;
-using Galtefen.JSMS.Application.Admin.AdminTools.TravelEntryCap;
 
 namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPages
 {

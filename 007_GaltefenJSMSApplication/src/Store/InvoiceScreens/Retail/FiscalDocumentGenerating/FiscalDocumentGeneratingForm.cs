@@ -8,7 +8,6 @@ using DevExpress.XtraTab;
 using Galtefen.JSMS.Application.Annotations;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Application.Properties;
-using Galtefen.JSMS.Application.Tools;
 using Galtefen.JSMS.Business.FiscalDocuments.Generating.ConfigProvider;
 using Galtefen.JSMS.Business.FiscalDocuments.Model;
 using Galtefen.JSMS.Business.FiscalDocuments.Model.Config;

@@ -1,11 +1,9 @@
 using DevExpress.XtraEditors;
 using Galtefen.JSMS.Application.Controls.BaseForms;
-using Galtefen.JSMS.Application.Utilities;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
 using System.Windows.Forms;
 using Galtefen.JSMS.Business.Constants;
-using Galtefen.JSMS.Application.Controls.Popups;
 
 namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
 {

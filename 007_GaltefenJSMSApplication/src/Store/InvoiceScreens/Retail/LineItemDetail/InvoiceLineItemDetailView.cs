@@ -6,8 +6,6 @@ using DevExpress.XtraEditors;
 
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Inventory;
-using Galtefen.JSMS.Business.Services.Base;
 using Galtefen.JSMS.Business.Services.Store;
 using Galtefen.JSMS.Business.Services.Framework;
 using Galtefen.JSMS.Business.Services.Framework.Services;

@@ -1,15 +1,12 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Galtefen.JSMS.Application.Extensions.Xaf;
 using Galtefen.JSMS.Application.Properties;
-using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments.Controller;
 using DevExpress.XtraEditors;
 using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using Galtefen.JSMS.Business.Services.Localization;
-using Galtefen.JSMS.Business.Services.Metadata.TenderTypeManagement;
 using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Model;

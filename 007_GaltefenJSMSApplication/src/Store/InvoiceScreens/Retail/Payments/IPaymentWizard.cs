@@ -1,8 +1,6 @@
 namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments {
     using DevExpress.XtraWizard;
-    using Galtefen.JSMS.Business.Model.Enums;
     using Galtefen.JSMS.Business.Model;
-    using Galtefen.JSMS.Business.Helpers.DelegatesAndEvents;
     using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO;
 
     /// <summary>

@@ -1,14 +1,9 @@
 using DevExpress.XtraEditors;
 using Ninject;
 using Galtefen.JSMS.Application.Properties;
-using Galtefen.JSMS.Application.Services;
-using Galtefen.JSMS.Business.DbFacade;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Services.Navigation;
-using Galtefen.JSMS.Business.Services.Payment;
 using Galtefen.JSMS.Business.Services.Store;
 using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing;
-using Galtefen.JSMS.CreditCard.Services;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

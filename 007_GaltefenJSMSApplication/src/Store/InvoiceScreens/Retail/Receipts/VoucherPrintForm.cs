@@ -8,7 +8,6 @@ using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Application.Properties;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Services.CashupService.Services;
 using Galtefen.JSMS.Business.Services.Compliance;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Application.Controls.BaseForms;
-using Galtefen.JSMS.Business.Classes.BusinessAccessLayer;
-using Galtefen.JSMS.Business.Classes.Interfaces;
-using Galtefen.JSMS.Business.DataAccessLayer.Store;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Store;
 

@@ -11,7 +11,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Mask;
-using Galtefen.JSMS.Business.Model.Framework.Interfaces;
 using Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPages.Interfaces;
 using Galtefen.JSMS.Business.Model.Interface.Clutch;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;

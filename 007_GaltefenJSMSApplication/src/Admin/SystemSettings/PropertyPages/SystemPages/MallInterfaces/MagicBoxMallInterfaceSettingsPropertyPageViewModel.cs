@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using Galtefen.JSMS.Business.Annotations;
-using Galtefen.JSMS.Business.CharmSystemCloud;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Galtefen.JSMS.Business.Constants;
-using Galtefen.JSMS.Business.Services.Framework.Data;
-using Galtefen.JSMS.Business.Services.Framework.Services.Fiscal.FiscalPrinters;
 
 namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPages.FiscalInterfaces.Argentina.FiscalPrinter
 {

@@ -1,9 +1,6 @@
-using Galtefen.JSMS.Application.Common;
-using Galtefen.JSMS.Application.ViewModel;
 using Galtefen.JSMS.Business.Annotations;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
-using Galtefen.JSMS.Business.Utilities;
 using Galtefen.Charm.Common;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

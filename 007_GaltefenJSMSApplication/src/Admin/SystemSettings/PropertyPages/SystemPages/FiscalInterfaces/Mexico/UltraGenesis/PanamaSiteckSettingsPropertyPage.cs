@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
-using Galtefen.JSMS.Business.ViewModels.Admin.FiscalInterfaces.Mexico.UltraGenesis;
 
 namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPages.FiscalInterfaces.Mexico.UltraGenesis
 {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPages.General;
 using Galtefen.JSMS.Business.Annotations;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;

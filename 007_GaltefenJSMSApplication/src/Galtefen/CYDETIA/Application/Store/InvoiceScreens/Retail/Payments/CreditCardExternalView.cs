@@ -1,15 +1,7 @@
 using System;
 using System.ComponentModel;
 using Galtefen.CYDETIA.Business;
-using Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Bolivia;
-using Galtefen.CYDETIA.Business.Helpers.Framework;
-using Galtefen.CYDETIA.Business.Model.InvoicePayment;
-using Galtefen.CYDETIA.Business.Services.Framework.Services.Security;
-using Galtefen.CYDETIA.Business.Services.Framework.Services.Settings;
-using Galtefen.CYDETIA.Business.Services.Localization;
-using Galtefen.CYDETIA.Application.Annotations;
 using Galtefen.CYDETIA.Application.Properties;
-using Galtefen.CYDETIA.Business.Services.Store.InvoicePaymentProcessing;
 using CreditCardType = Galtefen.CYDETIA.Business.Helpers.Framework.CreditCardHelper.CreditCardType;
 
 namespace Galtefen.CYDETIA.Application.Store.InvoiceScreens.Retail.Payments
