@@ -20,6 +20,9 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using NLog;
 using System.Xml.Linq;
 using System.Text;
+using Galtefen.CYDETIA.Business.FiscalDocuments.Providers.PeruFacele.Interface;
+using Galtefen.CYDETIA.Business.FiscalDocuments.Providers.PeruFacele.Interface.Objects;
+using static Galtefen.CYDETIA.Business.FiscalDocuments.Providers.PeruFacele.Interface.Objects.FaceleJson;
 
 namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
 {
