@@ -8,6 +8,10 @@ command -v xvfb-run >/dev/null 2>&1 || need+=(xvfb)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${need[@]}" || exit 1
 fi
+# The CouchDB tests talk to npm's pouchdb-server (in memory); the S3 tests to moto's server (preinstalled).
+export CHARM_POUCHDB_DIR=${CHARM_POUCHDB_DIR:-/tmp/couch}
+mkdir -p "$CHARM_POUCHDB_DIR"
+[ -x "$CHARM_POUCHDB_DIR/node_modules/.bin/pouchdb-server" ] || (cd "$CHARM_POUCHDB_DIR" && npm install --no-audit --no-fund pouchdb-server@4.2.0 >/dev/null 2>&1) || echo "pouchdb-server could not be installed"
 dotnet build Charm.sln -nologo -v q -clp:ErrorsOnly || { echo "build failed"; exit 1; }
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
