@@ -55,6 +55,12 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
         }
 
 
+        // Receipts are printed by the store's printers; this provider stamps invoices only.
+        public FiscalJobResults GenerateReceiptForInvoice(FiscalDocumentReceiptRequestParameters parms, FiscalDocumentGenerationStatus status)
+        {
+            throw new NotSupportedException();
+        }
+
         public FiscalJobResults GenerateFiscalDocumentForInvoice(FiscalDocumentGenerationRequestParameters parms, FiscalDocumentGenerationStatus status)
         {
             using (var uow = this._appSession.BeginUnitOfWork())

@@ -44,6 +44,53 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis.I
         public string RFC { get; set; }
         public string RegimenFiscal { get; set; }
     }
+    /// <summary>
+    /// The customer section (REC): name, tax id (RFC), the CFDI use, e-mail and the address parts
+    /// the text file carries.
+    /// </summary>
+    public class Receptor
+    {
+        public string RazonSocial { get; set; }
+        public string RFC { get; set; }
+        public string UsoCFDI { get; set; }
+        public string CorreoReceptor { get; set; }
+        public string Pais { get; set; }
+        public string Calle { get; set; }
+        public string NoExterior { get; set; }
+        public string NoInterior { get; set; }
+        public string Colonia { get; set; }
+        public string Municipio { get; set; }
+        public string Estado { get; set; }
+        public string CodigoPostal { get; set; }
+    }
+    /// <summary>
+    /// One invoice line (CON), amounts already formatted as text.
+    /// </summary>
+    public class Concepto
+    {
+        public string ClaveProdServ { get; set; }
+        public string NoIdentificacion { get; set; }
+        public string Cantidad { get; set; }
+        public string ClaveUnidad { get; set; }
+        public string Unidad { get; set; }
+        public string Descripcion { get; set; }
+        public string ValorUnitario { get; set; }
+        public string Importe { get; set; }
+        public string Descuento { get; set; }
+        public string NumeroPedimento { get; set; }
+        public string CuentaPredial { get; set; }
+    }
+    /// <summary>
+    /// The tax carried by one line (ITC), in the same order as the lines.
+    /// </summary>
+    public class ImpuestosTrasladadosConcepto
+    {
+        public string Base { get; set; }
+        public string Impuesto { get; set; }
+        public string TipoFactor { get; set; }
+        public string TasaoCuota { get; set; }
+        public string Importe { get; set; }
+    }
     public class TotalImpuestosTrasladados
     {
         public string Impuesto { get; set; }
