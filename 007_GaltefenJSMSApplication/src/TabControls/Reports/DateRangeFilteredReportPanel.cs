@@ -1,0 +1,45 @@
+using System;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Galtefen.JSMS.Application.Controls;
+
+namespace Galtefen.JSMS.Application.TabControls.Reports
+{
+    /// <summary>
+    /// A report panel over a period: the period picker (rptDateSelection1, placed by each panel's
+    /// designer) sets selectedStartDate / selectedEndDate and asks for a refresh when it changes.
+    /// </summary>
+    public class DateRangeFilteredReportPanel : ReportPanel
+    {
+        protected RptDateSelection rptDateSelection1;
+
+        public DateRangeFilteredReportPanel()
+        {
+            rptDateSelection1 = new RptDateSelection { Dock = DockStyle.Top, Name = "rptDateSelection1" };
+            rptDateSelection1.RefreshRequested += (s, e) => refresh();
+            Controls.Add(rptDateSelection1);
+        }
+
+        public DateTime selectedStartDate => rptDateSelection1.startDate;
+
+        public DateTime selectedEndDate => rptDateSelection1.endDate;
+
+        public override void initialize()
+        {
+            rptDateSelection1.was = was;
+            rptDateSelection1.SetSession();
+            base.initialize();
+        }
+
+        public override async void refresh()
+        {
+            base.refresh();
+            await RefreshDataAsync();
+        }
+
+        public virtual Task RefreshDataAsync()
+        {
+            return Task.CompletedTask;
+        }
+    }
+}
