@@ -14,7 +14,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using static Galtefen.CYDETIA.Application.Helpers.GridHelper;
+using static Galtefen.JSMS.Application.Helpers.GridHelper;
+using Galtefen.JSMS.Application.Helper;
 
 namespace Galtefen.CYDETIA.Application.Product
 {
