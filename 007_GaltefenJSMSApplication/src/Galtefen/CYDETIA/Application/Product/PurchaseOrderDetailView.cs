@@ -1,3 +1,8 @@
+using Galtefen.JSMS.Application.Controls.BaseForms;
+using Galtefen.JSMS.Business.Annotations;
+using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;

@@ -1,3 +1,4 @@
+using Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPages.FiscalInterfaces.Peru.Facele;
 using System.Windows.Forms;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 

@@ -1,3 +1,9 @@
+using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments;
+using Galtefen.JSMS.Business.Annotations;
+using Galtefen.JSMS.Business.Helpers.Framework;
+using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
+using Galtefen.JSMS.Business.Services.Localization;
+using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing;
 using System;
 using System.ComponentModel;
 using Galtefen.CYDETIA.Business;
