@@ -1,0 +1,63 @@
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
+
+namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages
+{
+    /// <summary>
+    /// Base of the settings pages: each page edits through its own unit of work, the system
+    /// settings (SettingsManager, SystemSettingsRepository), and is asked before it is left whether
+    /// its changes are saved.
+    /// </summary>
+    public class BaseSystemSettingPropertyPage : XtraUserControl, IPropertyPage
+    {
+        /// <summary>The layout control that the converted pages' designers fill.</summary>
+        protected LayoutControl BaseSystemSettingPropertyPagelayoutControl1ConvertedLayout;
+
+        public BaseSystemSettingPropertyPage()
+        {
+        }
+
+        public BaseSystemSettingPropertyPage(IAppSession appSession)
+        {
+            AppSession = appSession;
+            UnitOfWork = appSession.BeginUnitOfWork();
+            SettingsManager = appSession.settings.system;
+            SystemSettingsRepository = new SystemSettingsRepository(UnitOfWork);
+        }
+
+        protected IAppSession AppSession { get; }
+
+        protected UnitOfWork UnitOfWork { get; }
+
+        protected SettingsManager SettingsManager { get; }
+
+        protected SystemSettingsRepository SystemSettingsRepository { get; }
+
+        /// <summary>
+        /// Unsaved changes of the page's unit of work are saved (Yes) or dropped (No); Cancel keeps
+        /// the page.
+        /// </summary>
+        public virtual bool CanClose()
+        {
+            if (UnitOfWork == null || !UnitOfWork.InTransaction)
+            {
+                return true;
+            }
+            switch (XtraMessageBox.Show("Do you wish to save your changes?", "You've made changes", MessageBoxButtons.YesNoCancel))
+            {
+                case DialogResult.Yes:
+                    UnitOfWork.CommitChanges();
+                    return true;
+                case DialogResult.No:
+                    UnitOfWork.RollbackTransaction();
+                    return true;
+                default:
+                    return false;
+            }
+        }
+    }
+}
