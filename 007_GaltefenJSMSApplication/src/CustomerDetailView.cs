@@ -24,7 +24,7 @@ namespace Galtefen.JSMS.Application {
 
 		#region Declarations
 		private UnitOfWork _uow;
-		private Customer _customer;
+		private Business.Model.Customer _customer;
 		bool _canSave = false;
 		bool _notDeleted = true;
 		public string CustomerEmail { get; set; }
@@ -421,7 +421,7 @@ namespace Galtefen.JSMS.Application {
 			RefreshSession.Reload(refreshSelf);
 		}
 
-		public void loadCustomer(Customer cus) {
+		public void loadCustomer(Business.Model.Customer cus) {
 			unbindGrids();
 			// Unsaved edits held in the shared unit of work are dropped here before another
 			// customer is shown. RefreshParent must run before _customer is reassigned below, so
@@ -479,7 +479,7 @@ namespace Galtefen.JSMS.Application {
 		/// Prev and next are hidden so that only this one customer is shown. The steps after
 		/// loadCustomer run again on the customer it loaded.
 		/// </summary>
-		internal void loadCustomer(Customer customer, bool showArrows) {
+		internal void loadCustomer(Business.Model.Customer customer, bool showArrows) {
 			loadCustomer(customer);
 			btnNext.Visibility = BarItemVisibility.Never;
 			btnPrev.Visibility = BarItemVisibility.Never;

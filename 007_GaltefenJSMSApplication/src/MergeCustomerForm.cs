@@ -20,8 +20,8 @@ namespace Galtefen.JSMS.Application {
 		private UnitOfWork _uow;
 		private int _mergeId;
 		private int _currentCustomer;
-		private Customer toDelete;
-		private Customer toKeep;
+		private Business.Model.Customer toDelete;
+		private Business.Model.Customer toKeep;
 
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.TextBox textBox1;

@@ -7,6 +7,7 @@ using Galtefen.JSMS.Business.Model;
 
 namespace Galtefen.JSMS.Application.Inventory
 {
+    using Product = Galtefen.JSMS.Business.Model.Product;
     public class InventoryAdjustmentDetail : Controls.BaseForms.DetailViewBaseForm
     {
         NestedUnitOfWork _uow;

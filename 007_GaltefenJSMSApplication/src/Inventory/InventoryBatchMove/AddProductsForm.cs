@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace Galtefen.JSMS.Application.Inventory.InventoryBatchMove
 {
+    using Product = Galtefen.JSMS.Business.Model.Product;
     public partial class AddProductsForm : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>

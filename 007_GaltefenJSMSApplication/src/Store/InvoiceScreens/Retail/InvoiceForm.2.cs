@@ -30,6 +30,7 @@ using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Receipts;
 
 namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
 {
+    using Product = Galtefen.JSMS.Business.Model.Product;
     public partial class InvoiceForm : BaseForm
     {
 

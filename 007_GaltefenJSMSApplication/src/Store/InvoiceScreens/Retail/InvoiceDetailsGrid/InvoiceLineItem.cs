@@ -14,6 +14,7 @@ using static Galtefen.JSMS.Business.Model.Invoice;
 
 namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGrid
 {
+    using Product = Galtefen.JSMS.Business.Model.Product;
     /// <summary>
     /// This is a lineitem object used in conjunction with InvoiceDetailList. It is basically a UI wrapper around an InvoiceDetail object, and is
     /// used to present the object in a listview
