@@ -13,6 +13,7 @@ using Galtefen.JSMS.Business;
 using Ninject;
 using Galtefen.JSMS.Business.Application;
 using Galtefen.JSMS.Business.Model.Admin.Security;
+using Galtefen.JSMS.Business.Services.ChangeNotification;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Server.OwinSelfHosting;
 using Xunit;
@@ -85,6 +86,8 @@ namespace Charm.Tests.Server
         public void Dispose()
         {
             _host.Dispose();
+            // the system start's change-notification poll would keep running into the unload of the test domain
+            ServiceLocator.Resolve<DatabaseChangeNotificationProvider>().StopNotify().Wait(TimeSpan.FromSeconds(10));
         }
     }
 
