@@ -42,12 +42,12 @@ namespace Galtefen.JSMS.Application {
 		private TextEdit txtFirstName;
 		private TextEdit textEdit3;
 		private DateEdit dtDOB;
-		private Galtefen.Framework.Application.ObjLookupEdit lkSuffix;
-		private Galtefen.Framework.Application.ObjLookupEdit lkPrefix;
+		private Galtefen.JSMS.Application.Framework.Controls.ObjLookupEdit lkSuffix;
+		private Galtefen.JSMS.Application.Framework.Controls.ObjLookupEdit lkPrefix;
 		private GridControl gcPhone;
 		private TabbedControlGroup tabbedControlGroup1;
 		private LayoutControlGroup layoutControlGroup14;
-		private Galtefen.Framework.Application.RepositoryItemObjLookupEdit repositoryItemObjLookupEdit4;
+		private Galtefen.JSMS.Application.Framework.Controls.RepositoryItemObjLookupEdit repositoryItemObjLookupEdit4;
 		private LayoutControlGroup lcWishListGrid;
 		private GridControl gcWishList;
 		private GridView gridView2;

@@ -2,7 +2,6 @@ using System.Linq;
 using DevExpress.XtraLayout.Utils;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Invoice;
 using Galtefen.JSMS.Business.Services.Compliance;
 using Galtefen.JSMS.Business.Services.Framework.Services;
 using DevExpress.Xpo;

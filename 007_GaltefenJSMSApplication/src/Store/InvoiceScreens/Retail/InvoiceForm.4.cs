@@ -16,7 +16,6 @@ using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Returns;
 using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Shipping;
 using Galtefen.JSMS.Business.Data;
 using Galtefen.JSMS.Business.Model;
-using Galtefen.JSMS.Business.Model.Customer;
 using Galtefen.JSMS.Business.Model.Store;
 using Galtefen.JSMS.Business.Reports;
 using Galtefen.JSMS.Business.Services.Framework.Services.Base;

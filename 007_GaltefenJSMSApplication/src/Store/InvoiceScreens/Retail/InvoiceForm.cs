@@ -20,7 +20,6 @@ using Galtefen.JSMS.Business.FiscalDocuments.Generating.ConfigProvider;
 using Galtefen.JSMS.Business.FiscalDocuments.Model.Config;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Base;
-using Galtefen.JSMS.Business.Model.Invoice;
 using Galtefen.JSMS.Business.Model.Store;
 using Galtefen.JSMS.Business.Services.CustomerPolicies;
 using Galtefen.JSMS.Business.Services.Framework.Services.Base;

@@ -88,7 +88,7 @@ namespace Galtefen.CYDETIA.Application.Product
             this.gridColumn12 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colvendorCost = new DevExpress.XtraGrid.Columns.GridColumn();
             this.coltotalVendorCost = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.lkVendor = new Galtefen.CYDETIA.Application.Framework.Controls.ObjLookupEdit();
+            this.lkVendor = new Galtefen.JSMS.Application.Framework.Controls.ObjLookupEdit();
             this.cmbPurchaseOrderType = new DevExpress.XtraEditors.LookUpEdit();
             this.cmbPurchaseOrderStatus = new DevExpress.XtraEditors.LookUpEdit();
             this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
@@ -1145,7 +1145,7 @@ namespace Galtefen.CYDETIA.Application.Product
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem5;
         private DevExpress.Xpo.XPCollection xpCPurchaseOrder;
-        private Galtefen.CYDETIA.Application.Framework.Controls.ObjLookupEdit lkVendor;
+        private Galtefen.JSMS.Application.Framework.Controls.ObjLookupEdit lkVendor;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
         private DevExpress.XtraGrid.GridControl gcDetails;
         private DevExpress.XtraGrid.Views.Grid.GridView gvDetails;
