@@ -4,6 +4,8 @@ using Galtefen.Charm.Objects.Specs.Store.Inventory;
 using Galtefen.JSMS.Application.Annotations;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.Admin.Security;
+using InventoryTaskType = Galtefen.JSMS.Business.Model.InventoryTaskType;
+using InventoryTaskStatus = Galtefen.JSMS.Business.Model.InventoryTaskStatus;
 
 namespace Galtefen.JSMS.Application.Inventory.InventoryRun
 {

@@ -8,7 +8,6 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
 {
     public partial class ArFiscalPrinterSettingsPropertyPage :BaseSystemSettingPropertyPage
     {
-        private IContainer components;
         private XtraScrollableControl xtraScrollableControl1;
         private TextEdit txtZF1;
         private CheckEdit ckCenteredZF1;

@@ -8,7 +8,7 @@ using System;
 using System.ComponentModel;
 using Galtefen.CYDETIA.Business;
 using Galtefen.CYDETIA.Application.Properties;
-using CreditCardType = Galtefen.CYDETIA.Business.Helpers.Framework.CreditCardHelper.CreditCardType;
+using CreditCardType = Galtefen.JSMS.Business.Helpers.Framework.CreditCardHelper.CreditCardType;
 
 namespace Galtefen.CYDETIA.Application.Store.InvoiceScreens.Retail.Payments
 {
@@ -37,7 +37,7 @@ namespace Galtefen.CYDETIA.Application.Store.InvoiceScreens.Retail.Payments
         }
 
         [UsedImplicitly]
-        public CreditCardExternalView(ISettingsCoordinator settings, ILocalizationHelper localizationHelper, Galtefen.CYDETIA.Business.Services.Store.InvoicePaymentProcessing.ITenderTypeService tenderTypeService, Business.Services.Framework.Services.Security.IAppSession appSession)
+        public CreditCardExternalView(ISettingsCoordinator settings, ILocalizationHelper localizationHelper, Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.ITenderTypeService tenderTypeService, Galtefen.JSMS.Business.Services.Framework.Services.Security.IAppSession appSession)
         {
             cch = new CreditCardHelper();
 
