@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Http;
 using DevExpress.Xpo;
+using Galtefen.Charm.Objects.Specs.Store.Compliance;
 using Galtefen.JSMS.Business.Interfaces.DTO.v21.Model;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Compliance;
@@ -64,18 +65,18 @@ namespace Galtefen.JSMS.Server.Controllers.v2.Services
             switch (result)
             {
                 // These three outcomes all allow payment and leave Message unset.
-                case ComplianceCheckResult.NoComplianceRelatedExAnteCheckForDocumentType:
-                case ComplianceCheckResult.OkToPay:
-                case ComplianceCheckResult.NoAmlActions:
+                case ComplianceCheckResult.NotChecked:
+                case ComplianceCheckResult.NoComplianceEventsTriggered:
+                case ComplianceCheckResult.ComplianceEventsResolved:
                     resultDto.CanAcceptPayment = true;
                     return Json(resultDto, ViewHelpers.CamelCase);
 
-                case ComplianceCheckResult.CustomerActionsRequireConfirmation:
+                case ComplianceCheckResult.ComplianceEventsNeedConfirmation:
                     resultDto.Message = "Compliance Events Need Confirmation";
                     resultDto.CanAcceptPayment = false;
                     return Json(resultDto, ViewHelpers.CamelCase);
 
-                case ComplianceCheckResult.BlockPayment:
+                case ComplianceCheckResult.ComplianceEventsBlockInvoice:
                     resultDto.Message = "Compliance Event Blocks Invoice";
                     resultDto.CanAcceptPayment = false;
                     return Json(resultDto, ViewHelpers.CamelCase);
