@@ -35,12 +35,15 @@ namespace Charm.Tests.Server
         public readonly string BaseAddress;
         public readonly IAppSession SystemSession;
         private readonly IDisposable _host;
+        private readonly CharmConnectionConfig _previousConnection;
 
         public ServerFixture()
         {
             Directory.CreateDirectory(Dir);
             Environment.SetEnvironmentVariable("CHARM_DB_DIR", Dir);
-            var connection = CharmConfigurationService.Shared.Config.Connection;
+            _previousConnection = CharmConfigurationService.Shared.Config.Connection;
+            var connection = CharmConfigurationService.Shared.Config.Connection = new CharmConnectionConfig();
+            ServiceLocator.Kernel().Rebind<ICharmConfigurationService>().ToConstant(CharmConfigurationService.Shared);
             connection.DatabaseServerType = CharmConnectionConfig.DatabaseServerTypes.MsSqlServer;
             connection.DatabaseLocation = "localhost";
             connection.DatabaseName = "charmserver";
@@ -88,6 +91,7 @@ namespace Charm.Tests.Server
             _host.Dispose();
             // the system start's change-notification poll would keep running into the unload of the test domain
             ServiceLocator.Resolve<DatabaseChangeNotificationProvider>().StopNotify().Wait(TimeSpan.FromSeconds(10));
+            CharmConfigurationService.Shared.Config.Connection = _previousConnection;
         }
     }
 
