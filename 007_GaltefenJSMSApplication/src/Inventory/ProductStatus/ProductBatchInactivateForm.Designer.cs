@@ -15,7 +15,6 @@ using CsvHelper.Configuration;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Products.BatchUpdate;
 using CsvHelper;
-using PCS=Galtefen.JSMS.Business.Services.Products.ExternalGoodsReceivingServices.ProcurementUpload;
 
 
 namespace Galtefen.JSMS.Application.Inventory.ProductStatus
