@@ -65,10 +65,10 @@ public class LicensingManager : ILicensingManager
 
             try
             {
-                // Blocks on the async call; any failure, including one wrapped in
-                // AggregateException, falls to the catch below and the current licence stays in
-                // place.
-                var remote = _client.GetLicenseAsync().Result;
+                // Blocks on the async call, run on a pool thread so that a caller's UI context can't
+                // deadlock it; any failure, including one wrapped in AggregateException, falls to the
+                // catch below and the current licence stays in place.
+                var remote = System.Threading.Tasks.Task.Run(() => _client.GetLicenseAsync()).Result;
 
                 if (remote != null)
                 {
