@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Galtefen.JSMS.Application.Controls;
+using Galtefen.JSMS.Application.TabControls.SubControls.Reports;
 
 namespace Galtefen.JSMS.Application.TabControls.Reports
 {
@@ -35,6 +36,13 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
         {
             base.refresh();
             await RefreshDataAsync();
+        }
+
+        /// <summary>Hands the session to one of the panel's report controls and loads it for the period.</summary>
+        protected void refreshControl(BaseAsyncDateRangeFilteredReportControl control)
+        {
+            control.was = was;
+            control.refreshData(selectedStartDate, selectedEndDate);
         }
 
         public virtual Task RefreshDataAsync()
