@@ -1,4 +1,5 @@
 using Galtefen.JSMS.Application.Helpers;
+using Galtefen.JSMS.Application.TabControls.SubControls.Reports.Custom;
 using Galtefen.JSMS.Business.Constants;
 using System;
 using System.ComponentModel;
