@@ -8,6 +8,7 @@ using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail;
 using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments;
 using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Shipping;
 using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Application.Store.InvoiceScreens.Shared.CustomerInfoPanel;
 using Galtefen.JSMS.Business.Model.Base;
 using Galtefen.JSMS.Business.Model.Store;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
