@@ -66,7 +66,12 @@ namespace Charm.Tests.Cli
 
         public void Dispose()
         {
-            try { Directory.Delete(Root, true); } catch (IOException) { }
+            // rm rather than Directory.Delete: charmc leaves a folder named with backslashes (its
+            // telemetry storage "C:\charm\TelemetryStorage\<key>"), which MONO_IOMAP would map.
+            using (var rm = Process.Start(new ProcessStartInfo("rm", "-rf " + Quote(Root)) { UseShellExecute = false }))
+            {
+                rm.WaitForExit(30000);
+            }
         }
 
         public sealed class Result
