@@ -44,6 +44,16 @@ namespace Galtefen.JSMS.Application.Controls
 
 
         /// <summary>
+        /// Previews another printable component (a grid of a report sub control) with this grid's
+        /// header, landscape or not, fitted to the page width when autoWidth is set.
+        /// </summary>
+        public void PreviewPrintableComponentCustom(IPrintable component, UserLookAndFeel lookAndFeel, string title, string storeName, bool landscape, bool autoWidth)
+        {
+            SetToAutoWidth = autoWidth;
+            PreviewPrintableComponent(component, lookAndFeel, title, storeName, landscape);
+        }
+
+        /// <summary>
         /// The title and store name go into fields because the header handler runs later, while the
         /// document is built, and reads them there.
         /// </summary>

@@ -11,7 +11,7 @@ namespace Galtefen.JSMS.Application.Helper
     public static class BindingHelper
     {
         /// <summary>Two-way binding, written back to the source as the value changes.</summary>
-        public static Binding BindTo(Control control, string controlProperty, object dataSource, string dataMember)
+        public static Binding BindTo(this Control control, string controlProperty, object dataSource, string dataMember)
         {
             return control.DataBindings.Add(controlProperty, dataSource, dataMember, true, DataSourceUpdateMode.OnPropertyChanged);
         }

@@ -1,4 +1,5 @@
 using System;
+using DevExpress.Xpo;
 using Galtefen.JSMS.Application.Framework.Views;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
@@ -24,6 +25,32 @@ namespace Galtefen.JSMS.Application.Controls.BaseForms
         public DetailViewBaseForm(AppSession currentSession)
         {
             this.currentSession = currentSession;
+        }
+
+        private UnitOfWork _unitOfWork;
+
+        /// <summary>The session the screen was opened on.</summary>
+        protected AppSession session => currentSession;
+
+        /// <summary>The screen's unit of work, in which its lookups and lists load.</summary>
+        protected UnitOfWork unitOfWork => _unitOfWork ?? (_unitOfWork = currentSession.BeginUnitOfWork());
+
+        /// <summary>Hands the screen's unit of work to a data source that asks for a session.</summary>
+        protected void ResolveSession(object sender, ResolveSessionEventArgs e)
+        {
+            e.Session = unitOfWork;
+        }
+
+        /// <summary>Lets a lookup's collection load through the screen's unit of work.</summary>
+        protected void manageDataSource(XPCollection dataSource)
+        {
+            dataSource.ResolveSession += ResolveSession;
+        }
+
+        /// <summary>Ends the edit in progress on the controls bound to the data source.</summary>
+        protected void EndEdit(object dataSource)
+        {
+            BindingContext[dataSource].EndCurrentEdit();
         }
 
         public virtual void selectionChanged(object newSelection)

@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Galtefen.JSMS.Application.Controls;
 using Galtefen.JSMS.Application.TabControls.SubControls.Reports;
 
@@ -14,8 +15,13 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
     {
         protected RptDateSelection rptDateSelection1;
 
+        /// <summary>The frame round the report, which the panels' designers place.</summary>
+        protected GroupControl groupControl1;
+
         public DateRangeFilteredReportPanel()
         {
+            groupControl1 = new GroupControl { Name = "groupControl1", Dock = DockStyle.Fill };
+            Controls.Add(groupControl1);
             rptDateSelection1 = new RptDateSelection { Dock = DockStyle.Top, Name = "rptDateSelection1" };
             rptDateSelection1.RefreshRequested += (s, e) => refresh();
             Controls.Add(rptDateSelection1);

@@ -14,13 +14,11 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
     {
         protected SimpleButton btnExcel;
         protected SimpleButton sbPrintReport;
-        protected GroupControl groupControl1;
         private readonly PrintControl printControl1;
         private XtraReport _report;
 
         public DateRangeFilteredXtraReportPanel()
         {
-            groupControl1 = new GroupControl { Name = "groupControl1", Dock = DockStyle.Fill };
             printControl1 = new PrintControl { Name = "printControl1", Dock = DockStyle.Fill };
             groupControl1.Controls.Add(printControl1);
             btnExcel = new SimpleButton { Name = "btnExcel", Text = "Excel" };
@@ -29,7 +27,6 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
             sbPrintReport.Click += (s, e) => _report?.ShowPreview();
             rptDateSelection1.Controls.Add(btnExcel);
             rptDateSelection1.Controls.Add(sbPrintReport);
-            Controls.Add(groupControl1);
             groupControl1.BringToFront();
         }
 

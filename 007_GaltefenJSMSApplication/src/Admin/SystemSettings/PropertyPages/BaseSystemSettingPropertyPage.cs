@@ -17,11 +17,16 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages
         /// <summary>The layout control that the converted pages' designers fill.</summary>
         protected LayoutControl BaseSystemSettingPropertyPagelayoutControl1ConvertedLayout;
 
+        /// <summary>The page's header strip, which the pages' designers place.</summary>
+        protected PanelControl panelControl2;
+
         public BaseSystemSettingPropertyPage()
         {
+            panelControl2 = new PanelControl { Name = "panelControl2", Dock = DockStyle.Top, Height = 8 };
+            Controls.Add(panelControl2);
         }
 
-        public BaseSystemSettingPropertyPage(IAppSession appSession)
+        public BaseSystemSettingPropertyPage(IAppSession appSession) : this()
         {
             AppSession = appSession;
             UnitOfWork = appSession.BeginUnitOfWork();
