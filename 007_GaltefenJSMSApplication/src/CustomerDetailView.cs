@@ -386,7 +386,7 @@ namespace Galtefen.JSMS.Application {
 		/// loadCustomer.
 		/// </summary>
 		public override void selectionChanged(object newSelection) {
-			loadCustomer(newSelection as Customer);
+			loadCustomer(newSelection as Business.Model.Customer);
 			reloadCustomerAddresses();
 		}
 
@@ -397,7 +397,7 @@ namespace Galtefen.JSMS.Application {
 		/// </summary>
 		public void createNew() {
 			_uow.ReloadChangedObjects();
-			_customer = new Customer(_uow);
+			_customer = new Business.Model.Customer(_uow);
 			xpCollectionMain.LoadingEnabled = false;
 			xpCollectionMain.CriteriaString = "";
 			xpCollectionMain.Add(_customer);
@@ -415,7 +415,7 @@ namespace Galtefen.JSMS.Application {
 				return;
 			if (RefreshSession == null)
 				return;
-			var refreshSelf = RefreshSession.Query<Customer>().FirstOrDefault(pr => pr.id == _customer.id);
+			var refreshSelf = RefreshSession.Query<Business.Model.Customer>().FirstOrDefault(pr => pr.id == _customer.id);
 			if (refreshSelf == null)
 				return;
 			RefreshSession.Reload(refreshSelf);
@@ -432,11 +432,11 @@ namespace Galtefen.JSMS.Application {
 
 			// The caller must pass a Customer, because cus.id is read when the criteria are built
 			// and a null argument throws.
-			xpCollectionMain.Criteria = new XPQuery<Customer>(_uow).TransformExpression(p => p.id == cus.id);
+			xpCollectionMain.Criteria = new XPQuery<Business.Model.Customer>(_uow).TransformExpression(p => p.id == cus.id);
 			xpCollectionMain.LoadingEnabled = true;
 			xpCollectionMain.Load();
 			// The query must match a customer, because index 0 of an empty result throws.
-			_customer = xpCollectionMain[0] as Customer;
+			_customer = xpCollectionMain[0] as Business.Model.Customer;
 			SetItemLoadedProperties();
 			CheckPhoneNumbers();
 			reloadCustomerAddresses();
@@ -448,10 +448,10 @@ namespace Galtefen.JSMS.Application {
 
 			RefreshParent();
 
-			xpCollectionMain.Criteria = new XPQuery<Customer>(_uow).TransformExpression(p => p.email.ToUpper() == emailAddress.ToUpper());
+			xpCollectionMain.Criteria = new XPQuery<Business.Model.Customer>(_uow).TransformExpression(p => p.email.ToUpper() == emailAddress.ToUpper());
 			xpCollectionMain.LoadingEnabled = true;
 			xpCollectionMain.Load();
-			_customer = xpCollectionMain[0] as Customer;
+			_customer = xpCollectionMain[0] as Business.Model.Customer;
 			CheckPhoneNumbers();
 			SetItemLoadedProperties();
 			reloadCustomerAddresses();
@@ -467,10 +467,10 @@ namespace Galtefen.JSMS.Application {
 
 			RefreshParent();
 
-			xpCollectionMain.Criteria = new XPQuery<Customer>(_uow).TransformExpression(p => p.id == customerId);
+			xpCollectionMain.Criteria = new XPQuery<Business.Model.Customer>(_uow).TransformExpression(p => p.id == customerId);
 			xpCollectionMain.LoadingEnabled = true;
 			xpCollectionMain.Load();
-			_customer = xpCollectionMain[0] as Customer;
+			_customer = xpCollectionMain[0] as Business.Model.Customer;
 			CheckPhoneNumbers();
 			SetItemLoadedProperties();
 			reloadCustomerAddresses();

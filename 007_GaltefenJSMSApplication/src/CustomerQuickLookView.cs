@@ -42,7 +42,7 @@ namespace Galtefen.JSMS.Application
         {
             if (obj != null)
             {
-                var value = (obj as Customer).Session.BeginNestedUnitOfWork().Query<SystemSetting>()
+                var value = (obj as Business.Model.Customer).Session.BeginNestedUnitOfWork().Query<SystemSetting>()
                     .FirstOrDefault(s => s.setting == "system.formatUSPhone")?.value;
                 var formatCellphone = value?.ToString() ?? "";
 
@@ -67,7 +67,7 @@ namespace Galtefen.JSMS.Application
                 }
             }
 
-            if (obj is Customer item)
+            if (obj is Business.Model.Customer item)
             {
                 // Phone and e-mail fields are cleared first so a customer without them doesn't
                 // show the previous customer's values.
@@ -518,7 +518,7 @@ namespace Galtefen.JSMS.Application
         {
             // Any non-Customer selection becomes null here, so refreshData skips the settings
             // lookup and takes its else branch.
-            refreshData(newSelection as Customer);
+            refreshData(newSelection as Business.Model.Customer);
         }
     }
 }

@@ -48,8 +48,8 @@ namespace Galtefen.JSMS.Application {
 
 			// Both ids must match a customer; otherwise the lookup yields null and the lines below
 			// throw.
-			toDelete = _uow.Query<Customer>().FirstOrDefault(c => c.id == _mergeId);
-			toKeep = _uow.Query<Customer>().FirstOrDefault(c => c.id == _currentCustomer);
+			toDelete = _uow.Query<Business.Model.Customer>().FirstOrDefault(c => c.id == _mergeId);
+			toKeep = _uow.Query<Business.Model.Customer>().FirstOrDefault(c => c.id == _currentCustomer);
 
 			// The caption loaded from resources is a format string: {0} takes the name of the
 			// record to remove, {1} the name of the record to keep.

@@ -19,6 +19,7 @@ using System.Xml.Linq;
 
 namespace Galtefen.JSMS.Application.Import
 {
+    using Product = Galtefen.JSMS.Business.Model.Product;
     public partial class ProductXmlImportForm : BaseForm
     {
         private AppSession _appSession;

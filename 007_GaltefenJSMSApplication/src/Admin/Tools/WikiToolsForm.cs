@@ -8,6 +8,7 @@ using System.Linq;
 
 namespace Galtefen.JSMS.Application.Admin.Tools
 {
+    using Product = Galtefen.JSMS.Business.Model.Product;
 	public partial class WikiToolsForm : XtraForm
 	{
 		private AppSession _was;

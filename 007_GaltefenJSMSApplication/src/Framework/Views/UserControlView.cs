@@ -10,7 +10,8 @@ namespace Galtefen.JSMS.Application.Framework.Views
     /// </summary>
     public class UserControlView : XtraUserControl
     {
-        private AppSession _was;
+        /// <summary>The session, as the views read it.</summary>
+        protected AppSession _was;
         private object _manager;
 
         public string title { get; set; } = "";

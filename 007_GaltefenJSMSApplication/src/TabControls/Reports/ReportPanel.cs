@@ -1,5 +1,4 @@
 using Galtefen.JSMS.Application.Framework.Views;
-using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
 namespace Galtefen.JSMS.Application.TabControls.Reports
 {
@@ -9,9 +8,6 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
     /// </summary>
     public class ReportPanel : UserControlView
     {
-        /// <summary>The session the tab handed in.</summary>
-        protected AppSession _was => was;
-
         public virtual void initialize()
         {
             refresh();
