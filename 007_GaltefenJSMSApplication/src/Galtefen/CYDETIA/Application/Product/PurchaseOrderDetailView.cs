@@ -21,6 +21,7 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using static Galtefen.JSMS.Application.Helpers.GridHelper;
 using Galtefen.JSMS.Application.Helper;
+using Galtefen.JSMS.Application.Inventory.PurchaseOrder;
 
 namespace Galtefen.CYDETIA.Application.Product
 {
