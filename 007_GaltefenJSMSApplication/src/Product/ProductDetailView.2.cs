@@ -1,3 +1,5 @@
+using Galtefen.CYDETIA.Application.Product;
+using Galtefen.JSMS.Business.DataAccess;
 using System;
 using System.Linq;
 using DevExpress.XtraEditors;

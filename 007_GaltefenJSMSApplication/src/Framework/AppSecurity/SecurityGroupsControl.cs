@@ -1,3 +1,4 @@
+using Galtefen.Framework.Application.AppSecurity;
 namespace Galtefen.JSMS.Application.Framework.AppSecurity
 {
     using System;

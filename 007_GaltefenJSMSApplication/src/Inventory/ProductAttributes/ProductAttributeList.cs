@@ -1,3 +1,4 @@
+using Galtefen.JSMS.Business.Model;
 using DevExpress.Xpo;
 
 using DevExpress.XtraEditors;

@@ -1,3 +1,4 @@
+using Galtefen.JSMS.Business.DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using Galtefen.JSMS.Business;
 using DevExpress.XtraEditors;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;

@@ -1,3 +1,8 @@
+using Galtefen.JSMS.Application.Helpers;
+using Galtefen.JSMS.Business;
+using Galtefen.JSMS.Business.Constants;
+using Galtefen.JSMS.Business.DataAccess;
+using Galtefen.JSMS.Business.Services.Framework.Services;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business.Annotations;
 using Galtefen.JSMS.Business.Model;

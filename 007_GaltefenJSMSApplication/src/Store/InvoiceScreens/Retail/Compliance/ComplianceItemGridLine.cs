@@ -1,3 +1,4 @@
+using Galtefen.Charm.Objects.Specs.Store.Compliance;
 using DevExpress.XtraEditors;
 using System;
 using System.Drawing;
