@@ -671,12 +671,12 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
 
                     // The arrays are sized from the list counts, and each slot is filled in list
                     // order. This keeps every "900" row last within its group.
-                    CorteCaja_dev.E1WPF01[] E1WPF01 = new CorteCaja_dev.E1WPF01[corteCaja.e1wpb01.Count];
+                    CorteCaja.E1WPF01[] E1WPF01 = new CorteCaja.E1WPF01[corteCaja.e1wpb01.Count];
                     int i = 0;
                     foreach (var E1WPF01Row in corteCaja.e1wpb01)
                     {
-                        CorteCaja_dev.E1WPF02[] E1WPF02 = new CorteCaja_dev.E1WPF02[E1WPF01Row.e1wpb02.Count];
-                        E1WPF01[i] = new CorteCaja_dev.E1WPF01
+                        CorteCaja.E1WPF02[] E1WPF02 = new CorteCaja.E1WPF02[E1WPF01Row.e1wpb02.Count];
+                        E1WPF01[i] = new CorteCaja.E1WPF01
                         {
                             SEGMENT = "1",
                             VORGDATUM = E1WPF01Row.VORGDATUM,
@@ -686,7 +686,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                         int c = 0;
                         foreach (var E1WPF02Row in E1WPF01Row.e1wpb02)
                         {
-                            E1WPF02[c] = new CorteCaja_dev.E1WPF02
+                            E1WPF02[c] = new CorteCaja.E1WPF02
                             {
                                 SEGMENT = "1",
                                 POSNR = E1WPF02Row.POSNR,
@@ -701,7 +701,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                         i++;
                     }
 
-                    CorteCaja_dev.EDI_DC40 dC40 = new CorteCaja_dev.EDI_DC40
+                    CorteCaja.EDI_DC40 dC40 = new CorteCaja.EDI_DC40
                     {
                         SEGMENT = "1",
                         TABNAM = corteCaja.TABNAM,
@@ -719,14 +719,14 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     };
 
 
-                    CorteCaja_dev.WPUFIB01 wPUFIB01 = new CorteCaja_dev.WPUFIB01
+                    CorteCaja.WPUFIB01 wPUFIB01 = new CorteCaja.WPUFIB01
                     {
                         BEGIN = "1",
                         EDI_DC40 = dC40,
                         E1WPF01 = E1WPF01
                     };
 
-                    CorteCaja_dev.WPUFIB011 requestOutside = new CorteCaja_dev.WPUFIB011
+                    CorteCaja.WPUFIB011 requestOutside = new CorteCaja.WPUFIB011
                     {
                         IDOC = wPUFIB01
                     };

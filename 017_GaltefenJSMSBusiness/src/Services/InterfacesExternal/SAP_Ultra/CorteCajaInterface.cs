@@ -92,7 +92,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                 // Convert.ToDateTime in the current culture. Invoices that already have an
                 // AuthorizationNumber are left out, so a rerun for the same day does not count
                 // them twice.
-                var invoices = uow.Query<Invoice>().Where(c => c.fulfilledDate >= Convert.ToDateTime(FechaCierre) && c.fulfilledDate < Convert.ToDateTime(FechaCierre).AddDays(1) && Convert.ToInt32(c.state) == (int)InvoiceStates.Closed && c.AuthorizationNumber == null);
+                var invoices = uow.Query<Invoice>().Where(c => c.fulfilledDate >= Convert.ToDateTime(FechaCierre) && c.fulfilledDate < Convert.ToDateTime(FechaCierre).AddDays(1) && Convert.ToInt32(c.state) == (int)Invoice.InvoiceState.Fulfilled && c.AuthorizationNumber == null);
 
                 TenderType2SendHelper TTcollection = new TenderType2SendHelper();
                 List<TenderType2SendHelper.TenderType> TTcollectionItem = new List<TenderType2SendHelper.TenderType>();
@@ -109,7 +109,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                             // On a closed layaway, each payment not yet stamped as a layaway
                             // payment is first summed under its own tender. After that the whole
                             // invoice is summed once under code 803 by prepareTendersTypes.
-                            if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceTypes.LayAway)
+                            if (Convert.ToInt32(invoice.invoiceType) == (int)Invoice.InvoiceType.Layaway)
                             {
                                 foreach (InvoicePayment ip in invoice.payments)
                                 {
@@ -141,7 +141,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
 
                 // On-hold layaways are chosen by modifiedTime, not fulfilledDate, because they
                 // have no closing yet. Only their unstamped payments are summed here.
-                var invoicesLW = uow.Query<Invoice>().Where(c => c.modifiedTime >= Convert.ToDateTime(FechaCierre) && c.modifiedTime < Convert.ToDateTime(FechaCierre).AddDays(1) && Convert.ToInt32(c.state) == (int)InvoiceStates.OnHold && c.AuthorizationNumber == null && Convert.ToInt32(c.invoiceType) == (int)InvoiceTypes.LayAway);
+                var invoicesLW = uow.Query<Invoice>().Where(c => c.modifiedTime >= Convert.ToDateTime(FechaCierre) && c.modifiedTime < Convert.ToDateTime(FechaCierre).AddDays(1) && Convert.ToInt32(c.state) == (int)Invoice.InvoiceState.InProgress && c.AuthorizationNumber == null && Convert.ToInt32(c.invoiceType) == (int)Invoice.InvoiceType.Layaway);
 
                 if (invoicesLW.ToList().Count > 0)
                 {
@@ -244,7 +244,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     // A layaway reaching this point is reported as one line: code 803, fiscal code
                     // Z000, MXN, the invoice total. The break at the end of the loop stops after
                     // the first payment that falls in the window, so the total is added only once.
-                    if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceTypes.LayAway && !lw)
+                    if (Convert.ToInt32(invoice.invoiceType) == (int)Invoice.InvoiceType.Layaway && !lw)
                     {
                         code = "803";
                         currency = "MXN";
@@ -676,13 +676,13 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     sap.Timeout = 60000;
 
                     // por cada renglon de corte caja
-                    CorteCaja_dev.E1WPF01[] wpf01 = new CorteCaja_dev.E1WPF01[corteCaja.e1wpb01.Count];
+                    CorteCaja.E1WPF01[] wpf01 = new CorteCaja.E1WPF01[corteCaja.e1wpb01.Count];
                     var counter = 0;
                     foreach (SAPCorteCaja.E1WPF01 e1wpf01 in corteCaja.e1wpb01)
                     {
-                        CorteCaja_dev.E1WPF02[] wpf02 = new CorteCaja_dev.E1WPF02[e1wpf01.e1wpb02.Count];
+                        CorteCaja.E1WPF02[] wpf02 = new CorteCaja.E1WPF02[e1wpf01.e1wpb02.Count];
 
-                        wpf01[counter] = new CorteCaja_dev.E1WPF01()
+                        wpf01[counter] = new CorteCaja.E1WPF01()
                         {
                             SEGMENT = "1",
                             VORGDATUM = e1wpf01.VORGDATUM,
@@ -692,7 +692,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                         var counter2 = 0;
                         foreach (SAPCorteCaja.E1WPF01.E1WPF02 e1wpf02 in e1wpf01.e1wpb02)
                         {
-                            wpf02[counter2] = new CorteCaja_dev.E1WPF02()
+                            wpf02[counter2] = new CorteCaja.E1WPF02()
                             {
                                 SEGMENT = "1",
                                 POSNR = e1wpf02.POSNR,
@@ -708,7 +708,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     }
 
                     // fin por cada renglon de corte caja
-                    CorteCaja_dev.EDI_DC40 datos = new CorteCaja_dev.EDI_DC40();
+                    CorteCaja.EDI_DC40 datos = new CorteCaja.EDI_DC40();
                     datos.SEGMENT = "1";
                     datos.TABNAM = corteCaja.TABNAM;
                     datos.STATUS = corteCaja.STATUS;
@@ -723,12 +723,12 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     datos.RCVPRT = corteCaja.RCVPRT;
                     datos.RCVPRN = corteCaja.RCVPRN;
 
-                    CorteCaja_dev.WPUFIB01 wpufbi = new CorteCaja_dev.WPUFIB01();
+                    CorteCaja.WPUFIB01 wpufbi = new CorteCaja.WPUFIB01();
                     wpufbi.BEGIN = "1";
                     wpufbi.EDI_DC40 = datos;
                     wpufbi.E1WPF01 = wpf01;
 
-                    CorteCaja_dev.WPUFIB011 ins = new CorteCaja_dev.WPUFIB011();
+                    CorteCaja.WPUFIB011 ins = new CorteCaja.WPUFIB011();
                     ins.IDOC = wpufbi;
                     // In the SAPUFQ branch the request is built but SI_CAJA_CREACION_OS is not
                     // called. RESPONSE stays null and ERROR stays false, so the callers stamp null

@@ -73,7 +73,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
             using (UnitOfWork uow = _appSession.BeginUnitOfWork())
             {
                 // Traer todas las ventas que hayan ocurrido en la fecha de cierre (o sea, ayer) y que no se hayan enviado todavía
-                var WPSins = uow.Query<Invoice>().Where(c => c.IsReportedToMall == false && c.fulfilledDate >= Convert.ToDateTime(FechaCierre) && c.fulfilledDate < Convert.ToDateTime(FechaCierre).AddDays(1) && Convert.ToInt32(c.state) == (int)InvoiceState.Complete);
+                var WPSins = uow.Query<Invoice>().Where(c => c.IsReportedToMall == false && c.fulfilledDate >= Convert.ToDateTime(FechaCierre) && c.fulfilledDate < Convert.ToDateTime(FechaCierre).AddDays(1) && Convert.ToInt32(c.state) == (int)Invoice.InvoiceState.Fulfilled);
 
                 // An empty result only changes the message; the layaway pass below still runs, so
                 // a day with payments but no completed sales is handled.
@@ -93,7 +93,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                             // A completed layaway invoice may still hold payments never sent as
                             // layaway payments, so those go out first as their own document before
                             // the final sale document; if they fail, the sale is not sent either.
-                            if (Convert.ToInt32(ins.invoiceType) == (int)InvoiceType.LayAwayPayment)
+                            if (Convert.ToInt32(ins.invoiceType) == (int)Invoice.InvoiceType.Layaway)
                             {
                                 var WPSins_LWP = PrepareInvoice2Send_LWPayments(ins, NumeroDePosSAP);
                                 if (WPSins_LWP != null)
@@ -156,7 +156,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                 }
 
                 // Traer todos los Layaways que hayan ocurrido en la fecha de cierre (o sea, ayer) y que no se hayan enviado todavía
-                var Transacciones = uow.Query<Invoice>().Where(c => c.modifiedTime >= Convert.ToDateTime(FechaCierre) && c.modifiedTime < Convert.ToDateTime(FechaCierre).AddDays(1) && Convert.ToInt32(c.state) == (int)InvoiceState.LayAwayInProgress && Convert.ToInt32(c.invoiceType) == (int)InvoiceType.LayAwayPayment);
+                var Transacciones = uow.Query<Invoice>().Where(c => c.modifiedTime >= Convert.ToDateTime(FechaCierre) && c.modifiedTime < Convert.ToDateTime(FechaCierre).AddDays(1) && Convert.ToInt32(c.state) == (int)Invoice.InvoiceState.InProgress && Convert.ToInt32(c.invoiceType) == (int)Invoice.InvoiceType.Layaway);
 
                 // Stays false when every matching invoice had nothing new to send, so the final
                 // message can report no layaways even though the query found rows.
@@ -575,13 +575,13 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
 
                     // Arrays are sized from the list counts and filled with running indexes, which
                     // keeps the segment order of the built document.
-                    var ze1wpb01s = new Galtefen.JSMS.Business.Ventas_dev.ZE1WPB01[venta.ze1wpb01.Count];
+                    var ze1wpb01s = new Galtefen.JSMS.Business.Ventas.ZE1WPB01[venta.ze1wpb01.Count];
                     int i = 0;
                     foreach (var ze1wpb01 in venta.ze1wpb01)
                     {
-                        var ZEB1WPB02MTs = new Galtefen.JSMS.Business.Ventas_dev.ZE1WPB02[ze1wpb01.ze1wpb02.Count];
+                        var ZEB1WPB02MTs = new Galtefen.JSMS.Business.Ventas.ZE1WPB02[ze1wpb01.ze1wpb02.Count];
 
-                        ze1wpb01s[i] = new Galtefen.JSMS.Business.Ventas_dev.ZE1WPB01
+                        ze1wpb01s[i] = new Galtefen.JSMS.Business.Ventas.ZE1WPB01
                         {
                             SEGMENT = "1",
                             VORGDATUM = ze1wpb01.VORGDATUM,
@@ -594,9 +594,9 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                         int k = 0;
                         foreach (var ze1wpb02 in ze1wpb01.ze1wpb02)
                         {
-                            var E1WPB03s = new Galtefen.JSMS.Business.Ventas_dev.E1WPB03[ze1wpb02.e1wpb03.Count];
+                            var E1WPB03s = new Galtefen.JSMS.Business.Ventas.E1WPB03[ze1wpb02.e1wpb03.Count];
 
-                            ZEB1WPB02MTs[k] = new Galtefen.JSMS.Business.Ventas_dev.ZE1WPB02
+                            ZEB1WPB02MTs[k] = new Galtefen.JSMS.Business.Ventas.ZE1WPB02
                             {
                                 SEGMENT = "1",
                                 QUALARTNR = ze1wpb02.QUALARTNR,
@@ -609,7 +609,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                             int j = 0;
                             foreach (var ze1wpb03 in ze1wpb02.e1wpb03)
                             {
-                                E1WPB03s[j] = new Galtefen.JSMS.Business.Ventas_dev.E1WPB03
+                                E1WPB03s[j] = new Galtefen.JSMS.Business.Ventas.E1WPB03
                                 {
                                     SEGMENT = "1",
                                     VORZEICHEN = ze1wpb03.VORZEICHEN,
@@ -625,7 +625,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                         i++;
                     }
 
-                    var e1dpc40 = new Galtefen.JSMS.Business.Ventas_dev.EDI_DC40
+                    var e1dpc40 = new Galtefen.JSMS.Business.Ventas.EDI_DC40
                     {
                         SEGMENT = "1",
                         TABNAM = venta.TABNAM,
@@ -643,7 +643,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                         RCVPRN = venta.RCVPRN
                     };
 
-                    var ZWPUIC01 = new Galtefen.JSMS.Business.Ventas_dev.ZWPUBON01
+                    var ZWPUIC01 = new Galtefen.JSMS.Business.Ventas.ZWPUBON01
                     {
                         BEGIN = "1",
                         EDI_DC40 = e1dpc40,
@@ -651,7 +651,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     };
 
 
-                    var ZWJUIC = new Galtefen.JSMS.Business.Ventas_dev.ZWPUBON011
+                    var ZWJUIC = new Galtefen.JSMS.Business.Ventas.ZWPUBON011
                     {
                         IDOC = ZWPUIC01
                     };

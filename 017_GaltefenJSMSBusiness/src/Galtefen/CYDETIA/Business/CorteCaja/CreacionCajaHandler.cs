@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-namespace Galtefen.CYDETIA.Business.CorteCaja
+namespace Galtefen.JSMS.Business.CorteCaja
 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]

@@ -7,7 +7,7 @@
 //      se vuelve a generar el código.
 //  </auto-generated>
 // ------------------------------------------------------------------------------
-namespace Galtefen.CYDETIA.Business.Ventas {
+namespace Galtefen.JSMS.Business.Ventas {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,6 +1,7 @@
+using DT_RESPUESTA = global::Galtefen.JSMS.Business.CorteCaja.DT_RESPUESTA;
 #pragma warning disable 1591
 
-namespace Galtefen.CYDETIA.Business.Ventas {
+namespace Galtefen.JSMS.Business.Ventas {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]

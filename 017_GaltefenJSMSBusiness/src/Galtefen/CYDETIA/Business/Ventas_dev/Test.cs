@@ -1,7 +1,8 @@
+using DT_RESPUESTA = global::Galtefen.JSMS.Business.CorteCaja.DT_RESPUESTA;
 using System;
 using System.Xml.Serialization;
 
-namespace Galtefen.CYDETIA.Business.Ventas_dev
+namespace Galtefen.JSMS.Business.Ventas_dev
 {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
