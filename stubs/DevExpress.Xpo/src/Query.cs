@@ -372,7 +372,7 @@ namespace DevExpress.Xpo
         public static Task<bool> AnyAsync<T>(this IQueryable<T> source, Expression<Func<T, bool>> predicate, CancellationToken cancellationToken = default) => Run(() => source.Any(predicate));
         public static Task<int> CountAsync<T>(this IQueryable<T> source, CancellationToken cancellationToken = default) => Run(() => source.Count());
         public static Task<int> CountAsync<T>(this IQueryable<T> source, Expression<Func<T, bool>> predicate, CancellationToken cancellationToken = default) => Run(() => source.Count(predicate));
-        public static Task<TResult> MaxAsync<T, TResult>(this IQueryable<T> source, Expression<Func<T, TResult>> selector, CancellationToken cancellationToken = default) => Run(() => source.Max(selector));
+        public static Task<TResult> MaxAsync<T, TResult>(this IQueryable<T> source, Expression<Func<T, TResult>> selector, CancellationToken cancellationToken = default) => Run(() => source.Any() ? source.Max(selector) : default(TResult)); // SQL MAX over no rows is NULL
         public static Task<TResult> MinAsync<T, TResult>(this IQueryable<T> source, Expression<Func<T, TResult>> selector, CancellationToken cancellationToken = default) => Run(() => source.Min(selector));
         public static Task<decimal> SumAsync<T>(this IQueryable<T> source, Expression<Func<T, decimal>> selector, CancellationToken cancellationToken = default) => Run(() => source.Sum(selector));
         public static Task<decimal?> SumAsync<T>(this IQueryable<T> source, Expression<Func<T, decimal?>> selector, CancellationToken cancellationToken = default) => Run(() => source.Sum(selector));

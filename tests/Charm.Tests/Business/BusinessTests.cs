@@ -1,3 +1,4 @@
+using Galtefen.JSMS.Business.Services.ChangeNotification;
 using System;
 using System.IO;
 using System.Linq;
@@ -64,6 +65,8 @@ namespace Charm.Tests.Business
 
         public void Dispose()
         {
+            // the system start's change-notification poll would keep running into the unload of the test domain
+            ServiceLocator.Resolve<DatabaseChangeNotificationProvider>().StopNotify().Wait(TimeSpan.FromSeconds(10));
             ServiceLocator.Kernel().Rebind<ICharmConfigurationService>().ToConstant(CharmConfigurationService.Shared);
         }
     }
