@@ -25,6 +25,7 @@ namespace Galtefen.JSMS.Business.Ventas {
         }
     }
 
+    [XmlTypeAttribute("EDI_DC40_VENTA", Namespace = "urn:sap-com:document:sap:idoc:messages")]
     public class EDI_DC40 : global::Galtefen.JSMS.Business.CorteCaja.EDI_DC40 {
     }
 
