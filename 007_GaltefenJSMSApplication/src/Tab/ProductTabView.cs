@@ -8,11 +8,9 @@ namespace Galtefen.JSMS.Application.Tab
     using DevExpress.XtraEditors;
     using DevExpress.XtraLayout;
 
-    using Galtefen.Charm.Framework.Utils;
     using Galtefen.CharmSysCloud.Client;
 
     using Galtefen.JSMS.Application.Helpers;
-    using Galtefen.JSMS.Client;
     using Galtefen.JSMS.Business;
     using Galtefen.JSMS.Application.TabControls;
     using Galtefen.JSMS.Business.Model;
@@ -20,14 +18,11 @@ namespace Galtefen.JSMS.Application.Tab
     using Galtefen.JSMS.Business.Services.Framework.Services.Security;
     using Galtefen.JSMS.Data;
     using DevExpress.XtraWizard;
-    using Galtefen.JSMS.Client.Environment;
-    using Galtefen.JSMS.Business.Exceptions;
     using System.Net.Mail;
     using DevExpress.Xpo;
     using Ninject;
     using Galtefen.JSMS.Business.Services.FeatureFlags;
     using DevExpress.XtraNavBar;
-    using Galtefen.JSMS.Application.Inventory.SmartCounts;
     using Galtefen.JSMS.Application.Product;
 
     public partial class ProductTabView : BaseTabControlView, IRequestsLogoff

@@ -107,8 +107,8 @@ namespace DevExpress.Xpo
             set => Criteria = CriteriaOperator.Parse(value);
         }
 
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        public void BeginInit() { }
+        public void EndInit() { }
 
         /// <summary>Loads the collection and then calls the callback (with the error, if loading failed).</summary>
         public bool LoadAsync(Helpers.AsyncLoadObjectsCallback callback)

@@ -85,7 +85,7 @@ namespace DevExpress.Utils
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public Image Image { get; set; }
         public ContentAlignment ImageAlign { get; set; }
-        public string FontSizeDelta { get; set; }
+        public int FontSizeDelta { get; set; }
         public FontStyle FontStyleDelta { get; set; }
         public void Assign(AppearanceObject a)
         {
