@@ -412,7 +412,7 @@ namespace DevExpress.Xpo
     }
 
     /// <summary>A binding source over a class's objects: here a plain list loaded at once.</summary>
-    public class XPServerCollectionSource : Component, IListSource
+    public class XPServerCollectionSource : Component, IListSource, ISupportInitialize
     {
         XPCollection _list;
 
@@ -448,8 +448,20 @@ namespace DevExpress.Xpo
 
         public bool ContainsListCollection => false;
 
+        /// <summary>Asked for the session when none was set.</summary>
+        public event ResolveSessionEventHandler ResolveSession;
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         public IList GetList()
         {
+            if (_session == null && ResolveSession != null)
+            {
+                var e = new ResolveSessionEventArgs();
+                ResolveSession(this, e);
+                _session = e.Session?.Session;
+            }
             if (_list == null && _session != null && _objectType != null)
             {
                 _list = new XPCollection(_session, _objectType, _fixed, ParseSorting(DefaultSorting));
@@ -504,8 +516,8 @@ namespace DevExpress.Xpo
         public string DefaultSorting { get; set; }
         public string DisplayableProperties { get; set; }
 
-        public event ResolveSessionEventHandler ResolveSession;
-        public event ResolveSessionEventHandler DismissSession;
+        public event EventHandler<ResolveSessionEventArgs> ResolveSession;
+        public event EventHandler<ResolveSessionEventArgs> DismissSession;
 
         public bool ContainsListCollection => false;
 

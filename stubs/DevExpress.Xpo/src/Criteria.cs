@@ -51,6 +51,15 @@ namespace DevExpress.Data.Filtering
         public override int GetHashCode() => ToString().GetHashCode();
     }
 
+    /// <summary>Criteria made from a LINQ predicate (XPQuery.TransformExpression).</summary>
+    public sealed class LambdaCriteria : CriteriaOperator
+    {
+        readonly string _text;
+        public LambdaCriteria(Func<object, bool> predicate, string text) { Predicate = predicate; _text = text; }
+        public Func<object, bool> Predicate { get; }
+        public override string ToString() => _text;
+    }
+
     public class OperandProperty : CriteriaOperator
     {
         public OperandProperty() { }
@@ -693,6 +702,7 @@ namespace DevExpress.Data.Filtering
                         return Aggregate(a, source?.Cast<object>() ?? Enumerable.Empty<object>());
                     }
                 case FunctionOperator f: return EvaluateFunction(f, obj);
+                case LambdaCriteria l: return l.Predicate(obj);
             }
             throw new NotSupportedException($"Criteria {op.GetType().Name} can't be evaluated");
         }

@@ -90,6 +90,14 @@ namespace DevExpress.Xpo
                 throw e.InnerException;
             }
         }
+        /// <summary>The criteria that a predicate over T stands for: here the compiled predicate, which the evaluator runs on each object.</summary>
+        public DevExpress.Data.Filtering.CriteriaOperator TransformExpression(Expression<Func<T, bool>> expression)
+        {
+            var predicate = expression.Compile();
+            return new DevExpress.Data.Filtering.LambdaCriteria(o => predicate((T)o), expression.ToString());
+        }
+
+        public static DevExpress.Data.Filtering.CriteriaOperator TransformExpression(Session session, Expression<Func<T, bool>> expression) => new XPQuery<T>(session).TransformExpression(expression);
     }
 
     /// <summary>
