@@ -283,10 +283,15 @@ namespace DevExpress.XtraEditors.Repository
     }
     public class CheckBoxOptions { public CheckBoxStyle Style { get; set; } }
 
-    public class RepositoryItemCheckEdit : RepositoryItem
+    /// <summary>The check editors' common settings (the base of RepositoryItemCheckEdit).</summary>
+    public class BaseRepositoryItemCheckEdit : RepositoryItem
     {
         string caption = "Check";
         public string Caption { get => caption; set { caption = value; Changed(); } }
+    }
+
+    public class RepositoryItemCheckEdit : BaseRepositoryItemCheckEdit
+    {
         public object DisplayValueChecked { get; set; }
         public object DisplayValueUnchecked { get; set; }
         public object DisplayValueGrayed { get; set; }

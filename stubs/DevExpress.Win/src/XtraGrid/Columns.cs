@@ -34,6 +34,12 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowFilterModeChanging { get; set; }
     }
 
+    /// <summary>The header image of a grid column: an index into the view's images.</summary>
+    public class GridColumnImageOptions
+    {
+        public int ImageIndex { get; set; } = -1;
+    }
+
     /// <summary>A column of a grid view: the field it shows, its caption, visibility, format, sort and summaries.</summary>
     public class GridColumn : Component
     {
@@ -65,7 +71,7 @@ namespace DevExpress.XtraGrid.Columns
         public object Tag { get; set; }
         public string CustomizationCaption { get; set; }
         public Image Image { get; set; }
-        public object ImageOptions { get; set; }
+        public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
         public ColumnView View => view;
         public bool ReadOnly => OptionsColumn.ReadOnly || !OptionsColumn.AllowEdit;
         public string GetCaption() => string.IsNullOrEmpty(caption) ? SplitName(fieldName) : caption;
