@@ -14,7 +14,10 @@ namespace Galtefen.JSMS.Business.Model
     public enum CalendarType
     {
         Fiscal = 1,
-        Calendar = 2
+        Calendar = 2,
+        // The names the goal review screen uses.
+        FISCAL = Fiscal,
+        CALENDAR = Calendar
     }
 
     public enum CustomerPolicyShowEventDevice

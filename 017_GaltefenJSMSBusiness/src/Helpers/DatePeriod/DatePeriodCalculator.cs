@@ -34,7 +34,19 @@ namespace Galtefen.JSMS.Business.Helpers.DatePeriod
             year = 50,
             fiscWeek = 60,
             fiscMonth = 61,
-            fiscYear = 62
+            fiscYear = 62,
+            // The names the client's report date pickers use: a typed range is the custom one,
+            // the current month, quarter and year are those periods at offset 0, and the goal
+            // review steps by month. The previous-period names are offered by no lookup.
+            DateRange = custom,
+            CurrentMonth = month,
+            CurrentQuarter = quarter,
+            CurrentYear = year,
+            THIRTY_DAYS = month,
+            PreviousMonth = 100,
+            PreviousQuarter = 101,
+            PreviousYear = 102,
+            YearbeforeLast = 103
         }
         public Galtefen.JSMS.Business.Services.Framework.Services.Security.AppSession Was { get; set; }
         /// <summary>
