@@ -15,7 +15,13 @@ namespace Galtefen.JSMS.Business.Model
 
         // The same types under the names the task and audit code use.
         Daily = Automatic,
-        SkuCount = Manual
+        SkuCount = Manual,
+
+        // The names the new-task form of the desktop client offers: the daily scan and the
+        // scheduled count of a location or vendor are automatic tasks, an audit count is a SKU count.
+        DailyScan = Daily,
+        Scheduled = Automatic,
+        Audit = SkuCount
 
     }
 
@@ -35,7 +41,10 @@ namespace Galtefen.JSMS.Business.Model
         Pending = NotStarted,
         DoneCounting = Reconciling,
         Complete = Completed,
-        Committed = Completed
+        Committed = Completed,
+
+        // A task the desktop client has just created, before counting begins.
+        Created = NotStarted
 
     }
 
