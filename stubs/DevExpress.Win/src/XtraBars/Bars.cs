@@ -160,6 +160,9 @@ namespace DevExpress.XtraBars
             editor.Width = EditWidth > 0 ? EditWidth : 100;
             editor.EditValue = editValue;
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
+            // The editor in the bar raises its repository item's key and button events, as the item's handlers expect.
+            editor.KeyDown += (s, e) => Edit?.RaiseKeyDown(editor, e);
+            if (editor is DevExpress.XtraEditors.ButtonEdit be && Edit is RepositoryItemButtonEdit rb) be.Properties.ButtonPressed += (s, e) => rb.RaiseButtonClick(editor, e.Button);
             var host = new ToolStripControlHost(editor) { AutoSize = false, Width = editor.Width };
             var label = string.IsNullOrEmpty(Caption) ? null : new ToolStripLabel(Caption);
             views.Add(host);
@@ -380,10 +383,10 @@ namespace DevExpress.XtraBars
         void Build()
         {
             if (initializing || form == null) return;
+            foreach (var i in Items) i.views.Clear();
             foreach (var bar in Bars)
             {
                 if (bar.strip != null) { bar.strip.Parent?.Controls.Remove(bar.strip); bar.strip.Dispose(); }
-                foreach (var i in Items) i.views.Clear();
                 bool menu = bar == MainMenu, status = bar == StatusBar;
                 ToolStrip strip = menu ? new MenuStrip() : status ? new StatusStrip() : new ToolStrip { GripStyle = bar.OptionsBar.DrawDragBorder ? ToolStripGripStyle.Visible : ToolStripGripStyle.Hidden };
                 strip.Text = bar.Text;

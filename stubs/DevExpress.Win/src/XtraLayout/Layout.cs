@@ -154,7 +154,7 @@ namespace DevExpress.XtraLayout
     public class TabbedControlGroup : TabbedGroup { }
 
     /// <summary>The layout control: places each item's control in its group's area, stretched with the control.</summary>
-    public class LayoutControl : Control, ISupportInitialize
+    public class LayoutControl : ContainerControl, ISupportInitialize
     {
         LayoutControlGroup root;
         bool initializing, arranging;
