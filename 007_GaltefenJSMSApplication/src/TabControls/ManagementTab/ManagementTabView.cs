@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+using Galtefen.JSMS.Application.Main.Management.TaxRates;
 using Galtefen.JSMS.Application.Properties;
 using Galtefen.JSMS.Application.TabControls;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
@@ -5,8 +7,8 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 namespace Galtefen.JSMS.Application.TabControls.ManagementTab
 {
     /// <summary>
-    /// The management tab of the main window, shown with the system.freatureflags.newmanagementtab setting. The main window adds it as a page (title, tabImage); the page's screens are not
-    /// on it yet.
+    /// The management tab of the main window, shown with the system.freatureflags.newmanagementtab setting: the store's
+    /// tax rates.
     /// </summary>
     public class ManagementTabView : BaseTabControlView
     {
@@ -22,6 +24,7 @@ namespace Galtefen.JSMS.Application.TabControls.ManagementTab
         public ManagementTabView(IAppSession was) : this()
         {
             this.was = was as AppSession;
+            Controls.Add(new TaxRatesGridView(this.was) { Dock = DockStyle.Fill });
         }
 
         private void InitializeComponent()
