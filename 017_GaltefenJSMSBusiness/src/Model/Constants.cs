@@ -24,7 +24,10 @@ namespace Galtefen.JSMS.Business.Model
     {
         Unknown = 0,
         Windows = 1,
-        iPad = 2
+        iPad = 2,
+
+        // The sale screen's name for the desktop client showing the policy.
+        External = Windows
     }
 
     public enum DefaultLocationType

@@ -103,14 +103,28 @@ namespace Galtefen.JSMS.Business.Model
             Product = 1,
             StorePayment = 0x32,
             GiftCertificate = 0x64,
-            CustomLineItem = 110
+            CustomLineItem = 110,
+
+            // The same widgets under the names the sale screen and its grid use.
+            InventoryItem = Product,
+            credit_card_special = StorePayment,
+            gift_certificates = GiftCertificate,
+            Handmade = CustomLineItem,
+            Custom = CustomLineItem,
+            CUSTOM = CustomLineItem
         }
 
         public enum InvoiceDetailType
         {
             Sale = 10,
             Return = 20,
-            ReserveAndSale = 30
+            ReserveAndSale = 30,
+
+            // The same types under the names the sale screen and its grid use: a custom line is
+            // sold, a returned line takes a return reason, a reserved line is held in a location.
+            BUNDLE = Sale,
+            merchandise = Return,
+            not_merchandise = ReserveAndSale
         }
 
         public enum DiscountType

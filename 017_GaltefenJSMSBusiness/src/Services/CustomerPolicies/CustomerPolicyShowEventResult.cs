@@ -9,7 +9,14 @@ namespace Galtefen.JSMS.Business.Services.CustomerPolicies
         /// <summary>
         /// Unknown is 0, so an unset EventType reads as Unknown.
         /// </summary>
-        public enum CustomerPolicyShowEventAction { Unknown=0, Shown, Accepted, Declined }
+        public enum CustomerPolicyShowEventAction
+        {
+            Unknown=0, Shown, Accepted, Declined,
+
+            // The names the sale screen and the opt-in form use: the customer signed (accepted)
+            // or refused the policy shown to them.
+            PolicyShownToCustomer = Shown, NoReply = Accepted, Rejected = Declined
+        }
 
         public CustomerPolicyShowEventAction EventType { get; set; }
 
