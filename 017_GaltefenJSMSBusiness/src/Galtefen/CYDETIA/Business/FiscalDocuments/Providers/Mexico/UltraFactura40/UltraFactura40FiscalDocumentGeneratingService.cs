@@ -4,7 +4,7 @@ using Amazon.SimpleNotificationService;
 using Amazon.SimpleNotificationService.Model;
 using DevExpress.Xpo;
 using Newtonsoft.Json;
-using Galtefen.CYDETIA.Business.Services;
+using Galtefen.JSMS.Business.Services;
 using NLog;
 using System;
 using System.Collections.Generic;
@@ -22,7 +22,8 @@ using Galtefen.JSMS.Business.Model.FiscalDocuments;
 using Galtefen.JSMS.Business.Services;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Constants;
-using UltraFactura40Model = Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactura40.Interface.Objects.UltraFactura40;
+using static Galtefen.JSMS.Business.Model.Invoice;
+using UltraFactura40Model = Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraFactura40.Interface.Objects.UltraFactura40;
 
 namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactura40
 {
@@ -36,12 +37,12 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
         private static NLog.Logger _logger = LogManager.GetCurrentClassLogger();
 
         private IAppSession _appSession;
-        private Galtefen.CYDETIA.Business.Services.Framework.Services.Settings.ISettingsCoordinator _settingsCoordinator;
+        private Galtefen.JSMS.Business.Services.Framework.Services.Settings.ISettingsCoordinator _settingsCoordinator;
         private IFiscalDocumentNumberingService _numberingService;
 
         private const int DECIMALES = 4;
 
-        public UltraFactura40FiscalDocumentGeneratingService(IAppSession appSession, Galtefen.CYDETIA.Business.Services.Framework.Services.Settings.ISettingsCoordinator settings, IFiscalDocumentNumberingService numberingService)
+        public UltraFactura40FiscalDocumentGeneratingService(IAppSession appSession, Galtefen.JSMS.Business.Services.Framework.Services.Settings.ISettingsCoordinator settings, IFiscalDocumentNumberingService numberingService)
         {
             _appSession = appSession;
             _settingsCoordinator = settings;
@@ -73,11 +74,11 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
         {
             using (var uow = _appSession.BeginUnitOfWork())
             {
-                Galtefen.CYDETIA.Business.Model.Invoice invoice = null;
+                Galtefen.JSMS.Business.Model.Invoice invoice = null;
                 try
                 {
                     status.StatusText = "Procesando";
-                    invoice = uow.Query<Galtefen.CYDETIA.Business.Model.Invoice>().FirstOrDefault(i => i.gid == parms.InvoiceGid);
+                    invoice = uow.Query<Galtefen.JSMS.Business.Model.Invoice>().FirstOrDefault(i => i.gid == parms.InvoiceGid);
 
                     if (invoice == null)
                     {
@@ -159,7 +160,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                         }
                     }
 
-                    Galtefen.CYDETIA.Business.Model.FiscalDocuments.CharmInvoiceFiscalDocument payload = Galtefen.CYDETIA.Business.Model.FiscalDocuments.CharmInvoiceFiscalDocument.NewFiscalDocumentFromInvoice(invoice);
+                    Galtefen.JSMS.Business.Model.FiscalDocuments.CharmInvoiceFiscalDocument payload = Galtefen.JSMS.Business.Model.FiscalDocuments.CharmInvoiceFiscalDocument.NewFiscalDocumentFromInvoice(invoice);
                     try
                     {
                         // These two flags drive the loop below. For non-layaway invoices, the
@@ -186,7 +187,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                             // Inventory log rows for this invoice are ordered newest first, so the
                             // first match per product in getInvoice is its latest reserved
                             // quantity.
-                            var oldQty = uow.Query<Galtefen.CYDETIA.Business.Model.ProductInventoryLog>().OrderByDescending(i => i.id).Where(i => i.invoice.id == invoice.id).ToList();
+                            var oldQty = uow.Query<Galtefen.JSMS.Business.Model.ProductInventoryLog>().OrderByDescending(i => i.id).Where(i => i.invoice.id == invoice.id).ToList();
 
                             // A single payment that was already reported means the opening was
                             // sent before, so this pass goes straight to the payment document.
@@ -344,7 +345,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
         /// lwFirstTime means "send as a layaway opening". Any exception is rethrown as a new
         /// Exception that carries only the original message.
         /// </summary>
-        private UltraFactura40Model getInvoice(Galtefen.CYDETIA.Business.Model.Invoice invoice, bool lwFirstTime, List<Galtefen.CYDETIA.Business.Model.ProductInventoryLog> oldQty)
+        private UltraFactura40Model getInvoice(Galtefen.JSMS.Business.Model.Invoice invoice, bool lwFirstTime, List<Galtefen.JSMS.Business.Model.ProductInventoryLog> oldQty)
         {
             UltraFactura40Model invoiceToSend = null;
             try
@@ -513,7 +514,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                 // first payment instead.
                 if (!lwFirstTime)
                 {
-                    foreach (Galtefen.CYDETIA.Business.Model.InvoicePayment invoicePayment in invoice.payments)
+                    foreach (Galtefen.JSMS.Business.Model.InvoicePayment invoicePayment in invoice.payments)
                     {
                         UltraInvoicePayment payment = new UltraInvoicePayment()
                         {
