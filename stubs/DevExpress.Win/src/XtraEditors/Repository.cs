@@ -257,6 +257,7 @@ namespace DevExpress.XtraEditors.Repository
             DataSource = Enum.GetValues(enumType).Cast<object>().Select(v => new System.Collections.Generic.KeyValuePair<object, string>(v, v.ToString())).ToList();
             ValueMember = "Key"; DisplayMember = "Value";
         }
+        public void SetDataSourceToEnumDescriptions<TEnum>() => SetDataSourceToEnumDescriptions(typeof(TEnum));
     }
 
     public class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase

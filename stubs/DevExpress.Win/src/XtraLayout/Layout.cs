@@ -154,6 +154,12 @@ namespace DevExpress.XtraLayout
     public class TabbedControlGroup : TabbedGroup { }
 
     /// <summary>The layout control: places each item's control in its group's area, stretched with the control.</summary>
+    /// <summary>How a layout control moves the focus between its items: kept as set.</summary>
+    public class OptionsFocus
+    {
+        public bool EnableAutoTabOrder { get; set; } = true;
+    }
+
     public class LayoutControl : ContainerControl, ISupportInitialize
     {
         LayoutControlGroup root;
@@ -166,7 +172,7 @@ namespace DevExpress.XtraLayout
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public OptionsView OptionsView { get; } = new OptionsView();
         public OptionsPrintBase OptionsPrint { get; } = new OptionsPrintBase();
-        public object OptionsFocus { get; set; }
+        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public IEnumerable<BaseLayoutItem> Items => All(root);
         static IEnumerable<BaseLayoutItem> All(BaseLayoutItem i)
