@@ -6,6 +6,7 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using System;
 using System.ComponentModel;
 using System.Linq;
+using Galtefen.Charm.Objects.Specs.Store.Inventory;
 
 namespace Galtefen.JSMS.Application
 {
@@ -30,7 +31,7 @@ namespace Galtefen.JSMS.Application
         private void xpVendors_ResolveSession(object sender, ResolveSessionEventArgs e)
         {
             if (this._uow == null)
-                this._uow = CharmUtilities.BeginUnitOfWork();
+                this._uow = this.currentSession.BeginUnitOfWork();
             e.Session = (DevExpress.Xpo.Helpers.ISessionProvider)this._uow;
         }
 

@@ -49,7 +49,7 @@ namespace Galtefen.JSMS.Application
         {
             // The vendor, location and purchase order collections all resolve through this
             // handler, so they share one unit of work, which is created here if none exists yet.
-            if (_uow == null) _uow = (UnitOfWork)appSession.BeginUnitOfWork();
+            if (_uow == null) _uow = (UnitOfWork)currentSession.BeginUnitOfWork();
             e.Session = _uow;
         }
 

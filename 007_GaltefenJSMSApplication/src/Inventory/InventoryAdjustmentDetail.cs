@@ -49,7 +49,7 @@ namespace Galtefen.JSMS.Application.Inventory
 
             _log = new ProductInventoryLog(_uow);
 
-            _log.adjustmentType = ProductInventoryLog.InventoryAdjustmentType.Inventory;
+            _log.adjustmentType = ProductInventoryLog.InventoryAdjustmentType.manualAdjustment;
             _log.productInventoryAdjustment = _pia;
             
             _log.product = _product;

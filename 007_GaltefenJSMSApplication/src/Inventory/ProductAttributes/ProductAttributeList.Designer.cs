@@ -67,7 +67,7 @@ namespace Galtefen.JSMS.Application.Inventory.ProductAttributes
             // 
             // dtaProductAttributes
             // 
-            dtaProductAttributes.ObjectType = typeof(Business.Model.CloudingOn.ProductAttribute);
+            dtaProductAttributes.ObjectType = typeof(Business.Model.ProductAttribute);
             dtaProductAttributes.ResolveSession += ResolveSession;
             // 
             // gvProductAttributes

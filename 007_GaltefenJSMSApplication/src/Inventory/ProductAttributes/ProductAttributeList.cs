@@ -78,7 +78,7 @@ namespace Galtefen.JSMS.Application.Inventory.ProductAttributes
 
                         // The id cell value is cast to string and looked up in a new unit of work,
                         // so the grid's session is not touched.
-                        var data = await uow.Query<ProductAttribute>().FirstOrDefaultAsync(a => a.id == (string)gvProductAttributes.GetFocusedRowCellValue("id"));
+                        var data = await uow.Query<ProductAttribute>().FirstOrDefaultAsync(a => a.id == Convert.ToInt32(gvProductAttributes.GetFocusedRowCellValue("id")));
                            // A missing row means nothing is deleted; the commit still runs.
                            data?.Delete();
                            await uow.CommitChangesAsync();

@@ -226,6 +226,12 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
             _vm.Save();
         }
 
+        /// <summary>Ends the edit in progress on the editors bound to the order.</summary>
+        private void EndEdit()
+        {
+            BindingContext[bsRo].EndCurrentEdit();
+        }
+
         protected void SaveAll()
         {
             // Blank text never overwrites comments already stored on the order.

@@ -14,6 +14,7 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using Galtefen.JSMS.Business.Services.InterStoreTransfers;
 using DevExpress.Xpo;
 using Galtefen.Charm.Objects.DTO.Inventory;
+using Amazon.SimpleNotificationService.Model;
 
 namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
 {

@@ -9,6 +9,7 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.InterStoreTransfers;
 using Galtefen.JSMS.Business.Services.ProductLocations;
 using Galtefen.CharmSysCloud.Dto.StoreApi.InterStoreTransfers;
+using Galtefen.Charm.Objects.Specs.Store.Inventory;
 
 namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
 {
@@ -61,8 +62,8 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
             // Outgoing tab shows only InterStoreTransferOut orders and the incoming tab only
             // InterStoreTransfer orders; voided orders are hidden from both, so voiding removes a
             // row after the next reload.
-            xpRO.Criteria = ((Session)_uow).Query<ReceivedOrder>().TransformExpression(ro => ro.type == ReceivedOrder.OrderType.InterStoreTransferOut && !ro.isVoided);
-            xpRO2.Criteria = ((Session)_uow).Query<ReceivedOrder>().TransformExpression(ro => ro.type == ReceivedOrder.OrderType.InterStoreTransfer && !ro.isVoided);
+            xpRO.Criteria = ((Session)_uow).Query<ReceivedOrder>().TransformExpression(ro => ro.type == ReceivedOrderType.InterStoreTransferOut && !ro.isVoided);
+            xpRO2.Criteria = ((Session)_uow).Query<ReceivedOrder>().TransformExpression(ro => ro.type == ReceivedOrderType.InterStoreTransfer && !ro.isVoided);
             UpdateButtonVisibility();
         }
 
