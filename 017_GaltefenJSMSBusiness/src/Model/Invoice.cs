@@ -255,7 +255,9 @@ using Galtefen.Charm.Objects.Specs.Store.Compliance;
             PreSelect=5,
             WebOrder=8,
             CustomerPayment=9,
-			GiftCardPurchase=10
+			GiftCardPurchase=10,
+            // The store-membership sale that the payment screen prints an order checklist for.
+            StoreMembership=11
         }
         /// <summary>
         /// Reserved, ReadyForShip, ReadyForPickup and Shipped are not accepted here.

@@ -817,6 +817,8 @@ namespace Galtefen.JSMS.Business.Model {
 		    storeCredit,
 		    externalVoucher,
 		    creditNote,
+		    // A web-store order's card payment; the card screen offers it fewer card types.
+		    ECommerce,
 	    }
 
 	    public enum ProcessingResults {

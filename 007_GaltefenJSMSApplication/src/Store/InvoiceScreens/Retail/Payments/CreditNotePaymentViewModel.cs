@@ -179,8 +179,8 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
             // already referenced; null flags count as false. Amount is made positive, so a total
             // of -75.00 shows and compares as 75.00.
             return _xpoSession.Query<Invoice>()
-                .Where(i => i.invoiceType == Galtefen.JSMS.Business.Model.Invoice.InvoiceType.CREDITNOTE
-                    && i.state == Galtefen.JSMS.Business.Model.Invoice.Status.ACTIVE
+                .Where(i => i.invoiceType == Galtefen.JSMS.Business.Model.Invoice.InvoiceType.Return
+                    && i.state == Galtefen.JSMS.Business.Model.Invoice.InvoiceState.Fulfilled
                     && (i.ReferencingPaymentsNotAllowed == null || i.ReferencingPaymentsNotAllowed == false)
                     && (i.HasReferencingPayments == null || i.HasReferencingPayments == false)
                 )

@@ -52,7 +52,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
     /// </summary>
     private void SetForShipping()
     {
-      if(_payment.Invoice.state != Invoice.InvoiceState.Complete)
+      if(_payment.Invoice.state != Invoice.InvoiceState.Fulfilled)
       {
         if (_payment.Invoice.invoiceType == Invoice.InvoiceType.StoreMembership)
         {
@@ -120,7 +120,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
 
       if (_payment.method != null)
       {
-        if (_payment.method.Value == InvoicePayment.InvoicePaymentMethodType.TerminalCredit || _payment.method.Value == InvoicePayment.InvoicePaymentMethodType.TerminalDebit)
+        if (_payment.method.Value == InvoicePayment.InvoicePaymentMethodType.creditCard || _payment.method.Value == InvoicePayment.InvoicePaymentMethodType.debitCard)
         {
           lblAuthInfo1.Text = @"ACode: " + _payment.ccpApprovalCode;
           lblAUthInfo2.Text = @"Tr Id: " + _payment.ccpProcessorTransactionId;
@@ -277,7 +277,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
 
           using (UnitOfWork updateUOW = _appSession.BeginUnitOfWork())
           {
-            Customer cust = updateUOW.Query<Customer>().FirstOrDefault(c => c.id == _payment.Invoice.customer.id);
+            Business.Model.Customer cust = updateUOW.Query<Business.Model.Customer>().FirstOrDefault(c => c.id == _payment.Invoice.customer.id);
             if (cust == null)
               return;
             cust.email = txtCustomerEmail.Text;

@@ -65,7 +65,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
             // just updates the progress text.
             var Status = pw.Service.GetRequestStatus(Request.Gid);
 
-            if (Status.Status == InvoicePaymentProcessRequestDto.RequestStatus.Completed)
+            if (Status.Status == InvoicePaymentProcessRequestDto.RequestStatus.Processed)
             {
                 refreshStatusTimer.Stop();
                 RequestCompleted();

@@ -7,6 +7,8 @@ using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing;
 using System;
 using System.ComponentModel;
 using Galtefen.CYDETIA.Business;
+using Galtefen.JSMS.Business;
+using static Galtefen.JSMS.Business.Model.InvoicePayment;
 using Galtefen.CYDETIA.Application.Properties;
 using CreditCardType = Galtefen.JSMS.Business.Helpers.Framework.CreditCardHelper.CreditCardType;
 
@@ -139,32 +141,32 @@ namespace Galtefen.CYDETIA.Application.Store.InvoiceScreens.Retail.Payments
 
         private void btnAmex_Click(object sender, EventArgs e)
         {
-            ProcessPayment(CreditCardType.Amex);
+            ProcessPayment(CreditCardType.amex);
         }
 
         private void btnVisa_Click(object sender, EventArgs e)
         {
-            ProcessPayment(CreditCardType.Visa);
+            ProcessPayment(CreditCardType.visa);
         }
 
         private void simpleButton3_Click(object sender, EventArgs e)
         {
-            ProcessPayment(CreditCardType.MasterCard);
+            ProcessPayment(CreditCardType.masterCard);
         }
 
         private void simpleButton4_Click(object sender, EventArgs e)
         {
-            ProcessPayment(CreditCardType.Diners);
+            ProcessPayment(CreditCardType.dinersClub);
         }
 
         private void simpleButton5_Click(object sender, EventArgs e)
         {
-            ProcessPayment(CreditCardType.Discover);
+            ProcessPayment(CreditCardType.discover);
         }
 
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            ProcessPayment(CreditCardType.Debit);
+            ProcessPayment(CreditCardType.clave);
         }
 
         /// <summary>
