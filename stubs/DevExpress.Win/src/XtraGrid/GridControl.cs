@@ -104,7 +104,7 @@ namespace DevExpress.XtraGrid
             Grid.CellFormatting += OnCellFormatting;
             Grid.CellContentClick += OnCellContentClick;
             Grid.CellMouseClick += OnCellMouseClick;
-            Grid.CellBeginEdit += (s, e) => { if (View != null && !View.RaiseShowingEditor()) e.Cancel = true; };
+            Grid.CellBeginEdit += (s, e) => { if (View != null && !View.RaiseShowingEditor()) e.Cancel = true; else if (ColumnAt(e.ColumnIndex) is GridColumn c) GView?.RaiseCustomRowCellEditForEditing(e.RowIndex, c); };
             Grid.CellEndEdit += (s, e) => View?.RaiseHiddenEditor();
             Grid.RowValidating += (s, e) => { if (!rebuilding && Grid.IsCurrentRowDirty && View != null && !View.RaiseValidateRow(e.RowIndex)) e.Cancel = true; };
             Grid.RowValidated += (s, e) => { if (!rebuilding && View != null && dirtyRows.Remove(e.RowIndex)) View.RaiseRowUpdated(e.RowIndex); };

@@ -129,6 +129,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowStyleEventHandler RowStyle;
         public event RowCellStyleEventHandler RowCellStyle;
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
+        /// <summary>Asked for the editor of the cell the user starts to edit.</summary>
+        public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event InitNewRowEventHandler InitNewRow;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
@@ -146,6 +148,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             CustomRowCellEdit(this, e);
             return e.RepositoryItem;
         }
+        internal void RaiseCustomRowCellEditForEditing(int rowHandle, GridColumn column) => CustomRowCellEditForEditing?.Invoke(this, new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit));
         internal void RaiseInitNewRow(int rowHandle) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle));
         internal bool RaisePopupMenuShowing(PopupMenuShowingEventArgs e) { PopupMenuShowing?.Invoke(this, e); return e.Allow; }
 
