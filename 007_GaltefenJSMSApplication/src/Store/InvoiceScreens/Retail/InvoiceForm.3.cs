@@ -3,6 +3,7 @@ using DevExpress.XtraLayout.Utils;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Compliance;
+using Galtefen.Charm.Objects.Specs.Store.Compliance;
 using Galtefen.JSMS.Business.Services.Framework.Services;
 using DevExpress.Xpo;
 using DevExpress.XtraBars;
@@ -193,13 +194,13 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
                 peWarning.Visible = false;
                 peCheckBox.Visible = false;
                 switch (_mgr.invoice.ComplianceCheckResult) {
-                    case ComplianceCheckResult.Ok:
+                    case ComplianceCheckResult.NoComplianceEventsTriggered:
                     // An invoice still pending resolution is shown as having no issues.
-                    case ComplianceCheckResult.PendingInvoiceResolution:
+                    case ComplianceCheckResult.NotChecked:
                         peCheckBox.Visible = true;
                         lblCompliance.Text = "No Compliance Issues.";
                         break;
-                    case ComplianceCheckResult.ResolvedInvoiceError:
+                    case ComplianceCheckResult.ComplianceEventsResolved:
                         peCheckBox.Visible = true;
                         lblCompliance.Text = "Compliances events resolved.";
                         break;
@@ -218,7 +219,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
 
             bbiPromotions.Enabled = _mgr.invoice.CanAddProductsToInvoice();
 
-            if (_mgr.invoice.invoiceType == InvoiceType.Return) {
+            if (_mgr.invoice.invoiceType == Invoice.InvoiceType.Return) {
                 lciReturnPanel.Visibility = LayoutVisibility.Always;
                 // The other-store flag and the no-reference box are editable only while the return
                 // is neither fulfilled nor voided.

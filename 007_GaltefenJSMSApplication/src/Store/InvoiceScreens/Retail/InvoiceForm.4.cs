@@ -29,6 +29,7 @@ using System.Windows.Forms;
 
 namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
 {
+    using Product = Galtefen.JSMS.Business.Model.Product;
     public partial class InvoiceForm : Controls.BaseForms.BaseForm
     {
         private void UpdateInvoiceCustomerInfo()
@@ -497,7 +498,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                     System.Windows.Forms.Application.DoEvents();
                     invoiceDetailListGrid1.selectionChanged(_mgr.invoice);
                     // Applying a store-credit payment always turns the invoice into a store sale.
-                    _mgr.invoice.invoiceType = global::Galtefen.JSMS.Business.Model.Invoice.InvoiceType.StoreSale;
+                    _mgr.invoice.invoiceType = global::Galtefen.JSMS.Business.Model.Invoice.InvoiceType.CustomerPayment;
                 }
             }
             else

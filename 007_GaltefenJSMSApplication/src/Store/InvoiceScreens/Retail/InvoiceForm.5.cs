@@ -28,7 +28,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
         {
             // The new line is built in a nested unit of work so that cancelling the dialog
             // discards it. Only OK commits it into the parent session.
-            using (UnitOfWork uow = _mgr.xpoSession.BeginNestedUnitOfWork())
+            using (NestedUnitOfWork uow = _mgr.xpoSession.BeginNestedUnitOfWork())
             {
                 // The detail must point at the invoice copy that belongs to this nested unit of
                 // work, not at the parent session's object.
@@ -184,7 +184,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             }
             // A return invoice with a negative id opens the return screen on load. This runs even
             // when the fiscal config failed.
-            if (_mgr.invoice.invoiceType == InvoiceType.RETURN && _mgr.invoice.id < 0)
+            if (_mgr.invoice.invoiceType == InvoiceType.Return && _mgr.invoice.id < 0)
             {
                 showReturnScreen();
             }
@@ -341,7 +341,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
         protected bool isLayawayWithPayments()
         {
             // Payments that are null count the same as no payments.
-            return (_mgr.invoice.invoiceType == InvoiceType.LAYAWAY && _mgr.invoice.payments != null && _mgr.invoice.payments.Count > 0);
+            return (_mgr.invoice.invoiceType == InvoiceType.Layaway && _mgr.invoice.payments != null && _mgr.invoice.payments.Count > 0);
         }
 
         private void chkNoReference_CheckStateChanged(object sender, EventArgs e)

@@ -44,6 +44,8 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
         private InvoiceManager _mgr;
         protected AppSession _was;
         string m_Language = "en";
+        // The pieces of this form read the language under this name too.
+        string _language => m_Language;
 
         private ILocalizationHelper _localizationHelper;
 
@@ -411,9 +413,9 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             // invoice hides barButtonItem7; a voided one hides void and web-order cancel instead.
             if (_mgr.invoice != null && _mgr.invoice.id > 0)
             {
-                if (_mgr.invoice.state != InvoiceState.isVoided)
+                if (_mgr.invoice.state != Invoice.InvoiceState.Voided)
                     barButtonItem7.Visibility = BarItemVisibility.Never;
-                if (_mgr.invoice.state == InvoiceState.isVoided)
+                if (_mgr.invoice.state == Invoice.InvoiceState.Voided)
                 {
                     bbVoid.Visibility = BarItemVisibility.Never;
                     bbWebOrderCancel.Visibility = BarItemVisibility.Never;
@@ -525,9 +527,9 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             ShowNumbersWarning();
             // Nueva devolución
             if (_mgr.appSession.settings.system.getSettingAsBool("system.invoice.noreturnsonsales", false))
-                _mgr.createNew(InvoiceType.wsReturnItem);
+                _mgr.createNew(Invoice.InvoiceType.Return);
             else
-                _mgr.createNew(InvoiceType.wsReturnItem);
+                _mgr.createNew(Invoice.InvoiceType.Return);
             InvoiceLoaded();
             this.ShowDialog();
         }
@@ -535,7 +537,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
         public void createNewPreselect()
         {
             ShowNumbersWarning();
-            _mgr.createNew(InvoiceType.wsPreselect);
+            _mgr.createNew(Invoice.InvoiceType.PreSelect);
             // The invoice is created as a preselect type and then initialised as one before
             // loading, so the screen already sees preselect state.
             _mgr.invoice.InitializeAsPreselect();

@@ -252,7 +252,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Wholesale
 			{
 				xpcInvoice.Add(new Invoice((DevExpress.Xpo.Session)_uow)
 				{
-					invoiceType = Invoice.InvoiceType.RegularSale
+					invoiceType = Invoice.InvoiceType.Sale
 				});
 			}
 			_invoice = xpcInvoice[0] as Invoice;

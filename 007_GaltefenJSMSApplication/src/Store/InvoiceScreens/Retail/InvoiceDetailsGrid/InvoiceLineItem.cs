@@ -149,7 +149,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGr
                     // when the line refers to another detail.
                     SetupGroupBoxForGroup(_invoiceDetail.product.group, _invoiceDetail.product, _invoiceDetail.refInvoiceDetail == null);//Allow the item to be changed if not tied to a parent grouped value
                 }
-                else if (_invoiceDetail.product.productType == Charm.Objects.Specs.Store.Inventory.ProductType.group)
+                else if (_invoiceDetail.product.productType == Business.Model.ProductType.Group)
                 {
                     SetupGroupBoxForGroup(_invoiceDetail.product, null, _invoiceDetail.refInvoiceDetail == null); //Allow the item to be changed if not tied to a parent grouped value
                 }
@@ -174,7 +174,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGr
                 else
                     llSerialNumber.Visible = false;
 
-                if (invoiceDetail.product.productType == Charm.Objects.Specs.Store.Inventory.ProductType.kitHeader)
+                if (invoiceDetail.product.productType == Business.Model.ProductType.Kit)
                 {
                     // Kit header lines show no price and show "KIT" instead of a total. The
                     // discount labels are hidden for them further down.
@@ -258,7 +258,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGr
             lblItemQuantity.Text = _invoiceDetail.qty.ToString("n0");
 
             // Lines without a product can still show a discount; only kit headers hide it.
-            if (_invoiceDetail.product == null || _invoiceDetail.product.productType != Charm.Objects.Specs.Store.Inventory.ProductType.kitHeader)
+            if (_invoiceDetail.product == null || _invoiceDetail.product.productType != Business.Model.ProductType.Kit)
             {
                 
                 if (_invoiceDetail.discountDescription != "")
@@ -391,7 +391,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGr
             if (invoiceDetail.product == null)
                 return;
 
-            if (_invoiceDetail.product.group != null || _invoiceDetail.product.productType == Charm.Objects.Specs.Store.Inventory.ProductType.group)
+            if (_invoiceDetail.product.group != null || _invoiceDetail.product.productType == Business.Model.ProductType.Group)
             {
                 lblOptionName.Visible = true;
                 leOptions.Visible = true;
