@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Galtefen.JSMS.Business.Helpers.Framework
 {
@@ -58,10 +59,18 @@ namespace Galtefen.JSMS.Business.Helpers.Framework
             return BeginningOfYear(date).AddYears(1).AddTicks(-1);
         }
 
-        /// <summary>Whole calendar months from start's month to end's month (negative when end is earlier).</summary>
-        public static int MonthsBetween(DateTime start, DateTime end)
+        /// <summary>
+        /// The calendar months from start's month to end's month, each as its display text (Item1,
+        /// such as "March 2024") and its first day (Item2), as the goal review's month picker lists them.
+        /// </summary>
+        public static List<Tuple<string, DateTime>> MonthsBetween(DateTime start, DateTime end)
         {
-            return (end.Year - start.Year) * 12 + end.Month - start.Month;
+            var months = new List<Tuple<string, DateTime>>();
+            for (var month = new DateTime(start.Year, start.Month, 1); month <= end; month = month.AddMonths(1))
+            {
+                months.Add(Tuple.Create(month.ToString("MMMM yyyy"), month));
+            }
+            return months;
         }
 
         /// <summary>The same time on the given day of the date's month.</summary>
