@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Galtefen.JSMS.Application.Controls;
 using Galtefen.JSMS.Application.TabControls.SubControls.Reports;
+using Galtefen.JSMS.Business.Helpers.DatePeriod;
 
 namespace Galtefen.JSMS.Application.TabControls.Reports
 {
@@ -31,11 +32,22 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
 
         public DateTime selectedEndDate => rptDateSelection1.endDate;
 
+        /// <summary>False locks the period picker on the period it shows (the tab's date rights).</summary>
+        public bool datesEnabled
+        {
+            get => rptDateSelection1.datesEnabled;
+            set => rptDateSelection1.datesEnabled = value;
+        }
+
+        /// <summary>
+        /// Hands the session to the period picker and starts it on today; the picker then asks
+        /// for the first refresh.
+        /// </summary>
         public override void initialize()
         {
             rptDateSelection1.was = was;
             rptDateSelection1.SetSession();
-            base.initialize();
+            rptDateSelection1.initWith(DatePeriodCalculator.Period.day, 0, DateTime.Today, DateTime.Today);
         }
 
         public override async void refresh()

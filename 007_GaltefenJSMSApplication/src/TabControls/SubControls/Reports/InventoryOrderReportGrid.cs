@@ -163,7 +163,10 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports
             if (item != null)
             {
                 Product.ProductDetailView productDetails = new Product.ProductDetailView(this._was);
-                productDetails.loadProduct(item.prdId);
+                using (var uow = this._was.BeginUnitOfWork())
+                {
+                    productDetails.loadProduct(uow.GetObjectByKey<Business.Model.Product>(item.prdId));
+                }
 
                 productDetails.ShowDialog();
 

@@ -9,6 +9,7 @@ using Galtefen.JSMS.Application.Helper;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.DataAccess.Reports.Sales;
 using Galtefen.JSMS.Business.Services.Framework.Services;
+using Constants = Galtefen.JSMS.Business.Constants;
 
 namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports
 {

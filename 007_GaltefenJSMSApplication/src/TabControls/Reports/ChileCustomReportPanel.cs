@@ -1,0 +1,6 @@
+namespace Galtefen.JSMS.Application.TabControls.Reports
+{
+    public class ChileCustomReportPanel : DateRangeFilteredXtraReportPanel
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Linq;
+using Galtefen.JSMS.Application.TabControls.SubControls;
+using Galtefen.JSMS.Application.TabControls.SubControls.Reports;
+using Galtefen.JSMS.Business.DataAccess.Reports.Employees;
+
+namespace Galtefen.JSMS.Application.TabControls.Reports
+{
+    /// <summary>
+    /// The employees' clock entries of the period: the hours by employee and each entry
+    /// (EmployeeReportDataProvider).
+    /// </summary>
+    public partial class EmployeeTimeSheetReportPanel : DateRangeFilteredReportPanel
+    {
+        public EmployeeTimeSheetReportPanel()
+        {
+            InitializeComponent();
+            gridTotalHours.rows = (from, to) => EmployeeReportDataProvider.getInstance(was).GetEmployeeTotalHours(from, to).ToList();
+            gridTimeSheetEntries.rows = (from, to) => EmployeeReportDataProvider.getInstance(was).GetEmployeeTimeSheetEntries(from, to).ToList();
+        }
+
+        public override void refresh()
+        {
+            base.refresh();
+            refreshControl(gridTotalHours);
+            refreshControl(gridTimeSheetEntries);
+        }
+    }
+}

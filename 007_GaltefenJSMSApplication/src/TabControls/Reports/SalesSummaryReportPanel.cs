@@ -1,0 +1,40 @@
+using System;
+using System.Linq;
+using Galtefen.JSMS.Application.TabControls.SubControls;
+using Galtefen.JSMS.Application.TabControls.SubControls.Reports;
+
+namespace Galtefen.JSMS.Application.TabControls.Reports
+{
+    /// <summary>
+    /// The sales summary of a period: sales by employee (profit columns only for users who may see
+    /// them), payments by method and sales by department.
+    /// </summary>
+    public partial class SalesSummaryReportPanel : DateRangeFilteredReportPanel
+    {
+        public SalesSummaryReportPanel()
+        {
+            InitializeComponent();
+        }
+
+        public override void refresh()
+        {
+            base.refresh();
+            refreshControl(salesByEmployeeGrid1);
+            refreshControl(paymentSummaryGridView1);
+            refreshControl(departmentTopSales1);
+        }
+
+        /// <summary>Hides the profit columns of the employee grid from users without the profit right.</summary>
+        public void CheckSecurity()
+        {
+            salesByEmployeeGrid1.was = was;
+            salesByEmployeeGrid1.CheckSecurity();
+        }
+
+        public override void initialize()
+        {
+            CheckSecurity();
+            base.initialize();
+        }
+    }
+}
