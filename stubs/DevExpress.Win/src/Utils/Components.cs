@@ -62,12 +62,20 @@ namespace DevExpress.Utils
 
     public class ImageCollectionStreamer { }
 
+    /// <summary>The images of an ImageCollection, each with an optional key name (the designer names them even when their image is missing).</summary>
+    public class Images : List<Image>
+    {
+        readonly Dictionary<int, string> keys = new Dictionary<int, string>();
+        public void SetKeyName(int index, string name) { keys[index] = name; }
+        public Image this[string name] { get { foreach (var k in keys) if (k.Value == name && k.Key < Count) return this[k.Key]; return null; } }
+    }
+
     /// <summary>A list of images, as a WinForms ImageList holds them.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
-        public List<Image> Images { get; } = new List<Image>();
+        public Images Images { get; } = new Images();
         public ImageCollectionStreamer ImageStream { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
