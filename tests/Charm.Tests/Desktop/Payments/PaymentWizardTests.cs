@@ -1,0 +1,112 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Charm.Tests.Business;
+using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments;
+using Galtefen.JSMS.Business;
+using Galtefen.JSMS.Business.DataAccess.Repositories;
+using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
+using Galtefen.JSMS.Business.Services.Localization;
+using Galtefen.JSMS.Business.Services.Store;
+using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing;
+using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO;
+using Xunit;
+
+namespace Charm.Tests.Desktop.Payments
+{
+    /// <summary>
+    /// The payments wizard's cash job through its steps' view models, as PaymentWizard joins them
+    /// (the wizard itself is a form): the type step writes amount and type onto the validator's
+    /// request, the cash step the cash received and change, and the processing service posts it.
+    /// </summary>
+    [Collection("Business")]
+    public class PaymentWizardTests
+    {
+        /// <summary>What the steps read from the wizard: the invoice and the request being built.</summary>
+        private class Wizard : IPaymentWizard
+        {
+            public IInvoice Invoice { get; set; }
+            public InvoicePaymentProcessRequestDto Request { get; set; }
+        }
+
+        private readonly BusinessFixture _fixture;
+
+        public PaymentWizardTests(BusinessFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        private AppSession Session => _fixture.AppState.systemSession;
+
+        /// <summary>A committed sale of one untaxed 38.50 product, and the store's cash tender.</summary>
+        private int NewSale()
+        {
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                if (!uow.Query<ProductLocationDefault>().Any(d => d.type == DefaultLocationType.Invoice))
+                    new ProductLocationDefault(uow) { location = new ProductLocation(uow) { description = "Floor" }, type = DefaultLocationType.Invoice };
+                if (!uow.Query<TenderType>().Any(t => t.SystemPaymentType == Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.cash))
+                    new TenderType(uow) { Title = "Cash", Code = "CASH", SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.cash, Active = true };
+                var product = new Product(uow) { styleNumber = "SCARF", title = "Scarf", price = 38.50m, cost = 10m, Taxable = false };
+                uow.CommitChanges();
+
+                var im = new InvoiceManager(Session);
+                im.createNew();
+                im.invoice.AddSale(im.getProdById(product.id));
+                im.updateTotals();
+                im.commitChanges();
+                return im.invoice.id;
+            }
+        }
+
+        [Fact]
+        public async Task ASaleIsPaidInCashWithItsChangeAndLeftWithNoBalance()
+        {
+            var invoiceId = NewSale();
+            var culture = ServiceLocator.Resolve<ICharmCultureInfo>();
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var invoice = uow.GetObjectByKey<Invoice>(invoiceId);
+                var validator = ServiceLocator.Resolve<InvoicePaymentRequestValidator>();
+                validator.BeginPaymentSelection(invoice);
+                var wizard = new Wizard { Invoice = invoice, Request = validator.Request };
+
+                var selection = new PaymentTypeSelectionViewModel(wizard, validator, ServiceLocator.Resolve<ISettingsCoordinator>(),
+                    ServiceLocator.Resolve<ICurrencyExchangeRatesRepository>(), culture);
+                Assert.Equal(38.50m, selection.PaymentAmount);
+                // more than the balance is refused before any type is taken
+                selection.PaymentAmount = 40m;
+                Assert.False(selection.PaymentSelectionTypeCashEnabled);
+                Assert.False(await selection.SelectionTypeChosen(PaymentSelectionType.Cash, () => true, errors => true));
+                selection.PaymentAmount = 38.50m;
+                Assert.True(await selection.SelectionTypeChosen(PaymentSelectionType.Cash, () => false, errors => false));
+                Assert.Equal(InvoicePayment.InvoicePaymentMethodType.cash, wizard.Request.MethodType);
+                Assert.Equal(RequestTypeEnum.Capture, wizard.Request.RequestType);
+
+                var cash = new CashPaymentNewViewModel(wizard, ServiceLocator.Resolve<ISystemSettingsManager>(),
+                    ServiceLocator.Resolve<ITenderTypeService>(), Session, ServiceLocator.Resolve<ICashDrawerRepository>(), culture);
+                cash.CashReceived = 30m;
+                Assert.False(cash.CanAccept);
+                cash.CashReceived = 50m;
+                Assert.True(cash.CanAccept);
+                Assert.Equal(11.50m, cash.ChangeDue);
+                Assert.True(cash.Accept(null));
+
+                ServiceLocator.Resolve<IInvoicePaymentRequestProcessingService>().ProcessRequest(wizard.Request);
+                Assert.True(wizard.Request.Success, wizard.Request.ErrorMessage);
+            }
+
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var payment = uow.Query<InvoicePayment>().Single(p => p.Invoice.id == invoiceId);
+                Assert.True(payment.posted);
+                Assert.Equal(InvoicePayment.InvoicePaymentMethodType.cash, payment.method);
+                Assert.Equal(38.50m, payment.amount);
+                Assert.Equal(50m, payment.cpAmountTendered);
+                Assert.Equal(11.50m, payment.cpChangeDue);
+                Assert.Equal(0m, uow.GetObjectByKey<Invoice>(invoiceId).balance);
+            }
+        }
+    }
+}
