@@ -1,6 +1,6 @@
 using Galtefen.JSMS.Application.Controls.BaseForms;
 
-namespace Galtefen.JSMS.Application;
+namespace Galtefen.JSMS.Application.Customer.DetailView;
 
 public partial class CustomerDetailView : DetailViewBaseForm
 {

@@ -19,7 +19,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Galtefen.JSMS.Business;
-namespace Galtefen.JSMS.Application {
+using SecDefs = Galtefen.JSMS.Business.Services.Framework.Services.SecDefs;
+using AppSession = Galtefen.JSMS.Business.Services.Framework.Services.Security.AppSession;
+namespace Galtefen.JSMS.Application.Customer.DetailView {
 	public partial class CustomerDetailView : DetailViewBaseForm {
 
 		#region Declarations
@@ -35,7 +37,6 @@ namespace Galtefen.JSMS.Application {
 		public DevExpress.Xpo.Session RefreshSession { get; set; }
 		List<XPCollection> _editList = new List<XPCollection>();
 
-		private System.ComponentModel.IContainer components;
 		private LayoutControl lcEvents;
 		private LayoutControlGroup layoutControlGroup1;
 		private TextEdit txtLastName;
@@ -100,7 +101,6 @@ namespace Galtefen.JSMS.Application {
 		private LayoutControlGroup lcLifeEventsGrid;
 		private LayoutControlItem layoutControlItem7;
 		private LayoutControlGroup layoutControlGroup13;
-		private GridControl gcLifeEvents;
 		private GridView gridView3;
 		private ComboBoxEdit comboBoxEdit4;
 		private LayoutControlItem layoutControlItem31;
@@ -309,6 +309,8 @@ namespace Galtefen.JSMS.Application {
 			_uow = currentSession.BeginUnitOfWork();
 			InitializeComponent();
 			InitializeControls();
+			if (!ow.secCheck(SecDefs.JSMS_CUSTOMER_GROUP_DETAILS_UPDATE))
+				SetFormReadOnly();
 
 			// Both the first load and every later activation return the tab control to its first
 			// page.
@@ -534,5 +536,149 @@ namespace Galtefen.JSMS.Application {
 		}
 		#endregion
 
+
+		#region Handlers
+		/// <summary>The screen's session, as the customer code reads it.</summary>
+		private AppSession ow => currentSession;
+		private AppSession aay => currentSession;
+
+		/// <summary>Hides previous and next, for a customer opened on its own (from a sale).</summary>
+		public void HideNextAndBack() {
+			btnNext.Visibility = BarItemVisibility.Never;
+			btnPrev.Visibility = BarItemVisibility.Never;
+		}
+
+		/// <summary>Detaches the lists of the shown customer from their grids.</summary>
+		private void unbindGrids() {
+			gcCustomerAddress.DataSource = null;
+			gcPhone.DataSource = null;
+			gcWishList.DataSource = null;
+			gcLifeEvents.DataSource = null;
+			gridControl1.DataSource = null;
+			gcCustomerCreditLog.DataSource = null;
+		}
+
+		/// <summary>Shows the customer's addresses, primary address, phones, life events and credit log.</summary>
+		private void reloadCustomerAddresses() {
+			if (_customer == null)
+				return;
+			gcCustomerAddress.DataSource = _customer.addresses.ToList();
+			gcPhone.DataSource = _customer.phoneNumbers.ToList();
+			gcLifeEvents.DataSource = _customer.milestones.ToList();
+			gcCustomerCreditLog.DataSource = _customer.creditLog.OrderBy(c => c.timeStamp).ToList();
+			gcWishList.DataSource = _customer.wishList;
+			txtMainAddress.Text = _customer.primaryAddress?.AddressMultiLine ?? "";
+		}
+
+		private CustomerWishlistItem getFocusedWishListItem() {
+			return gridView2.GetRow(gridView2.FocusedRowHandle) as CustomerWishlistItem;
+		}
+
+		private CustomerAddress getFocusedAddress() {
+			return gvCustomerAddress.GetRow(gvCustomerAddress.FocusedRowHandle) as CustomerAddress;
+		}
+
+		/// <summary>Validates and commits the customer: the typed phone becomes its first number, the chosen price level its level.</summary>
+		private void btnSave_ItemClick(object sender, ItemClickEventArgs e) {
+			EndEdit(xpCollectionMain);
+			if (!_customer.validate()) {
+				XtraMessageBox.Show(string.Join(Environment.NewLine, _customer.errors.Select(er => er.message).Distinct()), "Customer");
+				return;
+			}
+			if (_customer.phoneNumbers.Count == 0 && !string.IsNullOrWhiteSpace(txtPhone.Text))
+				_customer.createNewPhone(txtPhone.Text);
+			_customer.PriceLevel = lkPriceLevel.EditValue == null ? null : _uow.GetObjectByKey<PriceLevel>(lkPriceLevel.EditValue);
+			_uow.CommitChanges();
+			xpCollectionMain.CriteriaString = "";
+			loadCustomer(_customer.id);
+		}
+
+		private void btnDelete_ItemClick(object sender, ItemClickEventArgs e) {
+			if (!_customer.canDelete()) {
+				XtraMessageBox.Show("This customer has sales and cannot be deleted.", "Delete Customer");
+				return;
+			}
+			if (XtraMessageBox.Show("Delete " + _customer.fullName + "?", "Delete Customer", MessageBoxButtons.YesNo) != DialogResult.Yes)
+				return;
+			_customer.Delete();
+			_uow.CommitChanges();
+			Close();
+		}
+
+		/// <summary>Picks another customer and merges it into the shown one (MergeCustomerForm commits).</summary>
+		private void btnMergeCustomer_ItemClick(object sender, ItemClickEventArgs e) {
+			int mergeId = CustomerSearch.showSelector(aay, this, true);
+			if (mergeId <= 0 || mergeId == _customer.id)
+				return;
+			int keepId = _customer.id;
+			using (var mergeForm = new MergeCustomerForm(_uow, mergeId, keepId)) {
+				mergeForm.ShowDialog(this);
+			}
+			loadCustomer(keepId);
+		}
+
+		private void btnbarRecentSales_ItemClick(object sender, ItemClickEventArgs e) {
+			xtraTabControl1.SelectedTabPage = xtraTabPage3;
+		}
+
+		private void btnPrev_ItemClick(object sender, ItemClickEventArgs e) {
+			onRequestMovePrev();
+		}
+
+		private void btnNext_ItemClick(object sender, ItemClickEventArgs e) {
+			onRequestMoveNext();
+		}
+
+		/// <summary>A new address is kept only when its dialog returns OK; the first becomes primary.</summary>
+		private void sbAddressAdd_Click(object sender, EventArgs e) {
+			var address = new CustomerAddress(_uow);
+			using (var detailForm = new AddressDetailEditForm(_uow, address, aay)) {
+				if (detailForm.ShowDialog(this) == DialogResult.OK) {
+					address.customer = _customer;
+					if (_customer.primaryAddress == null)
+						_customer.primaryAddress = address;
+				}
+				else
+					address.Delete();
+			}
+			reloadCustomerAddresses();
+		}
+
+		private void sbAddressDelete_Click(object sender, EventArgs e) {
+			var address = getFocusedAddress();
+			if (address == null)
+				return;
+			try {
+				_customer.removeAddress(address);
+			}
+			catch (Exception ex) {
+				XtraMessageBox.Show(ex.Message, "Delete Address");
+			}
+			reloadCustomerAddresses();
+		}
+
+		private void gvCustomerAddress_DoubleClick(object sender, EventArgs e) {
+			var address = getFocusedAddress();
+			if (address == null)
+				return;
+			using (var detailForm = new AddressDetailEditForm(_uow, address, aay)) {
+				detailForm.ShowDialog(this);
+			}
+			reloadCustomerAddresses();
+		}
+
+		/// <summary>Edits the primary address, or adds one when the customer has none.</summary>
+		private void sbModifyPrimaryAddress_Click(object sender, EventArgs e) {
+			var address = _customer.primaryAddress;
+			if (address == null) {
+				sbAddressAdd_Click(sender, e);
+				return;
+			}
+			using (var detailForm = new AddressDetailEditForm(_uow, address, aay)) {
+				detailForm.ShowDialog(this);
+			}
+			reloadCustomerAddresses();
+		}
+		#endregion
 	}
 }

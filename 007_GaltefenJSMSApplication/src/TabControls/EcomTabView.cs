@@ -283,7 +283,7 @@ namespace Galtefen.JSMS.Application.TabControls
 
 		private void btnExcel_Click(object sender, EventArgs e)
 		{
-			gridView1.ExportToExcel();
+			GridHelper.ExportToExcel(gridView1);
 		}
 
 		private void sbPrintReport_Click(object sender, EventArgs e)

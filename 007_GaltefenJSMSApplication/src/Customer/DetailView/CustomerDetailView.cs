@@ -13,8 +13,6 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
 
     public partial class CustomerDetailView : DetailViewBaseForm
     {
-        private UnitOfWork _uow;
-        private Customer _customer;
 
         private void btnAddWishList_Click(object sender, EventArgs e)
         {
@@ -121,9 +119,6 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
         }
 
         private JSMSGridControl gcLifeEvents;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
-        private DevExpress.XtraGrid.GridControl gridControl1;
-        private DevExpress.XtraGrid.GridControl gcCustomerCreditLog;
 
         private void BtnLifeEventsPrint_Click(object sender, EventArgs e)
         {

@@ -64,19 +64,19 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
 				};
 
 				// The order of checks matters. A line with ordered 0 and picked 0 counts as
-				// matched. An empty PickupDetails gives NoDiscrepancies. NothingPicked applies
+				// matched. An empty PickupDetails gives AllItemsPickedUp. NothingPickedUp applies
 				// only when some line was short and nothing was picked on any line.
 				if (data.PickupDetails.All(pd => pd.QtyOrdered == pd.QtyPicked))
 				{
-					data.Result = SiteEComOrderPickedUpResult.NoDiscrepancies;
+					data.Result = SiteEComOrderPickedUpResult.AllItemsPickedUp;
 				}
 				else if (data.PickupDetails.All(pd => pd.QtyPicked == 0))
 				{
-					data.Result = SiteEComOrderPickedUpResult.NothingPicked;
+					data.Result = SiteEComOrderPickedUpResult.NothingPickedUp;
 				}
 				else
 				{
-					data.Result = SiteEComOrderPickedUpResult.Discrepancies;
+					data.Result = SiteEComOrderPickedUpResult.SomeItemsPickedUp;
 				}
 
 				await client.PostOrderPickedUp(data);

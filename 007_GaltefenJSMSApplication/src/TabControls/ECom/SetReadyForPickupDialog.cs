@@ -70,15 +70,15 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
                     })
                 };
 
-                // Completed is tested first, so an empty list or a line with 0 ordered and 0
-                // picked counts as complete. Rejected needs every line at 0 picked. For example,
-                // lines of 3/3 and 2/0 give Partial.
+                // AllPicked is tested first, so an empty list or a line with 0 ordered and 0
+                // picked counts as complete. NonPicked needs every line at 0 picked. For example,
+                // lines of 3/3 and 2/0 give SomePicked.
                 if (site.PickingDetails.All(pd => pd.QtyOrdered == pd.QtyPicked)) // Flawless Victory
-                    site.Result = SiteEComOrderPickingResult.Completed;
+                    site.Result = SiteEComOrderPickingResult.AllPicked;
                 else if (site.PickingDetails.All(pd => pd.QtyPicked == 0))
-                    site.Result = SiteEComOrderPickingResult.Rejected;
+                    site.Result = SiteEComOrderPickingResult.NonPicked;
                 else
-                    site.Result = SiteEComOrderPickingResult.Partial;
+                    site.Result = SiteEComOrderPickingResult.SomePicked;
 
                 await api.PostOrderPickingCompleted(site);
 

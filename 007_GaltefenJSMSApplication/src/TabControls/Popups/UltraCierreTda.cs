@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Application.TabControls.Popups.Ultra;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra;
 using System;
 using System.Windows.Forms;
 

@@ -204,7 +204,7 @@ namespace Galtefen.JSMS.Application.TabControls.Popups.Ultra
                         // Only cash payments are summed. Every card, deposit, transfer and other
                         // total stays at zero, so those fields turn green only when the entered
                         // value is also zero.
-                        if (item.method == InvoicePayment.InvoicePaymentMethodType.Cash)
+                        if (item.method == InvoicePayment.InvoicePaymentMethodType.cash)
                         {
                             if (item.ForeignCurrency)
                             {
