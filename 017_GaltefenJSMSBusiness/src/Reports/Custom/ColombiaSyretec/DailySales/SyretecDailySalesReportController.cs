@@ -9,7 +9,6 @@ using Galtefen.JSMS.Business.Properties;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using static Galtefen.JSMS.Business.Constants.SettingKeys;
-using static Galtefen.JSMS.Business.Constants.TransactionTypes;
 
 namespace Galtefen.JSMS.Business.Reports.Custom.ColombiaSyretec.DailySales
 {
