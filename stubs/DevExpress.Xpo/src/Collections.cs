@@ -162,7 +162,7 @@ namespace DevExpress.Xpo
         {
             get
             {
-                if (_items == null) Load();
+                if (_items == null) LoadItems();
                 return _items;
             }
         }
@@ -176,7 +176,14 @@ namespace DevExpress.Xpo
 
         List<object> View => ReferenceEquals(_filter, null) ? Items : Visible().ToList();
 
+        /// <summary>Loads the collection and tells its bound controls (ListChanged, Reset).</summary>
         public void Load()
+        {
+            LoadItems();
+            Changed();
+        }
+
+        void LoadItems()
         {
             if (!LoadingEnabled && _owner == null)
             {
