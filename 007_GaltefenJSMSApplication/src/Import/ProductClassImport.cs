@@ -35,4 +35,13 @@ namespace Galtefen.JSMS.Application.Import
 
         public Guid linkedProductGid { get; set; }
     }
+
+    /// <summary>
+    /// How far the reading of the product XML file has got: the products found so far, reported
+    /// to the form as the reader's progress.
+    /// </summary>
+    public class LoadState
+    {
+        public int ProductsFound { get; set; }
+    }
 }

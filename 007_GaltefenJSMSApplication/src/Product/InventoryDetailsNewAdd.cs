@@ -11,6 +11,8 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Galtefen.JSMS.Application.Controls.BaseForms;
+using InventoryTaskType = Galtefen.JSMS.Business.Model.InventoryTaskType;
+using InventoryTaskStatus = Galtefen.JSMS.Business.Model.InventoryTaskStatus;
 
 namespace Galtefen.JSMS.Application.Product
 {

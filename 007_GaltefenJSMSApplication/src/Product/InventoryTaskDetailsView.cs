@@ -52,6 +52,12 @@ namespace Galtefen.JSMS.Application.Product
             Close();
         }
 
+        /// <summary>Ends the edit in progress on the controls bound to the data source.</summary>
+        private void EndEdit(object dataSource)
+        {
+            BindingContext[dataSource].EndCurrentEdit();
+        }
+
         InventoryTaskDetail getFocusedTaskDetail()
         {
             // Returns null when the focused handle is not an InventoryTaskDetail row, for example

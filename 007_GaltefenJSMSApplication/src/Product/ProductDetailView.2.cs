@@ -348,7 +348,7 @@ namespace Galtefen.JSMS.Application.Product
                     {
                         // A non-product selection stops the whole loop. Members added earlier in
                         // this pass stay in the kit.
-                        if (prod.productType != Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.Product)
+                        if (prod.productType != (Business.Model.ProductType)Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.Product)
                         {
                             XtraMessageBox.Show("Only products can be added to a Kit");
                             return;
@@ -373,7 +373,7 @@ namespace Galtefen.JSMS.Application.Product
 
                 if (prod != null)
                 {
-                    if (prod.productType != Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.Product)
+                    if (prod.productType != (Business.Model.ProductType)Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.Product)
                     {
                         XtraMessageBox.Show("Only products can be added to a Kit");
                         return;
@@ -414,7 +414,7 @@ namespace Galtefen.JSMS.Application.Product
         private void UpdateProductKitTotals()
         {
             // Only kits have derived totals, so other product types keep what was entered by hand.
-            if (_product.productType == Charm.Objects.Specs.Store.Inventory.ProductType.Kit)
+            if (_product.productType == (Business.Model.ProductType)Charm.Objects.Specs.Store.Inventory.ProductType.Kit)
             {
                 _product.price = _product.ProductKitMembers.Sum(kit => kit.price);
 

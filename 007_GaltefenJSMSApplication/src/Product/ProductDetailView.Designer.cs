@@ -693,5 +693,600 @@ namespace Galtefen.JSMS.Application.Product
             this.InitializeComponentPart5();
             this.InitializeComponentPart6();
         }
+
+        /// <summary>
+        /// The tool bar, the check boxes and edits of the detail page, the kit, web image,
+        /// classification, price level, external inventory, sales history, pending change and
+        /// inventory history grids, and the buttons of the group, related and suggested pages.
+        /// </summary>
+        private void InitializeComponentPart2()
+        {
+            // 
+            // ckIsVariablePricing
+            // 
+            this.ckIsVariablePricing.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpcProduct, "VariablePricing", true));
+            this.ckIsVariablePricing.MenuManager = this.barManager1;
+            this.ckIsVariablePricing.Name = "ckIsVariablePricing";
+            this.ckIsVariablePricing.Properties.Caption = "Variable Pricing";
+            this.ckIsVariablePricing.Properties.ReadOnly = true;
+            this.ckIsVariablePricing.StyleController = this.ProductDetailViewConvertedLayout;
+            // 
+            // barManager1
+            // 
+            this.barManager1.AllowMoveBarOnToolbar = false;
+            this.barManager1.AllowQuickCustomization = false;
+            this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.bar2,
+            this.bar3});
+            this.barManager1.DockControls.Add(this.barDockControlTop);
+            this.barManager1.DockControls.Add(this.barDockControlBottom);
+            this.barManager1.DockControls.Add(this.barDockControlLeft);
+            this.barManager1.DockControls.Add(this.barDockControlRight);
+            this.barManager1.Form = this;
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.bbiSave,
+            this.barButtonItem2,
+            this.btnDelete,
+            this.bbiSaveAndCopy,
+            this.barMenuTools,
+            this.btnPrintTag,
+            this.barButtonItem1,
+            this.bbAdjustInventory,
+            this.btnBack,
+            this.btnNext,
+            this.barEditItem1});
+            this.barManager1.MainMenu = this.bar2;
+            this.barManager1.MaxItemId = 11;
+            this.barManager1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemButtonEdit1,
+            this.repositoryItemButtonEdit2});
+            this.barManager1.StatusBar = this.bar3;
+            this.bar2.BarName = "Main menu";
+            this.bar2.DockCol = 0;
+            this.bar2.DockRow = 0;
+            this.bar2.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.bbiSave),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bbiSaveAndCopy, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnDelete, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barMenuTools, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnBack),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnNext)});
+            this.bar2.OptionsBar.AllowQuickCustomization = false;
+            this.bar2.OptionsBar.DisableClose = true;
+            this.bar2.OptionsBar.DisableCustomization = true;
+            this.bar2.OptionsBar.DrawDragBorder = false;
+            this.bar2.OptionsBar.MultiLine = true;
+            this.bar2.OptionsBar.UseWholeRow = true;
+            this.bar2.Text = "Main menu";
+            this.bbiSave.Caption = "Save";
+            this.bbiSave.CausesValidation = true;
+            this.bbiSave.Id = 0;
+            this.bbiSave.ImageOptions.Image = global::Galtefen.JSMS.Application.Properties.Resources.Save_12;
+            this.bbiSave.Name = "bbiSave";
+            this.bbiSave.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.bbiSave.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiSave_ItemClick);
+            this.bbiSaveAndCopy.Caption = "Save && Copy";
+            this.bbiSaveAndCopy.Id = 3;
+            this.bbiSaveAndCopy.Name = "bbiSaveAndCopy";
+            this.bbiSaveAndCopy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiSaveAndCopy_ItemClick);
+            this.barButtonItem2.Caption = "Close";
+            this.barButtonItem2.Id = 1;
+            this.barButtonItem2.Name = "barButtonItem2";
+            this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.btnDelete.Caption = "Delete";
+            this.btnDelete.Id = 2;
+            this.btnDelete.ImageOptions.Image = global::Galtefen.JSMS.Application.Properties.Resources.remove_1;
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.btnDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnDelete_ItemClick);
+            this.barMenuTools.Caption = "Tools";
+            this.barMenuTools.Id = 4;
+            this.barMenuTools.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnPrintTag),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1)});
+            this.barMenuTools.Name = "barMenuTools";
+            this.btnPrintTag.Caption = "Print Tag";
+            this.btnPrintTag.Id = 5;
+            this.btnPrintTag.ImageOptions.Image = global::Galtefen.JSMS.Application.Properties.Resources.printer;
+            this.btnPrintTag.Name = "btnPrintTag";
+            this.btnPrintTag.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnPrintTag_ItemClick);
+            this.barButtonItem1.Caption = "Copy Images To Products";
+            this.barButtonItem1.Id = 6;
+            this.barButtonItem1.Name = "barButtonItem1";
+            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick_2);
+            this.bbAdjustInventory.Caption = "Adjust Inventory";
+            this.bbAdjustInventory.Id = 7;
+            this.bbAdjustInventory.Name = "bbAdjustInventory";
+            this.btnBack.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
+            this.btnBack.Caption = "Previous";
+            this.btnBack.Id = 8;
+            this.btnBack.ImageOptions.Image = global::Galtefen.JSMS.Application.Properties.Resources.back;
+            this.btnBack.Name = "btnBack";
+            this.btnBack.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnBack_ItemClick);
+            this.btnNext.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
+            this.btnNext.Caption = "Next";
+            this.btnNext.Id = 9;
+            this.btnNext.ImageOptions.Image = global::Galtefen.JSMS.Application.Properties.Resources.next;
+            this.btnNext.Name = "btnNext";
+            this.btnNext.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnNext_ItemClick);
+            this.barEditItem1.Edit = this.repositoryItemButtonEdit1;
+            this.barEditItem1.Id = 10;
+            this.barEditItem1.Name = "barEditItem1";
+            this.repositoryItemButtonEdit1.Name = "repositoryItemButtonEdit1";
+            this.repositoryItemButtonEdit2.Name = "repositoryItemButtonEdit2";
+            this.bar3.BarName = "Status bar";
+            this.bar3.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;
+            this.bar3.DockCol = 0;
+            this.bar3.DockRow = 0;
+            this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
+            this.bar3.OptionsBar.AllowQuickCustomization = false;
+            this.bar3.OptionsBar.DisableClose = true;
+            this.bar3.OptionsBar.DisableCustomization = true;
+            this.bar3.OptionsBar.DrawDragBorder = false;
+            this.bar3.OptionsBar.UseWholeRow = true;
+            this.bar3.Text = "Status bar";
+            this.barDockControlTop.CausesValidation = false;
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Manager = this.barManager1;
+            this.barDockControlBottom.CausesValidation = false;
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Manager = this.barManager1;
+            this.barDockControlLeft.CausesValidation = false;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Manager = this.barManager1;
+            this.barDockControlRight.CausesValidation = false;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Manager = this.barManager1;
+            // 
+            // chkTaxable2
+            // 
+            this.chkTaxable2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpcProduct, "Taxable2", true));
+            this.chkTaxable2.MenuManager = this.barManager1;
+            this.chkTaxable2.Name = "chkTaxable2";
+            this.chkTaxable2.Properties.Caption = "Taxable 2";
+            this.chkTaxable2.Properties.ReadOnly = true;
+            this.chkTaxable2.StyleController = this.ProductDetailViewConvertedLayout;
+            // 
+            // textEdit5, textEdit4, textEdit3
+            // 
+            this.textEdit5.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpcProduct, "LeadTime", true));
+            this.textEdit5.MenuManager = this.barManager1;
+            this.textEdit5.Name = "textEdit5";
+            this.textEdit5.StyleController = this.ProductDetailViewConvertedLayout;
+            this.textEdit4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpcProduct, "release", true));
+            this.textEdit4.MenuManager = this.barManager1;
+            this.textEdit4.Name = "textEdit4";
+            this.textEdit4.StyleController = this.ProductDetailViewConvertedLayout;
+            this.textEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpcProduct, "ean", true));
+            this.textEdit3.MenuManager = this.barManager1;
+            this.textEdit3.Name = "textEdit3";
+            this.textEdit3.StyleController = this.ProductDetailViewConvertedLayout;
+            // 
+            // btnAddProductsToKit, btnRemoveProductsFromKit
+            // 
+            this.btnAddProductsToKit.Name = "btnAddProductsToKit";
+            this.btnAddProductsToKit.StyleController = this.ProductDetailViewConvertedLayout;
+            this.btnAddProductsToKit.Text = "Add Products";
+            this.btnAddProductsToKit.Click += new System.EventHandler(this.btnAddProductsToKit_Click);
+            this.btnRemoveProductsFromKit.Name = "btnRemoveProductsFromKit";
+            this.btnRemoveProductsFromKit.StyleController = this.ProductDetailViewConvertedLayout;
+            this.btnRemoveProductsFromKit.Text = "Remove Product";
+            this.btnRemoveProductsFromKit.Click += new System.EventHandler(this.btnRemoveProductsFromKit_Click);
+            // 
+            // gcKits
+            // 
+            this.gcKits.MainView = this.gvKits;
+            this.gcKits.MenuManager = this.barManager1;
+            this.gcKits.Name = "gcKits";
+            this.gcKits.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemTextEdit4,
+            this.repositoryItemLookUpEdit10});
+            this.gcKits.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvKits});
+            this.gvKits.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colSequence,
+            this.collinkPrdStyleNumber,
+            this.gridColumn21,
+            this.collinkPrdPrice,
+            this.colprice3});
+            this.gvKits.GridControl = this.gcKits;
+            this.gvKits.Name = "gvKits";
+            this.gvKits.OptionsView.ShowGroupPanel = false;
+            this.gvKits.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvKits_CellValueChanged);
+            this.colSequence.Caption = "Sequence";
+            this.colSequence.ColumnEdit = this.repositoryItemTextEdit4;
+            this.colSequence.FieldName = "sequence";
+            this.colSequence.Name = "colSequence";
+            this.colSequence.Visible = true;
+            this.repositoryItemTextEdit4.Name = "repositoryItemTextEdit4";
+            this.collinkPrdStyleNumber.Caption = "Style Number";
+            this.collinkPrdStyleNumber.FieldName = "linkPrdStyleNumber";
+            this.collinkPrdStyleNumber.Name = "collinkPrdStyleNumber";
+            this.collinkPrdStyleNumber.OptionsColumn.AllowEdit = false;
+            this.collinkPrdStyleNumber.Visible = true;
+            this.gridColumn21.Caption = "Title";
+            this.gridColumn21.ColumnEdit = this.repositoryItemLookUpEdit10;
+            this.gridColumn21.FieldName = "linkedProduct.title";
+            this.gridColumn21.Name = "gridColumn21";
+            this.gridColumn21.OptionsColumn.AllowEdit = false;
+            this.gridColumn21.Visible = true;
+            this.repositoryItemLookUpEdit10.Name = "repositoryItemLookUpEdit10";
+            this.collinkPrdPrice.Caption = "Product Price";
+            this.collinkPrdPrice.DisplayFormat.FormatString = "c2";
+            this.collinkPrdPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.collinkPrdPrice.FieldName = "linkPrdPrice";
+            this.collinkPrdPrice.Name = "collinkPrdPrice";
+            this.collinkPrdPrice.OptionsColumn.AllowEdit = false;
+            this.collinkPrdPrice.Visible = true;
+            this.colprice3.Caption = "Kit Price";
+            this.colprice3.DisplayFormat.FormatString = "c2";
+            this.colprice3.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colprice3.FieldName = "price";
+            this.colprice3.Name = "colprice3";
+            this.colprice3.Visible = true;
+            // 
+            // sbSetAsMain, sbWebImageRemove, sbWebImageAdd
+            // 
+            this.sbSetAsMain.Enabled = false;
+            this.sbSetAsMain.Name = "sbSetAsMain";
+            this.sbSetAsMain.StyleController = this.ProductDetailViewConvertedLayout;
+            this.sbSetAsMain.Text = "Set As Main";
+            this.sbSetAsMain.Click += new System.EventHandler(this.sbSetAsMain_Click);
+            this.sbWebImageRemove.Enabled = false;
+            this.sbWebImageRemove.Name = "sbWebImageRemove";
+            this.sbWebImageRemove.StyleController = this.ProductDetailViewConvertedLayout;
+            this.sbWebImageRemove.Text = "Remove Image";
+            this.sbWebImageRemove.Click += new System.EventHandler(this.sbWebImageRemove_Click);
+            this.sbWebImageAdd.Name = "sbWebImageAdd";
+            this.sbWebImageAdd.StyleController = this.ProductDetailViewConvertedLayout;
+            this.sbWebImageAdd.Text = "Add Image";
+            this.sbWebImageAdd.Click += new System.EventHandler(this.sbWebImageAdd_Click);
+            // 
+            // gcWebImages
+            // 
+            this.gcWebImages.MainView = this.cardView1;
+            this.gcWebImages.MenuManager = this.barManager1;
+            this.gcWebImages.Name = "gcWebImages";
+            this.gcWebImages.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemPictureEdit3});
+            this.gcWebImages.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.cardView1});
+            this.gcWebImages.DoubleClick += new System.EventHandler(this.gcWebImages_DoubleClick);
+            this.cardView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumn8,
+            this.gridColumn20});
+            this.cardView1.GridControl = this.gcWebImages;
+            this.cardView1.Name = "cardView1";
+            this.cardView1.OptionsBehavior.Editable = false;
+            this.cardView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.layoutView1_FocusedRowChanged);
+            this.gridColumn8.Caption = "Image";
+            this.gridColumn8.ColumnEdit = this.repositoryItemPictureEdit3;
+            this.gridColumn8.FieldName = "ThumbnailImage.ImageData";
+            this.gridColumn8.Name = "gridColumn8";
+            this.gridColumn8.Visible = true;
+            this.repositoryItemPictureEdit3.Name = "repositoryItemPictureEdit3";
+            this.gridColumn20.Caption = "Image Number";
+            this.gridColumn20.FieldName = "ImageNumber";
+            this.gridColumn20.Name = "gridColumn20";
+            this.gridColumn20.Visible = true;
+            // 
+            // txtCostVendor
+            // 
+            this.txtCostVendor.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpcProduct, "vendorCost", true));
+            this.txtCostVendor.MenuManager = this.barManager1;
+            this.txtCostVendor.Name = "txtCostVendor";
+            this.txtCostVendor.Properties.Mask.EditMask = "c2";
+            this.txtCostVendor.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.txtCostVendor.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.txtCostVendor.StyleController = this.ProductDetailViewConvertedLayout;
+            this.txtCostVendor.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.noSpinBitch);
+            // 
+            // AttributesContainer
+            // 
+            this.AttributesContainer.Name = "AttributesContainer";
+            // 
+            // btnEditChecks
+            // 
+            this.btnEditChecks.Name = "btnEditChecks";
+            this.btnEditChecks.StyleController = this.ProductDetailViewConvertedLayout;
+            this.btnEditChecks.Text = "Edit";
+            this.btnEditChecks.Click += new System.EventHandler(this.btnActiveFlag_Click);
+            // 
+            // gcProductClassification
+            // 
+            this.gcProductClassification.MainView = this.gvProductClassification;
+            this.gcProductClassification.MenuManager = this.barManager1;
+            this.gcProductClassification.Name = "gcProductClassification";
+            this.gcProductClassification.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.rliClassificationOptions,
+            this.rliClassificationsOptions2});
+            this.gcProductClassification.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvProductClassification});
+            this.gvProductClassification.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colClassificationTitle,
+            this.colClassifictionValue});
+            this.gvProductClassification.GridControl = this.gcProductClassification;
+            this.gvProductClassification.Name = "gvProductClassification";
+            this.gvProductClassification.OptionsView.ShowGroupPanel = false;
+            this.gvProductClassification.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.gvProductClassification_CustomRowCellEdit);
+            this.gvProductClassification.CustomRowCellEditForEditing += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.gvProductClassification_CustomRowCellEditForEditing);
+            this.colClassificationTitle.Caption = "Classification";
+            this.colClassificationTitle.FieldName = "Title";
+            this.colClassificationTitle.Name = "colClassificationTitle";
+            this.colClassificationTitle.OptionsColumn.AllowEdit = false;
+            this.colClassificationTitle.Visible = true;
+            this.colClassifictionValue.Caption = "Value";
+            this.colClassifictionValue.ColumnEdit = this.rliClassificationsOptions2;
+            this.colClassifictionValue.FieldName = "Value";
+            this.colClassifictionValue.Name = "colClassifictionValue";
+            this.colClassifictionValue.Visible = true;
+            this.rliClassificationOptions.DisplayMember = "Value";
+            this.rliClassificationOptions.Name = "rliClassificationOptions";
+            this.rliClassificationOptions.NullText = "";
+            this.rliClassificationOptions.ValueMember = "Value";
+            this.rliClassificationsOptions2.DisplayMember = "Value";
+            this.rliClassificationsOptions2.Name = "rliClassificationsOptions2";
+            this.rliClassificationsOptions2.NullText = "";
+            this.rliClassificationsOptions2.ValueMember = "Value";
+            // 
+            // gcPriceLevels
+            // 
+            this.gcPriceLevels.MainView = this.gvPriceLevels;
+            this.gcPriceLevels.MenuManager = this.barManager1;
+            this.gcPriceLevels.Name = "gcPriceLevels";
+            this.gcPriceLevels.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemTextEdit2,
+            this.repositoryItemTextEdit3});
+            this.gcPriceLevels.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvPriceLevels});
+            this.gvPriceLevels.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumn1,
+            this.gridColumn5,
+            this.gridColumn6});
+            this.gvPriceLevels.GridControl = this.gcPriceLevels;
+            this.gvPriceLevels.Name = "gvPriceLevels";
+            this.gvPriceLevels.OptionsView.ShowGroupPanel = false;
+            this.gridColumn1.Caption = "Price Level";
+            this.gridColumn1.FieldName = "PriceLevel.Name";
+            this.gridColumn1.Name = "gridColumn1";
+            this.gridColumn1.OptionsColumn.AllowEdit = false;
+            this.gridColumn1.Visible = true;
+            this.gridColumn5.Caption = "Sales Price";
+            this.gridColumn5.ColumnEdit = this.repositoryItemTextEdit2;
+            this.gridColumn5.FieldName = "SalesPrice";
+            this.gridColumn5.Name = "gridColumn5";
+            this.gridColumn5.Visible = true;
+            this.repositoryItemTextEdit2.Mask.EditMask = "c2";
+            this.repositoryItemTextEdit2.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.repositoryItemTextEdit2.Mask.UseMaskAsDisplayFormat = true;
+            this.repositoryItemTextEdit2.Name = "repositoryItemTextEdit2";
+            this.gridColumn6.Caption = "Suggested Retail";
+            this.gridColumn6.ColumnEdit = this.repositoryItemTextEdit3;
+            this.gridColumn6.FieldName = "SuggestedRetail";
+            this.gridColumn6.Name = "gridColumn6";
+            this.gridColumn6.Visible = true;
+            this.repositoryItemTextEdit3.Mask.EditMask = "c2";
+            this.repositoryItemTextEdit3.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.repositoryItemTextEdit3.Mask.UseMaskAsDisplayFormat = true;
+            this.repositoryItemTextEdit3.Name = "repositoryItemTextEdit3";
+            // 
+            // gcExternalInventory
+            // 
+            this.gcExternalInventory.MainView = this.gvExternalInventory;
+            this.gcExternalInventory.MenuManager = this.barManager1;
+            this.gcExternalInventory.Name = "gcExternalInventory";
+            this.gcExternalInventory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvExternalInventory});
+            this.gcExternalInventory.Click += new System.EventHandler(this.GcExternalInventory_Click);
+            this.gvExternalInventory.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumn7,
+            this.colqtyOnHand2});
+            this.gvExternalInventory.GridControl = this.gcExternalInventory;
+            this.gvExternalInventory.Name = "gvExternalInventory";
+            this.gvExternalInventory.OptionsBehavior.Editable = false;
+            this.gvExternalInventory.OptionsView.ShowGroupPanel = false;
+            this.gridColumn7.Caption = "Location";
+            this.gridColumn7.FieldName = "externalLocation.Name";
+            this.gridColumn7.Name = "gridColumn7";
+            this.gridColumn7.Visible = true;
+            this.colqtyOnHand2.Caption = "Qty On Hand";
+            this.colqtyOnHand2.FieldName = "qtyOnHand";
+            this.colqtyOnHand2.Name = "colqtyOnHand2";
+            this.colqtyOnHand2.Visible = true;
+            // 
+            // gcSalesHistory
+            // 
+            this.gcSalesHistory.MainView = this.gvSalesHistory;
+            this.gcSalesHistory.MenuManager = this.barManager1;
+            this.gcSalesHistory.Name = "gcSalesHistory";
+            this.gcSalesHistory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvSalesHistory});
+            this.gcSalesHistory.DoubleClick += new System.EventHandler(this.gcSalesHistory_DoubleClick);
+            this.linqInstantFeedbackSalesHistorySource.KeyExpression = "InvoiceDetailId";
+            this.linqInstantFeedbackSalesHistorySource.GetQueryable += new System.EventHandler<DevExpress.Data.Linq.GetQueryableEventArgs>(this.linqInstantFeedbackSalesHistorySource_GetQueryable);
+            this.xpcSalesHistoryModel.ObjectType = typeof(Galtefen.JSMS.Business.DataAccess.Reports.Sales.ProductSalesHistoryModel);
+            this.gvSalesHistory.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colSalesDate,
+            this.colInvoiceNumber,
+            this.colCustomerName,
+            this.colQty,
+            this.colPrice2,
+            this.colTotal,
+            this.colSoldBy});
+            this.gvSalesHistory.GridControl = this.gcSalesHistory;
+            this.gvSalesHistory.Name = "gvSalesHistory";
+            this.gvSalesHistory.OptionsBehavior.Editable = false;
+            this.gvSalesHistory.OptionsView.ShowGroupPanel = false;
+            this.colSalesDate.Caption = "Date";
+            this.colSalesDate.DisplayFormat.FormatString = "g";
+            this.colSalesDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.colSalesDate.FieldName = "SalesDate";
+            this.colSalesDate.Name = "colSalesDate";
+            this.colSalesDate.Visible = true;
+            this.colInvoiceNumber.Caption = "Invoice";
+            this.colInvoiceNumber.FieldName = "InvoiceNumber";
+            this.colInvoiceNumber.Name = "colInvoiceNumber";
+            this.colInvoiceNumber.Visible = true;
+            this.colCustomerName.Caption = "Customer";
+            this.colCustomerName.FieldName = "CustomerName";
+            this.colCustomerName.Name = "colCustomerName";
+            this.colCustomerName.Visible = true;
+            this.colQty.Caption = "Qty";
+            this.colQty.FieldName = "Qty";
+            this.colQty.Name = "colQty";
+            this.colQty.Visible = true;
+            this.colPrice2.Caption = "Price";
+            this.colPrice2.DisplayFormat.FormatString = "c2";
+            this.colPrice2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colPrice2.FieldName = "Price";
+            this.colPrice2.Name = "colPrice2";
+            this.colPrice2.Visible = true;
+            this.colTotal.Caption = "Total";
+            this.colTotal.DisplayFormat.FormatString = "c2";
+            this.colTotal.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colTotal.FieldName = "Total";
+            this.colTotal.Name = "colTotal";
+            this.colTotal.Visible = true;
+            this.colSoldBy.Caption = "Sold By";
+            this.colSoldBy.FieldName = "SoldBy";
+            this.colSoldBy.Name = "colSoldBy";
+            this.colSoldBy.Visible = true;
+            // 
+            // btnEditType, btnEditStyleNumber, btnImageDelete, btnImageAdd
+            // 
+            this.btnEditType.Name = "btnEditType";
+            this.btnEditType.StyleController = this.ProductDetailViewConvertedLayout;
+            this.btnEditType.Text = "Edit";
+            this.btnEditType.Click += new System.EventHandler(this.btnEditType_Click);
+            this.btnEditStyleNumber.Name = "btnEditStyleNumber";
+            this.btnEditStyleNumber.StyleController = this.ProductDetailViewConvertedLayout;
+            this.btnEditStyleNumber.Text = "Edit";
+            this.btnEditStyleNumber.Click += new System.EventHandler(this.btnEditStyleNumber_Click);
+            this.btnImageDelete.Name = "btnImageDelete";
+            this.btnImageDelete.StyleController = this.ProductDetailViewConvertedLayout;
+            this.btnImageDelete.Text = "Delete";
+            this.btnImageDelete.Click += new System.EventHandler(this.btnTaskDelete_Click);
+            this.btnImageAdd.Name = "btnImageAdd";
+            this.btnImageAdd.StyleController = this.ProductDetailViewConvertedLayout;
+            this.btnImageAdd.Text = "Add";
+            this.btnImageAdd.Click += new System.EventHandler(this.btnTaskAdd_Click);
+            // 
+            // simpleButton6, simpleButton5 (group members)
+            // 
+            this.simpleButton6.Name = "simpleButton6";
+            this.simpleButton6.StyleController = this.ProductDetailViewConvertedLayout;
+            this.simpleButton6.Text = "Remove Member";
+            this.simpleButton6.Click += new System.EventHandler(this.btnRemoveGroupMember_Click);
+            this.simpleButton5.Name = "simpleButton5";
+            this.simpleButton5.StyleController = this.ProductDetailViewConvertedLayout;
+            this.simpleButton5.Text = "Add Members";
+            this.simpleButton5.Click += new System.EventHandler(this.btnAddGroupMember_Click);
+            // 
+            // gcPendingChanges
+            // 
+            this.gcPendingChanges.MainView = this.gridView1;
+            this.gcPendingChanges.MenuManager = this.barManager1;
+            this.gcPendingChanges.Name = "gcPendingChanges";
+            this.gcPendingChanges.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView1});
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gcPendingLocation,
+            this.gcPendingQtyOnHand,
+            this.gcPendingQtyOnHandReserved,
+            this.gcPendingQtyOnOrder,
+            this.gcPendingQtyOnOrderReserved});
+            this.gridView1.GridControl = this.gcPendingChanges;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsBehavior.Editable = false;
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            this.gcPendingLocation.Caption = "Location";
+            this.gcPendingLocation.FieldName = "productLocation.description";
+            this.gcPendingLocation.Name = "gcPendingLocation";
+            this.gcPendingLocation.Visible = true;
+            this.gcPendingQtyOnHand.Caption = "On Hand";
+            this.gcPendingQtyOnHand.FieldName = "qtyOnHand";
+            this.gcPendingQtyOnHand.Name = "gcPendingQtyOnHand";
+            this.gcPendingQtyOnHand.Visible = true;
+            this.gcPendingQtyOnHandReserved.Caption = "On Hand Reserved";
+            this.gcPendingQtyOnHandReserved.FieldName = "qtyOnHandReserved";
+            this.gcPendingQtyOnHandReserved.Name = "gcPendingQtyOnHandReserved";
+            this.gcPendingQtyOnHandReserved.Visible = true;
+            this.gcPendingQtyOnOrder.Caption = "On Order";
+            this.gcPendingQtyOnOrder.FieldName = "qtyOnOrder";
+            this.gcPendingQtyOnOrder.Name = "gcPendingQtyOnOrder";
+            this.gcPendingQtyOnOrder.Visible = true;
+            this.gcPendingQtyOnOrderReserved.Caption = "On Order Reserved";
+            this.gcPendingQtyOnOrderReserved.FieldName = "qtyOnOrderReserved";
+            this.gcPendingQtyOnOrderReserved.Name = "gcPendingQtyOnOrderReserved";
+            this.gcPendingQtyOnOrderReserved.Visible = true;
+            // 
+            // textEdit2, txtBIN
+            // 
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpcProduct, "groupValue", true));
+            this.textEdit2.MenuManager = this.barManager1;
+            this.textEdit2.Name = "textEdit2";
+            this.textEdit2.StyleController = this.ProductDetailViewConvertedLayout;
+            this.txtBIN.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpcProduct, "bin", true));
+            this.txtBIN.MenuManager = this.barManager1;
+            this.txtBIN.Name = "txtBIN";
+            this.txtBIN.StyleController = this.ProductDetailViewConvertedLayout;
+            // 
+            // simpleButton4, simpleButton3 (related), simpleButton2, simpleButton1 (suggested)
+            // 
+            this.simpleButton4.Name = "simpleButton4";
+            this.simpleButton4.StyleController = this.ProductDetailViewConvertedLayout;
+            this.simpleButton4.Text = "Remove Product";
+            this.simpleButton4.Click += new System.EventHandler(this.btnRemoveRelated_Click);
+            this.simpleButton3.Name = "simpleButton3";
+            this.simpleButton3.StyleController = this.ProductDetailViewConvertedLayout;
+            this.simpleButton3.Text = "Add Products";
+            this.simpleButton3.Click += new System.EventHandler(this.btnAddRelated_Click);
+            this.simpleButton2.Name = "simpleButton2";
+            this.simpleButton2.StyleController = this.ProductDetailViewConvertedLayout;
+            this.simpleButton2.Text = "Remove Product";
+            this.simpleButton2.Click += new System.EventHandler(this.btnRemoveSuggested_Click);
+            // 
+            // beGroupOwner
+            // 
+            this.beGroupOwner.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpcProduct, "group.styleNumber", true));
+            this.beGroupOwner.MenuManager = this.barManager1;
+            this.beGroupOwner.Name = "beGroupOwner";
+            this.beGroupOwner.Properties.ReadOnly = true;
+            this.beGroupOwner.StyleController = this.ProductDetailViewConvertedLayout;
+            this.beGroupOwner.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.beGroupOwner_ButtonClick);
+            this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.StyleController = this.ProductDetailViewConvertedLayout;
+            this.simpleButton1.Text = "Add Products";
+            this.simpleButton1.Click += new System.EventHandler(this.btnAddSuggested_Click);
+            // 
+            // gcProductInventoryHistory
+            // 
+            this.gcProductInventoryHistory.MainView = this.gvProductInventoryHistory;
+            this.gcProductInventoryHistory.MenuManager = this.barManager1;
+            this.gcProductInventoryHistory.Name = "gcProductInventoryHistory";
+            this.gcProductInventoryHistory.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemLookUpEditChangeTypeId,
+            this.repositoryItemMemoEdit1,
+            this.repositoryItemMemoExEdit1});
+            this.gcProductInventoryHistory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvProductInventoryHistory});
+            this.gvProductInventoryHistory.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colcreatedTime,
+            this.colChangeTypeId,
+            this.colchangeType,
+            this.gridColumn9,
+            this.gridColumn14,
+            this.colqtyOnHand1,
+            this.colqtyOnHandReserved1,
+            this.colqtyOnOrder1,
+            this.colqtyOnOrderReserved1,
+            this.colcomments});
+            this.gvProductInventoryHistory.GridControl = this.gcProductInventoryHistory;
+            this.gvProductInventoryHistory.Name = "gvProductInventoryHistory";
+            this.gvProductInventoryHistory.OptionsBehavior.Editable = false;
+            this.gvProductInventoryHistory.OptionsView.ShowGroupPanel = false;
+        }
     }
 }

@@ -7,7 +7,11 @@ using Galtefen.JSMS.Application.Framework;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services;
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Galtefen.JSMS.Business.DataAccess;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
 namespace Galtefen.JSMS.Application.Product
 {
@@ -479,5 +483,450 @@ namespace Galtefen.JSMS.Application.Product
         /// object owned by another session or unit of work.
         /// </summary>
         public DevExpress.Xpo.Session RefreshSession { get; set; }
+
+        /// <summary>The classification values the classification grid offers.</summary>
+        private System.Collections.Generic.List<FakeProductClassificationOption> _fakeList = new System.Collections.Generic.List<FakeProductClassificationOption>();
+
+        public ProductDetailView(AppSession currentSession) : base(currentSession)
+        {
+            // The product and the lookups share the screen's unit of work, so a vendor, department
+            // or category picked in a lookup belongs to the product's session.
+            _uow = this.unitOfWork;
+            InitializeComponent();
+        }
+
+        /// <summary>The product shown.</summary>
+        public Business.Model.Product product
+        {
+            get { return _product; }
+        }
+
+        /// <summary>Starts a new, unsaved product in the screen's unit of work.</summary>
+        public Business.Model.Product createNew()
+        {
+            this.unbindGrids();
+            _uow.ReloadChangedObjects();
+            _product = new Business.Model.Product(_uow);
+            _product.productType = (Business.Model.ProductType)Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.REGULAR;
+            _product.Active = true;
+            xpcProduct.LoadingEnabled = false;
+            xpcProduct.Clear();
+            xpcProduct.Add(_product);
+            // A new product takes its style number and type here; a stored one changes them
+            // through the style number history and the type button.
+            this.txtStyleNumber.Properties.ReadOnly = false;
+            this.cmbType.Properties.ReadOnly = false;
+            this.SetItemLoadedProperties();
+            return _product;
+        }
+
+        public override void selectionChanged(object newSelection)
+        {
+            this.loadProduct(newSelection as Business.Model.Product);
+        }
+
+        /// <summary>Shows the stored product with the given product's id, read in this screen's unit of work.</summary>
+        public void loadProduct(Business.Model.Product product)
+        {
+            this.unbindGrids();
+            _uow.ReloadChangedObjects();
+            this.RefreshParent();
+            _product = _uow.GetObjectByKey<Business.Model.Product>(product.id);
+            xpcProduct.LoadingEnabled = false;
+            xpcProduct.Clear();
+            xpcProduct.Add(_product);
+            this.txtStyleNumber.Properties.ReadOnly = true;
+            this.cmbType.Properties.ReadOnly = true;
+            this.SetItemLoadedProperties();
+        }
+
+        private void SetItemLoadedProperties()
+        {
+            this.CurrentStyleNumber = _product.styleNumber;
+            this._checkedForChanges = false;
+
+            this.manageDataSource(xpcVendor);
+            this.manageDataSource(xpcDepartment);
+            this.manageDataSource(xpcCategories);
+            for (int i = 0; i < chkCategories.Items.Count; i++)
+            {
+                var category = chkCategories.Items[i].Value as ProductCategory;
+                chkCategories.SetItemChecked(i, category != null && _product.productCategories.Any(c => c.id == category.id));
+            }
+
+            this.cmbType.EditValue = (int)_product.productType;
+            this.SetSerialGrid(_product.serialized);
+            this.bindGrids();
+            this.CheckControlVisibility();
+
+            var scroll = this.onScrollAvailable();
+            this.btnNext.Enabled = scroll.canScrollNext;
+            this.btnBack.Enabled = scroll.canScrollPrev;
+        }
+
+        /// <summary>Shows the parts of the screen that the product's type and settings use.</summary>
+        private void CheckControlVisibility()
+        {
+            if (_product == null) return;
+            var type = _product.productType;
+            this.lcgProductGroup.Visibility = type == Business.Model.ProductType.ProductGroup || _product.group != null
+                ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.lcgGroupMembers.Visibility = type == Business.Model.ProductType.ProductGroup
+                ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.lcgGroupMember.Visibility = _product.group != null
+                ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.lciGroupOption.Visibility = type == Business.Model.ProductType.ProductGroup
+                ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.lcgKits.Visibility = type == Business.Model.ProductType.ProductKit
+                ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.btnDeleteSerialDetail.Enabled = _product.productSerialNumbers.Count > 0;
+            this.btnDelete.Enabled = !_uow.IsNewObject(_product);
+        }
+
+        /// <summary>Points the screen's grids at the product's lists.</summary>
+        private void bindGrids()
+        {
+            this.gcSerialNumbers.DataSource = _product.productSerialNumbers;
+            this.gcProductImages.DataSource = _product.productImages;
+            this.gcWebImages.DataSource = _product.WebImages;
+            this.gcKits.DataSource = _product.ProductKitMembers;
+            this.gcProductGroups.DataSource = _product.groupMembers;
+            this.gcRelatedProducts.DataSource = _product.relatedProducts;
+            this.gcSuggestedProducts.DataSource = _product.suggestedProducts;
+            this.gcCurrentProductInventory.DataSource = _product.currentProductInventory;
+            this.gcProductInventoryHistory.DataSource = _product.productInventoryHistory;
+            this.gcPriceLevels.DataSource = _product.priceLevelDetails;
+            this.gcExternalInventory.DataSource = _product.externalInventory;
+            this.gcPOs.DataSource = _uow.IsNewObject(_product) ? new System.Collections.Generic.List<PurchaseOrder>() : _product.GetAllCurrentPurchaseOrders().Distinct().ToList();
+            _fakeList = _product.GetAllClassificationsOptions();
+            this.rliClassificationsOptions2.DataSource = _fakeList;
+            this.gcProductClassification.DataSource = _product.CreateClassificationPlaceholders();
+            this.gcSalesHistory.DataSource = _uow.IsNewObject(_product) ? null : this.linqInstantFeedbackSalesHistorySource;
+        }
+
+        private void unbindGrids()
+        {
+            this.gcSerialNumbers.DataSource = null;
+            this.gcProductImages.DataSource = null;
+            this.gcWebImages.DataSource = null;
+            this.gcKits.DataSource = null;
+            this.gcProductGroups.DataSource = null;
+            this.gcRelatedProducts.DataSource = null;
+            this.gcSuggestedProducts.DataSource = null;
+            this.gcCurrentProductInventory.DataSource = null;
+            this.gcProductInventoryHistory.DataSource = null;
+            this.gcPriceLevels.DataSource = null;
+            this.gcExternalInventory.DataSource = null;
+            this.gcPOs.DataSource = null;
+            this.gcProductClassification.DataSource = null;
+            this.gcSalesHistory.DataSource = null;
+        }
+
+        private void RefreshParent()
+        {
+            if (_product == null || this.RefreshSession == null) return;
+            var parent = this.RefreshSession.Query<Business.Model.Product>().FirstOrDefault(pr => pr.id == _product.id);
+            if (parent != null)
+            {
+                this.RefreshSession.Reload(parent);
+            }
+        }
+
+        private PurchaseOrder getCurrentPurchaseOrder()
+        {
+            return this.gvPOs.GetFocusedRow() as PurchaseOrder;
+        }
+
+        #region Toolbar
+
+        /// <summary>Checks and stores the product with everything pending in the unit of work.</summary>
+        private bool SaveChanges(bool closeForm)
+        {
+            this.EndEdit(xpcProduct);
+            if (!this.dxValidationProvider1.Validate())
+            {
+                return false;
+            }
+
+            var errors = _product.ValidateForSaving();
+            if (_uow.Query<Business.Model.Product>().Any(p => p.styleNumber == _product.styleNumber && p.id != _product.id))
+            {
+                errors.Add("SND", "Style Number is already in use");
+            }
+            if (errors.Count > 0)
+            {
+                XtraMessageBox.Show(string.Join(Environment.NewLine, errors.Select(er => er.message)), "Product Not Saved", MessageBoxButtons.OK);
+                return false;
+            }
+
+            var categoryIds = new System.Collections.Generic.List<int>();
+            for (int i = 0; i < chkCategories.Items.Count; i++)
+            {
+                if (chkCategories.GetItemChecked(i) && chkCategories.Items[i].Value is ProductCategory category)
+                {
+                    categoryIds.Add(category.id);
+                }
+            }
+            _product.AssignCategories(categoryIds);
+            _product.UpdateClassifications(this.gcProductClassification.DataSource as System.Collections.Generic.List<ProductClassificationValueClass> ?? new System.Collections.Generic.List<ProductClassificationValueClass>());
+            _product.modifiedTime = DateTime.Now;
+            _uow.CommitChanges();
+            this.CurrentStyleNumber = _product.styleNumber;
+            this.txtStyleNumber.Properties.ReadOnly = true;
+            this.CheckControlVisibility();
+
+            if (closeForm)
+            {
+                _checkedForChanges = true;
+                this.Close();
+            }
+            return true;
+        }
+
+        private bool HasChanges()
+        {
+            this.EndEdit(xpcProduct);
+            return _uow.GetObjectsToSave().Count > 0;
+        }
+
+        private void bbiSave_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            this.SaveChanges(true);
+        }
+
+        private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>Stores the product and starts a new one with its title, description, prices, web settings, type, vendor, department and categories.</summary>
+        private void bbiSaveAndCopy_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            var old = _product;
+            if (!this.SaveChanges(false)) return;
+
+            this.createNew();
+            _product.title = old.title;
+            _product.description = old.description;
+            _product.cost = old.cost;
+            _product.price = old.price;
+            _product.suggestedRetail = old.suggestedRetail;
+            _product.WebClassification = old.WebClassification;
+            _product.WebDescription = old.WebDescription;
+            _product.WebKeywords = old.WebKeywords;
+            _product.WebMetaDescription = old.WebMetaDescription;
+            _product.WebTitle = old.WebTitle;
+            _product.webQuantity = old.webQuantity;
+            _product.webVisible = old.webVisible;
+            _product.productType = old.productType;
+            _product.vendor = old.vendor;
+            _product.department = old.department;
+            _product.Taxable = old.Taxable;
+            foreach (var category in old.productCategories)
+            {
+                _product.productCategories.Add(category);
+            }
+            this.SetItemLoadedProperties();
+        }
+
+        private void btnDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (XtraMessageBox.Show("Do you wish to Delete this Product?", "Delete Product?", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
+            // A product that a sale still references is kept, so sales history stays intact.
+            if (_uow.Query<InvoiceDetail>().Any(id => id.product.id == _product.id))
+            {
+                XtraMessageBox.Show("This Product Cannot be Deleted because it is referenced by a sale.", "Cannot Delete Product", MessageBoxButtons.OK);
+                return;
+            }
+            _product.Delete();
+            _uow.CommitChanges();
+            _checkedForChanges = true;
+            this.Close();
+        }
+
+        private void btnPrintTag_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            var label = new ProductLabelExport();
+            label.product = _product;
+            label.qtyToPrint = 1;
+            label.print = true;
+            using (var frm = new LabelExport.LabelExportForm(this.session, new System.Collections.Generic.List<ProductLabelExport> { label }))
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void btnNext_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (this.HasChanges() && XtraMessageBox.Show("Do you wish to save your changes?", "You've made changes", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                if (!this.SaveChanges(false)) return;
+            }
+            this.unbindGrids();
+            this.onRequestMoveNext();
+        }
+
+        private void btnBack_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (this.HasChanges() && XtraMessageBox.Show("Do you wish to save your changes?", "You've made changes", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                if (!this.SaveChanges(false)) return;
+            }
+            this.unbindGrids();
+            this.onRequestMovePrev();
+        }
+
+        private void ProductDetailView_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (_checkedForChanges || _product == null || !this.HasChanges())
+            {
+                return;
+            }
+            switch (XtraMessageBox.Show("Do you wish to save your changes?", "You've made changes", MessageBoxButtons.YesNoCancel))
+            {
+                case DialogResult.Yes:
+                    e.Cancel = !this.SaveChanges(false);
+                    break;
+                case DialogResult.Cancel:
+                    e.Cancel = true;
+                    break;
+                default:
+                    _uow.ReloadChangedObjects();
+                    break;
+            }
+        }
+
+        #endregion
+
+        /// <summary>The price and cost editors ignore the mouse wheel and spin keys, so a scroll never changes an amount.</summary>
+        private void noSpinBitch(object sender, DevExpress.XtraEditors.Controls.SpinEventArgs e)
+        {
+            e.Handled = true;
+        }
+
+        private void dxValidationProvider1_ValidationFailed(object sender, DevExpress.XtraEditors.DXErrorProvider.ValidationFailedEventArgs e)
+        {
+            // The checked editors (style number, price) stand on the detail page.
+            this.tbProductGroup.SelectedTabPage = this.lcgProductDetail;
+        }
+
+        /// <summary>The type box holds the product type's number; the choice is the product's type.</summary>
+        private void imageComboBoxEdit1_SelectedValueChanged(object sender, EventArgs e)
+        {
+            if (_product != null && this.cmbType.EditValue != null)
+            {
+                _product.productType = (Business.Model.ProductType)Convert.ToInt32(this.cmbType.EditValue);
+            }
+        }
+
+        private void imageComboBoxEdit1_EditValueChanged(object sender, EventArgs e)
+        {
+            this.CheckControlVisibility();
+        }
+
+        private void txtGroupName_EditValueChanged(object sender, EventArgs e)
+        {
+            // The members' value column is captioned with the group's option name.
+            this.colgroupValue.Caption = string.IsNullOrEmpty(this.txtGroupName.Text) ? "Group Value" : this.txtGroupName.Text;
+        }
+
+        private void simpleButton2_Click(object sender, EventArgs e)
+        {
+            _product.WebTitle = _product.title;
+        }
+
+        private void simpleButton1_Click_1(object sender, EventArgs e)
+        {
+            _product.WebDescription = _product.description;
+        }
+
+        private void gvCurrentProductInventory_DoubleClick(object sender, EventArgs e)
+        {
+            // A location row opens the product's inventory history.
+            this.tbProductGroup.SelectedTabPage = this.layoutControlGroup9;
+        }
+
+        /// <summary>Products picked in the product search: its style numbers, or the one product it returns.</summary>
+        private System.Collections.Generic.List<Business.Model.Product> pickProducts()
+        {
+            var picked = new System.Collections.Generic.List<Business.Model.Product>();
+            var results = ProductSearch.showSelector(this.session, this, false, false, false, true);
+            if (results.WidgitId != null && results.WidgitId == -1)
+            {
+                foreach (var style in results.skus)
+                {
+                    var prod = _uow.Query<Business.Model.Product>().FirstOrDefault(p => p.styleNumber == style);
+                    if (prod != null) picked.Add(prod);
+                }
+            }
+            else if (results.WidgitId != null)
+            {
+                var prod = _uow.GetObjectByKey<Business.Model.Product>(results.WidgitId.Value);
+                if (prod != null) picked.Add(prod);
+            }
+            return picked.Where(p => p.id != _product.id).ToList();
+        }
+
+        private void btnAddSuggested_Click(object sender, EventArgs e)
+        {
+            foreach (var prod in this.pickProducts().Where(p => !_product.suggestedProducts.Contains(p)))
+            {
+                _product.suggestedProducts.Add(prod);
+            }
+        }
+
+        private void btnRemoveSuggested_Click(object sender, EventArgs e)
+        {
+            if (this.gvSuggestedProducts.GetFocusedRow() is Business.Model.Product prod)
+            {
+                _product.suggestedProducts.Remove(prod);
+            }
+        }
+
+        private void btnAddRelated_Click(object sender, EventArgs e)
+        {
+            foreach (var prod in this.pickProducts().Where(p => !_product.relatedProducts.Contains(p)))
+            {
+                _product.relatedProducts.Add(prod);
+            }
+        }
+
+        private void btnRemoveRelated_Click(object sender, EventArgs e)
+        {
+            if (this.gvRelatedProducts.GetFocusedRow() is Business.Model.Product prod)
+            {
+                _product.relatedProducts.Remove(prod);
+            }
+        }
+
+        private void btnAddGroupMember_Click(object sender, EventArgs e)
+        {
+            foreach (var prod in this.pickProducts().Where(p => !_product.groupMembers.Contains(p)))
+            {
+                prod.group = _product;
+            }
+            this.CheckControlVisibility();
+        }
+
+        private void btnRemoveGroupMember_Click(object sender, EventArgs e)
+        {
+            if (this.gvProductGroups.GetFocusedRow() is Business.Model.Product prod)
+            {
+                prod.group = null;
+            }
+            this.CheckControlVisibility();
+        }
+
+        /// <summary>The group owner's button opens the product that heads this product's group.</summary>
+        private void beGroupOwner_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            if (_product.group != null)
+            {
+                this.loadProduct(_product.group);
+            }
+        }
     }
 }

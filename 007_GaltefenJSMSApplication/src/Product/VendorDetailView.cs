@@ -27,6 +27,8 @@ namespace Galtefen.JSMS.Application.Product
         /// </summary>
         private UnitOfWork _uow;
         private AppSession _was;
+        /// <summary>The session the screen was opened on, under the name its settings and dialogs read.</summary>
+        private AppSession aay => _was;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.TextEdit textEdit1;
         private DevExpress.XtraLayout.LayoutControl ProductDetailViewConvertedLayout;
@@ -172,6 +174,7 @@ namespace Galtefen.JSMS.Application.Product
             // The unit of work exists before InitializeComponent so that, if xpCVendor asks for a
             // session, xpCVendor_ResolveSession returns this one instead of starting another.
             _uow = currentSession.BeginUnitOfWork();
+            _was = currentSession;
             InitializeComponent();
             InitializeControls();
 
@@ -258,8 +261,8 @@ namespace Galtefen.JSMS.Application.Product
                 // Order lists are loaded once into snapshots. If a query throws, that grid and the
                 // ones after it stay empty with no message.
                 this.gcPOs.DataSource = _uow.Query<PurchaseOrder>().Where(po => po.vendor.id == _vendor.id).ToList();
-                this.gcRTVs.DataSource = _uow.Query<ReceivedOrder>().Where(ro => ro.vendor.id == _vendor.id && ro.type == ReceivedOrder.EROType.rtv).ToList();
-                this.gcROs.DataSource = _uow.Query<ReceivedOrder>().Where(ro => ro.vendor.id == _vendor.id && ro.type == ReceivedOrder.EROType.standard).ToList();
+                this.gcRTVs.DataSource = _uow.Query<ReceivedOrder>().Where(ro => ro.vendor.id == _vendor.id && ro.type == Galtefen.Charm.Objects.Specs.Store.Inventory.ReceivedOrderType.ReturnToVendor).ToList();
+                this.gcROs.DataSource = _uow.Query<ReceivedOrder>().Where(ro => ro.vendor.id == _vendor.id && ro.type == Galtefen.Charm.Objects.Specs.Store.Inventory.ReceivedOrderType.Regular).ToList();
             }
             catch
             {

@@ -450,11 +450,11 @@ namespace Galtefen.JSMS.Application.Tab
 
                 // Sort key mapping: Kit is 1, Single is 2, and any other type is 3. For example, a
                 // selection holding one Single and one Kit exports with sort keys 2 and 1.
-                if (prd.productType == Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.Kit)
+                if (prd.productType == (Business.Model.ProductType)Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.Kit)
                 {
                     export.sort = 1;
                 }
-                else if (prd.productType == Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.Single)
+                else if (prd.productType == (Business.Model.ProductType)Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.Single)
                 {
                     export.sort = 2;
                 }

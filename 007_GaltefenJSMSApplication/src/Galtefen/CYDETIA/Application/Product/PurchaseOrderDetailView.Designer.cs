@@ -176,7 +176,7 @@ namespace Galtefen.CYDETIA.Application.Product
             // 
             this.xpCPurchaseOrder.BindingBehavior = DevExpress.Xpo.CollectionBindingBehavior.AllowRemove;
             this.xpCPurchaseOrder.LoadingEnabled = false;
-            this.xpCPurchaseOrder.ObjectType = typeof(Galtefen.CYDETIA.Business.Model.PurchaseOrder);
+            this.xpCPurchaseOrder.ObjectType = typeof(Galtefen.JSMS.Business.Model.PurchaseOrder);
             this.xpCPurchaseOrder.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCPurchaseOrder_ResolveSession);
             // 
             // ProductDetailViewConvertedLayout
@@ -420,7 +420,7 @@ namespace Galtefen.CYDETIA.Application.Product
             // 
             // xpcShippingAddresses
             // 
-            this.xpcShippingAddresses.ObjectType = typeof(Galtefen.CYDETIA.Business.Model.ProductVendorShippingAddress);
+            this.xpcShippingAddresses.ObjectType = typeof(Galtefen.JSMS.Business.Model.ProductVendorShippingAddress);
             this.xpcShippingAddresses.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCPurchaseOrder_ResolveSession);
             // 
             // btnExcelImport

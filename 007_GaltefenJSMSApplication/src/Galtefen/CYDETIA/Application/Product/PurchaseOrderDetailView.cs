@@ -27,6 +27,8 @@ using System.Windows.Forms;
 using static Galtefen.JSMS.Application.Helpers.GridHelper;
 using Galtefen.JSMS.Application.Helper;
 using Galtefen.JSMS.Application.Inventory.PurchaseOrder;
+using Galtefen.JSMS.Application.LabelExport;
+using ProductSearch = Galtefen.JSMS.Application.ProductSearch;
 
 namespace Galtefen.CYDETIA.Application.Product
 {
