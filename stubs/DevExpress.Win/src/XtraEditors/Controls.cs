@@ -167,7 +167,16 @@ namespace DevExpress.XtraEditors
     public class SplitContainerControl : SplitContainer
     {
         SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1; int splitterPosition = -1; bool collapsed;
-        public SplitContainerControl() { SplitterMoved += (s, e) => SplitterPositionChanged?.Invoke(this, e); }
+        readonly SplitGroupPanel panel1 = new SplitGroupPanel { Dock = DockStyle.Fill }, panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
+        public SplitContainerControl()
+        {
+            SplitterMoved += (s, e) => SplitterPositionChanged?.Invoke(this, e);
+            base.Panel1.Controls.Add(panel1);
+            base.Panel2.Controls.Add(panel2);
+        }
+        /// <summary>The sides are SplitGroupPanels that fill the split container's own panels, so a form can begin and end their initialization.</summary>
+        public new SplitGroupPanel Panel1 => panel1;
+        public new SplitGroupPanel Panel2 => panel2;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
@@ -184,6 +193,13 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); TryApply(); }
         
+    }
+
+    /// <summary>One side of a SplitContainerControl.</summary>
+    public class SplitGroupPanel : Panel, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class SplitterControl : Splitter
