@@ -589,7 +589,6 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 				_customer.createNewPhone(txtPhone.Text);
 			_customer.PriceLevel = lkPriceLevel.EditValue == null ? null : _uow.GetObjectByKey<PriceLevel>(lkPriceLevel.EditValue);
 			_uow.CommitChanges();
-			xpCollectionMain.CriteriaString = "";
 			loadCustomer(_customer.id);
 		}
 

@@ -35,10 +35,13 @@ namespace Galtefen.JSMS.Application.Controls.BaseForms
         /// <summary>The screen's unit of work, in which its lookups and lists load.</summary>
         protected UnitOfWork unitOfWork => _unitOfWork ?? (_unitOfWork = currentSession.BeginUnitOfWork());
 
-        /// <summary>Hands the screen's unit of work to a data source that asks for a session.</summary>
+        /// <summary>
+        /// Hands the screen's unit of work to a data source that asks for a session, unless the
+        /// screen's own handler (one that keeps its unit of work in a field) has already given one.
+        /// </summary>
         protected void ResolveSession(object sender, ResolveSessionEventArgs e)
         {
-            e.Session = unitOfWork;
+            e.Session = e.Session ?? unitOfWork;
         }
 
         /// <summary>Lets a lookup's collection load through the screen's unit of work.</summary>

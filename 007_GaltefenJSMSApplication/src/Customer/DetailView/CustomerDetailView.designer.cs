@@ -212,6 +212,15 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
             // 
             // data sources
             // 
+            this.xpCollectionMain.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCState_ResolveSession);
+            this.xpCState.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCState_ResolveSession);
+            this.xpCCity.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCState_ResolveSession);
+            this.xpcSuffix.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCState_ResolveSession);
+            this.xpcPrefix.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCState_ResolveSession);
+            this.xpcAddressType.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCState_ResolveSession);
+            this.xpcPhoneType.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCState_ResolveSession);
+            this.xpcEventType.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCState_ResolveSession);
+            this.xpCollection1.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpCState_ResolveSession);
             this.xpCollectionMain.ObjectType = typeof(Galtefen.JSMS.Business.Model.Customer);
             this.xpCollectionMain.DeleteObjectOnRemove = true;
             this.xpCState.ObjectType = typeof(Galtefen.JSMS.Business.Model.State);
