@@ -124,7 +124,11 @@ namespace Galtefen.JSMS.Business.Model
             // sold, a returned line takes a return reason, a reserved line is held in a location.
             BUNDLE = Sale,
             merchandise = Return,
-            not_merchandise = ReserveAndSale
+            not_merchandise = ReserveAndSale,
+
+            // The line detail view's restocking fee line: a type of its own, which the view keeps
+            // to a quantity of -100 to 0.
+            restockingfee = 40
         }
 
         public enum DiscountType

@@ -8,6 +8,7 @@ using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Helpers;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Services.Reports;
+using AppSession = Galtefen.JSMS.Business.Services.Framework.Services.Security.AppSession;
 
 namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
     public partial class ReceiptPrintEmail : BaseForm {
@@ -43,7 +44,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
 
             // Send blocks the form until the SMTP server answers, and SMTP errors surface from
             // this handler.
-            EmailHelper.getSmtpClient(_was.settings).Send(email);
+            EmailHelperObsolete.getSmtpClient(_was.settings).Send(email);
         }
 
 

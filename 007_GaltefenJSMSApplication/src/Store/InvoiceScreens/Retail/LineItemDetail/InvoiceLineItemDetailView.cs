@@ -64,7 +64,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
                 // Quantity is whole units only; form2obj truncates whatever the spinner holds.
                 seQTY.Properties.IsFloatValue = false;
 
-                if (_idm.invoiceDetail.invoiceDetailType == InvoiceDetail.InvoiceDetailType.refund)
+                if (_idm.invoiceDetail.invoiceDetailType == InvoiceDetail.InvoiceDetailType.Return)
                 {
                     seQTY.Properties.MinValue = 0;
                     seQTY.Properties.MaxValue = 10000;
@@ -105,7 +105,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
 
                 // Discount and comments stay editable only for an ecset product that is not a kit
                 // component and only when prices may be updated.
-                bool readOnlyForECsetLot = (!(_idm.canUpdatePrices()) || _idm.invoiceDetail.product.productType != Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.ecset || _idm.invoiceDetail.refKitProductDetail != null);
+                bool readOnlyForECsetLot = (!(_idm.canUpdatePrices()) || (int)_idm.invoiceDetail.product.productType != (int)Galtefen.Charm.Objects.Specs.Store.Inventory.ProductType.ecset || _idm.invoiceDetail.refKitProductDetail != null);
                 // These settings replace the earlier discount locks, so !disc is applied again to
                 // keep the discount permission in force.
                 imageComboBoxEdit1.Properties.ReadOnly = readOnlyForECsetLot || !(disc);
@@ -189,12 +189,12 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
             _idm.invoiceDetail.listPrice = decimal.Parse(txtListPrice.EditValue.ToString());
             _idm.invoiceDetail.discountType = (Galtefen.JSMS.Business.Model.InvoiceDetail.DiscountType)imageComboBoxEdit1.EditValue;
             _idm.invoiceDetail.discountAmount = decimal.Parse(edtAmount.EditValue.ToString());
-            _idm.invoiceDetail.discountPercent = _idm.invoiceDetail.discountType == Galtefen.JSMS.Business.Model.InvoiceDetail.DiscountType.percenterror ? edtPercent.Value : 0;
+            _idm.invoiceDetail.discountPercent = _idm.invoiceDetail.discountType == Galtefen.JSMS.Business.Model.InvoiceDetail.DiscountType.Percent ? edtPercent.Value : 0;
             // Any fraction is dropped, so 2.9 becomes 2.
             _idm.invoiceDetail.qty = Convert.ToInt32(Math.Truncate(seQTY.Value));
             // This compares against the old location, so it must run before the location is
             // replaced below.
-            if (_idm.invoiceDetail.Invoice.state == Invoice.InvoiceState.pickup && _idm.invoiceDetail.location.id != Convert.ToInt32(lkLocation.EditValue))
+            if (_idm.invoiceDetail.Invoice.state == Invoice.InvoiceState.ReadyForPickup && _idm.invoiceDetail.location.id != Convert.ToInt32(lkLocation.EditValue))
             {
                 _idm.updateLocationForProductLog(Convert.ToInt32(lkLocation.EditValue), _idm.invoiceDetail.product.id);
             }
@@ -248,7 +248,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
             // text of an enum value.
             if (imageComboBoxEdit1.EditValue != null)
             {
-                if (imageComboBoxEdit1.EditValue.ToString() == ((int)InvoiceDetail.DiscountType.none).ToString())
+                if (imageComboBoxEdit1.EditValue.ToString() == ((int)InvoiceDetail.DiscountType.None).ToString())
                 {
                     edtAmount.Visible = false;
                     lblPercent.Visible = false;
@@ -257,7 +257,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
                     obj2formPrice();
                 }
 
-                if (imageComboBoxEdit1.EditValue.ToString() == ((int)InvoiceDetail.DiscountType.percenterror).ToString())
+                if (imageComboBoxEdit1.EditValue.ToString() == ((int)InvoiceDetail.DiscountType.Percent).ToString())
                 {
                     lblPercent.Visible = true;
                     edtPercent.Visible = true;
@@ -270,7 +270,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
                     obj2formPrice();
                 }
 
-                if (imageComboBoxEdit1.EditValue.ToString() == ((int)InvoiceDetail.DiscountType.amounterror).ToString())
+                if (imageComboBoxEdit1.EditValue.ToString() == ((int)InvoiceDetail.DiscountType.Fixed).ToString())
                 {
                     edtPercent.Visible = false;
                     lblPercent.Visible = false;
@@ -280,7 +280,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
                     obj2formPrice();
                 }
 
-                if (imageComboBoxEdit1.EditValue.ToString() == ((int)InvoiceDetail.DiscountType.backoutvatooss).ToString())
+                if (imageComboBoxEdit1.EditValue.ToString() == ((int)InvoiceDetail.DiscountType.BackoutTax).ToString())
                 {
                     edtPercent.Visible = false;
                     lblPercent.Visible = false;
@@ -294,7 +294,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
 
         private void edtPercent_EditValueChanged(object sender, EventArgs e)
         {
-            _idm.invoiceDetail.discountPercent = _idm.invoiceDetail.discountType == InvoiceDetail.DiscountType.percenterror ? edtPercent.Value : 0;
+            _idm.invoiceDetail.discountPercent = _idm.invoiceDetail.discountType == InvoiceDetail.DiscountType.Percent ? edtPercent.Value : 0;
             _idm.updateTotals();
             updateVisiblilty();
         }

@@ -9,6 +9,7 @@ using Galtefen.JSMS.Application.Properties;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Compliance;
+using Galtefen.Charm.Objects.Specs.Store.Compliance;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 using Galtefen.JSMS.Business.Services.ReceiptPrinting.Services;
@@ -59,9 +60,9 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Receipts
 
             pnlProgress.Visible = false;
 
-            // Out-of-date uploads and a block both show the blocking panel with only a close
-            // button, and the printer list is never loaded, so nothing can print.
-            if (result == ComplianceCheckResult.AmlFicaUploadsOutOfdate || result == ComplianceCheckResult.IsBlocked)
+            // A block shows the blocking panel with only a close button, and the printer list is
+            // never loaded, so nothing can print.
+            if (result == ComplianceCheckResult.ComplianceEventsBlockInvoice)
             {
                 panelControl1.Visible = true;
                 panelControl1.BringToFront();

@@ -67,7 +67,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Ultra
                 else
                 {
                     _logger.Info("Printing Ultra Voucher to : {0}", receiptPrinter.PrinterId);
-                    var ret = receiptPrinterService.PrintReceipt(Invoice.id, receiptPrinter.PrinterId, 1, receiptPrinterType: ReceiptTypeToPrint.ReceiptWithAmounts);
+                    var ret = receiptPrinterService.PrintReceipt(Invoice.id, receiptPrinter.PrinterId, 1, receiptType: ReceiptTypeToPrint.ReceiptWithAmounts);
                     _logger.Info("Ret Val = {0}", ret);
                 }
 
