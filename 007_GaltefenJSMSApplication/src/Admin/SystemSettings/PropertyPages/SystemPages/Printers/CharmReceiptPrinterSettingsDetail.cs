@@ -109,7 +109,7 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
             // Any other type leaves the enabled states as they were.
             switch (pt)
             {
-                case CharmReceiptPrinter.PrinterType.Windows:
+                case CharmReceiptPrinter.PrinterType.WindowsPrinter:
                     leWindowsPrinters.Enabled = true;
                     txtInputFolder.Enabled = false;
                     txtOutputPath.Enabled = false;
@@ -118,7 +118,7 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
                     txtLocationNumber.Enabled = false;
                     leDeviceTypes.Enabled = false;
                     break;
-                case CharmReceiptPrinter.PrinterType.File:
+                case CharmReceiptPrinter.PrinterType.SpoolerFiscal:
                     leWindowsPrinters.Enabled = false;
                     txtInputFolder.Enabled = true;
                     txtOutputPath.Enabled = true;
@@ -127,7 +127,7 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
                     txtLocationNumber.Enabled = false;
                     leDeviceTypes.Enabled = false;
                     break;
-                case CharmReceiptPrinter.PrinterType.FermaUSBPOS:
+                case CharmReceiptPrinter.PrinterType.DspFerma:
                     leWindowsPrinters.Enabled = false;
                     txtInputFolder.Enabled = true;
                     txtOutputPath.Enabled = true;
