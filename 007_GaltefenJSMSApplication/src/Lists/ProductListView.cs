@@ -33,6 +33,32 @@ public class ProductListView : BaseListViewControl
         }
         Controls.Add(gcProducts);
         gcProducts.BringToFront();
+        ListViewItemDoubleClicked += (sender, item) =>
+        {
+            if (item is Business.Model.Product product)
+            {
+                openProduct(product);
+            }
+        };
+    }
+
+    /// <summary>A row stands for its product, which the product screen shows.</summary>
+    public override object selectedItemTranslate(object value)
+    {
+        return value is ProductList row && dataSource != null ? dataSource.Session.GetObjectByKey<Business.Model.Product>(row.id) : value;
+    }
+
+    /// <summary>Opens the product screen on the row, stepping through the list with Next and Previous.</summary>
+    private void openProduct(Business.Model.Product product)
+    {
+        using (var detailView = new Galtefen.JSMS.Application.Product.ProductDetailView(was))
+        {
+            detailView.loadProduct(product);
+            manageScrollableDetailView(detailView);
+            detailView.ShowDialog(this);
+            unManagerScrollableDetailView(detailView);
+        }
+        refreshData();
     }
 
     public IAppSession AppSession { get; set; }

@@ -545,9 +545,6 @@ namespace Galtefen.JSMS.Application.Product
             this.CurrentStyleNumber = _product.styleNumber;
             this._checkedForChanges = false;
 
-            this.manageDataSource(xpcVendor);
-            this.manageDataSource(xpcDepartment);
-            this.manageDataSource(xpcCategories);
             for (int i = 0; i < chkCategories.Items.Count; i++)
             {
                 var category = chkCategories.Items[i].Value as ProductCategory;
