@@ -93,8 +93,15 @@ namespace DevExpress.XtraTab
             var sel = SelectedTabPage;
             try
             {
-                base.TabPages.Clear();
-                foreach (var p in want) base.TabPages.Add(p);
+                // Pages are taken out and put in one by one: clearing the strip while it holds the focus
+                // makes Mono's TabControl read the removed selected page.
+                foreach (var p in have) if (!want.Contains(p)) base.TabPages.Remove(p);
+                for (int i = 0; i < want.Count; i++)
+                {
+                    if (i < base.TabPages.Count && base.TabPages[i] == want[i]) continue;
+                    if (base.TabPages.Contains(want[i])) base.TabPages.Remove(want[i]);
+                    base.TabPages.Insert(i, want[i]);
+                }
                 if (sel != null && want.Contains(sel)) base.SelectedTab = sel;
             }
             finally { syncing = false; }
