@@ -583,6 +583,7 @@ namespace Galtefen.JSMS.Business.Model {
         }
 
         public override bool validate() {
+            clearErrors();
             if (string.IsNullOrWhiteSpace(lastName)) {
                 this.errors.Add("", "Last Name Is Required");
             }
