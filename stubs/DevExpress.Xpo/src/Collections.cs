@@ -107,8 +107,17 @@ namespace DevExpress.Xpo
             set => Criteria = CriteriaOperator.Parse(value);
         }
 
-        public void BeginInit() { }
-        public void EndInit() { }
+        bool _initializing;
+
+        /// <summary>Between BeginInit and EndInit (a designer setting the collection up) nothing loads: the collection reads as empty.</summary>
+        public void BeginInit() { _initializing = true; }
+
+        /// <summary>Ends the set-up and tells the bound controls, which then load the collection.</summary>
+        public void EndInit()
+        {
+            _initializing = false;
+            Changed();
+        }
 
         /// <summary>Loads the collection and then calls the callback (with the error, if loading failed).</summary>
         public bool LoadAsync(Helpers.AsyncLoadObjectsCallback callback)
@@ -162,6 +171,7 @@ namespace DevExpress.Xpo
         {
             get
             {
+                if (_items == null && _initializing) return new List<object>();
                 if (_items == null) LoadItems();
                 return _items;
             }
