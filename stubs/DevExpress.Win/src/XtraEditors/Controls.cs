@@ -339,9 +339,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list of items with check boxes on a WinForms CheckedListBox.</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, System.ComponentModel.ISupportInitialize
     {
         public CheckedListBoxControl() { CheckOnClick = true; }
+        /// <summary>The designer sets the list up between these: its items are drawn once, at the end.</summary>
+        public void BeginInit() => BeginUpdate();
+        public void EndInit() => EndUpdate();
         public new CheckedListBoxItemCollection Items => itemsWrap ?? (itemsWrap = new CheckedListBoxItemCollection(this));
         CheckedListBoxItemCollection itemsWrap;
         internal ObjectCollection BaseItems => base.Items;
