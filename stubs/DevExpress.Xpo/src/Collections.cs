@@ -13,7 +13,9 @@ namespace DevExpress.Xpo
     public class SortProperty
     {
         public SortProperty() { }
-        public SortProperty(string propertyName, SortingDirection direction) : this(new OperandProperty(propertyName), direction) { }
+        /// <summary>The property to sort by, named plainly or in criteria syntax ("[name]", as designers write it).</summary>
+        public SortProperty(string propertyName, SortingDirection direction)
+            : this(propertyName != null && propertyName.StartsWith("[") ? CriteriaOperator.Parse(propertyName) : new OperandProperty(propertyName), direction) { }
         public SortProperty(CriteriaOperator property, SortingDirection direction)
         {
             Property = property;
