@@ -232,6 +232,7 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        protected override void OnLoad(EventArgs e) { BindingRefresh.Attach(this); base.OnLoad(e); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
@@ -249,6 +250,7 @@ namespace DevExpress.XtraEditors
     public class XtraUserControl : UserControl
     {
         public XtraUserControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        protected override void OnLoad(EventArgs e) { BindingRefresh.Attach(this); base.OnLoad(e); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
