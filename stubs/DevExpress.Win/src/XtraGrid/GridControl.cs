@@ -114,8 +114,9 @@ namespace DevExpress.XtraGrid
             Grid.RowValidated += (s, e) => { if (!rebuilding && View != null && dirtyRows.Remove(e.RowIndex)) View.RaiseRowUpdated(e.RowIndex); };
             Grid.DataError += (s, e) => { e.ThrowException = false; View?.RaiseInvalidValueException(new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs(e.Exception?.Message, e.Exception, null)); };
             Grid.CurrentCellDirtyStateChanged += (s, e) => { if (Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
-            Grid.Click += (s, e) => View?.RaiseClick(e);
-            Grid.DoubleClick += (s, e) => View?.RaiseDoubleClick(e);
+            // A click on the rows is a click on the grid control as well as on its view.
+            Grid.Click += (s, e) => { View?.RaiseClick(e); OnClick(e); };
+            Grid.DoubleClick += (s, e) => { View?.RaiseDoubleClick(e); OnDoubleClick(e); };
             Grid.KeyDown += (s, e) => { ProcessGridKey?.Invoke(this, e); if (e.Handled) return; View?.RaiseKeyDown(e); if (!e.Handled) OnKeyDown(e); };
             Controls.Add(EmbeddedNavigator);
             Grid.KeyUp += (s, e) => View?.RaiseKeyUp(e);
