@@ -144,7 +144,8 @@ namespace DevExpress.Xpo
         public CriteriaOperator Criteria
         {
             get => _criteria;
-            set { _criteria = value; _items = null; }
+            // New criteria reload the collection: bound controls are told (ListChanged, Reset).
+            set { _criteria = value; _items = null; Changed(); }
         }
 
         /// <summary>A filter applied to the loaded objects.</summary>
@@ -239,6 +240,26 @@ namespace DevExpress.Xpo
             ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.ItemAdded, _items.Count - 1));
         }
 
+        bool _changing;
+
+        /// <summary>An object whose reference now names (or no longer names) this collection's owner
+        /// joins (or leaves) it as an Add or Remove would, with CollectionChanged before and after.</summary>
+        internal void AddByReference(object obj)
+        {
+            if (_items == null || _items.Contains(obj)) return;
+            if (!_changing) CollectionChanged?.Invoke(this, new XPCollectionChangedEventArgs(XPCollectionChangedType.BeforeAdd, obj));
+            AddInternal(obj);
+            if (!_changing) CollectionChanged?.Invoke(this, new XPCollectionChangedEventArgs(XPCollectionChangedType.AfterAdd, obj, _items.Count - 1));
+        }
+
+        internal void RemoveByReference(object obj)
+        {
+            if (_items == null || !_items.Contains(obj)) return;
+            if (!_changing) CollectionChanged?.Invoke(this, new XPCollectionChangedEventArgs(XPCollectionChangedType.BeforeRemove, obj));
+            RemoveInternal(obj);
+            if (!_changing) CollectionChanged?.Invoke(this, new XPCollectionChangedEventArgs(XPCollectionChangedType.AfterRemove, obj));
+        }
+
         internal void RemoveInternal(object obj)
         {
             if (_items == null) return;
@@ -265,7 +286,9 @@ namespace DevExpress.Xpo
                 else
                 {
                     var _ = Items;
-                    _member.AssociatedMember.SetValue(item, _owner);
+                    _changing = true;
+                    try { _member.AssociatedMember.SetValue(item, _owner); }
+                    finally { _changing = false; }
                     AddInternal(item);
                 }
             }
@@ -292,7 +315,9 @@ namespace DevExpress.Xpo
                 }
                 else
                 {
-                    if (ReferenceEquals(_member.AssociatedMember.GetValue(item), _owner)) _member.AssociatedMember.SetValue(item, null);
+                    _changing = true;
+                    try { if (ReferenceEquals(_member.AssociatedMember.GetValue(item), _owner)) _member.AssociatedMember.SetValue(item, null); }
+                    finally { _changing = false; }
                     RemoveInternal(item);
                 }
             }
