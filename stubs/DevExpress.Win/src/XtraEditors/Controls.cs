@@ -347,6 +347,8 @@ namespace DevExpress.XtraEditors
         /// <summary>The designer sets the list up between these: its items are drawn once, at the end.</summary>
         public void BeginInit() => BeginUpdate();
         public void EndInit() => EndUpdate();
+        /// <summary>Kept as set: the WinForms check list selects one item at a time, and its checks are what the list holds.</summary>
+        public new System.Windows.Forms.SelectionMode SelectionMode { get; set; } = System.Windows.Forms.SelectionMode.One;
         public new CheckedListBoxItemCollection Items => itemsWrap ?? (itemsWrap = new CheckedListBoxItemCollection(this));
         CheckedListBoxItemCollection itemsWrap;
         internal ObjectCollection BaseItems => base.Items;
