@@ -254,7 +254,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
             this.lkPrefix.Properties.DataSource = this.xpcPrefix;
             this.lkPrefix.Properties.DisplayMember = "description";
             this.lkPrefix.Properties.ObjectClassInfo = typeof(Galtefen.JSMS.Business.Model.Prefix).FullName;
-            this.lkPrefix.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpCollectionMain, "prefix", true));
+            this.lkPrefix.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpCollectionMain, "prefix", true) { DataSourceNullValue = null });
             this.labelControl4.Location = new System.Drawing.Point(196, 92);
             this.labelControl4.Text = "Suffix";
             this.lkSuffix.Location = new System.Drawing.Point(236, 89);
@@ -263,7 +263,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
             this.lkSuffix.Properties.DataSource = this.xpcSuffix;
             this.lkSuffix.Properties.DisplayMember = "description";
             this.lkSuffix.Properties.ObjectClassInfo = typeof(Galtefen.JSMS.Business.Model.Suffix).FullName;
-            this.lkSuffix.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpCollectionMain, "suffix", true));
+            this.lkSuffix.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpCollectionMain, "suffix", true) { DataSourceNullValue = null });
             this.labelControl5.Location = new System.Drawing.Point(12, 118);
             this.labelControl5.Text = "E-mail";
             this.txtEmailAddress.Location = new System.Drawing.Point(100, 115);
@@ -283,7 +283,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
             this.dtDOB.Location = new System.Drawing.Point(100, 167);
             this.dtDOB.Name = "dtDOB";
             this.dtDOB.Size = new System.Drawing.Size(200, 20);
-            this.dtDOB.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpCollectionMain, "DOB", true));
+            this.dtDOB.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpCollectionMain, "DOB", true) { DataSourceNullValue = null });
             this.lbCompany.Location = new System.Drawing.Point(320, 40);
             this.lbCompany.Text = "Company";
             this.txtCompany.Location = new System.Drawing.Point(400, 37);
