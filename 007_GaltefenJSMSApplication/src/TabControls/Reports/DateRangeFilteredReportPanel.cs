@@ -50,6 +50,19 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
             rptDateSelection1.initWith(DatePeriodCalculator.Period.day, 0, DateTime.Today, DateTime.Today);
         }
 
+        /// <summary>
+        /// A panel built while its tab is hidden has no window yet, and its report controls drop
+        /// the first refresh; it loads the period when it is first shown.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (was != null)
+            {
+                refresh();
+            }
+        }
+
         public override async void refresh()
         {
             base.refresh();
