@@ -101,20 +101,22 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
         {
             if (_views.Count < 2)
                 return;
-            var view = _views.Pop();
-            pnlView.Controls.Remove(view);
-            view.Dispose();
+            DisposeView(_views.Pop());
             _views.Peek().Visible = true;
         }
 
         private void ClearViews()
         {
             while (_views.Count > 0)
-            {
-                var view = _views.Pop();
-                pnlView.Controls.Remove(view);
-                view.Dispose();
-            }
+                DisposeView(_views.Pop());
+        }
+
+        private void DisposeView(Control view)
+        {
+            pnlView.Controls.Remove(view);
+            // The type step's own Dispose releases its view model.
+            (view as PaymentTypeSelectionView)?.Dispose();
+            view.Dispose();
         }
 
         /// <summary>
