@@ -469,8 +469,12 @@ namespace DevExpress.XtraBars
         {
             drop?.Close();
             Visible = true;
+            // The container keeps the font it had on its form: hosted in the drop-down it would take
+            // the menu font, whose lines no longer fit the labels laid out for the form's.
+            var font = Font;
             drop = new ToolStripDropDown { AutoSize = false, Size = Size, Padding = Padding.Empty };
             var host = new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = Padding.Empty, Padding = Padding.Empty };
+            Font = font;
             drop.Items.Add(host);
             drop.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
             drop.Show(screenPoint);

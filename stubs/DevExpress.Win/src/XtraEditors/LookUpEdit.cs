@@ -13,6 +13,7 @@ namespace DevExpress.XtraEditors
         protected ComboBox Combo => (ComboBox)Inner;
         IList rows = new object[0];
         IBindingList watched;
+        bool stale;
         public LookUpEditBase()
         {
             HookCombo(Combo);
@@ -24,6 +25,8 @@ namespace DevExpress.XtraEditors
                 SetEditValue(i >= 0 && i < rows.Count ? Properties.GetRowValue(rows[i]) : null, false);
             };
             Combo.KeyDown += (s, e) => { if (e.KeyCode == Keys.Delete && !Properties.ReadOnly && Properties.AllowNullInput != DevExpress.Utils.DefaultBoolean.False) EditValue = null; };
+            Combo.Enter += (s, e) => { if (stale) Fill(); };
+            Combo.DropDown += (s, e) => { if (stale) Fill(); };
         }
         protected override Control CreateInner() => new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, IntegralHeight = false };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEditBase();
@@ -43,6 +46,22 @@ namespace DevExpress.XtraEditors
                 watched = list;
                 if (watched != null) watched.ListChanged += OnListChanged;
             }
+            // As the real editor, the rows are read when they are needed: to show a value, or when the
+            // editor takes the focus or opens its list (a data source may not be ready before then).
+            if (EditValue == null && !Combo.Focused && !Combo.DroppedDown)
+            {
+                stale = true;
+                rows = new object[0];
+                updatingView = true;
+                try { Combo.Items.Clear(); } finally { updatingView = false; }
+                return;
+            }
+            Fill();
+        }
+        void Fill()
+        {
+            var p = Properties;
+            stale = false;
             rows = p.GetRows();
             updatingView = true;
             try
@@ -59,6 +78,7 @@ namespace DevExpress.XtraEditors
         protected override void UpdateView()
         {
             if (!(Inner is ComboBox cb)) return;
+            if (stale && EditValue != null) { Fill(); return; }
             updatingView = true;
             try
             {
