@@ -746,8 +746,8 @@ namespace DevExpress.Xpo
         internal void ReferenceChanged(PersistentBase obj, XPMemberInfo member, PersistentBase oldOwner, PersistentBase newOwner)
         {
             var collectionName = member.AssociatedMember.Name;
-            oldOwner?.FindLoadedCollection(collectionName)?.RemoveInternal(obj);
-            newOwner?.FindLoadedCollection(collectionName)?.AddInternal(obj);
+            oldOwner?.FindLoadedCollection(collectionName)?.RemoveByReference(obj);
+            newOwner?.FindLoadedCollection(collectionName)?.AddByReference(obj);
         }
 
         internal void LinkChanged(XPMemberInfo member, PersistentBase owner, PersistentBase item, bool add)
