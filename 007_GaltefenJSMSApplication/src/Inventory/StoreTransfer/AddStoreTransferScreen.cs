@@ -45,6 +45,13 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
             _vm.PropertyChanged += (o, args) => UpdateFromViewModel();
             UpdateFromViewModel();
 
+            // What is typed or picked goes onto the order at once, so the stage buttons follow it
+            // and a refresh of the screen shows it again.
+            lkLocation.EditValueChanged += (o, args) => { if (!_updating && !lkLocation.Properties.ReadOnly) _ro.location = lkLocation.EditValue as ProductLocation; };
+            lkStore.EditValueChanged += (o, args) => { if (!_updating && !lkStore.Properties.ReadOnly) _ro.RefStoreMasterId = lkStore.EditValue == null ? (int?)null : Convert.ToInt32(lkStore.EditValue); };
+            txtTrackingNumber.EditValueChanged += (o, args) => { if (!_updating && !txtTrackingNumber.Properties.ReadOnly) _ro.ShippingTrackingNumber = txtTrackingNumber.Text; };
+            txtComments.EditValueChanged += (o, args) => { if (!_updating && !txtComments.Properties.ReadOnly) _ro.comments = txtComments.Text; };
+
             await _vm.InitializeAfterLoad();
 
             lkStore.Properties.DataSource = _vm.Stores;
