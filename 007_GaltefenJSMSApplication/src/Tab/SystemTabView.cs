@@ -12,8 +12,8 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 namespace Galtefen.JSMS.Application.Tab
 {
     /// <summary>
-    /// The system tab of the main window: it opens the settings tree, the users (with the session's user rights) and a
-    /// new promotion.
+    /// The system tab of the main window: it opens the settings tree, the users and the groups (with the session's user
+    /// rights) and a new promotion.
     /// </summary>
     public class SystemTabView : BaseTabControlView
     {
@@ -21,6 +21,7 @@ namespace Galtefen.JSMS.Application.Tab
         private FlowLayoutPanel buttons;
         private SimpleButton sbSettings;
         private SimpleButton sbUsers;
+        private SimpleButton sbGroups;
         private SimpleButton sbNewPromotion;
 
         public SystemTabView()
@@ -34,6 +35,7 @@ namespace Galtefen.JSMS.Application.Tab
         {
             this.was = was as AppSession;
             sbUsers.Enabled = this.was != null && this.was.secCheck(SecDefs.SYSTEM_USERS);
+            sbGroups.Enabled = this.was != null && this.was.secCheck(SecDefs.SYSTEM_GROUPS);
         }
 
         private void sbSettings_Click(object sender, EventArgs e)
@@ -52,6 +54,18 @@ namespace Galtefen.JSMS.Application.Tab
             }
         }
 
+        /// <summary>The security groups (SecurityGroupsControl) in a window of their own.</summary>
+        private void sbGroups_Click(object sender, EventArgs e)
+        {
+            using (var form = new XtraForm { Text = "Groups", ClientSize = new System.Drawing.Size(500, 400), StartPosition = FormStartPosition.CenterParent })
+            {
+                var groups = new SecurityGroupsControl { Dock = DockStyle.Fill, session = was };
+                groups.initControls(was);
+                form.Controls.Add(groups);
+                form.ShowDialog(this);
+            }
+        }
+
         private void sbNewPromotion_Click(object sender, EventArgs e)
         {
             using (var form = new PromotionsPanelDetailForm())
@@ -65,10 +79,11 @@ namespace Galtefen.JSMS.Application.Tab
             this.buttons = new FlowLayoutPanel();
             this.sbSettings = new SimpleButton();
             this.sbUsers = new SimpleButton();
+            this.sbGroups = new SimpleButton();
             this.sbNewPromotion = new SimpleButton();
             this.SuspendLayout();
             this.buttons.Dock = DockStyle.Fill;
-            this.buttons.Controls.AddRange(new Control[] { this.sbSettings, this.sbUsers, this.sbNewPromotion });
+            this.buttons.Controls.AddRange(new Control[] { this.sbSettings, this.sbUsers, this.sbGroups, this.sbNewPromotion });
             this.sbSettings.Name = "sbSettings";
             this.sbSettings.Text = "System Settings";
             this.sbSettings.Size = new System.Drawing.Size(160, 40);
@@ -77,6 +92,10 @@ namespace Galtefen.JSMS.Application.Tab
             this.sbUsers.Text = "Users";
             this.sbUsers.Size = new System.Drawing.Size(160, 40);
             this.sbUsers.Click += new EventHandler(this.sbUsers_Click);
+            this.sbGroups.Name = "sbGroups";
+            this.sbGroups.Text = "Groups";
+            this.sbGroups.Size = new System.Drawing.Size(160, 40);
+            this.sbGroups.Click += new EventHandler(this.sbGroups_Click);
             this.sbNewPromotion.Name = "sbNewPromotion";
             this.sbNewPromotion.Text = "New Promotion";
             this.sbNewPromotion.Size = new System.Drawing.Size(160, 40);
