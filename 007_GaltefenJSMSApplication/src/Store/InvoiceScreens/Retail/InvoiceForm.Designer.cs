@@ -388,7 +388,8 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                 this.barButtonItem1, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barStaticItem1});
             this.barManager1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
                 this.repositoryItemButtonEdit1, this.repositoryItemLookUpEdit1});
-            this.barManager1.Bars.AddRange(new Bar[] { this.bar2, this.bar1, this.barStatus });
+            // The strip added last docks outermost: the actions bar stands above the entry bar.
+            this.barManager1.Bars.AddRange(new Bar[] { this.bar1, this.bar2, this.barStatus });
             this.barManager1.StatusBar = this.barStatus;
             this.barManager1.MaxItemId = 40;
 
@@ -396,33 +397,33 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             // groupControl2: the customer
             // 
             this.lblCustomerName.Appearance.Font = new Font("Tahoma", 10F, FontStyle.Bold);
-            SetLabel(this.lblCustomerName, "", 8, 4, 380);
-            SetLabel(this.lblCompnayName, "", 8, 24, 380);
-            SetLabel(this.lblClientId, "", 8, 42, 190);
-            SetLabel(this.lblTaxType, "", 200, 42, 190);
-            SetLabel(this.lbBillingTitle, "Bill To:", 8, 62, 50);
-            SetLabel(this.lblCustAddress1, "", 58, 62, 140);
-            SetLabel(this.lblCustAddress2, "", 58, 78, 140);
-            SetLabel(this.lblCustCityStateZip, "", 58, 94, 140);
-            SetLabel(this.lbShippingTitle, "Ship To:", 200, 62, 50);
-            SetLabel(this.lbShippingAddress1, "", 250, 62, 140);
-            SetLabel(this.lbShippingAddress2, "", 250, 78, 140);
-            SetLabel(this.lbShippingAddress3, "", 250, 94, 140);
-            SetLabel(this.lblCustEmail, "", 8, 114, 380);
-            SetLabel(this.lbHomePhone, "", 8, 132, 190);
-            SetLabel(this.lbWorkPhone, "", 200, 132, 190);
-            SetLabel(this.lblCustomerHomePhone, "", 8, 150, 1);
-            SetLabel(this.lblCustomerWorkPhone, "", 200, 150, 1);
-            SetLabel(this.lbNotes, "Notes:", 8, 150, 50);
-            SetLabel(this.lblCustomerNotes, "", 58, 150, 330);
+            SetLabel(this.lblCustomerName, "", 6, 2, 350);
+            SetLabel(this.lblCompnayName, "", 6, 20, 350);
+            SetLabel(this.lblClientId, "", 6, 37, 170);
+            SetLabel(this.lblTaxType, "", 180, 37, 170);
+            SetLabel(this.lbBillingTitle, "Bill To:", 6, 55, 48);
+            SetLabel(this.lblCustAddress1, "", 54, 55, 125);
+            SetLabel(this.lblCustAddress2, "", 54, 70, 125);
+            SetLabel(this.lblCustCityStateZip, "", 54, 85, 125);
+            SetLabel(this.lbShippingTitle, "Ship To:", 180, 55, 48);
+            SetLabel(this.lbShippingAddress1, "", 228, 55, 125);
+            SetLabel(this.lbShippingAddress2, "", 228, 70, 125);
+            SetLabel(this.lbShippingAddress3, "", 228, 85, 125);
+            SetLabel(this.lblCustEmail, "", 6, 102, 350);
+            SetLabel(this.lbHomePhone, "", 6, 118, 170);
+            SetLabel(this.lbWorkPhone, "", 180, 118, 170);
+            SetLabel(this.lblCustomerHomePhone, "", 6, 134, 1);
+            SetLabel(this.lblCustomerWorkPhone, "", 180, 134, 1);
+            SetLabel(this.lbNotes, "Notes:", 6, 134, 48);
+            SetLabel(this.lblCustomerNotes, "", 54, 134, 300);
             this.btnCustomerDetail.Text = "Customer...";
-            this.btnCustomerDetail.SetBounds(8, 170, 110, 26);
+            this.btnCustomerDetail.SetBounds(6, 153, 104, 24);
             this.btnCustomerDetail.Click += new System.EventHandler(this.btnCustomerDetail_Click);
             this.btnShip.Text = "Ship To...";
-            this.btnShip.SetBounds(124, 170, 110, 26);
+            this.btnShip.SetBounds(116, 153, 104, 24);
             this.btnShip.Click += new System.EventHandler(this.simpleButton1_Click_1);
             this.btnPayAcct.Text = "Pay On Account";
-            this.btnPayAcct.SetBounds(240, 170, 120, 26);
+            this.btnPayAcct.SetBounds(226, 153, 124, 24);
             this.btnPayAcct.Click += new System.EventHandler(this.btnPayAcct_Click);
             this.pnlCustomerData.Dock = DockStyle.Fill;
             this.pnlCustomerData.AutoScroll = true;

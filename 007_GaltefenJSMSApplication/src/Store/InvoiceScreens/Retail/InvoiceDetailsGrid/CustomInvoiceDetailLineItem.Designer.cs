@@ -43,24 +43,28 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGr
             this.lblItemDescription.Click += new System.EventHandler(this.row_Click);
             this.lblItemQuantity.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lblItemQuantity.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblItemQuantity.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblItemQuantity.Location = new System.Drawing.Point(430, 14);
             this.lblItemQuantity.Size = new System.Drawing.Size(60, 20);
             this.lblItemQuantity.Name = "lblItemQuantity";
             this.lblItemQuantity.Click += new System.EventHandler(this.row_Click);
             this.lblItemPrice.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lblItemPrice.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblItemPrice.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblItemPrice.Location = new System.Drawing.Point(496, 14);
             this.lblItemPrice.Size = new System.Drawing.Size(90, 20);
             this.lblItemPrice.Name = "lblItemPrice";
             this.lblItemPrice.Click += new System.EventHandler(this.row_Click);
             this.lblItemTotal.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lblItemTotal.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblItemTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblItemTotal.Location = new System.Drawing.Point(592, 14);
             this.lblItemTotal.Size = new System.Drawing.Size(100, 20);
             this.lblItemTotal.Name = "lblItemTotal";
             this.lblItemTotal.Click += new System.EventHandler(this.row_Click);
             this.lblDiscountAmount.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lblDiscountAmount.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblDiscountAmount.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblDiscountAmount.Location = new System.Drawing.Point(592, 36);
             this.lblDiscountAmount.Size = new System.Drawing.Size(100, 20);
             this.lblDiscountAmount.Name = "lblDiscountAmount";
@@ -81,6 +85,8 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGr
             // panelControl1
             // 
             this.panelControl1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.lblItemNumber, this.lblItemDescription, this.lblItemQuantity, this.lblItemPrice, this.lblItemTotal, this.lblDiscountAmount })
+                c.BackColor = System.Drawing.Color.Transparent;
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelControl1.Controls.Add(this.lblItemNumber);
             this.panelControl1.Controls.Add(this.lblItemDescription);

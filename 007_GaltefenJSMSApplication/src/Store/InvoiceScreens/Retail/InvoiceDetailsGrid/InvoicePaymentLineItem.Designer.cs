@@ -47,6 +47,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGr
             this.lblInfo.Click += new System.EventHandler(this.row_Click);
             this.lblItemTotal.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lblItemTotal.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.lblItemTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblItemTotal.Location = new System.Drawing.Point(592, 14);
             this.lblItemTotal.Size = new System.Drawing.Size(100, 20);
             this.lblItemTotal.Name = "lblItemTotal";
@@ -63,6 +64,8 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGr
             // panelControl1
             // 
             this.panelControl1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.lblItemNumber, this.lblItemDescription, this.lblInfo, this.lblItemTotal })
+                c.BackColor = System.Drawing.Color.Transparent;
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelControl1.Controls.Add(this.lblItemNumber);
             this.panelControl1.Controls.Add(this.lblItemDescription);
