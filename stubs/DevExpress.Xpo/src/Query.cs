@@ -87,6 +87,10 @@ namespace DevExpress.Xpo
             }
             catch (TargetInvocationException e) when (e.InnerException != null)
             {
+                // SQL MAX or MIN over no rows is NULL, which XPO hands back as the default value.
+                if (e.InnerException is InvalidOperationException && expression is MethodCallExpression call
+                    && (call.Method.Name == "Max" || call.Method.Name == "Min") && rewritten.Type.IsValueType)
+                    return Activator.CreateInstance(rewritten.Type);
                 throw e.InnerException;
             }
         }
