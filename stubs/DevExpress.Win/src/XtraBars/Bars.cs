@@ -162,6 +162,8 @@ namespace DevExpress.XtraBars
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
             // The editor in the bar raises its repository item's key and button events, as the item's handlers expect.
             editor.KeyDown += (s, e) => Edit?.RaiseKeyDown(editor, e);
+            // A list the screen hands the repository item after the bar was built reaches the editor when it is used.
+            editor.Enter += (s, e) => { if (Edit is RepositoryItemLookUpEditBase lf && editor.Properties is RepositoryItemLookUpEditBase lt && !ReferenceEquals(lt.DataSource, lf.DataSource)) lt.DataSource = lf.DataSource; };
             if (editor is DevExpress.XtraEditors.ButtonEdit be && Edit is RepositoryItemButtonEdit rb) be.Properties.ButtonPressed += (s, e) => rb.RaiseButtonClick(editor, e.Button);
             var host = new ToolStripControlHost(editor) { AutoSize = false, Width = editor.Width };
             var label = string.IsNullOrEmpty(Caption) ? null : new ToolStripLabel(Caption);
