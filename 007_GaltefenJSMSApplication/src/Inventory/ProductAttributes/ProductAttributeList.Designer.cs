@@ -84,7 +84,7 @@ namespace Galtefen.JSMS.Application.Inventory.ProductAttributes
             // colTitle
             // 
             resources.ApplyResources(colTitle, "colTitle");
-            colTitle.FieldName = "Title";
+            colTitle.FieldName = "Name";
             colTitle.Name = "colTitle";
             colTitle.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem() });
             // 

@@ -67,7 +67,7 @@ namespace Galtefen.JSMS.Application.Inventory.ProductAttributes
         {
             // The title is read by field name from the focused row, so the text must match the
             // Title column's FieldName.
-            var dret = XtraMessageBox.Show (string.Format(ProductAttributeResource.ProductAttribute_AreYouSureDelete, gvProductAttributes.GetFocusedRowCellValue("Title")),
+            var dret = XtraMessageBox.Show (string.Format(ProductAttributeResource.ProductAttribute_AreYouSureDelete, gvProductAttributes.GetFocusedRowCellValue("Name")),
                 ProductAttributeResource.ProductAttribute_DeleteAttribute, MessageBoxButtons.YesNo);
             if (dret == DialogResult.Yes) {
                 try {
