@@ -54,7 +54,7 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Goals
                 }));
             }
             // Active employees without a goal yet get an empty row.
-            foreach (var user in _uow.Query<User>().Where(u => !u.InActive && !u.IsHidden).ToList())
+            foreach (var user in _uow.Query<User>().Where(u => !u.InActive).ToList().Where(u => !u.IsHidden))
             {
                 if (_rows.All(r => r.User.id != user.id))
                 {
@@ -114,7 +114,7 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Goals
             public EmployeeGoalRow(User user)
             {
                 User = user;
-                Employee = user.Name;
+                Employee = string.IsNullOrEmpty(user.Name) ? user.UserName : user.Name;
             }
 
             internal User User { get; }
