@@ -34,6 +34,9 @@ namespace DevExpress.Data.Linq
         public IList GetList()
         {
             if (_list != null) return _list;
+            // Nothing hands in a queryable yet (a designer sets the editor's data source before it
+            // subscribes GetQueryable): no rows now, and the query runs when they are asked for again.
+            if (GetQueryable == null) return new ArrayList();
             var e = new GetQueryableEventArgs { KeyExpression = KeyExpression, AreSourceRowsThreadSafe = AreSourceRowsThreadSafe };
             GetQueryable?.Invoke(this, e);
             _list = e.QueryableSource == null ? new ArrayList() : new ArrayList(e.QueryableSource.Cast<object>().ToList());
