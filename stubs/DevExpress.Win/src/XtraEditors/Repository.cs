@@ -198,7 +198,8 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>The rows of the data source.</summary>
         public virtual IList GetRows() => DevExpress.Data.Helpers.RowReader.GetList(DataSource);
-        public object GetRowValue(object row) => string.IsNullOrEmpty(ValueMember) ? row : DevExpress.Data.Helpers.RowReader.GetValue(row, ValueMember);
+        // ValueMember "this" makes the row itself the value, as an empty one does.
+        public object GetRowValue(object row) => string.IsNullOrEmpty(ValueMember) || ValueMember == "this" ? row : DevExpress.Data.Helpers.RowReader.GetValue(row, ValueMember);
         public string GetRowDisplay(object row)
         {
             object v = string.IsNullOrEmpty(DisplayMember) ? row : DevExpress.Data.Helpers.RowReader.GetValue(row, DisplayMember);
