@@ -26,7 +26,7 @@ namespace Charm.Tests.FiscalDocuments
     /// the queue the sale screen and the server use.
     /// </summary>
     [Collection("Business")]
-    public class FiscalDocumentsTests
+    public partial class FiscalDocumentsTests
     {
         private readonly BusinessFixture _fixture;
 

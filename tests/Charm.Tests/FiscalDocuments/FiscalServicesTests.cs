@@ -1,0 +1,105 @@
+using System;
+using System.Linq;
+using Galtefen.JSMS.Business.Constants;
+using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Business.Model.FiscalDocuments;
+using Galtefen.JSMS.Business.Model.Lookups;
+using Galtefen.JSMS.Business.Model.MultiCurrency;
+using Xunit;
+
+namespace Charm.Tests.FiscalDocuments
+{
+    /// <summary>
+    /// The providers that post to an e-invoicing service (stubs/FiscalServices on 127.0.0.1), each
+    /// chosen by the generator setting and pointed at the stand-in by its URL settings.
+    /// </summary>
+    public partial class FiscalDocumentsTests
+    {
+        private const string User = "tienda01", Password = "clave-01";
+
+        private static FiscalServices.FiscalServicesListener FiscalServices() =>
+            new FiscalServices.FiscalServicesListener(FreePort(), User, Password);
+
+        /// <summary>The sale's customer gets an id document type, its products a fiscal item code, its tender a payment type.</summary>
+        private void CompleteSale(Guid sale, string documentFiscalCode, string itemCode)
+        {
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var invoice = Load(uow, sale);
+                invoice.customer.customerIdDocumentType = new CustomerIdDocumentType(uow) { Code = "ID" + documentFiscalCode, Descrip = "Cedula", FiscalCode = documentFiscalCode, IsActive = true };
+                foreach (var d in invoice.details)
+                    d.product.ExternalItemNumber = itemCode;
+                foreach (var p in invoice.payments)
+                    p.TenderType.SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.Cash;
+                uow.CommitChanges();
+            }
+        }
+
+        private void CostaRicaGtiSettings(string url, string password)
+        {
+            var s = Settings.system;
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "CostaRicaGTIFiscalDocumentGeneratingService");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaGTIUserName, User);
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaGTIPassword, password);
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaGTINumCuenta, "3101");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaGTISucursal, "1");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaGTITerminal, "2");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaGTIAmbiente, "pruebas");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaGTIURLPruebas, url);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                if (!uow.Query<Currency>().Any(c => c.Code == "CRC"))
+                    new ForeignCurrencyPaymentExchangeRate(uow) { ForeignCurrency = new Currency(uow) { Code = "CRC", Descrip = "Colon" }, Rate = 510m, Active = true };
+                if (!uow.Query<CharmInvoiceFiscalDocumentNumbering>().Any(n => n.Code == "INV"))
+                    new CharmInvoiceFiscalDocumentNumbering(uow) { Code = "INV", NextNumberToUse = 1, MaxNumberToUse = 99999 };
+                uow.CommitChanges();
+            }
+        }
+
+        [Fact]
+        public void CostaRicaGtiSendsTheSaleAndStoresItsConsecutiveNumberAndKey()
+        {
+            using (var gti = FiscalServices())
+            using (WindowsTimeZones())
+            {
+                CostaRicaGtiSettings("http://127.0.0.1:" + gti.Port + "/gti/", Password);
+                var sale = PaidSale("04", 100m, "112340567");
+                CompleteSale(sale, "01", "2620100000000");
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = Load(uow, sale);
+                    Assert.True(invoice.FiscalDocumentGenerated);
+                    Assert.Matches(@"^0010000204\d{10}$", invoice.FiscalDocumentNumber);
+                    Assert.Matches(@"^506\d{6}000000003101" + invoice.FiscalDocumentNumber + @"1\d{8}$", invoice.FiscalDocumentObjectId);
+                    Assert.True(uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.FiscalNumber == invoice.FiscalDocumentNumber).IsPosted);
+                }
+            }
+        }
+
+        [Fact]
+        public void CostaRicaGtiRefusingTheCredentialsLeavesTheInvoiceWithoutANumberAndTheErrorLogged()
+        {
+            using (var gti = FiscalServices())
+            using (WindowsTimeZones())
+            {
+                CostaRicaGtiSettings("http://127.0.0.1:" + gti.Port + "/gti/", "otra-clave");
+                var sale = PaidSale("04", 40m, "112340567");
+                CompleteSale(sale, "01", "2620100000000");
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.False(result.DocumentGenerated);
+                Assert.Contains("Usuario o clave incorrectos", result.ErrorMessage);
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = Load(uow, sale);
+                    Assert.False(invoice.FiscalDocumentGenerated);
+                    Assert.Null(invoice.FiscalDocumentNumber);
+                    Assert.Contains(invoice.logEntries, l => l.type == InvoiceLog.LogEntryType.letError && l.message.Contains("Usuario o clave incorrectos"));
+                }
+            }
+        }
+    }
+}
