@@ -17,7 +17,7 @@ namespace FiscalServices
 {
     public partial class FiscalServicesListener : IDisposable
     {
-        public static readonly string[] Paths = { "/gti/" };
+        public static readonly string[] Paths = { "/gti/", "/siteck/" };
 
         readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, long> counters = new Dictionary<string, long>();
@@ -61,6 +61,8 @@ namespace FiscalServices
                 int status = 200;
                 if (path.StartsWith("/gti/"))
                     reply = Gti(context.Request.QueryString, body, out status);
+                else if (path.StartsWith("/siteck/"))
+                    reply = Siteck(body);
                 else
                 {
                     status = 404;

@@ -20,12 +20,14 @@ namespace Charm.Tests.FiscalDocuments
         private static FiscalServices.FiscalServicesListener FiscalServices() =>
             new FiscalServices.FiscalServicesListener(FreePort(), User, Password);
 
-        /// <summary>The sale's customer gets an id document type, its products a fiscal item code, its tender a payment type.</summary>
-        private void CompleteSale(Guid sale, string documentFiscalCode, string itemCode)
+        /// <summary>The sale's customer gets an id document type (and a tax type), its products a fiscal item code, its tender a payment type.</summary>
+        private void CompleteSale(Guid sale, string documentFiscalCode, string itemCode, string taxTypeFiscalCode = null)
         {
             using (var uow = Session.BeginUnitOfWork())
             {
                 var invoice = Load(uow, sale);
+                if (taxTypeFiscalCode != null)
+                    invoice.customer.CustomerTaxType = new CustomerTaxType(uow) { Code = "T" + taxTypeFiscalCode, Descrip = "Consumidor final", FiscalCode = taxTypeFiscalCode, IsActive = true };
                 invoice.customer.customerIdDocumentType = new CustomerIdDocumentType(uow) { Code = "ID" + documentFiscalCode, Descrip = "Cedula", FiscalCode = documentFiscalCode, IsActive = true };
                 foreach (var d in invoice.details)
                     d.product.ExternalItemNumber = itemCode;
@@ -98,6 +100,40 @@ namespace Charm.Tests.FiscalDocuments
                     Assert.False(invoice.FiscalDocumentGenerated);
                     Assert.Null(invoice.FiscalDocumentNumber);
                     Assert.Contains(invoice.logEntries, l => l.type == InvoiceLog.LogEntryType.letError && l.message.Contains("Usuario o clave incorrectos"));
+                }
+            }
+        }
+
+        [Fact]
+        public void PanamaSiteckAuthorisesTheSaleAndStoresItsNumberCufeAndQr()
+        {
+            using (var siteck = FiscalServices())
+            using (WindowsTimeZones())
+            {
+                var s = Settings.system;
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "PanamaGeneratingService");
+                s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckEnabled, "true");
+                s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckURL, "http://127.0.0.1:" + siteck.Port + "/siteck/");
+                s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckAmbiente, "pruebas");
+                s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckUsuario, User);
+                s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckContrasena, Password);
+                s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckRUC, "155596713-2-2015");
+                s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckDV, "59");
+                s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckEmpresa, "Tienda S.A.");
+                s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckSucursal, "0001");
+                var sale = PaidSale("F", 100m, "8-123-456");
+                CompleteSale(sale, "01", "5410", taxTypeFiscalCode: "02");
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = Load(uow, sale);
+                    Assert.True(invoice.FiscalDocumentGenerated);
+                    Assert.Equal(invoice.id.ToString("0000000000"), invoice.FiscalDocumentNumber);
+                    Assert.Matches("^FE01[0-9A-Z-]+" + invoice.FiscalDocumentNumber + "001", invoice.FiscalDocumentObjectId);
+                    Assert.Contains("chFE=" + invoice.FiscalDocumentObjectId, invoice.QrCodeData);
+                    Assert.NotNull(uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.FiscalNumber == invoice.FiscalDocumentNumber).Xml);
                 }
             }
         }
