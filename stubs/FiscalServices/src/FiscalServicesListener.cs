@@ -17,7 +17,7 @@ namespace FiscalServices
 {
     public partial class FiscalServicesListener : IDisposable
     {
-        public static readonly string[] Paths = { "/gti/", "/siteck/" };
+        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener" };
 
         readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, long> counters = new Dictionary<string, long>();
@@ -63,6 +63,8 @@ namespace FiscalServices
                     reply = Gti(context.Request.QueryString, body, out status);
                 else if (path.StartsWith("/siteck/"))
                     reply = Siteck(body);
+                else if (path.StartsWith("/facele/"))
+                    reply = Facele(path, body);
                 else
                 {
                     status = 404;

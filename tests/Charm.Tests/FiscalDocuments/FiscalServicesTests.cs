@@ -113,6 +113,7 @@ namespace Charm.Tests.FiscalDocuments
                 var s = Settings.system;
                 s.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "PanamaGeneratingService");
                 s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckEnabled, "true");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceUseFiscalNumbering, "false");
                 s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckURL, "http://127.0.0.1:" + siteck.Port + "/siteck/");
                 s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckAmbiente, "pruebas");
                 s.setSetting(SettingKeys.skSystemFiscalInterfacePanamaSiteckUsuario, User);
@@ -134,6 +135,74 @@ namespace Charm.Tests.FiscalDocuments
                     Assert.Matches("^FE01[0-9A-Z-]+" + invoice.FiscalDocumentNumber + "001", invoice.FiscalDocumentObjectId);
                     Assert.Contains("chFE=" + invoice.FiscalDocumentObjectId, invoice.QrCodeData);
                     Assert.NotNull(uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.FiscalNumber == invoice.FiscalDocumentNumber).Xml);
+                }
+            }
+        }
+
+        /// <summary>Facele's three addresses at the stand-in, fiscal numbering with series B001 (boletas) and F001 (facturas).</summary>
+        private void PeruFaceleSettings(int port)
+        {
+            var s = Settings.system;
+            var root = "http://127.0.0.1:" + port + "/facele/";
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "PeruFaceleFiscalDocumentGeneratingService");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruFaceleAmbiente, "pruebas");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruFaceleDeclarar_dev, root + "declarar");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruFaceleConsultar_dev, root + "consultar");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruFaceleObtener_dev, root + "obtener");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruFacelerucEmisor_dev, "20100066603");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruFaceleRazonSocial_dev, "Tienda S.A.C.");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruFaceleformato_dev, "XML");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceUseFiscalNumbering, "true");
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                foreach (var series in new[] { "BOL:B001", "FAC:F001" })
+                    if (!uow.Query<CharmInvoiceFiscalDocumentNumbering>().Any(n => n.Code == series.Substring(0, 3)))
+                        new CharmInvoiceFiscalDocumentNumbering(uow) { Code = series.Substring(0, 3), Prefix = series.Substring(4), NextNumberToUse = 1, MaxNumberToUse = 99999999 };
+                uow.CommitChanges();
+            }
+        }
+
+        [Fact]
+        public void PeruFaceleDeclaresTheBoletaAndAfterItsWaitStoresItsNumberHashAndFiles()
+        {
+            using (var facele = FiscalServices())
+            {
+                PeruFaceleSettings(facele.Port);
+                var sale = PaidSale("B", 100m, "45678912");
+                CompleteSale(sale, "1", "");
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = Load(uow, sale);
+                    Assert.True(invoice.FiscalDocumentGenerated);
+                    Assert.Matches(@"^B001-\d+$", invoice.FiscalDocumentNumber);
+                    Assert.Equal(44, invoice.FiscalDocumentObjectId.Length);
+                    var doc = uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.FiscalNumber == invoice.FiscalDocumentNumber);
+                    Assert.True(doc.IsPosted);
+                    Assert.NotNull(doc.Xml);
+                }
+            }
+        }
+
+        [Fact]
+        public void PeruFaceleRefusingAFacturaForABuyerWithoutRucLeavesTheInvoiceWithoutANumberAndTheErrorLogged()
+        {
+            using (var facele = FiscalServices())
+            {
+                PeruFaceleSettings(facele.Port);
+                var sale = PaidSale("F", 30m, "45678912");
+                CompleteSale(sale, "1", "");
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.False(result.DocumentGenerated);
+                Assert.Contains("debe identificarse con su RUC", result.ErrorMessage);
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = Load(uow, sale);
+                    Assert.Null(invoice.FiscalDocumentNumber);
+                    Assert.Contains("debe identificarse con su RUC", uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.Invoice.id == invoice.id).ErrorMessage);
                 }
             }
         }
