@@ -60,7 +60,13 @@ namespace Galtefen.JSMS.Application.Inventory.InventoryBatchMove
 
         private void lkSource_EditValueChanged(object sender, EventArgs e)
         {
-            _sourceBand?.RemoveFromGrid();
+            if (_sourceBand != null)
+            {
+                // The band's removal leaves its columns in the view, so they go first.
+                bgvMoves.Columns.Remove(_sourceBand.QtyRemovingColumn);
+                bgvMoves.Columns.Remove(_sourceBand.QtyToMoveColumn);
+                _sourceBand.RemoveFromGrid();
+            }
             _sourceBand = Source == null ? null : new SourceBand(Source, bgvMoves);
             RefreshQuantities();
         }
