@@ -17,7 +17,7 @@ namespace FiscalServices
 {
     public partial class FiscalServicesListener : IDisposable
     {
-        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener" };
+        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener", "/clarisa/login", "/clarisa/factura", "/clarisa/nc", "/clarisa/estado" };
 
         readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, long> counters = new Dictionary<string, long>();
@@ -65,6 +65,8 @@ namespace FiscalServices
                     reply = Siteck(body);
                 else if (path.StartsWith("/facele/"))
                     reply = Facele(path, body);
+                else if (path.StartsWith("/clarisa/"))
+                    reply = Clarisa(path, context.Request.QueryString, context.Request.Headers["Authorization"], body, out status);
                 else
                 {
                     status = 404;

@@ -5,6 +5,7 @@ using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.FiscalDocuments;
 using Galtefen.JSMS.Business.Model.Lookups;
 using Galtefen.JSMS.Business.Model.MultiCurrency;
+using Galtefen.JSMS.Business.Model.Store;
 using Xunit;
 
 namespace Charm.Tests.FiscalDocuments
@@ -37,6 +38,14 @@ namespace Charm.Tests.FiscalDocuments
             }
         }
 
+        /// <summary>The "INV" numbering: GTI peeks its next number, Clarisa sends its prefix as the resolution.</summary>
+        private static void InvoiceNumbering(DevExpress.Xpo.UnitOfWork uow, string prefix)
+        {
+            var numbering = uow.Query<CharmInvoiceFiscalDocumentNumbering>().FirstOrDefault(n => n.Code == "INV")
+                ?? new CharmInvoiceFiscalDocumentNumbering(uow) { Code = "INV", NextNumberToUse = 1, MaxNumberToUse = 99999 };
+            numbering.Prefix = prefix;
+        }
+
         private void CostaRicaGtiSettings(string url, string password)
         {
             var s = Settings.system;
@@ -52,8 +61,7 @@ namespace Charm.Tests.FiscalDocuments
             {
                 if (!uow.Query<Currency>().Any(c => c.Code == "CRC"))
                     new ForeignCurrencyPaymentExchangeRate(uow) { ForeignCurrency = new Currency(uow) { Code = "CRC", Descrip = "Colon" }, Rate = 510m, Active = true };
-                if (!uow.Query<CharmInvoiceFiscalDocumentNumbering>().Any(n => n.Code == "INV"))
-                    new CharmInvoiceFiscalDocumentNumbering(uow) { Code = "INV", NextNumberToUse = 1, MaxNumberToUse = 99999 };
+                InvoiceNumbering(uow, "");
                 uow.CommitChanges();
             }
         }
@@ -203,6 +211,76 @@ namespace Charm.Tests.FiscalDocuments
                     var invoice = Load(uow, sale);
                     Assert.Null(invoice.FiscalDocumentNumber);
                     Assert.Contains("debe identificarse con su RUC", uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.Invoice.id == invoice.id).ErrorMessage);
+                }
+            }
+        }
+
+        private void ColombiaClarisaSettings(int port, string password)
+        {
+            var s = Settings.system;
+            var root = "http://127.0.0.1:" + port + "/clarisa/";
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "ClarisaFiscalDocumentGeneratingService");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceColombiaRUAAmbiente, "pruebas");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceColombiaRUAUsuario_Dev, User);
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceColombiaRUAContrasena_Dev, password);
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceColombiaRUAURLLogin_Dev, root + "login");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceColombiaRUAURLFactura_Dev, root + "factura");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceColombiaRUAURLNC_Dev, root + "nc");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceColombiaRUAEstado_Dev, root + "estado");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceColombiaRUANIT_Dev, "900123456");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceColombiaRUAQR_Dev, "https://catalogo-vpfe-hab.dian.gov.co/document/searchqr?documentkey=");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceUseFiscalNumbering, "false");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceUseTodayDate, "true");
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                InvoiceNumbering(uow, "SETP");
+                if (!uow.Query<InvoiceClass>().Any(c => c.Code == "FE"))
+                    new InvoiceClass(uow) { Code = "FE", Name = "Factura electronica", TaxTable = new TaxTable(uow) { Description = "IVA 19", rate = 0.19m, Active = true } };
+                uow.CommitChanges();
+            }
+        }
+
+        [Fact]
+        public void ColombiaClarisaLogsInFilesTheInvoiceAndStoresItsNumberAndCufe()
+        {
+            using (var clarisa = FiscalServices())
+            using (WindowsTimeZones())
+            {
+                ColombiaClarisaSettings(clarisa.Port, Password);
+                var sale = PaidSale("FE", 100m, "1020304050");
+                CompleteSale(sale, "13", "");
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = Load(uow, sale);
+                    Assert.True(invoice.FiscalDocumentGenerated);
+                    Assert.Matches(@"^SETP\d+$", invoice.FiscalDocumentNumber);
+                    Assert.Matches("^[0-9a-f]{96}$", invoice.FiscalDocumentObjectId);
+                    Assert.EndsWith("documentkey=" + invoice.FiscalDocumentObjectId, invoice.FiscalDocumentNumberConcatenated);
+                }
+            }
+        }
+
+        [Fact]
+        public void ColombiaClarisaRefusingTheLoginLeavesTheInvoiceWithoutANumberAndTheErrorLogged()
+        {
+            using (var clarisa = FiscalServices())
+            using (WindowsTimeZones())
+            {
+                ColombiaClarisaSettings(clarisa.Port, "otra-clave");
+                var sale = PaidSale("FE", 20m, "1020304050");
+                CompleteSale(sale, "13", "");
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.False(result.DocumentGenerated);
+                Assert.Contains("Token inválido o vencido", result.ErrorMessage);
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = Load(uow, sale);
+                    Assert.Null(invoice.FiscalDocumentNumber);
+                    Assert.Contains(invoice.logEntries, l => l.type == InvoiceLog.LogEntryType.letError && l.message.Contains("Token inválido o vencido"));
                 }
             }
         }

@@ -298,7 +298,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
 
                             if (consultaEstado.errores != null)
                             {
-                                for (int i = 0; i <= consultaEstado.errores.totalErrores; i++)
+                                for (int i = 0; i < consultaEstado.errores.totalErrores; i++)
                                 {
                                     // These two messages are what the service returns when the
                                     // document has not been filed yet, which is the normal case on
@@ -347,7 +347,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
                                     else
                                     {
                                         string resultError = "";
-                                        for (int i = 0; i <= invoiceResult.errores.totalErrores; i++)
+                                        for (int i = 0; i < invoiceResult.errores.totalErrores; i++)
                                         {
                                             ci.AddLogMessage(InvoiceLog.LogEntryType.letInfo, "Error: " + invoiceResult.errores.errores[i].codError);
                                             ci.AddLogMessage(InvoiceLog.LogEntryType.letInfo, "Detalle: " + invoiceResult.errores.errores[i].errorMessage);
@@ -396,7 +396,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
                                     else
                                     {
                                         string resultError = "";
-                                        for (int i = 0; i <= invoiceResult.errores.totalErrores; i++)
+                                        for (int i = 0; i < invoiceResult.errores.totalErrores; i++)
                                         {
                                             ci.AddLogMessage(InvoiceLog.LogEntryType.letInfo, "Error: " + invoiceResult.errores.errores[i].codError);
                                             ci.AddLogMessage(InvoiceLog.LogEntryType.letInfo, "Detalle: " + invoiceResult.errores.errores[i].errorMessage);
