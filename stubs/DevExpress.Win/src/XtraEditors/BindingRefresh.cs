@@ -23,6 +23,12 @@ namespace DevExpress.XtraEditors
         {
             if (Hooked.TryGetValue(b, out _)) return;
             Hooked.Add(b, null);
+            // An empty editor gives a reference-type (or Nullable) member null, as .NET does; Mono's binding
+            // gives DBNull, which such a member refuses, so the editor failed validation and its form could
+            // not be closed.
+            var member = b.BindingManagerBase?.GetItemProperties()?.Find(b.BindingMemberInfo.BindingField, true);
+            if (member != null && b.DataSourceNullValue == DBNull.Value && (!member.PropertyType.IsValueType || Nullable.GetUnderlyingType(member.PropertyType) != null))
+                b.DataSourceNullValue = null;
             INotifyPropertyChanged item = null;
             PropertyChangedEventHandler changed = (s, e) =>
             {
