@@ -17,7 +17,7 @@ namespace FiscalServices
 {
     public partial class FiscalServicesListener : IDisposable
     {
-        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener", "/clarisa/login", "/clarisa/factura", "/clarisa/nc", "/clarisa/estado" };
+        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener", "/clarisa/login", "/clarisa/factura", "/clarisa/nc", "/clarisa/estado", "/genesis/" };
 
         readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, long> counters = new Dictionary<string, long>();
@@ -67,6 +67,12 @@ namespace FiscalServices
                     reply = Facele(path, body);
                 else if (path.StartsWith("/clarisa/"))
                     reply = Clarisa(path, context.Request.QueryString, context.Request.Headers["Authorization"], body, out status);
+                else if (path.StartsWith("/genesis/"))
+                {
+                    reply = Genesis(body);
+                    contentType = "text/xml; charset=utf-8";
+                    status = reply.Contains(":Fault>") ? 500 : 200;
+                }
                 else
                 {
                     status = 404;

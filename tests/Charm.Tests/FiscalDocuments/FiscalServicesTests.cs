@@ -284,5 +284,57 @@ namespace Charm.Tests.FiscalDocuments
                 }
             }
         }
+
+        /// <summary>
+        /// The stamping proxy takes its address from 017's application settings (the program's
+        /// .config, applicationSettings section); the test sets the test-environment address there.
+        /// </summary>
+        private static void GenesisTestAddress(string url)
+        {
+            var settings = typeof(Galtefen.JSMS.Business.Constants.SettingKeys).Assembly.GetType("Galtefen.JSMS.Business.Properties.Settings");
+            var instance = (System.Configuration.ApplicationSettingsBase)settings.GetProperty("Default").GetValue(null);
+            instance["Galtefen_JSMS_Business_UltraGenesis_dev_ApplicationServices"] = url;
+        }
+
+        [Fact]
+        public void MexicoUltraGenesisStampsTheSaleAndStoresItsFolioUuidXmlAndPdf()
+        {
+            using (var genesis = FiscalServices())
+            using (WindowsTimeZones())
+            {
+                GenesisTestAddress("http://127.0.0.1:" + genesis.Port + "/genesis/");
+                var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-cfdi-" + Guid.NewGuid().ToString("N")) + "/";
+                System.IO.Directory.CreateDirectory(folder);
+                var s = Settings.system;
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "UltraGenesisFiscalDocumentGeneratingService");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisAmbiente, "pruebas");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisUsuario, User);
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisContrasena, Password);
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRazon, "Tienda SA de CV");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRFC, "TIE010101AB1");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRegimen, "601");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisCP, "06600");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRutaComprobantes, folder);
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    InvoiceNumbering(uow, "A-");
+                    uow.CommitChanges();
+                }
+                var sale = PaidSale("T", 100m, "XAXX010101000");
+                CompleteSale(sale, "PG", "");
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = Load(uow, sale);
+                    Assert.Matches(@"^A-\d+$", invoice.FiscalDocumentNumber);
+                    Assert.Matches("^[0-9A-F]{8}-[0-9A-F]{4}-4[0-9A-F]{3}-8[0-9A-F]{3}-[0-9A-F]{12}$", invoice.FiscalDocumentObjectId);
+                    var doc = uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.FiscalNumber == invoice.FiscalDocumentNumber);
+                    Assert.Contains(invoice.FiscalDocumentObjectId, System.Text.Encoding.UTF8.GetString(doc.Xml));
+                    Assert.True(System.IO.File.Exists(folder + DateTime.Now.ToString("yyyyMMdd") + "-" + invoice.FiscalDocumentNumber + ".pdf"));
+                }
+            }
+        }
     }
 }
