@@ -336,5 +336,37 @@ namespace Charm.Tests.FiscalDocuments
                 }
             }
         }
+
+        /// <summary>JDM has no service to call: its documents are TXT files left in a folder (a setting) that JDM's agent takes.</summary>
+        [Fact]
+        public void PeruJdmWritesTheBoletaFileAndStoresItsNumberFromTheInvoiceNumber()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-jdm-" + Guid.NewGuid().ToString("N")) + "/";
+            var s = Settings.system;
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "PeruFiscalDocumentGeneratingService");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMRUCEmisor, "20100066603");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMSucEmisor, "0001");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT, "2");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMDirFile, folder);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var boleta = uow.Query<InvoiceClass>().FirstOrDefault(c => c.Code == "B") ?? new InvoiceClass(uow) { Code = "B", Name = "Boleta" };
+                if (!uow.Query<InvoiceNumber>().Any(n => n.InvoiceClass == boleta))
+                    new InvoiceNumber(uow) { InvoiceClass = boleta, UseNumbering = true, Prefix = "B001-", NextNumberToUse = 1, MaxNumber = 99999999 };
+                uow.CommitChanges();
+            }
+            var sale = PaidSale("B", 100m, "45678912");
+            CompleteSale(sale, "1", "");
+
+            var result = Generate(sale, Guid.Empty);
+            Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var invoice = Load(uow, sale);
+                Assert.Equal(invoice.invoiceNumber.Split('-')[1].PadLeft(10, '0'), invoice.FiscalDocumentNumber);
+                Assert.StartsWith(folder + "201000666030001" + invoice.FiscalDocumentNumber, invoice.FiscalDocumentObjectId);
+                Assert.Contains("45678912", System.IO.File.ReadAllText(invoice.FiscalDocumentObjectId));
+            }
+        }
     }
 }
