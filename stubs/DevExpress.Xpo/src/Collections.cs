@@ -383,8 +383,19 @@ namespace DevExpress.Xpo
         public void RemoveSort() { }
 
         // ITypedList
-        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) =>
-            ObjectType == null ? new PropertyDescriptorCollection(new PropertyDescriptor[0]) : TypeDescriptor.GetProperties(ObjectType);
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            if (ObjectType == null) return new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+            // As XPO lists them: each member, and for a reference "member!" (the referenced object, which a
+            // lookup bound to the list edits) and "member!Key" (its key).
+            var props = TypeDescriptor.GetProperties(ObjectType).Cast<PropertyDescriptor>().ToList();
+            foreach (var p in props.Where(p => typeof(PersistentBase).IsAssignableFrom(p.PropertyType)).ToList())
+            {
+                props.Add(new ReferencePropertyDescriptor(p, false));
+                props.Add(new ReferencePropertyDescriptor(p, true));
+            }
+            return new PropertyDescriptorCollection(props.ToArray());
+        }
         public string GetListName(PropertyDescriptor[] listAccessors) => ObjectType?.Name ?? "";
 
         protected override void Dispose(bool disposing)
@@ -599,4 +610,41 @@ namespace DevExpress.Xpo.Helpers
     }
 
     public delegate void AsyncLoadObjectsCallback(ICollection[] result, Exception ex);
+}
+
+namespace DevExpress.Xpo
+{
+    /// <summary>A list's "member!" (the referenced object) or "member!Key" (its key) column of a reference member.</summary>
+    internal class ReferencePropertyDescriptor : PropertyDescriptor
+    {
+        readonly PropertyDescriptor member;
+        readonly bool key;
+
+        public ReferencePropertyDescriptor(PropertyDescriptor member, bool key) : base(member.Name + (key ? "!Key" : "!"), null)
+        {
+            this.member = member;
+            this.key = key;
+        }
+
+        public override Type ComponentType => member.ComponentType;
+        public override bool IsReadOnly => member.IsReadOnly;
+        public override Type PropertyType => key ? typeof(object) : member.PropertyType;
+        public override bool CanResetValue(object component) => false;
+        public override void ResetValue(object component) { }
+        public override bool ShouldSerializeValue(object component) => false;
+
+        public override object GetValue(object component)
+        {
+            var value = member.GetValue(component) as PersistentBase;
+            return key ? value?.ClassInfo.KeyProperty?.GetValue(value) : value;
+        }
+
+        public override void SetValue(object component, object value)
+        {
+            if (value == DBNull.Value) value = null;
+            if (key && value != null && component is PersistentBase owner)
+                value = owner.Session.GetObjectByKey(member.PropertyType, value);
+            member.SetValue(component, value);
+        }
+    }
 }
