@@ -614,6 +614,42 @@ namespace DevExpress.Xpo.Helpers
 
 namespace DevExpress.Xpo
 {
+    /// <summary>
+    /// Mono's WinForms binding looks a bound member up among the current item's own properties, where .NET
+    /// asks the list; so an object describes the "member!" and "member!Key" columns its collection lists
+    /// (only an object, not its type, whose members are the stored ones).
+    /// </summary>
+    internal class ReferenceColumnsProvider : TypeDescriptionProvider
+    {
+        public ReferenceColumnsProvider(TypeDescriptionProvider parent) : base(parent) { }
+
+        public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
+        {
+            var descriptor = base.GetTypeDescriptor(objectType, instance);
+            return instance == null ? descriptor : new Descriptor(descriptor);
+        }
+
+        class Descriptor : CustomTypeDescriptor
+        {
+            public Descriptor(ICustomTypeDescriptor parent) : base(parent) { }
+
+            public override PropertyDescriptorCollection GetProperties() => WithReferences(base.GetProperties());
+
+            public override PropertyDescriptorCollection GetProperties(Attribute[] attributes) => WithReferences(base.GetProperties(attributes));
+
+            static PropertyDescriptorCollection WithReferences(PropertyDescriptorCollection members)
+            {
+                var props = members.Cast<PropertyDescriptor>().ToList();
+                foreach (var p in props.Where(p => typeof(PersistentBase).IsAssignableFrom(p.PropertyType)).ToList())
+                {
+                    props.Add(new ReferencePropertyDescriptor(p, false));
+                    props.Add(new ReferencePropertyDescriptor(p, true));
+                }
+                return new PropertyDescriptorCollection(props.ToArray());
+            }
+        }
+    }
+
     /// <summary>A list's "member!" (the referenced object) or "member!Key" (its key) column of a reference member.</summary>
     internal class ReferencePropertyDescriptor : PropertyDescriptor
     {

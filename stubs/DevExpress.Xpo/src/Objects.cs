@@ -60,6 +60,11 @@ namespace DevExpress.Xpo
     {
         [ThreadStatic] internal static bool CreatingLoadedObject;
 
+        static PersistentBase()
+        {
+            TypeDescriptor.AddProvider(new ReferenceColumnsProvider(TypeDescriptor.GetProvider(typeof(PersistentBase))), typeof(PersistentBase));
+        }
+
         Session _session;
         int _loading;
         Dictionary<string, object> _values;
