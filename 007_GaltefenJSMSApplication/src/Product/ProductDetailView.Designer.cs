@@ -701,6 +701,7 @@ namespace Galtefen.JSMS.Application.Product
         /// </summary>
         private void InitializeComponentPart2()
         {
+            this.ProductDetailViewConvertedLayout.Root = this.layoutControlGroup1;
             // 
             // ckIsVariablePricing
             // 
@@ -1250,7 +1251,6 @@ namespace Galtefen.JSMS.Application.Product
             // 
             // beGroupOwner
             // 
-            this.beGroupOwner.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.xpcProduct, "group.styleNumber", true));
             this.beGroupOwner.MenuManager = this.barManager1;
             this.beGroupOwner.Name = "beGroupOwner";
             this.beGroupOwner.Properties.ReadOnly = true;

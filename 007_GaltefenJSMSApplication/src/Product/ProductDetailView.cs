@@ -552,6 +552,7 @@ namespace Galtefen.JSMS.Application.Product
             }
 
             this.cmbType.EditValue = (int)_product.productType;
+            this.beGroupOwner.EditValue = _product.group?.styleNumber;
             this.SetSerialGrid(_product.serialized);
             this.bindGrids();
             this.CheckControlVisibility();
