@@ -17,7 +17,7 @@ namespace FiscalServices
 {
     public partial class FiscalServicesListener : IDisposable
     {
-        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener", "/clarisa/login", "/clarisa/factura", "/clarisa/nc", "/clarisa/estado", "/genesis/" };
+        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener", "/clarisa/login", "/clarisa/factura", "/clarisa/nc", "/clarisa/estado", "/genesis/", "/sap/cortecaja", "/sap/ventas" };
 
         readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, long> counters = new Dictionary<string, long>();
@@ -72,6 +72,13 @@ namespace FiscalServices
                     reply = Genesis(body);
                     contentType = "text/xml; charset=utf-8";
                     status = reply.Contains(":Fault>") ? 500 : 200;
+                }
+                else if (path.StartsWith("/sap/"))
+                {
+                    reply = Sap(path, context.Request.Headers["Authorization"], body, out status);
+                    contentType = "text/xml; charset=utf-8";
+                    if (status == 401)
+                        response.AddHeader("WWW-Authenticate", "Basic realm=\"XISOAPAdapter\"");
                 }
                 else
                 {
