@@ -48,7 +48,9 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages
         /// </summary>
         public virtual bool CanClose()
         {
-            if (UnitOfWork == null || !UnitOfWork.InTransaction)
+            // A unit of work is always in its transaction, so the question is asked only when it
+            // holds objects to save or delete.
+            if (UnitOfWork == null || (UnitOfWork.GetObjectsToSave().Count == 0 && UnitOfWork.GetObjectsToDelete().Count == 0))
             {
                 return true;
             }

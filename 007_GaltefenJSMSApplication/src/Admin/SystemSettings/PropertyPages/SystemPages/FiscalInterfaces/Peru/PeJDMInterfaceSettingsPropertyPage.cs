@@ -1,4 +1,3 @@
-using Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPages.FiscalInterfaces.Peru.Facele;
 using System.Windows.Forms;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 

@@ -40,7 +40,7 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
             this.lblFacturaBMinimum.Name = "lblFacturaBMinimum";
             this.lblFacturaBMinimum.Size = new System.Drawing.Size(190, 13);
             this.lblFacturaBMinimum.TabIndex = 0;
-            this.lblFacturaBMinimum.Text = "Customer data required for Factura B over";
+            this.lblFacturaBMinimum.Text = "Factura B: customer data over";
             // 
             // spFacturaBMinimum
             // 
