@@ -107,7 +107,9 @@ namespace DevExpress.XtraGrid
             Grid.ColumnHeaderMouseClick += OnHeaderClick;
             Grid.CellFormatting += OnCellFormatting;
             Grid.CellContentClick += OnCellContentClick;
-            Grid.CellMouseClick += OnCellMouseClick;
+            Grid.CellMouseClick += (s, e) => { if (e.Clicks < 2) OnCellMouseClick(s, e); };
+            // A double click is a row click with Clicks 2, as the lists that open the clicked row read it.
+            Grid.CellMouseDoubleClick += (s, e) => OnCellMouseClick(s, new DataGridViewCellMouseEventArgs(e.ColumnIndex, e.RowIndex, e.X, e.Y, new MouseEventArgs(e.Button, 2, e.X, e.Y, e.Delta)));
             Grid.CellBeginEdit += (s, e) => { if (View != null && !View.RaiseShowingEditor()) e.Cancel = true; else if (ColumnAt(e.ColumnIndex) is GridColumn c) GView?.RaiseCustomRowCellEditForEditing(e.RowIndex, c); };
             Grid.CellEndEdit += (s, e) => View?.RaiseHiddenEditor();
             Grid.RowValidating += (s, e) => { if (!rebuilding && Grid.IsCurrentRowDirty && View != null && !View.RaiseValidateRow(e.RowIndex)) e.Cancel = true; };
