@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business.Model;
@@ -7,7 +8,7 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 namespace Galtefen.JSMS.Application.Customer.DetailView
 {
     /// <summary>
-    /// Edits one wish-list item of a customer (quantity, description, for whom, notes). The item
+    /// Edits one wish-list item of a customer (product, quantity, description, for whom, notes). The item
     /// lives in the caller's nested unit of work: OK keeps the values typed, Cancel leaves them to
     /// be discarded with that unit of work.
     /// </summary>
@@ -29,6 +30,8 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
             {
                 _item.Qty = 1;
             }
+            lkProduct.Properties.DataSource = _item.Session.Query<Business.Model.Product>().OrderBy(p => p.styleNumber).ToList();
+            lkProduct.EditValue = _item.product;
             spnQty.EditValue = (decimal)_item.Qty;
             txtDescription.Text = _item.Description;
             txtForWhom.Text = _item.forWhom;
@@ -37,11 +40,12 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(txtDescription.Text))
+            if (!(lkProduct.EditValue is Business.Model.Product product))
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show("Enter a description.", Text);
+                DevExpress.XtraEditors.XtraMessageBox.Show("Choose the product.", Text);
                 return;
             }
+            _item.product = product;
             _item.Qty = Convert.ToInt32(spnQty.EditValue);
             _item.Description = txtDescription.Text;
             _item.forWhom = txtForWhom.Text;
