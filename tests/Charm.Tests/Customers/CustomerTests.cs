@@ -1,0 +1,70 @@
+using System.Linq;
+using Galtefen.JSMS.Business.Model;
+using Charm.Tests.Business;
+using Xunit;
+
+namespace Charm.Tests.Customers
+{
+    /// <summary>
+    /// The customer jobs of the client's customer screens, through the model they save with: a
+    /// customer is saved once it has a last name, and merging moves one customer's numbers and wish
+    /// list onto another and deletes it.
+    /// </summary>
+    [Collection("Business")]
+    public class CustomerTests
+    {
+        private readonly BusinessFixture _fixture;
+
+        public CustomerTests(BusinessFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        [Fact]
+        public void ACustomerRefusedForAMissingLastNameIsAcceptedOnceItHasOne()
+        {
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            {
+                var customer = new Customer(uow) { firstName = "Ana" };
+                Assert.False(customer.validate());
+
+                customer.lastName = "Lopez";
+                Assert.True(customer.validate());
+                uow.CommitChanges();
+                Assert.True(customer.id > 0);
+            }
+        }
+
+        [Fact]
+        public void MergingMovesTheOtherCustomersPhonesAndWishListAndDeletesIt()
+        {
+            int keepId, mergeId;
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            {
+                var keep = new Customer(uow) { firstName = "Luis", lastName = "Gomez" };
+                var merge = new Customer(uow) { firstName = "Luis", lastName = "Gomes" };
+                merge.createNewPhone("5559876543");
+                var product = new Product(uow) { styleNumber = "RING-" + System.Guid.NewGuid().ToString("N").Substring(0, 8) };
+                merge.wishList.Add(new CustomerWishlistItem(uow) { product = product, Qty = 1, Description = "Gold ring" });
+                uow.CommitChanges();
+                keepId = keep.id;
+                mergeId = merge.id;
+            }
+
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            {
+                var keep = uow.Query<Customer>().First(c => c.id == keepId);
+                keep.Merge(uow.Query<Customer>().First(c => c.id == mergeId));
+                uow.CommitChanges();
+            }
+
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            {
+                Assert.Null(uow.Query<Customer>().FirstOrDefault(c => c.id == mergeId));
+                var keep = uow.Query<Customer>().First(c => c.id == keepId);
+                Assert.Equal("5559876543", Assert.Single(keep.phoneNumbers).number);
+                Assert.Equal("Gold ring", Assert.Single(keep.wishList).Description);
+            }
+        }
+    }
+}
