@@ -115,6 +115,12 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                     return;
                 }
             }
+            catch (Exception ex)
+            {
+                // A printer that is missing or refuses the job leaves the dialog open to try another.
+                XtraMessageBox.Show(this, "Error Printing Receipt: " + ex.Message, Text);
+                return;
+            }
             finally
             {
                 Cursor = Cursors.Default;

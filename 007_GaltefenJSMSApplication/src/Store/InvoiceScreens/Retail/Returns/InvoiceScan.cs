@@ -34,6 +34,12 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Returns
             Controls.AddRange(new Control[] { lblPrompt, txtInvoiceNumber, sbFind, sbNoReceipt, sbCancel });
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            mainForm.ActiveControl = txtInvoiceNumber;
+        }
+
         private void sbFind_Click(object sender, EventArgs e)
         {
             var number = (txtInvoiceNumber.Text ?? "").Trim();
