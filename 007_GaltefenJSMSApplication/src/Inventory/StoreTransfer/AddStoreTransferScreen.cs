@@ -203,6 +203,7 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
                 {
                     _vm.AddDetailsFromExcelImport(import.Items);
                     gcDetails.RefreshDataSource();
+                    _vm.UpdateFromModel();
                     UpdateFromViewModel();
                 }
             }
@@ -239,6 +240,7 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
             }
             _ro.AddNewTransferOutDetail(product, 1);
             gcDetails.RefreshDataSource();
+            _vm.UpdateFromModel();
             UpdateFromViewModel();
         }
 
@@ -249,11 +251,17 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
                 _ro.receivedOrderDetails.Remove(detail);
                 detail.Delete();
                 gcDetails.RefreshDataSource();
+                _vm.UpdateFromModel();
                 UpdateFromViewModel();
             }
         }
 
-        private void gvDetails_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e) => UpdateFromViewModel();
+        /// <summary>A line's quantity changes the stages the order may move to.</summary>
+        private void gvDetails_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            _vm.UpdateFromModel();
+            UpdateFromViewModel();
+        }
 
         private void btnClose_Click(object sender, EventArgs e) => Close();
     }
