@@ -348,7 +348,8 @@ namespace CloudApi
         {
             var dto = c.BodyAs<InterStoreTransferCreateDto>();
             var stores = LoadStores();
-            var sending = stores.FirstOrDefault(s => s.Id == dto.SendingStoreId);
+            // The store client sends no SendingStoreId: the sender is then the calling store.
+            var sending = stores.FirstOrDefault(s => s.Id == (dto.SendingStoreId == 0 ? c.Store.Id : dto.SendingStoreId));
             var receiving = stores.FirstOrDefault(s => s.Id == dto.ReceivingStoreId);
             if (sending == null || receiving == null)
                 throw new HttpError(400, "Sending and receiving stores must be stores of stores.json");

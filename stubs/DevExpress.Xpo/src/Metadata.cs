@@ -102,6 +102,8 @@ namespace DevExpress.Xpo.Metadata
     public class XPClassInfo
     {
         static readonly ConcurrentDictionary<Type, XPClassInfo> Cache = new ConcurrentDictionary<Type, XPClassInfo>();
+        // Only classes whose Build has finished: another thread never reads members still being added.
+        static readonly ConcurrentDictionary<Type, XPClassInfo> Built = new ConcurrentDictionary<Type, XPClassInfo>();
 
         readonly List<XPMemberInfo> _members = new List<XPMemberInfo>();
         readonly Dictionary<string, XPMemberInfo> _byName = new Dictionary<string, XPMemberInfo>(StringComparer.OrdinalIgnoreCase);
@@ -109,13 +111,14 @@ namespace DevExpress.Xpo.Metadata
 
         internal static XPClassInfo Get(Type type)
         {
-            if (Cache.TryGetValue(type, out var ci)) return ci;
+            if (Built.TryGetValue(type, out var ci)) return ci;
             lock (Cache)
             {
                 if (Cache.TryGetValue(type, out ci)) return ci;
                 ci = new XPClassInfo(type);
                 Cache[type] = ci;
                 ci.Build();
+                Built[type] = ci;
                 return ci;
             }
         }
