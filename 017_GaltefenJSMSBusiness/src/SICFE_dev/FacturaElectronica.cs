@@ -1,6 +1,8 @@
 #pragma warning disable 1591
 
-namespace Galtefen.JSMS.Business.SICFE_dev {
+// The data classes of SICFE's emitter service that only this copy holds; the proxy that uses them is built once,
+// as SICFE_pro's, so they stand in its namespace.
+namespace Galtefen.JSMS.Business.SICFE_pro {
     using System.Xml.Serialization;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]

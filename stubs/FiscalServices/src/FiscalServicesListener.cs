@@ -17,7 +17,7 @@ namespace FiscalServices
 {
     public partial class FiscalServicesListener : IDisposable
     {
-        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener", "/clarisa/login", "/clarisa/factura", "/clarisa/nc", "/clarisa/estado", "/genesis/", "/sap/cortecaja", "/sap/ventas" };
+        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener", "/clarisa/login", "/clarisa/factura", "/clarisa/nc", "/clarisa/estado", "/genesis/", "/sap/cortecaja", "/sap/ventas", "/sicfe/" };
 
         readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, long> counters = new Dictionary<string, long>();
@@ -70,6 +70,12 @@ namespace FiscalServices
                 else if (path.StartsWith("/genesis/"))
                 {
                     reply = Genesis(body);
+                    contentType = "text/xml; charset=utf-8";
+                    status = reply.Contains(":Fault>") ? 500 : 200;
+                }
+                else if (path.StartsWith("/sicfe/"))
+                {
+                    reply = Sicfe(body);
                     contentType = "text/xml; charset=utf-8";
                     status = reply.Contains(":Fault>") ? 500 : 200;
                 }

@@ -114,7 +114,7 @@ namespace Charm.Tests.FiscalDocuments
         {
             var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-tz");
             System.IO.Directory.CreateDirectory(dir);
-            foreach (var zone in new[] { new[] { "Central America Standard Time", "America/Guatemala" }, new[] { "SA Pacific Standard Time", "America/Bogota" }, new[] { "Pacific Standard Time (Mexico)", "America/Tijuana" } })
+            foreach (var zone in new[] { new[] { "Central America Standard Time", "America/Guatemala" }, new[] { "SA Pacific Standard Time", "America/Bogota" }, new[] { "Pacific Standard Time (Mexico)", "America/Tijuana" }, new[] { "Montevideo Standard Time", "America/Montevideo" } })
             {
                 var target = System.IO.Path.Combine(dir, zone[0]);
                 if (!System.IO.File.Exists(target))

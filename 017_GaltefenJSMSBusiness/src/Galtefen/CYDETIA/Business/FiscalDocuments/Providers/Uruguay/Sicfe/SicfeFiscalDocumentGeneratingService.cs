@@ -29,7 +29,9 @@ using Galtefen.JSMS.Business.Model.FiscalDocuments;
 // business
 
 
-using static Galtefen.CYDETIA.Business.Model.InvoiceLog;
+using LogEntryType = Galtefen.JSMS.Business.Model.InvoiceLog.LogEntryType;
+using SICFE_dev = Galtefen.JSMS.Business.SICFE_dev;
+using SICFE_pro = Galtefen.JSMS.Business.SICFE_pro;
 
 
 namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Uruguay.Sicfe
@@ -661,7 +663,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Uruguay.Sicfe
                     SICFE_dev.BasicHttpBinding_ISICFEEmisor servicioSicfe = new SICFE_dev.BasicHttpBinding_ISICFEEmisor();
                     // The web service call waits up to 60000 ms, which is 60 seconds.
                     servicioSicfe.Timeout = 60000;
-                    SICFE_dev.SICFERespuestaEnvioCFE RespuestaSicfe_dev = servicioSicfe.EnvioCFE(sicfeUser, sicfeContra, sicfeTenant, sDGISUC, xmlA_Enviar.ToString(), invoiceNumber, "", true, true, 30, true, 0, false, "", "", true, true, false, false, "");
+                    SICFE_pro.SICFERespuestaEnvioCFE RespuestaSicfe_dev = servicioSicfe.EnvioCFE(sicfeUser, sicfeContra, sicfeTenant, sDGISUC, xmlA_Enviar.ToString(), invoiceNumber, "", true, true, 30, true, 0, false, "", "", true, true, false, false, "");
 
                     // Any nonzero Codigo is a rejection. Its code and description become the
                     // exception message, which the caller splits into log lines.
