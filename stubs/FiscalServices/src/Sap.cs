@@ -4,8 +4,8 @@
 // credentials (401 with a challenge until the account's user and password come). An accepted IDoc
 // is kept (SapIdocs) and answered with MT_RESPUESTA/return, the IDoc number: a counter per sending
 // POS (SNDPRN), 16 digits. An IDoc it rejects (a control record of another type or POS, a day
-// closing group whose closing 900 line is not the sum of its lines, a sale without items) gets a
-// SOAP fault with the reason.
+// closing group whose closing 900 line is not the sum of its lines, a sale without items or with an
+// item lacking its article, quantity or condition amounts) gets a SOAP fault with the reason.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -85,20 +85,23 @@ namespace FiscalServices
             return null;
         }
 
-        /// <summary>Each receipt (ZE1WPB01) has its number, date and at least one item with article and quantity.</summary>
+        /// <summary>Each receipt (ZE1WPB01) has its date, currency and at least one item with article and quantity, whose conditions carry amounts.</summary>
         static string CheckVenta(XElement idoc)
         {
             var receipts = idoc.Elements("ZE1WPB01").ToList();
             if (receipts.Count == 0) return "La venta no tiene recibos ZE1WPB01";
-            foreach (var r in receipts)
+            for (int n = 1; n <= receipts.Count; n++)
             {
-                if (string.IsNullOrEmpty(r.Element("BONNUMMER")?.Value)) return "Falta BONNUMMER";
+                var r = receipts[n - 1];
                 if (!DateTime.TryParseExact(r.Element("VORGDATUM")?.Value, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _))
-                    return "VORGDATUM inválida: " + r.Element("VORGDATUM")?.Value;
+                    return "VORGDATUM inválida en el recibo " + n + ": " + r.Element("VORGDATUM")?.Value;
+                if (string.IsNullOrEmpty(r.Element("BELEGWAERS")?.Value)) return "Falta la moneda (BELEGWAERS) del recibo " + n;
                 var items = r.Elements("ZE1WPB02").ToList();
-                if (items.Count == 0) return "El recibo " + r.Element("BONNUMMER").Value + " no tiene posiciones";
+                if (items.Count == 0) return "El recibo " + n + " no tiene posiciones";
                 if (items.Any(i => string.IsNullOrEmpty(i.Element("ARTNR")?.Value) || Amount(i, "MENGE") == decimal.MinValue))
-                    return "Posición sin artículo o cantidad en el recibo " + r.Element("BONNUMMER").Value;
+                    return "Posición sin artículo o cantidad en el recibo " + n;
+                if (items.SelectMany(i => i.Elements("E1WPB03")).Any(c => string.IsNullOrEmpty(c.Element("KONDITION")?.Value) || Amount(c, "KONDVALUE") == decimal.MinValue))
+                    return "Condición sin clase o importe en el recibo " + n;
             }
             return null;
         }
