@@ -265,6 +265,9 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
+        /// <summary>Mono's text box takes a one-line height of its own when its window is made, after the
+        /// editor laid it out: the editor lays it out again so the box fills it.</summary>
+        public MemoEdit() { Inner.SizeChanged += (s, e) => { if (Inner.Size != ClientSize) PerformLayout(); }; }
         protected override Control CreateInner() => new TextBoxMaskBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         protected override Size DefaultSize => new Size(100, 96);
