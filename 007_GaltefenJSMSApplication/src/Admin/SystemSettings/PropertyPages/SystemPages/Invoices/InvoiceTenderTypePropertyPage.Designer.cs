@@ -2,24 +2,6 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
 {
     partial class InvoiceTenderTypePropertyPage
     {
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary> 
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Component Designer generated code
 
         /// <summary> 
@@ -28,12 +10,6 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
         /// </summary>
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
-            this.xpcItems = new DevExpress.Xpo.XPCollection(this.components);
-            this.gcItems = new DevExpress.XtraGrid.GridControl();
-            this.gvItems = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.sbAdd = new DevExpress.XtraEditors.SimpleButton();
-            this.sbDelete = new DevExpress.XtraEditors.SimpleButton();
             this.colTitle = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colCode = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colSystemPaymentType = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -43,45 +19,12 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
             this.colFiscalCode = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colAcceptedCurrency = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colProducesPaymentReceipt = new DevExpress.XtraGrid.Columns.GridColumn();
-            ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xpcItems)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gcItems)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvItems)).BeginInit();
             this.SuspendLayout();
             // 
             // xpcItems
             // 
             this.xpcItems.ObjectType = typeof(Galtefen.JSMS.Business.Model.TenderType);
-            this.xpcItems.ResolveSession += new DevExpress.Xpo.ResolveSessionEventHandler(this.xpcItems_ResolveSession);
-            // 
-            // sbAdd
-            // 
-            this.sbAdd.Location = new System.Drawing.Point(20, 12);
-            this.sbAdd.Name = "sbAdd";
-            this.sbAdd.Size = new System.Drawing.Size(80, 24);
-            this.sbAdd.Text = "Add";
-            this.sbAdd.Click += new System.EventHandler(this.sbAdd_Click);
-            // 
-            // sbDelete
-            // 
-            this.sbDelete.Location = new System.Drawing.Point(110, 12);
-            this.sbDelete.Name = "sbDelete";
-            this.sbDelete.Size = new System.Drawing.Size(80, 24);
-            this.sbDelete.Text = "Delete";
-            this.sbDelete.Click += new System.EventHandler(this.sbDelete_Click);
-            // 
-            // gcItems
-            // 
-            this.gcItems.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.gcItems.DataSource = this.xpcItems;
-            this.gcItems.Location = new System.Drawing.Point(20, 44);
-            this.gcItems.MainView = this.gvItems;
-            this.gcItems.Name = "gcItems";
-            this.gcItems.Size = new System.Drawing.Size(620, 380);
-            this.gcItems.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.gvItems});
             // 
             // gvItems
             // 
@@ -95,9 +38,6 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
             this.colFiscalCode,
             this.colAcceptedCurrency,
             this.colProducesPaymentReceipt});
-            this.gvItems.GridControl = this.gcItems;
-            this.gvItems.Name = "gvItems";
-            this.gvItems.OptionsView.ShowGroupPanel = false;
             // 
             // colTitle
             // 
@@ -173,27 +113,13 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
             // 
             // InvoiceTenderTypePropertyPage
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.gcItems);
-            this.Controls.Add(this.sbAdd);
-            this.Controls.Add(this.sbDelete);
             this.Name = "InvoiceTenderTypePropertyPage";
-            this.Size = new System.Drawing.Size(660, 440);
-            ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xpcItems)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gcItems)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvItems)).EndInit();
             this.ResumeLayout(false);
         }
 
         #endregion
 
-        private DevExpress.Xpo.XPCollection xpcItems;
-        private DevExpress.XtraGrid.GridControl gcItems;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvItems;
-        private DevExpress.XtraEditors.SimpleButton sbAdd;
-        private DevExpress.XtraEditors.SimpleButton sbDelete;
         private DevExpress.XtraGrid.Columns.GridColumn colTitle;
         private DevExpress.XtraGrid.Columns.GridColumn colCode;
         private DevExpress.XtraGrid.Columns.GridColumn colSystemPaymentType;

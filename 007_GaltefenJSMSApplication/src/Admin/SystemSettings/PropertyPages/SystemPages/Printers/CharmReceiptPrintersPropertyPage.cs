@@ -1,6 +1,4 @@
 using System;
-using System.Windows.Forms;
-using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Model;
 
@@ -9,36 +7,11 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// <summary>
     /// Receipt printers page: the CharmReceiptPrinter rows in a grid; Edit (or a double click) opens CharmReceiptPrinterSettingsDetail on the focused printer.
     /// </summary>
-    public partial class CharmReceiptPrintersPropertyPage : BaseSystemSettingPropertyPage
+    public partial class CharmReceiptPrintersPropertyPage : BaseListPropertyPage
     {
         public CharmReceiptPrintersPropertyPage(IAppSession appSession) : base(appSession)
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// The collection loads and edits its rows in the page's unit of work, which is saved (or
-        /// dropped) when the page is left.
-        /// </summary>
-        private void xpcItems_ResolveSession(object sender, ResolveSessionEventArgs e)
-        {
-            e.Session = UnitOfWork;
-        }
-
-        private void sbAdd_Click(object sender, EventArgs e)
-        {
-            var item = new CharmReceiptPrinter(UnitOfWork);
-            xpcItems.Add(item);
-            gvItems.FocusedRowHandle = gvItems.RowCount - 1;
-        }
-
-        private void sbDelete_Click(object sender, EventArgs e)
-        {
-            if (gvItems.GetFocusedRow() is CharmReceiptPrinter item)
-            {
-                xpcItems.Remove(item);
-                item.Delete();
-            }
         }
 
         /// <summary>
