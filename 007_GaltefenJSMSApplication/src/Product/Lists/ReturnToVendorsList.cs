@@ -7,7 +7,7 @@ using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
 namespace Galtefen.JSMS.Application.Product
 {
-    /// <summary>The returns to vendor (Products tab): a new one starts in the return wizard, a stored one opens in the receive order screen that shows received orders of every type.</summary>
+    /// <summary>The returns to vendor (Products tab): a new one starts in the return wizard, a stored one opens in the return form.</summary>
     public class ReturnToVendorsList : ObjectListForm
     {
         public ReturnToVendorsList(AppSession session) : base(session, typeof(ReceivedOrder), "Returns To Vendor", false)
@@ -36,7 +36,7 @@ namespace Galtefen.JSMS.Application.Product
 
         protected override void OpenItem(object item)
         {
-            using (var form = ServiceLocator.Resolve<ReceiveOrderForm>())
+            using (var form = ServiceLocator.Resolve<ReturnToVendorForm2>())
             {
                 form.LoadExisting(((ReceivedOrder)item).id);
                 form.ShowDialog(this);
