@@ -10,20 +10,14 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
     /// The employees' clock entries of the period: the hours by employee and each entry
     /// (EmployeeReportDataProvider).
     /// </summary>
-    public partial class EmployeeTimeSheetReportPanel : DateRangeFilteredReportPanel
+    public partial class EmployeeTimeSheetReportPanel : StackedReportPanel
     {
         public EmployeeTimeSheetReportPanel()
         {
             InitializeComponent();
+            AddReports(gridTotalHours, gridTimeSheetEntries);
             gridTotalHours.rows = (from, to) => EmployeeReportDataProvider.getInstance(was).GetEmployeeTotalHours(from, to).ToList();
             gridTimeSheetEntries.rows = (from, to) => EmployeeReportDataProvider.getInstance(was).GetEmployeeTimeSheetEntries(from, to).ToList();
-        }
-
-        public override void refresh()
-        {
-            base.refresh();
-            refreshControl(gridTotalHours);
-            refreshControl(gridTimeSheetEntries);
         }
     }
 }

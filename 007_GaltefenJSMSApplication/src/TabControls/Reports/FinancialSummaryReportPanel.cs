@@ -10,21 +10,14 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
     /// The money of a period: payments by method, payments by type and the gift card activity
     /// (SalesReportDataProvider).
     /// </summary>
-    public partial class FinancialSummaryReportPanel : DateRangeFilteredReportPanel
+    public partial class FinancialSummaryReportPanel : StackedReportPanel
     {
         public FinancialSummaryReportPanel()
         {
             InitializeComponent();
+            AddReports(paymentSummaryGridView1, gridPaymentsByType, gridGiftCardActivity);
             gridPaymentsByType.rows = (from, to) => SalesReportDataProvider.getInstance(was).getPaymentsByType(from, to).ToList();
             gridGiftCardActivity.rows = (from, to) => SalesReportDataProvider.getInstance(was).getGiftCardActivity(from, to).ToList();
-        }
-
-        public override void refresh()
-        {
-            base.refresh();
-            refreshControl(paymentSummaryGridView1);
-            refreshControl(gridPaymentsByType);
-            refreshControl(gridGiftCardActivity);
         }
     }
 }

@@ -9,19 +9,12 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
     /// The sales summary of a period: sales by employee (profit columns only for users who may see
     /// them), payments by method and sales by department.
     /// </summary>
-    public partial class SalesSummaryReportPanel : DateRangeFilteredReportPanel
+    public partial class SalesSummaryReportPanel : StackedReportPanel
     {
         public SalesSummaryReportPanel()
         {
             InitializeComponent();
-        }
-
-        public override void refresh()
-        {
-            base.refresh();
-            refreshControl(salesByEmployeeGrid1);
-            refreshControl(paymentSummaryGridView1);
-            refreshControl(departmentTopSales1);
+            AddReports(salesByEmployeeGrid1, paymentSummaryGridView1, departmentTopSales1);
         }
 
         /// <summary>Hides the profit columns of the employee grid from users without the profit right.</summary>

@@ -10,22 +10,15 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
     /// The tax collected in the period: by rate, by payment and the tax table summary
     /// (SalesReportDataProvider).
     /// </summary>
-    public partial class TaxCollectedReportPanel : DateRangeFilteredReportPanel
+    public partial class TaxCollectedReportPanel : StackedReportPanel
     {
         public TaxCollectedReportPanel()
         {
             InitializeComponent();
+            AddReports(gridTaxCollected, gridTaxByPayment, gridTaxRates);
             gridTaxCollected.rows = (from, to) => SalesReportDataProvider.getInstance(was).getTaxCollectedReport(from, to).ToList();
             gridTaxByPayment.rows = (from, to) => SalesReportDataProvider.getInstance(was).getTaxCollectedByPaymentReport(from, to).ToList();
             gridTaxRates.rows = (from, to) => SalesReportDataProvider.getInstance(was).GetTaxRateReport(from, to).ToList();
-        }
-
-        public override void refresh()
-        {
-            base.refresh();
-            refreshControl(gridTaxCollected);
-            refreshControl(gridTaxByPayment);
-            refreshControl(gridTaxRates);
         }
     }
 }

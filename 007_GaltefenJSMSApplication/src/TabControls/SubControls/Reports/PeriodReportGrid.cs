@@ -17,7 +17,7 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports
     {
         public JSMSGridControl gridControl1;
         public GridView gridView1;
-        private IList _rows;
+        private IEnumerable _rows;
 
         public PeriodReportGrid()
         {
@@ -28,12 +28,18 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports
             Controls.Add(gridControl1);
             gridControl1.BringToFront();
             btnExcel.Click += (s, e) => GridHelper.ExportToExcel(gridView1);
-            sbPrintReport.Click += (s, e) => gridControl1.ShowJSMSPrintPreview(title,
+            sbPrintReport.Click += (s, e) => printReport();
+        }
+
+        /// <summary>Print preview of the grid under its title and the store's name.</summary>
+        protected virtual void printReport()
+        {
+            gridControl1.ShowJSMSPrintPreview(title,
                 was?.settings.system.getSettingAsString(SettingKeys.skSystemStoreName), true);
         }
 
         /// <summary>The rows of the period from its first to its last day.</summary>
-        public Func<DateTime, DateTime, IList> rows { get; set; }
+        public Func<DateTime, DateTime, IEnumerable> rows { get; set; }
 
         protected override void dataRefreshStart()
         {
