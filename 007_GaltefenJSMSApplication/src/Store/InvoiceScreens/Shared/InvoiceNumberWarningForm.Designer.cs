@@ -10,7 +10,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Shared
 {
     partial class InvoiceNumberWarningForm
     {
-        public BindingSource BindingSource;
+        public AvailabilityBindingSource BindingSource;
         private LabelControl lblMessage;
         private GridControl gcNumbers;
         private GridView gvNumbers;
@@ -18,7 +18,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Shared
 
         private void InitializeComponent()
         {
-            BindingSource = new BindingSource();
+            BindingSource = new AvailabilityBindingSource();
             lblMessage = new LabelControl();
             gcNumbers = new GridControl();
             gvNumbers = new GridView();

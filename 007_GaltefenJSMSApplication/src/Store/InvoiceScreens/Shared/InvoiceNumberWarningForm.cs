@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using Galtefen.JSMS.Application.Controls.BaseForms;
+using Galtefen.JSMS.Business.Services.Store.InvoiceNumbering;
 
 namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Shared
 {
@@ -12,6 +16,20 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Shared
         public InvoiceNumberWarningForm()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The form's binding source: the availability checker hands its rows as a lazy sequence,
+        /// which is read once into a list (Mono's BindingSource asks a sequence to start over, which
+        /// a C# iterator refuses).
+        /// </summary>
+        public class AvailabilityBindingSource : BindingSource
+        {
+            public new object DataSource
+            {
+                get => base.DataSource;
+                set => base.DataSource = value is IEnumerable<InvoiceNumberAvailablility> rows && !(value is IList<InvoiceNumberAvailablility>) ? rows.ToList() : value;
+            }
         }
     }
 }
