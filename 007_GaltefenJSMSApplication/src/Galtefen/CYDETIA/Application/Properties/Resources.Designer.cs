@@ -2318,7 +2318,7 @@ namespace Galtefen.CYDETIA.Application.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sold By: {0}.
+        ///   Looks up a localized string similar to Sold By: .
         /// </summary>
         internal static string InvoiceLineItemSoldBy {
             get {
