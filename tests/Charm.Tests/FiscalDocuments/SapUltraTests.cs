@@ -30,47 +30,55 @@ namespace Charm.Tests.FiscalDocuments
                     "http://127.0.0.1:" + sap.Port + "/sap/cortecaja?senderService=CHARM_PRO&interface=SI_CAJA_CREACION_OS");
                 var s = Settings.system;
                 s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraEnabled, "true");
-                s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraAmbiente, "SAPUFP");
-                s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPOSpro, "T001");
-                s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraUserpro, User);
-                s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPasspro, "otra-clave");
-                var sale = PaidSale("T", 100m);
-                // The sale is paid in pesos with a tender of SAP's cash group (Z000), on a day of its
-                // own, so that the other tests' sales in the shared database are not in its closing.
-                var day = new DateTime(2019, 3, 4);
-                using (var uow = Session.BeginUnitOfWork())
+                try
                 {
-                    var invoice = Load(uow, sale);
-                    invoice.fulfilledDate = day.AddHours(12);
-                    var cash = uow.Query<TenderType>().FirstOrDefault(t => t.Code == "801")
-                        ?? new TenderType(uow) { Code = "801", Title = "Efectivo MXN", FiscalCode = "Z000", Active = true };
-                    foreach (var p in invoice.payments)
+                    s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraAmbiente, "SAPUFP");
+                    s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPOSpro, "T001");
+                    s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraUserpro, User);
+                    s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPasspro, "otra-clave");
+                    var sale = PaidSale("T", 100m);
+                    // The sale is paid in pesos with a tender of SAP's cash group (Z000), on a day of its
+                    // own, so that the other tests' sales in the shared database are not in its closing.
+                    var day = new DateTime(2019, 3, 4);
+                    using (var uow = Session.BeginUnitOfWork())
                     {
-                        p.postedDate = day.AddHours(12);
-                        p.TenderType = cash;
+                        var invoice = Load(uow, sale);
+                        invoice.fulfilledDate = day.AddHours(12);
+                        var cash = uow.Query<TenderType>().FirstOrDefault(t => t.Code == "801")
+                            ?? new TenderType(uow) { Code = "801", Title = "Efectivo MXN", FiscalCode = "Z000", Active = true };
+                        foreach (var p in invoice.payments)
+                        {
+                            p.postedDate = day.AddHours(12);
+                            p.TenderType = cash;
+                        }
+                        uow.CommitChanges();
                     }
-                    uow.CommitChanges();
+                    var closing = new CorteCajaInterface(Session);
+
+                    var refused = Assert.Throws<Exception>(() => closing.RunInterface(day.ToString()));
+                    Assert.StartsWith("ERROR: ", refused.Message);
+                    Assert.Empty(sap.SapIdocs);
+                    using (var uow = Session.BeginUnitOfWork())
+                        Assert.Null(Load(uow, sale).AuthorizationNumber);
+
+                    s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPasspro, Password);
+                    Assert.Equal("", closing.RunInterface(day.ToString()));
+
+                    var idoc = sap.SapIdocs.Single();
+                    Assert.Equal("T001", idoc.Element("EDI_DC40").Element("SNDPRN").Value);
+                    var group = idoc.Elements("E1WPF01").Single();
+                    Assert.Equal("Z000", group.Element("VORGANGART").Value);
+                    var lines = group.Elements("E1WPF02").Select(l => l.Element("POSNR").Value + " " + l.Element("WRBTR").Value + " " + l.Element("WAERS").Value).ToArray();
+                    Assert.Equal(new[] { "801 110.00 MXN", "900 110.00 MXN" }, lines);
+                    using (var uow = Session.BeginUnitOfWork())
+                        Assert.Equal("0000000000000001", Load(uow, sale).AuthorizationNumber);
+                    Assert.Equal("No hay formas de pago por procesar.", closing.RunInterface(day.ToString()));
                 }
-                var closing = new CorteCajaInterface(Session);
-
-                var refused = Assert.Throws<Exception>(() => closing.RunInterface(day.ToString()));
-                Assert.StartsWith("ERROR: ", refused.Message);
-                Assert.Empty(sap.SapIdocs);
-                using (var uow = Session.BeginUnitOfWork())
-                    Assert.Null(Load(uow, sale).AuthorizationNumber);
-
-                s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPasspro, Password);
-                Assert.Equal("", closing.RunInterface(day.ToString()));
-
-                var idoc = sap.SapIdocs.Single();
-                Assert.Equal("T001", idoc.Element("EDI_DC40").Element("SNDPRN").Value);
-                var group = idoc.Elements("E1WPF01").Single();
-                Assert.Equal("Z000", group.Element("VORGANGART").Value);
-                var lines = group.Elements("E1WPF02").Select(l => l.Element("POSNR").Value + " " + l.Element("WRBTR").Value + " " + l.Element("WAERS").Value).ToArray();
-                Assert.Equal(new[] { "801 110.00 MXN", "900 110.00 MXN" }, lines);
-                using (var uow = Session.BeginUnitOfWork())
-                    Assert.Equal("0000000000000001", Load(uow, sale).AuthorizationNumber);
-                Assert.Equal("No hay formas de pago por procesar.", closing.RunInterface(day.ToString()));
+                finally
+                {
+                    // The database is shared: the other sale screens' tests run without the mall interface.
+                    s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraEnabled, "false");
+                }
             }
         }
     }
