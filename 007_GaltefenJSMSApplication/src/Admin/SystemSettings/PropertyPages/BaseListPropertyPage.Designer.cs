@@ -81,8 +81,6 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages
             // 
             // BaseListPropertyPage
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gcItems);
             this.Controls.Add(this.sbAdd);
             this.Controls.Add(this.sbDelete);

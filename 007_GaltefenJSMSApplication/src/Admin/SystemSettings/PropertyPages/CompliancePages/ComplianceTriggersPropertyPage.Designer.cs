@@ -123,6 +123,8 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.Complianc
             // 
             // ComplianceTriggersPropertyPage
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "ComplianceTriggersPropertyPage";
             ((System.ComponentModel.ISupportInitialize)(this.gvItems)).EndInit();
             this.ResumeLayout(false);

@@ -63,6 +63,8 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.PolicyPag
             // 
             // PoliciesPropertyPage
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "PoliciesPropertyPage";
             ((System.ComponentModel.ISupportInitialize)(this.gvItems)).EndInit();
             this.ResumeLayout(false);

@@ -114,6 +114,8 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
             // 
             // InvoiceNumberingPropertyPage
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "InvoiceNumberingPropertyPage";
             ((System.ComponentModel.ISupportInitialize)(this.gvItems)).EndInit();
             this.ResumeLayout(false);

@@ -113,6 +113,8 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
             // 
             // InvoiceTenderTypePropertyPage
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "InvoiceTenderTypePropertyPage";
             ((System.ComponentModel.ISupportInitialize)(this.gvItems)).EndInit();
             this.ResumeLayout(false);

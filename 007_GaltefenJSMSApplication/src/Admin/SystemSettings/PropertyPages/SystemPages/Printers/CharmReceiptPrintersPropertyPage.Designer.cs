@@ -83,6 +83,8 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
             // 
             // CharmReceiptPrintersPropertyPage
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.sbEdit);
             this.Name = "CharmReceiptPrintersPropertyPage";
             ((System.ComponentModel.ISupportInitialize)(this.gvItems)).EndInit();
