@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,124 +8,58 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.StationPa
     /// View model of StationDefaultsPropertyPage: it keeps no state of its own; every getter reads the station
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class StationDefaultsViewModel : INotifyPropertyChanged
+    public class StationDefaultsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public StationDefaultsViewModel(SettingsManager mgr)
+        public StationDefaultsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public string DefaultReceiptPrinter
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skStationDefaultReceiptPrinter, "");
-            set
-            {
-                if (DefaultReceiptPrinter != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skStationDefaultReceiptPrinter, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(DefaultReceiptPrinter, value, v => _settingsManager.setSetting(SettingKeys.skStationDefaultReceiptPrinter, v));
         }
 
         public string DefaultChecklistPrinter
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skStationDefaultChecklistPrinter, "");
-            set
-            {
-                if (DefaultChecklistPrinter != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skStationDefaultChecklistPrinter, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(DefaultChecklistPrinter, value, v => _settingsManager.setSetting(SettingKeys.skStationDefaultChecklistPrinter, v));
         }
 
         public string DefaultLocation
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skStationDefaultLocation, "");
-            set
-            {
-                if (DefaultLocation != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skStationDefaultLocation, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(DefaultLocation, value, v => _settingsManager.setSetting(SettingKeys.skStationDefaultLocation, v));
         }
 
         public bool ShowLocationPopup
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skStationShowLocationPopup, false);
-            set
-            {
-                if (ShowLocationPopup != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skStationShowLocationPopup, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(ShowLocationPopup, value, v => _settingsManager.setSetting(SettingKeys.skStationShowLocationPopup, v));
         }
 
         public string PayWareTerminal
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skCPayWareTerminal, "");
-            set
-            {
-                if (PayWareTerminal != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skCPayWareTerminal, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(PayWareTerminal, value, v => _settingsManager.setSetting(SettingKeys.skCPayWareTerminal, v));
         }
 
         public string AutoLoginUser
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skStationAutoLoginUser, "");
-            set
-            {
-                if (AutoLoginUser != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skStationAutoLoginUser, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(AutoLoginUser, value, v => _settingsManager.setSetting(SettingKeys.skStationAutoLoginUser, v));
         }
 
         public string AutoLoginPassword
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skStationAutoLoginPassword, "");
-            set
-            {
-                if (AutoLoginPassword != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skStationAutoLoginPassword, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(AutoLoginPassword, value, v => _settingsManager.setSetting(SettingKeys.skStationAutoLoginPassword, v));
         }
 
         public bool DisableAutoLogout
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skStationUseAutologout, false);
-            set
-            {
-                if (DisableAutoLogout != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skStationUseAutologout, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(DisableAutoLogout, value, v => _settingsManager.setSetting(SettingKeys.skStationUseAutologout, v));
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,124 +8,58 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of CustomerDefaultsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class CustomerDefaultsViewModel : INotifyPropertyChanged
+    public class CustomerDefaultsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public CustomerDefaultsViewModel(SettingsManager mgr)
+        public CustomerDefaultsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public Guid? DefaultDocTypePerson
         {
             get => _settingsManager.getSettingAsGuid(SettingKeys.skSystemCustomerDefaultDocTypePerson, null);
-            set
-            {
-                if (DefaultDocTypePerson != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemCustomerDefaultDocTypePerson, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(DefaultDocTypePerson, value, v => _settingsManager.setSetting(SettingKeys.skSystemCustomerDefaultDocTypePerson, v));
         }
 
         public Guid? DefaultTaxTypePerson
         {
             get => _settingsManager.getSettingAsGuid(SettingKeys.skSystemCustomerDefaultTaxTypePerson, null);
-            set
-            {
-                if (DefaultTaxTypePerson != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemCustomerDefaultTaxTypePerson, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(DefaultTaxTypePerson, value, v => _settingsManager.setSetting(SettingKeys.skSystemCustomerDefaultTaxTypePerson, v));
         }
 
         public Guid? DefaultDocTypeCompany
         {
             get => _settingsManager.getSettingAsGuid(SettingKeys.skSystemCustomerDefaultDocTypeCompany, null);
-            set
-            {
-                if (DefaultDocTypeCompany != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemCustomerDefaultDocTypeCompany, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(DefaultDocTypeCompany, value, v => _settingsManager.setSetting(SettingKeys.skSystemCustomerDefaultDocTypeCompany, v));
         }
 
         public Guid? DefaultTaxTypeCompany
         {
             get => _settingsManager.getSettingAsGuid(SettingKeys.skSystemCustomerDefaultTaxTypeCompany, null);
-            set
-            {
-                if (DefaultTaxTypeCompany != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemCustomerDefaultTaxTypeCompany, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(DefaultTaxTypeCompany, value, v => _settingsManager.setSetting(SettingKeys.skSystemCustomerDefaultTaxTypeCompany, v));
         }
 
         public bool HideInfo
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemCustomerHideInfo, false);
-            set
-            {
-                if (HideInfo != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemCustomerHideInfo, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(HideInfo, value, v => _settingsManager.setSetting(SettingKeys.skSystemCustomerHideInfo, v));
         }
 
         public bool ShowClientId
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemCustomerShowClientId, false);
-            set
-            {
-                if (ShowClientId != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemCustomerShowClientId, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(ShowClientId, value, v => _settingsManager.setSetting(SettingKeys.skSystemCustomerShowClientId, v));
         }
 
         public bool RequireProvince
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemCustomerRequireProvince, false);
-            set
-            {
-                if (RequireProvince != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemCustomerRequireProvince, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(RequireProvince, value, v => _settingsManager.setSetting(SettingKeys.skSystemCustomerRequireProvince, v));
         }
 
         public bool RequirePostalCode
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemCustomerRequirePostalCode, false);
-            set
-            {
-                if (RequirePostalCode != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemCustomerRequirePostalCode, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(RequirePostalCode, value, v => _settingsManager.setSetting(SettingKeys.skSystemCustomerRequirePostalCode, v));
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,124 +8,58 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of DatabaseBackupsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class DatabaseBackupsViewModel : INotifyPropertyChanged
+    public class DatabaseBackupsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public DatabaseBackupsViewModel(SettingsManager mgr)
+        public DatabaseBackupsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public TimeSpan FullBackupEvery
         {
             get => _settingsManager.GetSettingAsTimeSpan(SettingKeys.skSystemBackupFullBackupEvery, Galtefen.JSMS.Business.Services.SystemServices.DatabaseBackup.BackupScheduleSettings.DefaultFullBackupEvery);
-            set
-            {
-                if (FullBackupEvery != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemBackupFullBackupEvery, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(FullBackupEvery, value, v => _settingsManager.setSetting(SettingKeys.skSystemBackupFullBackupEvery, v));
         }
 
         public TimeSpan FullBackupAt
         {
             get => _settingsManager.GetSettingAsTimeSpan(SettingKeys.skSystemBackupFullBackupAt, Galtefen.JSMS.Business.Services.SystemServices.DatabaseBackup.BackupScheduleSettings.DefaultFullBackupAt);
-            set
-            {
-                if (FullBackupAt != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemBackupFullBackupAt, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(FullBackupAt, value, v => _settingsManager.setSetting(SettingKeys.skSystemBackupFullBackupAt, v));
         }
 
         public TimeSpan IncrementalEvery
         {
             get => _settingsManager.GetSettingAsTimeSpan(SettingKeys.skSystemBackupIncrementalEvery, Galtefen.JSMS.Business.Services.SystemServices.DatabaseBackup.BackupScheduleSettings.DefaultIncrementalEvery);
-            set
-            {
-                if (IncrementalEvery != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemBackupIncrementalEvery, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(IncrementalEvery, value, v => _settingsManager.setSetting(SettingKeys.skSystemBackupIncrementalEvery, v));
         }
 
         public TimeSpan IncrementalAt
         {
             get => _settingsManager.GetSettingAsTimeSpan(SettingKeys.skSystemBackupIncrementalAt, Galtefen.JSMS.Business.Services.SystemServices.DatabaseBackup.BackupScheduleSettings.DefaultIncrementalAt);
-            set
-            {
-                if (IncrementalAt != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemBackupIncrementalAt, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(IncrementalAt, value, v => _settingsManager.setSetting(SettingKeys.skSystemBackupIncrementalAt, v));
         }
 
         public TimeSpan TransactionLogEvery
         {
             get => _settingsManager.GetSettingAsTimeSpan(SettingKeys.skSystemBackupTransactionLogEvery, Galtefen.JSMS.Business.Services.SystemServices.DatabaseBackup.BackupScheduleSettings.DefaultTransactionLogEvery);
-            set
-            {
-                if (TransactionLogEvery != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemBackupTransactionLogEvery, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(TransactionLogEvery, value, v => _settingsManager.setSetting(SettingKeys.skSystemBackupTransactionLogEvery, v));
         }
 
         public string Folder
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemBackupFolder, "");
-            set
-            {
-                if (Folder != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemBackupFolder, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Folder, value, v => _settingsManager.setSetting(SettingKeys.skSystemBackupFolder, v));
         }
 
         public int DaysToKeep
         {
             get => _settingsManager.getSettingAsInt(SettingKeys.skSystemBackupDaysToKeep, 0);
-            set
-            {
-                if (DaysToKeep != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemBackupDaysToKeep, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(DaysToKeep, value, v => _settingsManager.setSetting(SettingKeys.skSystemBackupDaysToKeep, v));
         }
 
         public bool ZipFiles
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemBackupZipFiles, false);
-            set
-            {
-                if (ZipFiles != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemBackupZipFiles, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(ZipFiles, value, v => _settingsManager.setSetting(SettingKeys.skSystemBackupZipFiles, v));
         }
     }
 }

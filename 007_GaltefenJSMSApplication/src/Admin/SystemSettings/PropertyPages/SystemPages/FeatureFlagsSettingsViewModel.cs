@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,72 +8,34 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of FeatureFlagsSettingsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class FeatureFlagsSettingsViewModel : INotifyPropertyChanged
+    public class FeatureFlagsSettingsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public FeatureFlagsSettingsViewModel(SettingsManager mgr)
+        public FeatureFlagsSettingsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public bool NewInvoiceDetailScreen
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skFeatureNewInvoiceDetailScreen, false);
-            set
-            {
-                if (NewInvoiceDetailScreen != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skFeatureNewInvoiceDetailScreen, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(NewInvoiceDetailScreen, value, v => _settingsManager.setSetting(SettingKeys.skFeatureNewInvoiceDetailScreen, v));
         }
 
         public bool InterStoreTransfersScreen
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skFeatureFlagInterStoreTransfersScreen, false);
-            set
-            {
-                if (InterStoreTransfersScreen != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skFeatureFlagInterStoreTransfersScreen, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(InterStoreTransfersScreen, value, v => _settingsManager.setSetting(SettingKeys.skFeatureFlagInterStoreTransfersScreen, v));
         }
 
         public bool Ecom
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skFeatureEcom, false);
-            set
-            {
-                if (Ecom != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skFeatureEcom, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Ecom, value, v => _settingsManager.setSetting(SettingKeys.skFeatureEcom, v));
         }
 
         public bool NewManagementTab
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skFeatureNewManagementTab, false);
-            set
-            {
-                if (NewManagementTab != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skFeatureNewManagementTab, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(NewManagementTab, value, v => _settingsManager.setSetting(SettingKeys.skFeatureNewManagementTab, v));
         }
     }
 }

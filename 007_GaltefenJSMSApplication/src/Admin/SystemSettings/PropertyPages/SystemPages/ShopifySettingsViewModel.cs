@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,33 +8,16 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of ShopifySettingsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class ShopifySettingsViewModel : INotifyPropertyChanged
+    public class ShopifySettingsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public ShopifySettingsViewModel(SettingsManager mgr)
+        public ShopifySettingsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public bool ShowMenu
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemShopifyShowMenu, false);
-            set
-            {
-                if (ShowMenu != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemShopifyShowMenu, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(ShowMenu, value, v => _settingsManager.setSetting(SettingKeys.skSystemShopifyShowMenu, v));
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,111 +8,52 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of FiscalInterfaceSettingsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class FiscalInterfaceSettingsViewModel : INotifyPropertyChanged
+    public class FiscalInterfaceSettingsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public FiscalInterfaceSettingsViewModel(SettingsManager mgr)
+        public FiscalInterfaceSettingsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public string SettingsGenerator
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "");
-            set
-            {
-                if (SettingsGenerator != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(SettingsGenerator, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, v));
         }
 
         public bool AllowResending
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemFiscalInterfaceAllowResending, false);
-            set
-            {
-                if (AllowResending != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceAllowResending, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(AllowResending, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceAllowResending, v));
         }
 
         public bool UseServer
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemFiscalInterfaceUseServer, false);
-            set
-            {
-                if (UseServer != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceUseServer, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UseServer, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceUseServer, v));
         }
 
         public bool FulfillIfNotGenerated
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemFiscalInterfaceFulfillIfNotGenerated, false);
-            set
-            {
-                if (FulfillIfNotGenerated != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceFulfillIfNotGenerated, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(FulfillIfNotGenerated, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceFulfillIfNotGenerated, v));
         }
 
         public bool UseFiscalNumbering
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemFiscalInterfaceUseFiscalNumbering, false);
-            set
-            {
-                if (UseFiscalNumbering != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceUseFiscalNumbering, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UseFiscalNumbering, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceUseFiscalNumbering, v));
         }
 
         public bool UseFulfilldate
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemFiscalInterfaceUseFulfilldate, false);
-            set
-            {
-                if (UseFulfilldate != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceUseFulfilldate, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UseFulfilldate, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceUseFulfilldate, v));
         }
 
         public bool UseTodayDate
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemFiscalInterfaceUseTodayDate, false);
-            set
-            {
-                if (UseTodayDate != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceUseTodayDate, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(UseTodayDate, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceUseTodayDate, v));
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,241 +8,112 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of SAPUltraMallInterfaceSettingsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class SAPUltraMallInterfaceSettingsViewModel : INotifyPropertyChanged
+    public class SAPUltraMallInterfaceSettingsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public SAPUltraMallInterfaceSettingsViewModel(SettingsManager mgr)
+        public SAPUltraMallInterfaceSettingsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public bool Enabled
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemMallInterfaceSAPUltraEnabled, false);
-            set
-            {
-                if (Enabled != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraEnabled, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Enabled, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraEnabled, v));
         }
 
         public string Ambiente
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceSAPUltraAmbiente, "");
-            set
-            {
-                if (Ambiente != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraAmbiente, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Ambiente, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraAmbiente, v));
         }
 
         public string POSdev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceSAPUltraPOSdev, "");
-            set
-            {
-                if (POSdev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPOSdev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(POSdev, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPOSdev, v));
         }
 
         public string Userdev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceSAPUltraUserdev, "");
-            set
-            {
-                if (Userdev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraUserdev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Userdev, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraUserdev, v));
         }
 
         public string Passdev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceSAPUltraPassdev, "");
-            set
-            {
-                if (Passdev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPassdev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Passdev, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPassdev, v));
         }
 
         public string POSpro
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceSAPUltraPOSpro, "");
-            set
-            {
-                if (POSpro != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPOSpro, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(POSpro, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPOSpro, v));
         }
 
         public string Userpro
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceSAPUltraUserpro, "");
-            set
-            {
-                if (Userpro != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraUserpro, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Userpro, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraUserpro, v));
         }
 
         public string Passpro
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceSAPUltraPasspro, "");
-            set
-            {
-                if (Passpro != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPasspro, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Passpro, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPasspro, v));
         }
 
         public bool GiftCardUltraEnabled
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemGiftCardProviderUltraEnabled, false);
-            set
-            {
-                if (GiftCardUltraEnabled != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemGiftCardProviderUltraEnabled, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(GiftCardUltraEnabled, value, v => _settingsManager.setSetting(SettingKeys.skSystemGiftCardProviderUltraEnabled, v));
         }
 
         public string VtolPOS
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceVtolPOS, "");
-            set
-            {
-                if (VtolPOS != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolPOS, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(VtolPOS, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolPOS, v));
         }
 
         public string VtolAmbiente
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceVtolAmbiente, "");
-            set
-            {
-                if (VtolAmbiente != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolAmbiente, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(VtolAmbiente, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolAmbiente, v));
         }
 
         public string VtolHostProd
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceVtolHostProd, "");
-            set
-            {
-                if (VtolHostProd != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolHostProd, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(VtolHostProd, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolHostProd, v));
         }
 
         public string VtolHostCalidad
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceVtolHostCalidad, "");
-            set
-            {
-                if (VtolHostCalidad != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolHostCalidad, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(VtolHostCalidad, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolHostCalidad, v));
         }
 
         public string VtolPuerto
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceVtolPuerto, "");
-            set
-            {
-                if (VtolPuerto != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolPuerto, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(VtolPuerto, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolPuerto, v));
         }
 
         public string VtolCompTimeout
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceVtolCompTimeout, "");
-            set
-            {
-                if (VtolCompTimeout != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolCompTimeout, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(VtolCompTimeout, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolCompTimeout, v));
         }
 
         public string VtolResTimeout
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceVtolResTimeout, "");
-            set
-            {
-                if (VtolResTimeout != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolResTimeout, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(VtolResTimeout, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolResTimeout, v));
         }
 
         public string VtolApiPiorpi
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemMallInterfaceVtolApiPiorpi, "");
-            set
-            {
-                if (VtolApiPiorpi != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolApiPiorpi, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(VtolApiPiorpi, value, v => _settingsManager.setSetting(SettingKeys.skSystemMallInterfaceVtolApiPiorpi, v));
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,33 +8,16 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of CharmPrinterSettingsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class CharmPrinterSettingsViewModel : INotifyPropertyChanged
+    public class CharmPrinterSettingsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public CharmPrinterSettingsViewModel(SettingsManager mgr)
+        public CharmPrinterSettingsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public string OverridePageSettings
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemReceiptPrintingOverridePageSettings, "");
-            set
-            {
-                if (OverridePageSettings != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemReceiptPrintingOverridePageSettings, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(OverridePageSettings, value, v => _settingsManager.setSetting(SettingKeys.skSystemReceiptPrintingOverridePageSettings, v));
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,267 +8,124 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of BoGuruSoftInterfaceSettingsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class BoGuruSoftInterfaceSettingsViewModel : INotifyPropertyChanged
+    public class BoGuruSoftInterfaceSettingsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public BoGuruSoftInterfaceSettingsViewModel(SettingsManager mgr)
+        public BoGuruSoftInterfaceSettingsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public bool Enabled
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftEnabled, false);
-            set
-            {
-                if (Enabled != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftEnabled, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Enabled, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftEnabled, v));
         }
 
         public string Ambiente
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftAmbiente, "");
-            set
-            {
-                if (Ambiente != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftAmbiente, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Ambiente, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftAmbiente, v));
         }
 
         public string Usuario
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUsuario, "");
-            set
-            {
-                if (Usuario != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUsuario, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Usuario, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUsuario, v));
         }
 
         public string Login
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftLogin, "");
-            set
-            {
-                if (Login != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftLogin, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Login, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftLogin, v));
         }
 
         public string Url
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrl, "");
-            set
-            {
-                if (Url != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrl, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Url, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrl, v));
         }
 
         public string UrlLogin
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlLogin, "");
-            set
-            {
-                if (UrlLogin != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlLogin, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UrlLogin, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlLogin, v));
         }
 
         public string UrlXmlPdf
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlXmlPdf, "");
-            set
-            {
-                if (UrlXmlPdf != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlXmlPdf, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UrlXmlPdf, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlXmlPdf, v));
         }
 
         public string UsuarioDev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUsuarioDev, "");
-            set
-            {
-                if (UsuarioDev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUsuarioDev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UsuarioDev, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUsuarioDev, v));
         }
 
         public string LoginDev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftLoginDev, "");
-            set
-            {
-                if (LoginDev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftLoginDev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(LoginDev, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftLoginDev, v));
         }
 
         public string UrlDev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlDev, "");
-            set
-            {
-                if (UrlDev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlDev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UrlDev, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlDev, v));
         }
 
         public string UrlLoginDev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlLoginDev, "");
-            set
-            {
-                if (UrlLoginDev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlLoginDev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UrlLoginDev, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlLoginDev, v));
         }
 
         public string UrlXmlPdfDev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlXmlPdfDev, "");
-            set
-            {
-                if (UrlXmlPdfDev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlXmlPdfDev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UrlXmlPdfDev, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftUrlXmlPdfDev, v));
         }
 
         public string Email
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftEmail, "");
-            set
-            {
-                if (Email != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftEmail, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Email, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftEmail, v));
         }
 
         public string RazonSocial
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftRazonSocial, "");
-            set
-            {
-                if (RazonSocial != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftRazonSocial, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(RazonSocial, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftRazonSocial, v));
         }
 
         public string NIT
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftNIT, "");
-            set
-            {
-                if (NIT != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftNIT, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(NIT, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftNIT, v));
         }
 
         public string Leyenda
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftLeyenda, "");
-            set
-            {
-                if (Leyenda != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftLeyenda, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Leyenda, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftLeyenda, v));
         }
 
         public string CodigSucursal
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftCodigSucursal, "");
-            set
-            {
-                if (CodigSucursal != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftCodigSucursal, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(CodigSucursal, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftCodigSucursal, v));
         }
 
         public string CodigPuntoVenta
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftCodigPuntoVenta, "");
-            set
-            {
-                if (CodigPuntoVenta != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftCodigPuntoVenta, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(CodigPuntoVenta, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftCodigPuntoVenta, v));
         }
 
         public string ActividadEconomica
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftActividadEconomica, "");
-            set
-            {
-                if (ActividadEconomica != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftActividadEconomica, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(ActividadEconomica, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceBoliviaGuruSoftActividadEconomica, v));
         }
     }
 }

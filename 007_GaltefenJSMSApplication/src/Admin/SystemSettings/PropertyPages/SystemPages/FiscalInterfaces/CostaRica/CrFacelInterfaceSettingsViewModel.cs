@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,150 +8,70 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of CrFacelInterfaceSettingsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class CrFacelInterfaceSettingsViewModel : INotifyPropertyChanged
+    public class CrFacelInterfaceSettingsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public CrFacelInterfaceSettingsViewModel(SettingsManager mgr)
+        public CrFacelInterfaceSettingsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public string UserName
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelUserName, "");
-            set
-            {
-                if (UserName != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelUserName, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UserName, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelUserName, v));
         }
 
         public string Password
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelPassword, "");
-            set
-            {
-                if (Password != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelPassword, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Password, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelPassword, v));
         }
 
         public string AppCodigo
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelAppCodigo, "");
-            set
-            {
-                if (AppCodigo != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelAppCodigo, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(AppCodigo, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelAppCodigo, v));
         }
 
         public string CiaId
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelCiaId, "");
-            set
-            {
-                if (CiaId != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelCiaId, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(CiaId, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelCiaId, v));
         }
 
         public string CiaIdentifiacion
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelCiaIdentifiacion, "");
-            set
-            {
-                if (CiaIdentifiacion != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelCiaIdentifiacion, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(CiaIdentifiacion, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelCiaIdentifiacion, v));
         }
 
         public string SurcusalId
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelSurcusalId, "");
-            set
-            {
-                if (SurcusalId != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelSurcusalId, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(SurcusalId, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelSurcusalId, v));
         }
 
         public string TerminalId
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelTerminalId, "");
-            set
-            {
-                if (TerminalId != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelTerminalId, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(TerminalId, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelTerminalId, v));
         }
 
         public string SerieId
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelSerieId, "");
-            set
-            {
-                if (SerieId != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelSerieId, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(SerieId, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelSerieId, v));
         }
 
         public string SendInvoiceUrl
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelSendInvoiceUrl, "");
-            set
-            {
-                if (SendInvoiceUrl != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelSendInvoiceUrl, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(SendInvoiceUrl, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelSendInvoiceUrl, v));
         }
 
         public string TokenUrl
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelTokenUrl, "");
-            set
-            {
-                if (TokenUrl != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelTokenUrl, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(TokenUrl, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceCostaRicaFacelTokenUrl, v));
         }
     }
 }

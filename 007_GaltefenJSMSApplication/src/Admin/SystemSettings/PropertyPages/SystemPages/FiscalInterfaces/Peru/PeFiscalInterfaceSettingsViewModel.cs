@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,98 +8,46 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of PeJDMInterfaceSettingsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class PeFiscalInterfaceSettingsViewModel : INotifyPropertyChanged
+    public class PeFiscalInterfaceSettingsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public PeFiscalInterfaceSettingsViewModel(SettingsManager mgr)
+        public PeFiscalInterfaceSettingsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public string RUCEmisor
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruJDMRUCEmisor, "");
-            set
-            {
-                if (RUCEmisor != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMRUCEmisor, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(RUCEmisor, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMRUCEmisor, v));
         }
 
         public string SUCEmisor
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruJDMSucEmisor, "");
-            set
-            {
-                if (SUCEmisor != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMSucEmisor, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(SUCEmisor, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMSucEmisor, v));
         }
 
         public string VersionTXT
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT, "");
-            set
-            {
-                if (VersionTXT != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(VersionTXT, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT, v));
         }
 
         public string DirFile
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruJDMDirFile, "");
-            set
-            {
-                if (DirFile != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMDirFile, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(DirFile, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMDirFile, v));
         }
 
         public string UserID
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruJDMUserID, "");
-            set
-            {
-                if (UserID != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMUserID, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(UserID, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMUserID, v));
         }
 
         public string Password
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruJDMPassword, "");
-            set
-            {
-                if (Password != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMPassword, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(Password, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMPassword, v));
         }
     }
 }

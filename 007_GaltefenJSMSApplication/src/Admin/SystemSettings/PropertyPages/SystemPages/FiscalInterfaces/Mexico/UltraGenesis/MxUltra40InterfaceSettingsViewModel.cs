@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,267 +8,124 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of MxUltra40InterfaceSettingsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class MxUltra40InterfaceSettingsViewModel : INotifyPropertyChanged
+    public class MxUltra40InterfaceSettingsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public MxUltra40InterfaceSettingsViewModel(SettingsManager mgr)
+        public MxUltra40InterfaceSettingsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public bool Facturacion
         {
             get => _settingsManager.getSettingAsBool(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Facturacion, false);
-            set
-            {
-                if (Facturacion != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Facturacion, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Facturacion, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Facturacion, v));
         }
 
         public string Ambiente
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Ambiente, "");
-            set
-            {
-                if (Ambiente != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Ambiente, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Ambiente, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Ambiente, v));
         }
 
         public string AccessKeyDev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40AccessKeyDev, "");
-            set
-            {
-                if (AccessKeyDev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40AccessKeyDev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(AccessKeyDev, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40AccessKeyDev, v));
         }
 
         public string SecretKeyDev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40SecretKeyDev, "");
-            set
-            {
-                if (SecretKeyDev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40SecretKeyDev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(SecretKeyDev, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40SecretKeyDev, v));
         }
 
         public string TopicARNDev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TopicARNDev, "");
-            set
-            {
-                if (TopicARNDev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TopicARNDev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(TopicARNDev, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TopicARNDev, v));
         }
 
         public string QueueNameDev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueNameDev, "");
-            set
-            {
-                if (QueueNameDev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueNameDev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(QueueNameDev, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueNameDev, v));
         }
 
         public string QueueARNDev
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueARNDev, "");
-            set
-            {
-                if (QueueARNDev != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueARNDev, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(QueueARNDev, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueARNDev, v));
         }
 
         public string AccessKeyPro
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40AccessKeyPro, "");
-            set
-            {
-                if (AccessKeyPro != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40AccessKeyPro, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(AccessKeyPro, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40AccessKeyPro, v));
         }
 
         public string SecretKeyPro
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40SecretKeyPro, "");
-            set
-            {
-                if (SecretKeyPro != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40SecretKeyPro, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(SecretKeyPro, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40SecretKeyPro, v));
         }
 
         public string TopicARNPro
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TopicARNPro, "");
-            set
-            {
-                if (TopicARNPro != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TopicARNPro, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(TopicARNPro, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TopicARNPro, v));
         }
 
         public string QueueNamePro
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueNamePro, "");
-            set
-            {
-                if (QueueNamePro != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueNamePro, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(QueueNamePro, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueNamePro, v));
         }
 
         public string QueueARNPro
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueARNPro, "");
-            set
-            {
-                if (QueueARNPro != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueARNPro, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(QueueARNPro, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40QueueARNPro, v));
         }
 
         public string Razon
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Razon, "");
-            set
-            {
-                if (Razon != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Razon, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Razon, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Razon, v));
         }
 
         public string RFC
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40RFC, "");
-            set
-            {
-                if (RFC != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40RFC, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(RFC, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40RFC, v));
         }
 
         public string Regimen
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Regimen, "");
-            set
-            {
-                if (Regimen != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Regimen, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Regimen, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40Regimen, v));
         }
 
         public string CP
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40CP, "");
-            set
-            {
-                if (CP != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40CP, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(CP, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40CP, v));
         }
 
         public string TiendaCharm
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TiendaCharm, "");
-            set
-            {
-                if (TiendaCharm != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TiendaCharm, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(TiendaCharm, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TiendaCharm, v));
         }
 
         public string TiendaSAP
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TiendaSAP, "");
-            set
-            {
-                if (TiendaSAP != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TiendaSAP, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(TiendaSAP, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TiendaSAP, v));
         }
 
         public string TiendaDireccion
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TiendaDireccion, "");
-            set
-            {
-                if (TiendaDireccion != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TiendaDireccion, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(TiendaDireccion, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltra40TiendaDireccion, v));
         }
     }
 }

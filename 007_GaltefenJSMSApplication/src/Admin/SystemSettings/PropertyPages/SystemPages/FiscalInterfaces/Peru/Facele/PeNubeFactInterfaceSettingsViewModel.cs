@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
 
@@ -10,72 +8,34 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
     /// View model of PeNubeFactInterfaceSettingsPropertyPage: it keeps no state of its own; every getter reads the system
     /// setting and every setter writes it at once through the settings manager.
     /// </summary>
-    public class PeNubeFactInterfaceSettingsViewModel : INotifyPropertyChanged
+    public class PeNubeFactInterfaceSettingsViewModel : BaseSettingsViewModel
     {
-        private readonly SettingsManager _settingsManager;
-
-        public PeNubeFactInterfaceSettingsViewModel(SettingsManager mgr)
+        public PeNubeFactInterfaceSettingsViewModel(SettingsManager mgr) : base(mgr)
         {
-            _settingsManager = mgr;
         }
 
         public string Ruta
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruNubeFactRuta, "");
-            set
-            {
-                if (Ruta != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruNubeFactRuta, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Ruta, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruNubeFactRuta, v));
         }
 
         public string Token
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruNubeFactToken, "");
-            set
-            {
-                if (Token != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruNubeFactToken, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Token, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruNubeFactToken, v));
         }
 
         public string Airport
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruNubeFactAirport, "");
-            set
-            {
-                if (Airport != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruNubeFactAirport, value);
-                    OnPropertyChanged();
-                }
-            }
+            set => Set(Airport, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruNubeFactAirport, v));
         }
 
         public string TopBrands
         {
             get => _settingsManager.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruNubeFactTopBrands, "");
-            set
-            {
-                if (TopBrands != value)
-                {
-                    _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruNubeFactTopBrands, value);
-                    OnPropertyChanged();
-                }
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set => Set(TopBrands, value, v => _settingsManager.setSetting(SettingKeys.skSystemFiscalInterfacePeruNubeFactTopBrands, v));
         }
     }
 }
