@@ -10,7 +10,7 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
     /// The sales of the period by employee beside those of the period compared with
     /// (SalesReportDataProvider.getEmployeePivotSales).
     /// </summary>
-    public partial class EmployeeSalesComparisionReportPanel : DateRangeFilteredReportPanel
+    public partial class EmployeeSalesComparisionReportPanel : ComparisonReportPanel
     {
         public EmployeeSalesComparisionReportPanel()
         {
@@ -20,30 +20,8 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
 
         public override void refresh()
         {
-            takeComparisonPeriod();
             base.refresh();
             refreshControl(gridEmployeeComparison);
-        }
-
-        private DateTime _previousStart;
-        private DateTime _previousEnd;
-
-        /// <summary>
-        /// The period compared with: the picker's comparison period where it gives one, else the same
-        /// days a year earlier.
-        /// </summary>
-        private void takeComparisonPeriod()
-        {
-            if (rptDateSelection1.versus)
-            {
-                _previousStart = rptDateSelection1.startDateVersus;
-                _previousEnd = rptDateSelection1.endDateVersus;
-            }
-            else
-            {
-                _previousStart = selectedStartDate.AddYears(-1);
-                _previousEnd = selectedEndDate.AddYears(-1);
-            }
         }
     }
 }
