@@ -210,7 +210,12 @@ namespace DevExpress.XtraEditors
             {
                 string t = text.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "").Replace("%", "").Trim();
                 if (t.Length == 0) value = null;
-                else if (decimal.TryParse(t, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) value = old != null ? ConvertTo(d, old.GetType()) : d;
+                else if (decimal.TryParse(t, NumberStyles.Any, CultureInfo.CurrentCulture, out var d))
+                {
+                    // a percent mask ("p2") shows the value times 100 (0.15 as 15.00 %), so typed text is divided back
+                    if (IsPercentMask) d /= 100;
+                    value = old != null ? ConvertTo(d, old.GetType()) : d;
+                }
                 else value = old;
             }
             else if (Properties.IsDateMask || old is DateTime)
@@ -226,12 +231,14 @@ namespace DevExpress.XtraEditors
             return Properties.RaiseParse(value);
         }
         static bool IsNumber(object v) => v is decimal || v is int || v is long || v is double || v is float || v is short || v is byte;
+        bool IsPercentMask => Properties.IsNumericMask && Properties.MaskFormat?.StartsWith("p", StringComparison.OrdinalIgnoreCase) == true;
 
         protected virtual string EditTextOf(object value)
         {
             value = Properties.RaiseFormat(value);
             if (value == null) return "";
             if (!Properties.EditFormat.IsEmpty) return Properties.EditFormat.GetDisplayText(value);
+            if (IsPercentMask && IsNumber(value)) return (Convert.ToDecimal(value) * 100).ToString("G29", CultureInfo.CurrentCulture);
             if (value is IFormattable f && !(value is string)) return f.ToString(null, CultureInfo.CurrentCulture);
             return value.ToString();
         }
