@@ -178,6 +178,8 @@ namespace DevExpress.XtraEditors
             UpdateView();
         }
         protected virtual Control CreateInner() => new TextBoxMaskBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+        /// <summary>A colour set on the editor paints its edit box (a text box keeps its own colour otherwise).</summary>
+        public override System.Drawing.Color BackColor { get => base.BackColor; set { base.BackColor = value; if (Inner != null) Inner.BackColor = value; } }
         /// <summary>Raised by the up and down keys and the mouse wheel; a handler may mark it handled.</summary>
         public event SpinEventHandler Spin;
         protected bool RaiseSpin(bool up) { var e = new SpinEventArgs(up); Spin?.Invoke(this, e); return !e.Handled; }
