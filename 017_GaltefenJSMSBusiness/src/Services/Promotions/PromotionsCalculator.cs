@@ -407,7 +407,7 @@ namespace Galtefen.JSMS.Business.Services.Promotions
             using var uow = this._appSession.BeginUnitOfWork();
             var promos = uow.Query<Promotion>().Where(p=>
                 p.StartDate.Date <= DateTime.Now && 
-                p.EndDate.Date >= DateTime.Now)
+                p.EndDate.Date >= DateTime.Now.Date)
                 .Select(p=> new { Code = p.Code, Title = p.Title})
                 .ToDictionary(k => k.Code, v=> v.Title);
             return promos;

@@ -15,8 +15,9 @@ namespace Charm.Tests.Desktop.Promotions
 {
     /// <summary>
     /// A promotion as the promotion detail form saves it (code, title, dates, percent off the products its
-    /// discount criteria name), applied to a retail sale as the sale form does: the promotion code is set
-    /// on the invoice and 017's calculator recalculates it before the totals.
+    /// discount criteria name), applied to a retail sale as the sale form does: the form offers the active
+    /// promotions (one ending today among them), the chosen code is set on the invoice and 017's calculator
+    /// recalculates it before the totals.
     /// </summary>
     [Collection("Business")]
     public class PromotionOnSaleTests
@@ -43,7 +44,7 @@ namespace Charm.Tests.Desktop.Promotions
                 var promotion = new Promotion(uow)
                 {
                     Code = "TENSCARF", Title = "10% off scarves", PromotionType = PromotionType.Simple,
-                    StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today.AddDays(1),
+                    StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today,
                     DiscountType = PromotionDiscountType.Percent, DiscountAmount = 0.10m, ApplyTo = PromotionApplyTo.EntireInvoice
                 };
                 promotion.DiscountProductFilterCriteria.Type = ProductFilterCriteriaType.StyleNumberList;
@@ -53,12 +54,15 @@ namespace Charm.Tests.Desktop.Promotions
                 beltId = belt.id;
             }
 
+            var promotions = new PromotionsCalculatorService(Session);
+            Assert.Equal("10% off scarves", promotions.GetActivePromotions()["TENSCARF"]);
+
             var im = new InvoiceManager(Session);
             im.createNew();
             im.invoice.AddSale(im.getProdById(scarfId));
             im.invoice.AddSale(im.getProdById(beltId));
             im.invoice.PromotionCode = "TENSCARF";
-            new PromotionsCalculatorService(Session).RecalcuatePromotionOnInvoice(im.invoice);
+            promotions.RecalcuatePromotionOnInvoice(im.invoice);
             im.updateTotals();
 
             var scarfLine = im.invoice.details.Single(d => d.product.id == scarfId);
