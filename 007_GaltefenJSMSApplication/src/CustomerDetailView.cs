@@ -580,10 +580,6 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 
 		/// <summary>Validates and commits the customer: the typed phone becomes its first number, the chosen price level its level.</summary>
 		private void btnSave_ItemClick(object sender, ItemClickEventArgs e) {
-			// The editor being typed in has not been left, so its value is written here.
-			foreach (System.Windows.Forms.Binding binding in BindingContext[xpCollectionMain].Bindings)
-				if (binding.Control.ContainsFocus)
-					binding.WriteValue();
 			EndEdit(xpCollectionMain);
 			if (!_customer.validate()) {
 				XtraMessageBox.Show(string.Join(Environment.NewLine, _customer.errors.Select(er => er.message).Distinct()), "Customer");

@@ -50,10 +50,17 @@ namespace Galtefen.JSMS.Application.Controls.BaseForms
             dataSource.ResolveSession += ResolveSession;
         }
 
-        /// <summary>Ends the edit in progress on the controls bound to the data source.</summary>
+        /// <summary>
+        /// Ends the edit in progress on the controls bound to the data source. The editor being typed in
+        /// has not been left (a toolbar click takes no focus), so its value is written first.
+        /// </summary>
         protected void EndEdit(object dataSource)
         {
-            BindingContext[dataSource].EndCurrentEdit();
+            var manager = BindingContext[dataSource];
+            foreach (System.Windows.Forms.Binding binding in manager.Bindings)
+                if (binding.Control.ContainsFocus)
+                    binding.WriteValue();
+            manager.EndCurrentEdit();
         }
 
         public virtual void selectionChanged(object newSelection)
