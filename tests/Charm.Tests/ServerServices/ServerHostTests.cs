@@ -80,13 +80,22 @@ namespace Charm.Tests.ServerServices
             }
             finally
             {
-                runner.Shutdown();
+                ShutdownAndWait(runner);
             }
+        }
+
+        // a runner resolved while the last one is still shutting down would be handed that scheduler
+        private static void ShutdownAndWait(ScheduleRunner runner)
+        {
+            runner.Shutdown();
+            WaitFor(() => SchedulerRepository.Instance.LookupAll().Result.Count, c => c == 0, 10);
         }
 
         private static System.Collections.Generic.List<Type> RegisteredJobTypes()
         {
-            var scheduler = SchedulerRepository.Instance.LookupAll().Result.Single(s => s.IsStarted && !s.IsShutdown);
+            // Start and Shutdown hand back Quartz's tasks unawaited: wait for the one running scheduler
+            var running = WaitFor(() => SchedulerRepository.Instance.LookupAll().Result.Where(s => s.IsStarted && !s.IsShutdown).ToList(), l => l.Count == 1, 10);
+            var scheduler = running.Single();
             return scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).Result
                 .Select(k => scheduler.GetJobDetail(k).Result.JobType).ToList();
         }
@@ -106,7 +115,7 @@ namespace Charm.Tests.ServerServices
             }
             finally
             {
-                runner.Shutdown();
+                ShutdownAndWait(runner);
             }
 
             settings.system.setSetting(Galtefen.JSMS.Business.Constants.SettingKeys.skCharmSysCloudExtSiteApiReceiveClickAndCollectTransfers, true);
@@ -123,7 +132,7 @@ namespace Charm.Tests.ServerServices
             }
             finally
             {
-                runner.Shutdown();
+                ShutdownAndWait(runner);
                 settings.system.setSetting(Galtefen.JSMS.Business.Constants.SettingKeys.skCharmSysCloudExtSiteApiReceiveClickAndCollectTransfers, false);
                 settings.system.setSetting(Galtefen.JSMS.Business.Constants.SettingKeys.skSystemInterfaceUltraPOSEnabled, false);
             }
