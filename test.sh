@@ -8,7 +8,7 @@ command -v xvfb-run >/dev/null 2>&1 || need+=(xvfb)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${need[@]}" || exit 1
 fi
-# The CouchDB tests talk to npm's pouchdb-server (in memory); the S3 tests to moto's server (preinstalled).
+# The CouchDB tests talk to npm's pouchdb-server (in memory); the S3 and SNS tests to moto's server (preinstalled).
 export CHARM_POUCHDB_DIR=${CHARM_POUCHDB_DIR:-/tmp/couch}
 mkdir -p "$CHARM_POUCHDB_DIR"
 [ -x "$CHARM_POUCHDB_DIR/node_modules/.bin/pouchdb-server" ] || (cd "$CHARM_POUCHDB_DIR" && npm install --no-audit --no-fund pouchdb-server@4.2.0 >/dev/null 2>&1) || echo "pouchdb-server could not be installed"

@@ -257,7 +257,12 @@ using Galtefen.Charm.Objects.Specs.Store.Compliance;
             CustomerPayment=9,
 			GiftCardPurchase=10,
             // The store-membership sale that the payment screen prints an order checklist for.
-            StoreMembership=11
+            StoreMembership=11,
+            // Document types that the Mexico Factura 4.0 service sends for a layaway's later payments, its
+            // pickup and its cancellation; no invoice takes them.
+            LayAwayPayment=12,
+            LayAwayPickUp=13,
+            Void=14
         }
         /// <summary>
         /// Reserved, ReadyForShip, ReadyForPickup and Shipped are not accepted here.

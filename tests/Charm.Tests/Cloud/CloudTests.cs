@@ -207,22 +207,12 @@ namespace Charm.Tests.Cloud
         public void ABookSharedToTheBucketIsListedAndImportedBack()
         {
             var port = FreePort();
-            Process moto;
-            try
-            {
-                moto = Process.Start(new ProcessStartInfo("python3", $"-m moto.server -H 127.0.0.1 -p {port}")
-                    { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            }
-            catch (Exception e)
-            {
-                throw new Exception("moto (python3 -m moto.server) is needed as the S3 stand-in", e);
-            }
+            var moto = StartMoto(port);
             var endpoint = $"http://127.0.0.1:{port}";
             // the system setting of the sharing bucket's address points the sharing service at the stand-in
             new SettingsCoordinator(Session).system.setSetting(SettingKeys.skS3SharingServiceUrl, endpoint);
             try
             {
-                WaitForPort(port, TimeSpan.FromSeconds(20));
                 using (var s3 = new AmazonS3Client("test", "test", new AmazonS3Config { ServiceURL = endpoint, ForcePathStyle = true }))
                     s3.PutBucketAsync("charm.files.example").Wait(TimeSpan.FromSeconds(20));
 
@@ -450,6 +440,31 @@ namespace Charm.Tests.Cloud
             {
                 listener.Close();
             }
+        }
+
+        /// <summary>moto's server, the S3 and SNS stand-in, once it answers on 127.0.0.1.</summary>
+        internal static Process StartMoto(int port)
+        {
+            Process moto;
+            try
+            {
+                moto = Process.Start(new ProcessStartInfo("python3", $"-m moto.server -H 127.0.0.1 -p {port}")
+                    { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            }
+            catch (Exception e)
+            {
+                throw new Exception("moto (python3 -m moto.server) is needed as the S3 and SNS stand-in", e);
+            }
+            try
+            {
+                WaitForPort(port, TimeSpan.FromSeconds(20));
+            }
+            catch (SocketException)
+            {
+                moto.Kill();
+                throw;
+            }
+            return moto;
         }
 
         private static void WaitForPort(int port, TimeSpan timeout)

@@ -178,7 +178,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                         // runs.
                         while (lwFirstTime)
                         {
-                            if (Convert.ToInt32(invoice.invoiceType) != (int)InvoiceType.LayAway)
+                            if (Convert.ToInt32(invoice.invoiceType) != (int)InvoiceType.Layaway)
                             {
                                 lwFirstTime = false;
                                 PendingToPostLWPayments = false;
@@ -204,7 +204,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
 
                             // The layaway checks run on every pass of the loop. On the second pass
                             // the payments are still unmarked, so the check still passes.
-                            if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.LayAway)
+                            if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.Layaway)
                             {
                                 if (invoice.payments.Count == 0)
                                 {
@@ -260,7 +260,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                             payload.DataSent = jsonInvoice;
 
                             Task result = PublishToTopicAsync(client, topicArn, jsonInvoice);
-                            if (result.Status == TaskStatus.RanToCompletion || result.Status == TaskStatus.Faulted)
+                            if (result.Status == TaskStatus.RanToCompletion)
                             {
                                 invoice.FiscalDocumentGenerated = true;
                                 invoice.FiscalDocumentNumber = invoice.invoiceNumber;
@@ -283,7 +283,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                                 // loop ends. After an opening pass, only the pending flag is
                                 // cleared, which sends the loop round again for the payment
                                 // document.
-                                if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.LayAway && PendingToPostLWPayments == false)
+                                if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.Layaway && PendingToPostLWPayments == false)
                                 {
                                     foreach (InvoicePayment item in invoice.payments)
                                     {
@@ -291,14 +291,14 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                                         lwFirstTime = false;
                                     }
                                 }
-                                else if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.LayAway && PendingToPostLWPayments == true)
+                                else if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.Layaway && PendingToPostLWPayments == true)
                                 {
                                     PendingToPostLWPayments = false;
                                 }
 
                                 // A layaway whose balance has reached zero is flagged as reported
                                 // to the mall.
-                                if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.LayAway && invoice.balance == 0)
+                                if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.Layaway && invoice.balance == 0)
                                 {
                                     invoice.IsReportedToMall = true;
                                 }
@@ -357,13 +357,13 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                 invoiceToSend.invoiceTypeDesc = invoice.invoiceTypeAsString;
 
                 // Layaway label rules: opening when lwFirstTime is true, otherwise a payment.
-                // State LaidAway overrides both and labels the document a pickup. A zero-quantity
+                // State Fulfilled (the layaway completed and picked up) overrides both and labels the document a pickup. A zero-quantity
                 // line later in the method overrides all of them as a cancellation.
-                if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.LayAway)
+                if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.Layaway)
                 {
                     if (lwFirstTime)
                     {
-                        invoiceToSend.invoiceTypeId = (int)InvoiceType.LayAway;
+                        invoiceToSend.invoiceTypeId = (int)InvoiceType.Layaway;
                         invoiceToSend.invoiceTypeDesc = "Apertura Apartado";
                     }
                     else
@@ -372,7 +372,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                         invoiceToSend.invoiceTypeDesc = "Abono Apartado";
                     }
 
-                    if (Convert.ToInt32(invoice.state) == (int)InvoiceState.LaidAway)
+                    if (Convert.ToInt32(invoice.state) == (int)InvoiceState.Fulfilled)
                     {
                         invoiceToSend.invoiceTypeId = (int)InvoiceType.LayAwayPickUp;
                         invoiceToSend.invoiceTypeDesc = "Descarga Apartado";
@@ -437,7 +437,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                     // reserved quantity in the inventory log. The whole document is then
                     // relabelled as a void ("Cancelación de apartado"). If no log row matches, the
                     // quantity stays 0.
-                    if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.LayAway && item.qty == 0)
+                    if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.Layaway && item.qty == 0)
                     {
 
                         foreach (ProductInventoryLog quantity in oldQty)
@@ -557,7 +557,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
                             payment.otherType = invoicePayment.otherType.description;
                         }
 
-                        if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.LayAway)
+                        if (Convert.ToInt32(invoice.invoiceType) == (int)InvoiceType.Layaway)
                         {
                             // A null reported flag is sent as false for layaway payments. Payments
                             // on other invoice types leave the field at its default.
@@ -743,11 +743,10 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Mexico.UltraFactur
             do
             {
 
-            } while (result.Status != TaskStatus.RanToCompletion);
+            } while (!result.IsCompleted);
 
             Console.WriteLine("Result: {0}", result.Result);
             Console.WriteLine("Finished.");
-            Console.ReadKey(true);
         }
 
         /// <summary>
