@@ -10,7 +10,7 @@ namespace Galtefen.Charm.Objects.DTO.Inventory {
 	/// memberwise, so every property below takes part in comparing a store copy with head office.
 	/// </summary>
 	[ReplicatedEntity (ReplicatedEntityType.ProductLocation,  1, CanValidate = true)]
-	public class StoreProductLocationDto : MemberwiseEquatable<StoreProductLocationDto>, IStoreProductLocation {
+	public class StoreProductLocationDto : MemberwiseEquatable<StoreProductLocationDto>, IStoreProductLocation, IIdentifiedByMasterId {
 		public Guid Gid { get; set; }
 
 		public int MasterId { get; set; }
