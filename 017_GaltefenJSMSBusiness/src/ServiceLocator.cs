@@ -345,6 +345,8 @@ namespace Galtefen.JSMS.Business
             // Each login replaces the previous session constant, so every later resolution of
             // IAppSession returns the latest one. forceCulture is not read.
             _kernel.Rebind<IAppSession>().ToConstant(appSession);
+            // Services that take the concrete AppSession (SAP_Ultra's interfaces) get the same one.
+            if (appSession is AppSession concrete) _kernel.Rebind<AppSession>().ToConstant(concrete);
 
         }
 
