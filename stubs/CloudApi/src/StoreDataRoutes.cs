@@ -285,6 +285,9 @@ namespace CloudApi
 
         object PriceListRev(Call c)
         {
+            // A store without a price list gets no summary (null), which its pull takes as nothing to pull.
+            if (!File.Exists(c.File("pricelist.json")))
+                return null;
             var list = LoadPriceList(c);
             return new PriceListSummaryDto { PriceListGid = list.Gid, PriceListRev = list.Rev, PriceListRevTime = list.RevTime };
         }
