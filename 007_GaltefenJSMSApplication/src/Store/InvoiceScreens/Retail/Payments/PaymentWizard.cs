@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
@@ -9,6 +10,7 @@ using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing;
 using Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing.DTO;
+using Galtefen.JSMS.Business.Services.Verifone.Coordinator;
 using Ninject;
 using Ninject.Parameters;
 
@@ -127,6 +129,9 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
         {
             if (Request.ProcessMethodType == ProcessMethodTypeEnum.Terminal)
             {
+                // The terminal: the first active device the coordinator lists as not busy.
+                if (Request.TerminalId == 0)
+                    Request.TerminalId = ServiceLocator.Resolve<IDeviceCoordinatorService>().GetTerminals().FirstOrDefault(t => !t.IsBusy)?.TerminalId ?? 0;
                 PaymentReady();
                 return;
             }
