@@ -709,14 +709,14 @@ Options:
                 {
                     if (parameters["ventas"].IsTrue)
                     {
-                        // Both SAP interfaces are run with an empty string argument.
-                        ServiceLocator.Resolve<VentasInterface>().RunInterface("");
+                        // Both SAP interfaces are run for the closing day, yesterday (an empty date does not parse).
+                        ServiceLocator.Resolve<VentasInterface>().RunInterface(DateTime.Today.AddDays(-1).ToString());
                         return;
                     }
 
                     if (parameters["cortecaja"].IsTrue)
                     {
-                        ServiceLocator.Resolve<CorteCajaInterface>().RunInterface("");
+                        ServiceLocator.Resolve<CorteCajaInterface>().RunInterface(DateTime.Today.AddDays(-1).ToString());
                         return;
                     }
 

@@ -303,5 +303,30 @@ namespace Charm.Tests.Cli
                 }
             }
         }
+
+        [Fact]
+        public void UltraSapVentasTakesYesterdaysSalesToTheMallInterface()
+        {
+            using (var uow = Seed())
+            {
+                foreach (var setting in new[] { SettingKeys.skSystemMallInterfaceSAPUltraEnabled, SettingKeys.skSystemMallInterfaceSAPUltraAmbiente })
+                    new SystemSetting(uow) { setting = setting, value = setting == SettingKeys.skSystemMallInterfaceSAPUltraEnabled ? "True" : "SAPUFQ" };
+                uow.CommitChanges();
+                uow.Query<Product>().Any();
+                uow.ExecuteNonQuery("INSERT INTO Product (styleNumber, Active) VALUES (@p0, 1)", new[] { "p0" }, new object[] { "NO-SAP-REF" });
+                var sale = new Invoice(uow) { invoiceNumber = "V-1", state = Invoice.InvoiceState.Fulfilled, fulfilledDate = DateTime.Today.AddDays(-1).AddHours(12) };
+                uow.CommitChanges();
+                // Its line as the sale screen leaves it (an InvoiceDetail saved here wants the whole sale).
+                uow.Query<InvoiceDetail>().Any();
+                uow.ExecuteNonQuery("INSERT INTO InvoiceDetail (gid, qty, listPrice, productId, invoiceId) VALUES (@p0, 1, 50, (SELECT MAX(id) FROM Product), @p1)",
+                    new[] { "p0", "p1" }, new object[] { Guid.NewGuid().ToString(), sale.id });
+            }
+
+            var result = _charmc.Run(null, "ultra", "sap", "ventas");
+
+            // The closing day's sale is read and stopped at its product, which has no SAP item number,
+            // before anything is sent.
+            Assert.Contains("El producto: NO-SAP-REF no cuenta con referencia", result.Output);
+        }
     }
 }
