@@ -319,6 +319,7 @@ namespace Galtefen.JSMS.Application.Product
 
         void SaveChanges(bool closeForm)
         {
+            this.EndEdit(xpCVendor);
             // Local time is stamped on every save, even when nothing else changed.
             _vendor.modifiedTime = System.DateTime.Now;
             // Commits everything pending in _uow together, including address and phone additions

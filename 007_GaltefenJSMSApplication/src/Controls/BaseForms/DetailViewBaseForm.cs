@@ -52,15 +52,20 @@ namespace Galtefen.JSMS.Application.Controls.BaseForms
 
         /// <summary>
         /// Ends the edit in progress on the controls bound to the data source. The editor being typed in
-        /// has not been left (a toolbar click takes no focus), so its value is written first.
+        /// has not been left (a toolbar click takes no focus), so its value is written first: through the
+        /// focused editor's own bindings, as under Mono an editor inside a layout control is bound in that
+        /// control's binding context, not the form's.
         /// </summary>
         protected void EndEdit(object dataSource)
         {
-            var manager = BindingContext[dataSource];
-            foreach (System.Windows.Forms.Binding binding in manager.Bindings)
-                if (binding.Control.ContainsFocus)
-                    binding.WriteValue();
-            manager.EndCurrentEdit();
+            System.Windows.Forms.Control focused = this;
+            while (focused is System.Windows.Forms.ContainerControl container && container.ActiveControl != null)
+                focused = container.ActiveControl;
+            for (var control = focused; control != null && control != this; control = control.Parent)
+                foreach (System.Windows.Forms.Binding binding in control.DataBindings)
+                    if (binding.DataSource == dataSource)
+                        binding.WriteValue();
+            BindingContext[dataSource].EndCurrentEdit();
         }
 
         public virtual void selectionChanged(object newSelection)
