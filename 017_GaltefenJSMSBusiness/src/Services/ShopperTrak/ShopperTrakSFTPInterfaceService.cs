@@ -85,7 +85,8 @@ public class ShopperTrakSFTPInterfaceService {
         };
 
         client.Connect();
-        var files = client.ListDirectory("").OrderBy(f => f.LastWriteTimeUtc);
+        // The listing holds the folder's own entries (".", "..") too, which cannot be downloaded.
+        var files = client.ListDirectory("").Where(f => f.IsRegularFile).OrderBy(f => f.LastWriteTimeUtc);
 
         foreach (var f in files)
         {
