@@ -531,6 +531,8 @@ namespace Galtefen.CYDETIA.Application.Product
             // 
             resources.ApplyResources(this.gcDetails, "gcDetails");
             this.gcDetails.DataSource = this.xpCPurchaseOrder;
+            this.xpCPurchaseOrder.ObjectType = typeof(Galtefen.JSMS.Business.Model.PurchaseOrder);
+            this.gcDetails.DataMember = "purchaseOrderDetails";
             this.gcDetails.EmbeddedNavigator.Buttons.Append.Visible = false;
             this.gcDetails.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
             this.gcDetails.EmbeddedNavigator.Buttons.Edit.Visible = false;
