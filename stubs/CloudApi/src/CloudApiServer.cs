@@ -41,6 +41,7 @@ namespace CloudApi
             MapStoreDataRoutes();
             MapReplicationRoutes();
             MapReplicationV3Routes();
+            MapEComOrderRoutes();
         }
 
         public void Start()
@@ -108,7 +109,8 @@ namespace CloudApi
                 var call = new Call(this, request, route.m);
                 if (!route.r.Anonymous)
                 {
-                    var key = route.m.Groups["key"].Success ? Uri.UnescapeDataString(route.m.Groups["key"].Value) : request.Headers["X-APIKey"];
+                    var key = route.m.Groups["key"].Success ? Uri.UnescapeDataString(route.m.Groups["key"].Value)
+                        : request.Headers["X-APIKey"] ?? request.Headers["X-Api-Key"]; // the web site's API (017's ext site client) names it X-Api-Key
                     call.Store = string.IsNullOrEmpty(key) ? null : LoadStores().FirstOrDefault(s => s.ApiKey == key);
                     if (call.Store == null)
                         throw new HttpError(401, "Unknown API key");

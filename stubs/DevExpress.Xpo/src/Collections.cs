@@ -488,7 +488,8 @@ namespace DevExpress.Xpo
 
         public Session Session { get => _session; set { _session = value; _list = null; } }
         public Type ObjectType { get => _objectType; set { _objectType = value; _list = null; } }
-        public CriteriaOperator FixedFilterCriteria { get => _fixed; set { _fixed = value; _list = null; } }
+        // New criteria and Reload reload the list the grid holds, which tells it (ListChanged, Reset).
+        public CriteriaOperator FixedFilterCriteria { get => _fixed; set { _fixed = value; if (_list != null) _list.Criteria = value; } }
         public string FixedFilterString
         {
             get => CriteriaOperator.ToString(_fixed);
@@ -524,7 +525,7 @@ namespace DevExpress.Xpo
             return (IList)_list ?? new ArrayList();
         }
 
-        public void Reload() => _list = null;
+        public void Reload() => _list?.Reload();
 
         internal static SortProperty[] ParseSorting(string sorting)
         {

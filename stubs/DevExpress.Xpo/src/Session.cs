@@ -372,19 +372,17 @@ namespace DevExpress.Xpo
                             set.Add(key);
                         }
                     }
-                    else
-                    {
-                        SetFromDb(c.Key, m, c.Value[i]);
-                    }
                 }
             }
             foreach (var p in pending) LoadByKeys(p.Key, p.Value.ToList());
+            // The members are set in their order, references among them, as XPO loads an object (a setter
+            // may read a reference set before it).
             foreach (var c in created)
             {
                 for (int i = 1; i < cols.Length; i++)
                 {
                     var m = cols[i];
-                    if (!m.IsReference) continue;
+                    if (!m.IsReference) { SetFromDb(c.Key, m, c.Value[i]); continue; }
                     var refCi = m.ReferenceType;
                     var key = NormalizeKey(refCi, c.Value[i]);
                     PersistentBase value = null;

@@ -17,6 +17,8 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit riPickedFrom;
         private DevExpress.XtraEditors.PictureEdit peProduct;
         private DevExpress.XtraEditors.LabelControl lblProduct;
+        private DevExpress.XtraEditors.LabelControl lblReservedLocation;
+        private DevExpress.XtraEditors.LookUpEdit leReservedLocation;
         private DevExpress.XtraEditors.SimpleButton sbBeginProcessing;
         private DevExpress.XtraEditors.SimpleButton sbReadyForPickup;
         private DevExpress.XtraEditors.SimpleButton sbPickedUp;
@@ -50,6 +52,8 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
             this.riPickedFrom = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.peProduct = new DevExpress.XtraEditors.PictureEdit();
             this.lblProduct = new DevExpress.XtraEditors.LabelControl();
+            this.lblReservedLocation = new DevExpress.XtraEditors.LabelControl();
+            this.leReservedLocation = new DevExpress.XtraEditors.LookUpEdit();
             this.sbBeginProcessing = new DevExpress.XtraEditors.SimpleButton();
             this.sbReadyForPickup = new DevExpress.XtraEditors.SimpleButton();
             this.sbPickedUp = new DevExpress.XtraEditors.SimpleButton();
@@ -112,6 +116,15 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
             this.peProduct.Size = new System.Drawing.Size(160, 160);
             this.lblProduct.Location = new System.Drawing.Point(640, 202);
             this.lblProduct.Name = "lblProduct";
+            this.lblReservedLocation.Location = new System.Drawing.Point(640, 240);
+            this.lblReservedLocation.Name = "lblReservedLocation";
+            this.lblReservedLocation.Text = "Reserved Location";
+            this.leReservedLocation.Location = new System.Drawing.Point(640, 258);
+            this.leReservedLocation.Name = "leReservedLocation";
+            this.leReservedLocation.Size = new System.Drawing.Size(160, 20);
+            this.leReservedLocation.Properties.DisplayMember = "Name";
+            this.leReservedLocation.Properties.ValueMember = "LocationId";
+            this.leReservedLocation.EditValueChanged += new System.EventHandler(this.leReservedLocation_EditValueChanged);
             this.sbBeginProcessing.Location = new System.Drawing.Point(12, 346);
             this.sbBeginProcessing.Size = new System.Drawing.Size(120, 23);
             this.sbBeginProcessing.Name = "sbBeginProcessing";
@@ -150,7 +163,7 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
             this.CancelButton = this.sbClose;
             this.ClientSize = new System.Drawing.Size(812, 381);
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.lblOrder, this.gcDetails, this.peProduct, this.lblProduct, this.sbBeginProcessing, this.sbReadyForPickup,
+            this.lblOrder, this.gcDetails, this.peProduct, this.lblProduct, this.lblReservedLocation, this.leReservedLocation, this.sbBeginProcessing, this.sbReadyForPickup,
             this.sbPickedUp, this.sbCancelOrder, this.sbReceipt, this.sbSave, this.sbClose});
             this.Name = "EcomClickAndCollectOrderDetailView";
             this.Text = "Order";

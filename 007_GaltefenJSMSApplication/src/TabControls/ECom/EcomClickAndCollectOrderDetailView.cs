@@ -23,6 +23,7 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
             _viewModel.RefreshViews += (s, e) => RefreshButtons();
             riFulfillmentType.DataSource = _viewModel.FulfillmentTypes;
             riPickedFrom.DataSource = _viewModel.PickedFromLocations;
+            leReservedLocation.Properties.DataSource = _viewModel.ProductLocations;
             gcDetails.DataSource = _viewModel.Details;
         }
 
@@ -34,6 +35,7 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
             {
                 Text = "Order " + order.OrderNumber;
                 lblOrder.Text = string.Format("Order {0}   {1}   {2}", order.OrderNumber, order.Customer?.fullName, order.State);
+                leReservedLocation.EditValue = _viewModel.ReservedLocationId;
                 await _viewModel.FocusedFulfillmentChangedTo(gvDetails.GetFocusedRow() as EComClickAndCollectOrderDetailFulfillmentViewModel);
             }
             RefreshButtons();
@@ -47,6 +49,7 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
             sbReceipt.Enabled = _viewModel.CanReceipt;
             sbCancelOrder.Enabled = _viewModel.CanCancel;
             sbSave.Enabled = _viewModel.CanSave;
+            leReservedLocation.Enabled = _viewModel.EComOrder?.CanChangeReserveLocation() == true;
             peProduct.Image = _viewModel.SelectedItemPicture;
             lblProduct.Text = _viewModel.SelectedItemStyleNumber + " " + _viewModel.SelectedItemTitle;
             gcDetails.RefreshDataSource();
@@ -56,6 +59,13 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
         {
             await _viewModel.FocusedFulfillmentChangedTo(gvDetails.GetRow(e.FocusedRowHandle) as EComClickAndCollectOrderDetailFulfillmentViewModel);
             RefreshButtons();
+        }
+
+        // The location the order's items are reserved in while it is processed (the order's ReservedLocation).
+        private void leReservedLocation_EditValueChanged(object sender, EventArgs e)
+        {
+            if (_viewModel.EComOrder == null) return;
+            _viewModel.ReservedLocationId = leReservedLocation.EditValue as int?;
         }
 
         private void gvDetails_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)

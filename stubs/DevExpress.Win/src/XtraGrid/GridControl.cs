@@ -118,7 +118,13 @@ namespace DevExpress.XtraGrid
             Grid.CurrentCellDirtyStateChanged += (s, e) => { if (Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             // A click on the rows is a click on the grid control as well as on its view.
             Grid.Click += (s, e) => { View?.RaiseClick(e); OnClick(e); };
-            Grid.DoubleClick += (s, e) => { View?.RaiseDoubleClick(e); OnDoubleClick(e); };
+            // The grid's double click carries the mouse (DXMouseEventArgs), where the view's CalcHitInfo finds the row.
+            Grid.DoubleClick += (s, e) =>
+            {
+                var p = Grid.PointToClient(MousePosition);
+                var dx = new DXMouseEventArgs((e as MouseEventArgs)?.Button ?? MouseButtons.Left, 2, p.X, p.Y, 0);
+                View?.RaiseDoubleClick(dx); OnDoubleClick(dx);
+            };
             Grid.KeyDown += (s, e) => { ProcessGridKey?.Invoke(this, e); if (e.Handled) return; View?.RaiseKeyDown(e); if (!e.Handled) OnKeyDown(e); };
             Controls.Add(EmbeddedNavigator);
             Grid.KeyUp += (s, e) => View?.RaiseKeyUp(e);
