@@ -86,7 +86,7 @@ namespace Galtefen.JSMS.Application
                 Column("product.title", "Title", 280),
                 Column("qtyordered", "Qty Returned", 90, true),
                 Column("cost", "Cost", 80),
-                Column("totalOrdered", "Total", 90)
+                Column("total", "Total", 90)
             });
             this.gvDetails.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvDetails_CellValueChanged);
 
