@@ -308,6 +308,10 @@ namespace DevExpress.Xpo
 
             var result = new List<PersistentBase>(rows.Count);
             var created = new List<KeyValuePair<PersistentBase, object[]>>();
+            // An object already loaded whose row another unit of work saved since (its lock field differs) and
+            // that has no unsaved change here is read again, as XPO's default ReloadObject read behavior does.
+            var stale = new List<KeyValuePair<PersistentBase, object[]>>();
+            int lockColumn = ci.OptimisticLockField == null ? -1 : Array.IndexOf(cols, ci.OptimisticLockField);
             lock (SyncRoot)
             {
                 _objectsLoading++;
@@ -319,6 +323,9 @@ namespace DevExpress.Xpo
                         var key = NormalizeKey(ci, row[0]);
                         if (key != null && map.TryGetValue(key, out var existing))
                         {
+                            if (lockColumn > 0 && !IsObjectToSave(existing) && !existing.IsDeletedFlag
+                                && Convert.ToInt64(row[lockColumn] is DBNull ? 0 : row[lockColumn] ?? 0) != Convert.ToInt64(existing.LockValue ?? 0))
+                                stale.Add(new KeyValuePair<PersistentBase, object[]>(existing, row));
                             result.Add(existing);
                             continue;
                         }
@@ -339,12 +346,16 @@ namespace DevExpress.Xpo
                         result.Add(obj);
                     }
                     SetRowValues(ci, cols, created);
+                    foreach (var o in stale) o.Key.BeginLoading();
+                    try { SetRowValues(ci, cols, stale); }
+                    finally { foreach (var o in stale) o.Key.EndLoading(); }
                 }
                 finally
                 {
                     _objectsLoading--;
                 }
             }
+            foreach (var o in stale) o.Key.RaiseChanged(new ObjectChangeEventArgs(this, o.Key, ObjectChangeReason.Reset));
             foreach (var c in created)
             {
                 c.Key.EndLoading();
