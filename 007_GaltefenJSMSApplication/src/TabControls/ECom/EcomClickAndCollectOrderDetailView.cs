@@ -35,7 +35,6 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
             {
                 Text = "Order " + order.OrderNumber;
                 lblOrder.Text = string.Format("Order {0}   {1}   {2}", order.OrderNumber, order.Customer?.fullName, order.State);
-                leReservedLocation.EditValue = _viewModel.ReservedLocationId;
                 await _viewModel.FocusedFulfillmentChangedTo(gvDetails.GetFocusedRow() as EComClickAndCollectOrderDetailFulfillmentViewModel);
             }
             RefreshButtons();
@@ -50,6 +49,7 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
             sbCancelOrder.Enabled = _viewModel.CanCancel;
             sbSave.Enabled = _viewModel.CanSave;
             leReservedLocation.Enabled = _viewModel.EComOrder?.CanChangeReserveLocation() == true;
+            if (_viewModel.EComOrder != null) leReservedLocation.EditValue = _viewModel.ReservedLocationId;
             peProduct.Image = _viewModel.SelectedItemPicture;
             lblProduct.Text = _viewModel.SelectedItemStyleNumber + " " + _viewModel.SelectedItemTitle;
             gcDetails.RefreshDataSource();

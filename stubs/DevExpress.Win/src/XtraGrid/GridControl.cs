@@ -112,8 +112,16 @@ namespace DevExpress.XtraGrid
             Grid.CellMouseDoubleClick += (s, e) => OnCellMouseClick(s, new DataGridViewCellMouseEventArgs(e.ColumnIndex, e.RowIndex, e.X, e.Y, new MouseEventArgs(e.Button, 2, e.X, e.Y, e.Delta)));
             Grid.CellBeginEdit += (s, e) => { if (View != null && !View.RaiseShowingEditor()) e.Cancel = true; else if (ColumnAt(e.ColumnIndex) is GridColumn c) GView?.RaiseCustomRowCellEditForEditing(e.RowIndex, c); };
             Grid.CellEndEdit += (s, e) => View?.RaiseHiddenEditor();
-            Grid.RowValidating += (s, e) => { if (!rebuilding && Grid.IsCurrentRowDirty && View != null && !View.RaiseValidateRow(e.RowIndex)) e.Cancel = true; };
+            Grid.RowValidating += (s, e) => { if (!rebuilding && dirtyRows.Contains(e.RowIndex) && View != null && !View.RaiseValidateRow(e.RowIndex)) e.Cancel = true; };
             Grid.RowValidated += (s, e) => { if (!rebuilding && View != null && dirtyRows.Remove(e.RowIndex)) View.RaiseRowUpdated(e.RowIndex); };
+            // The edited row is validated too when the grid loses the focus, as the view does (Mono's grid validates rows only on a row change).
+            Grid.Leave += (s, e) =>
+            {
+                int r = Grid.CurrentCellAddress.Y;
+                if (rebuilding || View == null || !dirtyRows.Contains(r)) return;
+                Grid.EndEdit();
+                if (View.RaiseValidateRow(r) && dirtyRows.Remove(r)) View.RaiseRowUpdated(r);
+            };
             Grid.DataError += (s, e) => { e.ThrowException = false; View?.RaiseInvalidValueException(new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs(e.Exception?.Message, e.Exception, null)); };
             Grid.CurrentCellDirtyStateChanged += (s, e) => { if (Grid.CurrentCell is DataGridViewCheckBoxCell) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             // A click on the rows is a click on the grid control as well as on its view.
