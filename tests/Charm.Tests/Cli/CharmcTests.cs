@@ -328,5 +328,25 @@ namespace Charm.Tests.Cli
             // before anything is sent.
             Assert.Contains("El producto: NO-SAP-REF no cuenta con referencia", result.Output);
         }
+
+        [Fact]
+        public void CloudValidateCreateRunSendsTheStoresLocationsToTheCloud()
+        {
+            using (var cloud = new CloudStandIn(Path.Combine(_charmc.Root, "cloud")))
+            using (var charmc = new Charmc(cloud.Url))
+            {
+                using (var uow = charmc.Open())
+                {
+                    new ProductLocation(uow) { description = "Vitrina" };
+                    uow.CommitChanges();
+                }
+
+                var result = charmc.Run(null, "cloud", "validate", "create", "--run");
+
+                Assert.True(result.ExitCode == 0, result.ToString());
+                var state = File.ReadAllText(Path.Combine(cloud.StoreFolder, "repv3", "state.json"));
+                Assert.Contains("Vitrina", state);
+            }
+        }
     }
 }
