@@ -2157,7 +2157,9 @@ using Galtefen.Charm.Objects.Specs.Store.Compliance;
             {
                 RefFeeInvoicePayment = payment,
                 Invoice = this,
-                invoiceDetailType = InvoiceDetail.InvoiceDetailType.Sale
+                invoiceDetailType = InvoiceDetail.InvoiceDetailType.Sale,
+                // Sold from the invoice's default location, as AddSale places a product line.
+                location = DefaultLocationService.GetDefaultLocationFor(DefaultLocationType.Invoice, payment.TenderType.FinanceFeeProduct.vendor, Session)
             };
             feeDetail.SetFromPaymentAsFee(payment, true);
             return feeDetail;
