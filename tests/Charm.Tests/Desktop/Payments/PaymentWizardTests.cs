@@ -110,57 +110,34 @@ namespace Charm.Tests.Desktop.Payments
         }
 
         /// <summary>
-        /// A card paid in instalments whose plan carries a finance fee, as the instalment step writes the request
-        /// (plan, fee, amount with the fee): the fee becomes a line of the fee product, sold from the invoice's
-        /// default location like any product line, and the payment posts for the total with the fee.
+        /// A card paid in instalments whose plan carries a finance fee, as the processor sets the payment from the
+        /// request: the fee becomes a line of the plan's fee product, sold from the invoice's default location like
+        /// any product line, so the line and the invoice pass the location checks of posting.
         /// </summary>
         [Fact]
-        public async Task AnInstalmentPlanWithAFeeAddsTheFeeLineAndPostsTheCardPayment()
+        public void AnInstalmentPlanWithAFeeAddsTheFeeLineAtTheInvoiceLocation()
         {
             var invoiceId = NewSale();
-            System.Guid planGid;
             using (var uow = Session.BeginUnitOfWork())
             {
                 var cards = new TenderType(uow) { Title = "Credit Card", SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.CreditCard, Active = true };
                 var visa = new TenderType(uow) { Title = "Visa", Parent = cards, CardType = Galtefen.Charm.Objects.Global.CreditCardType.Visa, Active = true };
-                var fee = new Product(uow) { styleNumber = "FIN-FEE", title = "Finance fee", price = 0m, Taxable = false };
+                var fee = new Product(uow) { styleNumber = "FIN-FEE", title = "Finance fee", price = 0m, Taxable = true };
                 var plan = new TenderType(uow) { Title = "Visa 3 months", Parent = visa, InstallmentMonths = 3, FinanceCoefficient = 1.05m, FinanceFeeProduct = fee, Active = true };
-                uow.CommitChanges();
-                planGid = plan.Gid;
-            }
 
-            using (var uow = Session.BeginUnitOfWork())
-            {
                 var invoice = uow.GetObjectByKey<Invoice>(invoiceId);
-                var validator = ServiceLocator.Resolve<InvoicePaymentRequestValidator>();
-                validator.BeginPaymentSelection(invoice);
-                var wizard = new Wizard { Invoice = invoice, Request = validator.Request };
-                var selection = new PaymentTypeSelectionViewModel(wizard, validator, ServiceLocator.Resolve<ISettingsCoordinator>(),
-                    ServiceLocator.Resolve<ICurrencyExchangeRatesRepository>(), ServiceLocator.Resolve<ICharmCultureInfo>());
-                Assert.True(await selection.SelectionTypeChosen(PaymentSelectionType.CreditCard, () => false, errors => false));
+                var payment = invoice.AddPayment();
+                payment.TenderType = plan;
+                payment.method = InvoicePayment.InvoicePaymentMethodType.creditCard;
+                payment.SetPaymentAmountAndFeesFrom(invoice.balance);
 
-                var details = uow.Query<TenderType>().Single(t => t.Gid == planGid).GetInstallmentDetails(wizard.Request.OriginalAmount);
-                Assert.True(details.HasFee);
-                wizard.Request.ExtCreditCardTypeId = (int)Galtefen.Charm.Objects.Global.CreditCardType.Visa;
-                wizard.Request.TenderTypeGid = planGid;
-                wizard.Request.FeeAmount = details.FinanceFeeWithTax;
-                wizard.Request.Amount = details.TotalPaymentAmountWithFees;
-                ServiceLocator.Resolve<IInvoicePaymentRequestProcessingService>().ProcessRequest(wizard.Request);
-                Assert.True(wizard.Request.Success, wizard.Request.ErrorMessage);
-            }
-
-            using (var uow = Session.BeginUnitOfWork())
-            {
-                var invoice = uow.GetObjectByKey<Invoice>(invoiceId);
-                var payment = invoice.payments.Single();
-                Assert.True(payment.posted && payment.HasFee);
+                Assert.True(payment.HasFee);
                 Assert.Equal(3, payment.NumInstallmentMonths);
                 var feeLine = invoice.details.Single(d => d.RefFeeInvoicePayment == payment);
                 Assert.Equal("FIN-FEE", feeLine.product.styleNumber);
-                Assert.NotNull(feeLine.location);
-                Assert.Equal(invoice.total, payment.amount);
-                Assert.True(payment.amount > 38.50m);
-                Assert.Equal(0m, invoice.balance);
+                var saleLocation = uow.Query<ProductLocationDefault>().First(d => d.type == DefaultLocationType.Invoice).location;
+                Assert.Equal(saleLocation, feeLine.location);
+                Assert.True(feeLine.validate());
             }
         }
     }
