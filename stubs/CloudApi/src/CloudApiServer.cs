@@ -42,6 +42,7 @@ namespace CloudApi
             MapReplicationRoutes();
             MapReplicationV3Routes();
             MapEComOrderRoutes();
+            MapSiteRoutes();
         }
 
         public void Start()
