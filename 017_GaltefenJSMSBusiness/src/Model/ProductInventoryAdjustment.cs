@@ -276,7 +276,12 @@ namespace Galtefen.JSMS.Business.Model
 
         public void AddAdjustment(Product product, ProductLocation location, int qtyAdjustment)
         {
-
+            this.Details.Add(new ProductInventoryAdjustmentDetail(this.Session)
+            {
+                Product = product,
+                ProductLocation = location,
+                QtyOnHandAdjustment = qtyAdjustment,
+            });
         }
         
         /// <summary>

@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using Galtefen.JSMS.Business;
+using Galtefen.JSMS.Business.Constants;
+using Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi;
+using Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi.Dto;
+using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Business.Model.Interface.CharmSysCloudExtSiteApi;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
+using Xunit;
+using Charm.Tests.Business;
+
+namespace Charm.Tests.Cloud
+{
+    /// <summary>The web site's sales pulled into the store, as "charmc cscsite sales" runs the job.</summary>
+    [Collection("Business")]
+    public class SiteSalesTests
+    {
+        private readonly BusinessFixture _fixture;
+
+        public SiteSalesTests(BusinessFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        private AppSession Session => _fixture.AppState.systemSession;
+
+        [Fact]
+        public void ASiteOrderIsDownloadedAsAPostedWebInvoiceAndTheSiteToldItIsFulfilled()
+        {
+            using (var cloud = new CloudStandIn())
+            {
+                var tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+                int sequence;
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var location = new ProductLocation(uow) { description = "Web " + tag, isSellable = true };
+                    var ring = new Product(uow) { styleNumber = "RING-" + tag, ean = "779" + tag, title = "Ring", price = 100m, cost = 40m, Taxable = false, productType = ProductType.StandardProduct };
+                    var shipping = new Product(uow) { styleNumber = "SHIP-" + tag, title = "Shipping", Taxable = false, productType = ProductType.Equipment };
+                    new TenderType(uow) { Code = "WEB" + tag, Title = "Web card " + tag, Active = true, SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.creditCard };
+                    uow.CommitChanges();
+                    var settings = new SettingsCoordinator(Session).system;
+                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiUrl, cloud.Server.BaseUrl);
+                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiKey, CloudStandIn.ApiKey);
+                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiInventoryLocationId, location.id.ToString());
+                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteShippingProductId, shipping.id.ToString());
+                    sequence = CharmSysCloudExtSiteApiStatus.GetRecord(uow).Result.LastSalesDownloadSequence + 1;
+                }
+                var number = "W-" + tag;
+                cloud.Write("siteorders.json", new[]
+                {
+                    new
+                    {
+                        Gid = Guid.NewGuid(), Sequence = sequence, OrderDate = new DateTime(2026, 12, 17, 15, 30, 0, DateTimeKind.Utc),
+                        SiteOrderNumber = number, OrderType = 1, ShippingChargeWithTax = 10m, ShippingChargeWithoutTax = 10m, Total = 90m,
+                        Details = new[] { new { StyleNumber = "RING-" + tag, Gid = Guid.NewGuid(), Ean = "779" + tag, UnitsSold = 1, UnitListPrice = 100m, UnitSalePrice = 80m } },
+                        Payments = new[] { new { Gid = Guid.NewGuid(), SitePaymentNumber = "P1", PaymentTypeCode = "WEB" + tag, PaymentAmount = 90m } },
+                        Customer = new { SiteCustomerNumber = "C-" + tag, FullName = "Ana Maria Lopez", EMail = tag + "@example.com" },
+                    }
+                });
+
+                var download = ServiceLocator.Resolve<CharmSysCloudExtSiteSalesDownloadService>().RunDownloadSalesJob();
+                Assert.True(download.Wait(TimeSpan.FromSeconds(60)), "the sales download did not end");
+
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = uow.Query<Invoice>().SingleOrDefault(i => i.invoiceNumber == number);
+                    var log = string.Join("\n", download.Result.Details.Select(d => d.Message));
+                    Assert.True(invoice != null && invoice.state == Invoice.InvoiceState.Fulfilled && !invoice.importErrorLock, log);
+                    Assert.Equal(Invoice.InvoiceSource.Web, invoice.source);
+                    Assert.Equal(90m, invoice.total);
+                    var line = invoice.details.Single(d => d.product.styleNumber == "RING-" + tag);
+                    Assert.Equal(20m, line.discountAmount);
+                    Assert.Equal("Maria Lopez", invoice.customer.lastName);
+                    Assert.Equal(sequence, CharmSysCloudExtSiteApiStatus.GetRecord(uow).Result.LastSalesDownloadSequence);
+                }
+                var order = JArray.Parse(File.ReadAllText(Path.Combine(cloud.StoreFolder, "siteorders.json")))[0];
+                Assert.Equal((int)CharmOrderStatus.Fulfilled, (int)order["CharmStatus"]);
+            }
+        }
+    }
+}
