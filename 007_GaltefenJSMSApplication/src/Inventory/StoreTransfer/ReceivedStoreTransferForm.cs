@@ -123,6 +123,7 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
             // The grid's source is set before the async initialisation, so the grid is bound while
             // the view model finishes loading.
             bsRo.DataSource = _vm.StoreTransferOrder;
+            gcDetails.DataMember = nameof(ReceivedOrder.receivedOrderDetails);
 
             await _vm.InitializeAfterLoad();
 
