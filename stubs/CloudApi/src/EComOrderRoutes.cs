@@ -65,17 +65,23 @@ namespace CloudApi
             order["State"] = step(order);
             c.Write("ecomorders.json", orders);
 
-            var logs = ReadJson(c.File("ecomorderlogs.json"), () => new JArray());
-            logs.Add(new JObject
+            AddLog(c, "ecomorderlogs.json", new JObject
             {
-                ["Id"] = logs.Count + 1,
                 ["SiteEComOrderId"] = order["Id"],
                 ["Message"] = $"{c.Request.Url.Segments.Last()}: state {state} -> {order["State"]}",
-                ["Json"] = c.Body,
-                ["TimeStamp"] = DateTime.Now
+                ["Json"] = c.Body
             });
-            c.Write("ecomorderlogs.json", logs);
             return body;
+        }
+
+        /// <summary>Adds an entry to one of the store's order logs, numbered and stamped.</summary>
+        static void AddLog(Call c, string file, JObject entry)
+        {
+            var logs = ReadJson(c.File(file), () => new JArray());
+            entry.AddFirst(new JProperty("Id", logs.Count + 1));
+            entry["TimeStamp"] = DateTime.Now;
+            logs.Add(entry);
+            c.Write(file, logs);
         }
 
         /// <summary>Sets QtyPicked on the order's lines from the posted details; true when any was picked.</summary>

@@ -90,16 +90,12 @@ namespace CloudApi
                 return new { Succeeded = false, Message = $"Order {order["SiteOrderNumber"]} has no receipt" };
             c.Write("siteorders.json", orders);
 
-            var logs = ReadJson(c.File("siteorderlogs.json"), () => new JArray());
-            logs.Add(new JObject
+            AddLog(c, "siteorderlogs.json", new JObject
             {
-                ["Id"] = logs.Count + 1,
                 ["SiteOrderNumber"] = order["SiteOrderNumber"],
                 ["Message"] = $"{c.Request.Url.AbsolutePath.Trim('/')}: {message}",
-                ["Json"] = body,
-                ["TimeStamp"] = DateTime.Now
+                ["Json"] = body
             });
-            c.Write("siteorderlogs.json", logs);
             return new { Succeeded = true, Message = $"Order {order["SiteOrderNumber"]}: {message}" };
         }
 
