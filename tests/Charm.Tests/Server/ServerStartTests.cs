@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.ServiceModel;
 using System.Threading;
@@ -51,7 +52,9 @@ namespace Charm.Tests.Server
                     var factory = new ChannelFactory<IServerServiceInterface>(new BasicHttpBinding(), "http://127.0.0.1:8080/JSMS");
                     var channel = factory.CreateChannel();
                     Assert.True(channel.Ping());
-                    Assert.NotNull(channel.GetLogMessagesSince(-1));
+                    // The start's lines, collected through NLog.config's method-call target: on SQLite the start
+                    // stops at its migrations, which StartApplication logs.
+                    Assert.Contains(channel.GetLogMessagesSince(-1), l => l.Level == "Error" && l.Message.StartsWith("Error when starting application"));
                     factory.Close();
                 }
                 finally
