@@ -28,6 +28,7 @@ namespace Galtefen.JSMS.Server.Controllers
             _appSession = session;
         }
 
+        [Route("")]
         [HttpGet]
         public IEnumerable<StorePromotionDefinitionDto> Get()
         {

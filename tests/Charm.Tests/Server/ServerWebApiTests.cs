@@ -6,8 +6,10 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using DevExpress.Xpo;
+using Galtefen.Charm.Objects.Specs.Store.Promotions;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.listViews;
+using Galtefen.JSMS.Business.Model.Store.Promotions;
 using Galtefen.JSMS.Business.Model.Store;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -247,6 +249,21 @@ namespace Charm.Tests.Server
             Assert.Equal(2m, (decimal)sale["Details"].Single()["Piezas"]);
             Assert.Equal("01-EF", (string)sale["Payments"].Single()["IdFormaPago"]);
             Assert.Equal(100m, (decimal)sale["Payments"].Single()["ImporteCobrado"]);
+        }
+
+        [Fact]
+        public void PromotionListAnswersTheStorePromotionsAsDefinitions()
+        {
+            using (var uow = _server.SystemSession.BeginUnitOfWork())
+            {
+                new Promotion(uow) { Code = "SRV-PROMO", Title = "15% off", StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(7), DiscountType = PromotionDiscountType.Percent, DiscountAmount = 0.15m };
+                uow.CommitChanges();
+            }
+
+            var promotion = GetJson("promotion").Single(p => (string)p["Code"] == "SRV-PROMO");
+
+            Assert.Equal("15% off", (string)promotion["Title"]);
+            Assert.Equal(0.15m, (decimal)promotion["DiscountAmount"]);
         }
 
         [Fact]
