@@ -341,7 +341,7 @@ namespace DevExpress.Xpo
 
         public static Session Session
         {
-            get => _session ?? (DataLayer != null || ConnectionString != null ? _session = new Session() : null);
+            get => _session ?? (_session = new Session());
             set => _session = value;
         }
 

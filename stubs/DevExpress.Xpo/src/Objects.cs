@@ -76,7 +76,7 @@ namespace DevExpress.Xpo
 
         protected PersistentBase(Session session)
         {
-            _session = session ?? XpoDefault.Session ?? throw new ArgumentNullException(nameof(session));
+            _session = session ?? XpoDefault.Session;
             if (CreatingLoadedObject)
             {
                 CreatingLoadedObject = false;

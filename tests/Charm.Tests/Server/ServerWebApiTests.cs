@@ -9,6 +9,7 @@ using DevExpress.Xpo;
 using Galtefen.Charm.Objects.Specs.Store.Promotions;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.listViews;
+using Galtefen.JSMS.Business.Model.ReportViews;
 using Galtefen.JSMS.Business.Model.Store.Promotions;
 using Galtefen.JSMS.Business.Model.Store;
 using Newtonsoft.Json.Linq;
@@ -264,6 +265,27 @@ namespace Charm.Tests.Server
 
             Assert.Equal("15% off", (string)promotion["Title"]);
             Assert.Equal(0.15m, (decimal)promotion["DiscountAmount"]);
+        }
+
+        [Fact]
+        public void InvoiceSearchFindsByCustomerNameOrInvoiceNumber()
+        {
+            // RptParkedInvoice is a SQL Server view made by the migrations; on the SQLite stand-in it is a table, filled here.
+            using (var uow = _server.SystemSession.BeginUnitOfWork())
+            {
+                new RptParkedInvoice(uow) { id = 8001, gid = Guid.NewGuid(), customerName = "Rosa Villalobos", invoiceNumber = "SRV-INV-1" };
+                new RptParkedInvoice(uow) { id = 8002, gid = Guid.NewGuid(), customerName = "Rosa Villalobos", invoiceNumber = "SRV-INV-2" };
+                new RptParkedInvoice(uow) { id = 8003, gid = Guid.NewGuid(), customerName = "Tomas Ruiz", invoiceNumber = "SRV-INV-3" };
+                uow.CommitChanges();
+            }
+
+            var byName = PostJson("invoice/search", "{\"Query\":\"villalobos\",\"Skip\":1,\"Take\":5}");
+            var byNumber = PostJson("invoice/search", "{\"Query\":\"SRV-INV-3\",\"Skip\":0,\"Take\":5}");
+
+            Assert.Equal(2, (int)byName["Total"]);
+            Assert.Equal("Rosa Villalobos", (string)byName["Items"].Single()["CustomerFullName"]);
+            Assert.Equal(1, (int)byNumber["Total"]);
+            Assert.Equal("Tomas Ruiz", (string)byNumber["Items"].Single()["CustomerFullName"]);
         }
 
         [Fact]
