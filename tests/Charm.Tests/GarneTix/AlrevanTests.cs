@@ -17,12 +17,18 @@ namespace Charm.Tests.GarneTix
     /// </summary>
     public class AlrevanTests : IDisposable
     {
-        private const string Rut = "76123456-0";
+        internal const string Rut = "76123456-0";
         private readonly string root = Path.Combine(Path.GetTempPath(), "alrevan-" + Guid.NewGuid().ToString("N"));
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
         private readonly RSACryptoServiceProvider key = new RSACryptoServiceProvider(512);
 
         public AlrevanTests()
+        {
+            LayOut(root);
+        }
+
+        /// <summary>The folders procesaXML works in, with the shipped page layouts (017's Chile tests lay out its root so too).</summary>
+        internal static void LayOut(string root)
         {
             foreach (var dir in new[] { "log", "xml/procesados/queue", "xml/procesados/error", "pv/caf", "pv/plantilla", "pdf" })
             {
@@ -30,7 +36,7 @@ namespace Charm.Tests.GarneTix
             }
             foreach (var file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GarneTix", "plantilla")))
             {
-                File.Copy(file, Path.Combine(root, "pv", "plantilla", Path.GetFileName(file)));
+                File.Copy(file, Path.Combine(root, "pv", "plantilla", Path.GetFileName(file)), true);
             }
         }
 
@@ -41,7 +47,10 @@ namespace Charm.Tests.GarneTix
             Directory.Delete(root, true);
         }
 
-        private void WriteCaf(string tipo)
+        private void WriteCaf(string tipo) => WriteCaf(root, key, tipo);
+
+        /// <summary>A folio file of the issuer 76123456-0 for folios 1 to 50 of the type, signed with the key.</summary>
+        internal static void WriteCaf(string root, RSACryptoServiceProvider key, string tipo)
         {
             RSAParameters p = key.ExportParameters(true);
             string pem = "-----BEGIN RSA PRIVATE KEY-----\n"

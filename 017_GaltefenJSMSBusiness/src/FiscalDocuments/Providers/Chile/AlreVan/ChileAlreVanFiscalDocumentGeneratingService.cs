@@ -332,7 +332,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Chile.AlreVan
             string invoiceXML = xmlDte.ToString();
 
             //set up correct URL on server
-            GarneTix.Alrevan AlrevanV3 =new GarneTix.Alrevan("C:/charm/alrevan" );
+            GarneTix.Alrevan AlrevanV3 =new GarneTix.Alrevan(Path.GetFullPath("C:/charm/alrevan"));
             // C.1 call AlreVan
             string respuestaXML = AlrevanV3.procesaXML(rutEmisor, tipoDTE, invoiceXML);
             // return XML
