@@ -234,6 +234,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
                 results.NumberOfRecords = processed;
             }
 
+            // The stream's Name is the full path, which the upload can find under Mono too.
+            results.FileName = ((FileStream) sw.BaseStream).Name;
             sw.Close();
             return results;
         }
@@ -384,6 +386,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
                 results.NumberOfRecords = processed;
             }
 
+            // The stream's Name is the full path, which the upload can find under Mono too.
+            results.FileName = ((FileStream) sw.BaseStream).Name;
             sw.Close();
             return results;
         }
