@@ -8,9 +8,11 @@ namespace Galtefen.JSMS.Business.PuntaCarretasWebService
     public interface wsDeclaVtasPortType
     {
         [System.ServiceModel.OperationContractAttribute(Action = "", ReplyAction = "*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute()]
         procesarAltaResponse procesarAlta(procesarAltaRequest request);
 
         [System.ServiceModel.OperationContractAttribute(Action = "", ReplyAction = "*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute()]
         System.Threading.Tasks.Task<procesarAltaResponse> procesarAltaAsync(procesarAltaRequest request);
     }
 }

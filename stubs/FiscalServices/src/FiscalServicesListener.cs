@@ -17,7 +17,7 @@ namespace FiscalServices
 {
     public partial class FiscalServicesListener : IDisposable
     {
-        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener", "/clarisa/login", "/clarisa/factura", "/clarisa/nc", "/clarisa/estado", "/genesis/", "/sap/cortecaja", "/sap/ventas", "/sicfe/" };
+        public static readonly string[] Paths = { "/gti/", "/siteck/", "/facele/declarar", "/facele/consultar", "/facele/obtener", "/clarisa/login", "/clarisa/factura", "/clarisa/nc", "/clarisa/estado", "/genesis/", "/sap/cortecaja", "/sap/ventas", "/sicfe/", "/puntacarretas/" };
 
         readonly HttpListener listener = new HttpListener();
         readonly Dictionary<string, long> counters = new Dictionary<string, long>();
@@ -85,6 +85,13 @@ namespace FiscalServices
                     contentType = "text/xml; charset=utf-8";
                     if (status == 401)
                         response.AddHeader("WWW-Authenticate", "Basic realm=\"XISOAPAdapter\"");
+                }
+                else if (path.StartsWith("/puntacarretas/"))
+                {
+                    reply = PuntaCarretas(context.Request.Headers["Authorization"], body, out status);
+                    contentType = "text/xml; charset=utf-8";
+                    if (status == 401)
+                        response.AddHeader("WWW-Authenticate", "Basic realm=\"wsDeclaVtas\"");
                 }
                 else
                 {

@@ -4,13 +4,15 @@ using System.Linq;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Business.Model.FiscalDocuments;
 using Galtefen.JSMS.Business.Model.Framework.Model.Settings;
 using Galtefen.JSMS.Business.Model.Interface.Clutch;
+using Galtefen.JSMS.Business.Model.Store;
 using Xunit;
 
 namespace Charm.Tests.Cli
 {
-    /// <summary>charmc's mall and loyalty interfaces (clutch) on a store laid out by <see cref="Charmc"/>.</summary>
+    /// <summary>charmc's mall and loyalty interfaces (clutch, uyu_sales) on a store laid out by <see cref="Charmc"/>.</summary>
     public class MallInterfacesTests : IDisposable
     {
         private readonly Charmc _charmc = new Charmc();
@@ -45,6 +47,68 @@ namespace Charm.Tests.Cli
             Assert.Contains(files, f => f.StartsWith("transaction-UY-TIENDA1-"));
             Assert.DoesNotContain("File not found", result.Output);
             Assert.Contains("Renci.SshNet", result.Output);
+        }
+
+        /// <summary>Two posted e-tickets declared to the mall stand-in: each gets its answer logged and the sale marked reported.</summary>
+        [Fact]
+        public void UyuSalesSendDeclaresThePostedSalesToThePuntaCarretasService()
+        {
+            using (var mall = new FiscalServices.FiscalServicesListener(FreePort(), "tienda01", "clave-01"))
+            {
+                var ids = new int[2];
+                using (var uow = _charmc.Open())
+                {
+                    Settings(uow, SettingKeys.skSystemPuntaCarretasUruguayHabilitado, "True",
+                        SettingKeys.skSystemPuntaCarretasUruguayURL, "http://127.0.0.1:" + mall.Port + "/puntacarretas/",
+                        SettingKeys.skSystemPuntaCarretasUruguayUsuariows, "tienda01", SettingKeys.skSystemPuntaCarretasUruguayPassws, "clave-01",
+                        SettingKeys.skSystemPuntaCarretasUruguayRUC, "214844360018", SettingKeys.skSystemPuntaCarretasUruguayCodigoEmpresa, "TIENDA",
+                        SettingKeys.skSystemPuntaCarretasUruguayNumeroContrato, "1234", SettingKeys.skSystemPuntaCarretasUruguayCodigoCanal, "01",
+                        SettingKeys.skSystemPuntaCarretasUruguayRubro, "VESTIMENTA");
+                    var cash = new TenderType(uow) { Code = "EF", Title = "Efectivo", Active = true };
+                    var ticket = new InvoiceClass(uow) { Code = "T", Name = "e-Ticket" };
+                    var customer = new Customer(uow) { firstName = "Ana", lastName = "Lopez", ClientId = "12345672" };
+                    uow.CommitChanges();
+                    for (int n = 0; n < 2; n++)
+                    {
+                        var sale = new Invoice(uow) { invoiceNumber = "T-" + (n + 1), invoiceType = Invoice.InvoiceType.Sale, state = Invoice.InvoiceState.Fulfilled, fulfilledDate = DateTime.Now.AddHours(-1),
+                            FiscalDocumentGenerated = true, Class = ticket, total = 122m * (n + 1), tax = 22m * (n + 1) };
+                        uow.CommitChanges();
+                        // its customer as the sale screen leaves it (setting it here would recalculate the sale's totals)
+                        uow.ExecuteNonQuery("UPDATE Invoice SET customer = @p0 WHERE id = @p1", new[] { "p0", "p1" }, new object[] { customer.id, sale.id });
+                        new CharmInvoiceFiscalDocument(uow) { Invoice = sale, FiscalNumber = "A-" + (n + 1), DateGenerated = DateTime.Now.AddHours(-1), IsPosted = true };
+                        uow.CommitChanges();
+                        // its payment as the payments wizard leaves it (an InvoicePayment saved here wants the whole sale)
+                        uow.Query<InvoicePayment>().Any();
+                        uow.ExecuteNonQuery("INSERT INTO InvoicePayment (gid, InvoiceId, tenderTypeId, amount) VALUES (@p0, @p1, @p2, @p3)",
+                            new[] { "p0", "p1", "p2", "p3" }, new object[] { Guid.NewGuid().ToString(), sale.id, cash.id, sale.total });
+                        ids[n] = sale.id;
+                    }
+                }
+
+                var result = _charmc.Run(null, "uyu_sales", "send", "--fromDate=" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), "--toDate=" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"));
+
+                Assert.True(result.ExitCode == 0, result.ToString());
+                using (var uow = _charmc.Open())
+                {
+                    foreach (var id in ids)
+                    {
+                        Assert.True(uow.Query<Invoice>().Single(i => i.id == id).IsReportedToMall, result.Output);
+                        var log = uow.Query<InvoiceMallReportingLog>().Single(l => l.invoiceid == id);
+                        Assert.True(log.state == 0, log.message);
+                        Assert.Equal("Aceptada", log.message);
+                    }
+                }
+                Assert.Equal(2, mall.PuntaCarretasSales.Count);
+            }
+        }
+
+        private static int FreePort()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            var port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
         }
     }
 }
