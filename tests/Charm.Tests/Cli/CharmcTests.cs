@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
+using Galtefen.CharmSysCloud.Dto.StoreApi.Orders;
 using Galtefen.CharmSysCloud.Dto.StoreApi.ProductData;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
@@ -282,6 +283,46 @@ namespace Charm.Tests.Cli
                     Assert.True(pulled.Count == 2, result.ToString());
                     Assert.Equal(25m, pulled.Single(p => p.Gid == shirt.Gid).price);
                     Assert.Equal(9m, pulled.Single(p => p.Gid == cap.Gid).price);
+                }
+            }
+        }
+
+        [Fact]
+        public void PullOrdersMakesASaleOfEachCloudOrderForAKnownAndANewCustomer()
+        {
+            using (var cloud = new CloudStandIn(Path.Combine(_charmc.Root, "cloud")))
+            using (var charmc = new Charmc(cloud.Url))
+            {
+                var ring = Guid.NewGuid();
+                using (var uow = charmc.Open())
+                {
+                    new Customer(uow) { firstName = "Ana", lastName = "Lopez", email = "ana@example.com" };
+                    new PhoneType(uow) { description = "Main" };
+                    new ProductLocationDefault(uow) { location = new ProductLocation(uow) { description = "Floor" }, type = DefaultLocationType.Invoice };
+                    uow.CommitChanges();
+                    uow.Query<Product>().Any();
+                    uow.ExecuteNonQuery("INSERT INTO Product (styleNumber, price, Taxable, Active, Gid) VALUES ('RING', 50, 0, 1, @p0)", new[] { "p0" }, new object[] { ring });
+                }
+                StoreOrderDto Order(string number, string email, string last) => new StoreOrderDto
+                {
+                    Gid = Guid.NewGuid(), OrderNumber = number, CustomerFirstName = "Web", CustomerLastName = last, CustomerEmail = email,
+                    CustomerPhone = "555-0101", CustomerAddress1 = "1 Main St", CustomerCity = "Antigua", SubTotal = 100m, Total = 100m,
+                    Details = new[] { new StoreOrderDetailDto { Gid = Guid.NewGuid(), ProductGid = ring, Qty = 2, Price = 50m, Total = 100m } },
+                };
+                File.WriteAllText(Path.Combine(cloud.StoreFolder, "orders.json"), JsonConvert.SerializeObject(new[] { Order("C-1", "ANA@example.com", "Lopez"), Order("C-2", "new@example.com", "Nuevo") }));
+
+                var result = charmc.Run(null, "pull", "orders");
+
+                Assert.True(result.ExitCode == 0, result.ToString());
+                using (var uow = charmc.Open())
+                {
+                    var known = uow.Query<Invoice>().SingleOrDefault(i => i.invoiceNumber == "C-1");
+                    var added = uow.Query<Invoice>().SingleOrDefault(i => i.invoiceNumber == "C-2");
+                    Assert.True(known != null && added != null, result + File.ReadAllText(Path.Combine(cloud.StoreFolder, "orderupdates.json")));
+                    Assert.Equal("Lopez", known.customer.lastName);
+                    Assert.Equal(1, uow.Query<Customer>().Count(c => c.email == "ana@example.com"));
+                    Assert.Equal("1 Main St", added.customer.primaryAddress.address1);
+                    Assert.Equal(100m, added.total);
                 }
             }
         }

@@ -240,8 +240,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud
 
             if (cust.primaryAddress == null)
             {
-                cust.primaryAddress = new CustomerAddress(cust.Session);
-                cust.primaryAddress.customer = cust;
+                cust.primaryAddress = new CustomerAddress(cust.Session) { customer = cust };
             }
 
             cust.primaryAddress.address1 = wo.CustomerAddress1;
