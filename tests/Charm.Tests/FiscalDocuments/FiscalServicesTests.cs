@@ -264,6 +264,27 @@ namespace Charm.Tests.FiscalDocuments
         }
 
         [Fact]
+        public void ColombiaClarisaFilesThreeInvoicesInARowInOneRun()
+        {
+            using (var clarisa = FiscalServices())
+            using (WindowsTimeZones())
+            {
+                ColombiaClarisaSettings(clarisa.Port, Password);
+                var numbers = new System.Collections.Generic.List<string>();
+                foreach (var price in new[] { 10m, 20m, 30m })
+                {
+                    var sale = PaidSale("FE", price, "1020304050");
+                    CompleteSale(sale, "13", "");
+                    var result = Generate(sale, Guid.Empty);
+                    Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
+                    using (var uow = Session.BeginUnitOfWork())
+                        numbers.Add(Load(uow, sale).FiscalDocumentNumber);
+                }
+                Assert.Equal(3, numbers.Distinct().Count(n => n != null && n.StartsWith("SETP")));
+            }
+        }
+
+        [Fact]
         public void ColombiaClarisaRefusingTheLoginLeavesTheInvoiceWithoutANumberAndTheErrorLogged()
         {
             using (var clarisa = FiscalServices())

@@ -513,7 +513,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
 
 
                 Stream stream = (req.GetResponse() as HttpWebResponse).GetResponseStream();
-                StreamReader streamReader = new StreamReader(stream);
+                using StreamReader streamReader = new StreamReader(stream);
 
                 string result = streamReader.ReadToEnd();
                 CRShares = JsonConvert.DeserializeObject<Objects.FacturaClarisa.Response>(result);
@@ -571,7 +571,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
 
 
                 Stream stream = (req.GetResponse() as HttpWebResponse).GetResponseStream();
-                StreamReader streamReader = new StreamReader(stream);
+                using StreamReader streamReader = new StreamReader(stream);
 
                 string result = streamReader.ReadToEnd();
                 CRShares = JsonConvert.DeserializeObject<Objects.NCClarisa.Response>(result);
@@ -1183,7 +1183,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
                 req.Headers.Add("Authorization", auth);
 
                 Stream stream = (req.GetResponse() as HttpWebResponse).GetResponseStream();
-                StreamReader streamReader = new StreamReader(stream);
+                using StreamReader streamReader = new StreamReader(stream);
 
                 string result = streamReader.ReadToEnd();
                 Objects.ConsultaEstadoClarisa.Response resConsulta = JsonConvert.DeserializeObject<Objects.ConsultaEstadoClarisa.Response>(result);
@@ -1247,7 +1247,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
                 req.Headers.Add("Authorization", auth);
 
                 Stream stream = (req.GetResponse() as HttpWebResponse).GetResponseStream();
-                StreamReader streamReader = new StreamReader(stream);
+                using StreamReader streamReader = new StreamReader(stream);
 
                 string result = streamReader.ReadToEnd();
                 Objects.ConsultaEstadoClarisaV2.Response resConsulta = JsonConvert.DeserializeObject<Objects.ConsultaEstadoClarisaV2.Response>(result);
