@@ -2,7 +2,8 @@
 // which can't be reached here. It answers on 127.0.0.1 in the JSON that conectorfelv2 sends and
 // reads. The signature is a real XML-DSig, made with a key created at start instead of the
 // issuer's certificate; the certifier checks that signature, the issuer's NIT and the document's
-// sums, and gives each accepted document a new uuid, with its serie and numero taken from it.
+// sums, and gives each accepted document a new uuid, with its serie and numero taken from it. It
+// annuls only the uuids it gave, each once.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -26,6 +27,7 @@ namespace FelService
         readonly RSA clave = RSA.Create();
         readonly JavaScriptSerializer serializer = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
         readonly HashSet<string> anulados = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        readonly HashSet<string> emitidos = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
         /// Signing requests go to any path ending in firma_xml, annulments to a path holding
@@ -148,6 +150,7 @@ namespace FelService
                 autorizacion.InnerText = uuid;
                 certificacion.AppendChild(xml.CreateElement(prefijo, "FechaHoraCertificacion", dte)).InnerText = ahora.ToString("yyyy-MM-ddTHH:mm:sszzz");
                 certificados.AppendChild(certificacion);
+                emitidos.Add(uuid);
                 respuesta["uuid"] = uuid;
                 respuesta["serie"] = serie;
                 respuesta["numero"] = numero;
@@ -187,6 +190,7 @@ namespace FelService
                 string numero = (string)datos?.Attribute("NumeroDocumentoAAnular");
                 Guid uuid;
                 if (!Guid.TryParse(numero, out uuid)) errores.Add("El NumeroDocumentoAAnular (" + numero + ") no es un numero de autorizacion.");
+                else if (!emitidos.Contains(numero)) errores.Add("El documento " + numero + " no ha sido certificado.");
                 else if (!anulados.Add(numero)) errores.Add("El documento " + numero + " ya fue anulado.");
                 return;
             }

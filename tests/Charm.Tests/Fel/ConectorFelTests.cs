@@ -94,7 +94,8 @@ namespace Charm.Tests.Fel
         {
             using (Servicio())
             {
-                string anulado = Guid.NewGuid().ToString().ToUpperInvariant();
+                string certificado = Documento("274.5").enviar_peticion_fel("USR", "LLAVE", "FAC-4", "copia@tienda.example", "EMISOR", "FIRMA", false);
+                string anulado = Regex.Match(certificado, "uuid:([^,]*), ").Groups[1].Value;
                 var anulacion = new RequestAnulacionFel();
                 anulacion.Datos_anulacion("2026-12-19T09:15:00", "2026-12-18T10:30:00", "CF", Nit, "Error en el precio", anulado);
 
@@ -111,6 +112,22 @@ namespace Charm.Tests.Fel
                 Assert.Equal("2026-12-19T09:15:00-06:00", (string)datos.Attribute("FechaHoraAnulacion"));
                 Assert.Equal("2026-12-18T10:30:00-06:00", (string)datos.Attribute("FechaEmisionDocumentoAnular"));
                 Assert.Equal("Error en el precio", (string)datos.Attribute("MotivoAnulacion"));
+            }
+        }
+
+        [Fact]
+        public void AnnulmentOfADocumentTheCertifierNeverCertifiedIsRefused()
+        {
+            using (Servicio())
+            {
+                string desconocido = Guid.NewGuid().ToString().ToUpperInvariant();
+                var anulacion = new RequestAnulacionFel();
+                anulacion.Datos_anulacion("2026-12-19T09:15:00", "2026-12-18T10:30:00", "CF", Nit, "Error en el precio", desconocido);
+
+                string respuesta = anulacion.enviar_anulacion_fel("USR", "LLAVE", "ANU-2", "copia@tienda.example", "EMISOR", "FIRMA", false);
+
+                Assert.StartsWith("respuesta:false, origen:Anulacion, cantidad_errores:1, ", respuesta);
+                Assert.Contains("El documento " + desconocido + " no ha sido certificado.", respuesta);
             }
         }
 
