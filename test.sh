@@ -18,7 +18,9 @@ runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 export MONO_IOMAP=all
 export CHARM_DB_DIR=${CHARM_DB_DIR:-$(mktemp -d)}
 out=$(mktemp)
-mono "$runner" bin/Charm.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$out"
+# the desktop client's forms need an X display: without one the tests run under Xvfb
+x=(); [ -n "${DISPLAY:-}" ] || x=(xvfb-run -a -s "-screen 0 1024x768x24")
+"${x[@]}" mono "$runner" bin/Charm.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$out"
 status=${PIPESTATUS[0]}
 summary=$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$out" | tail -1)
 total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')
