@@ -58,9 +58,9 @@ namespace Galtefen.JSMS.Application.Tab
             // 
             // customerQuickLookView1
             // 
-            this.customerQuickLookView1.Dock = System.Windows.Forms.DockStyle.Right;
+            this.customerQuickLookView1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.customerQuickLookView1.Name = "customerQuickLookView1";
-            this.customerQuickLookView1.Size = new System.Drawing.Size(320, 560);
+            this.customerQuickLookView1.Size = new System.Drawing.Size(800, 304);
             // 
             // customerListView1
             // 
