@@ -1,0 +1,39 @@
+using System.Linq;
+using Charm.Tests.Business;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraLayout;
+using Galtefen.JSMS.Application.Product;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Xunit;
+
+namespace Charm.Tests.Desktop.Products
+{
+    /// <summary>
+    /// The vendor detail form as the Inventory tab opens it: the layout item holding the Linear Inch box is
+    /// captioned from that box's name, and the box takes numbers only, so a letter never reaches its binding.
+    /// </summary>
+    [Collection("Business")]
+    public class VendorDetailCaptionTests
+    {
+        private readonly BusinessFixture _fixture;
+
+        public VendorDetailCaptionTests(BusinessFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        [Fact]
+        public void TheLinearInchBoxIsCaptionedAndNumeric()
+        {
+            using (var form = new VendorDetailView(_fixture.AppState.systemSession))
+            {
+                var layout = form.Controls.OfType<LayoutControl>().Single();
+                var item = layout.Items.OfType<LayoutControlItem>().Single(i => i.Control?.Name == "txtLinearInch");
+
+                Assert.Equal("Linear Inch", item.Text);
+                Assert.Equal(MaskType.Numeric, ((TextEdit)item.Control).Properties.Mask.MaskType);
+            }
+        }
+    }
+}
