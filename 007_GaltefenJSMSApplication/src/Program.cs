@@ -18,6 +18,20 @@ namespace Galtefen.JSMS.Application
         static void Main()
         {
             System.Windows.Forms.Application.EnableVisualStyles();
+            // An error no screen catches shows the exception dialog, as Windows Forms does on Windows:
+            // Continue goes on, Quit ends the client. Mono shows nothing unless a handler is attached.
+            System.Windows.Forms.Application.SetUnhandledExceptionMode(System.Windows.Forms.UnhandledExceptionMode.CatchException);
+            System.Windows.Forms.Application.ThreadException += (sender, e) =>
+            {
+                using (var dialog = new System.Windows.Forms.ThreadExceptionDialog(e.Exception))
+                {
+                    if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.Abort)
+                    {
+                        System.Windows.Forms.Application.Exit();
+                        Environment.Exit(0);
+                    }
+                }
+            };
 
             ExceptionReporter.Initialize();
             TelemetryClient.InitAsClient();
