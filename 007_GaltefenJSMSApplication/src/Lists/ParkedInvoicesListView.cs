@@ -12,10 +12,18 @@ namespace Galtefen.JSMS.Application.Lists;
 
 /// <summary>
 /// The My tab's list of parked sales: the invoices still open (InvoiceManager.parkInvoice keeps
-/// a sale open and commits it). A double-click resumes the sale on the sale screen.
+/// a sale open and commits it), layaways in progress, orders ready to ship or pick up, and
+/// fulfilled sales still waiting for their fiscal document. A double-click resumes the sale on the
+/// sale screen.
 /// </summary>
 public class ParkedInvoicesListView : BaseListViewControl
 {
+    /// <summary>The condition of the parked view (017's UpdateToParkedListView, read through RptParkedInvoice).</summary>
+    public static readonly CriteriaOperator ParkedCriteria = CriteriaOperator.Parse(
+        "(state < ? And source = ?) Or state = ? Or state = ? Or (state = ? And IsFiscalRequired = True And FiscalDocumentGenerated = False)",
+        Invoice.InvoiceState.ReadyForShip, Invoice.InvoiceSource.Store, Invoice.InvoiceState.ReadyForShip,
+        Invoice.InvoiceState.ReadyForPickup, Invoice.InvoiceState.Fulfilled);
+
     private readonly JSMSGridControl gcParkedInvoices;
     private readonly GridView gvParkedInvoices;
 
@@ -46,7 +54,7 @@ public class ParkedInvoicesListView : BaseListViewControl
 
     public IAppSession AppSession { get; set; }
 
-    /// <summary>Once the session is there the list reads the open invoices through it.</summary>
+    /// <summary>Once the session is there the list reads the parked invoices through it.</summary>
     protected override void onAppSessionSet()
     {
         base.onAppSessionSet();
@@ -54,7 +62,7 @@ public class ParkedInvoicesListView : BaseListViewControl
         {
             return;
         }
-        dataSource = new XPCollection(was.BeginUnitOfWork(), typeof(Invoice), CriteriaOperator.Parse("state = ?", Invoice.InvoiceState.Open));
+        dataSource = new XPCollection(was.BeginUnitOfWork(), typeof(Invoice), ParkedCriteria);
         manageGrid(gcParkedInvoices);
     }
 }
