@@ -8,6 +8,7 @@ command -v xvfb-run >/dev/null 2>&1 || need+=(xvfb)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${need[@]}" || exit 1
 fi
+# The desktop tests open forms, so the runner gets an Xvfb display.
 # The CouchDB tests talk to npm's pouchdb-server (in memory); the S3 and SNS tests to moto's server (preinstalled).
 export CHARM_POUCHDB_DIR=${CHARM_POUCHDB_DIR:-/tmp/couch}
 mkdir -p "$CHARM_POUCHDB_DIR"
@@ -18,7 +19,7 @@ runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 export MONO_IOMAP=all
 export CHARM_DB_DIR=${CHARM_DB_DIR:-$(mktemp -d)}
 out=$(mktemp)
-mono "$runner" bin/Charm.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$out"
+xvfb-run -a -s "-screen 0 1024x768x24" mono "$runner" bin/Charm.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$out"
 status=${PIPESTATUS[0]}
 summary=$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$out" | tail -1)
 total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')

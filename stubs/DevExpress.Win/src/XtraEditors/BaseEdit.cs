@@ -487,7 +487,7 @@ namespace DevExpress.XtraEditors
         protected override object ItemValue(object item) => item is ImageComboBoxItem i ? i.Value : item;
     }
 
-    /// <summary>A date editor on a WinForms DateTimePicker; an empty value shows blank.</summary>
+    /// <summary>A date editor on a WinForms DateTimePicker; an empty value, or the null date DateTime.MinValue, shows blank.</summary>
     public class DateEdit : PopupBaseEdit
     {
         DateTimePicker Picker => (DateTimePicker)Inner;
@@ -512,7 +512,7 @@ namespace DevExpress.XtraEditors
                 var rp = base.Properties as RepositoryItemDateEdit;
                 string fmt = rp?.DisplayFormat.FormatString;
                 if (rp != null && rp.Mask.EditMask?.Length > 1 && rp.Mask.MaskType != DevExpress.XtraEditors.Mask.MaskType.None) fmt = rp.Mask.EditMask;
-                if (EditValue is DateTime d)
+                if (EditValue is DateTime d && d != DateTime.MinValue)
                 {
                     if (d < p.MinDate) d = p.MinDate; if (d > p.MaxDate) d = p.MaxDate;
                     if (string.IsNullOrEmpty(fmt) || fmt == "d") p.Format = DateTimePickerFormat.Short;

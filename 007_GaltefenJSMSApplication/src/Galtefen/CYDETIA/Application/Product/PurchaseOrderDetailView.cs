@@ -136,14 +136,15 @@ namespace Galtefen.CYDETIA.Application.Product
                 throw new InvalidOperationException(PurchaseOrderResource.PurchaseOrderDetail_AlreadyHavePO);
             }
 
-            // The criteria targets a single id, so the load yields at most one row; the next lines
-            // read index 0 and assume it exists.
+            // _PO is assigned only here or in CreateNew, and both throw when it is already set, so
+            // each form instance holds exactly one purchase order. As in CreateNew it is set before
+            // the collection gets the order: the load pushes the order into the bound editors, and
+            // their change handlers (lkVendor_EditValueChanged) read _PO.
+            _PO = _uow.GetObjectByKey<PurchaseOrder>(purchaseOrderId);
+            // The criteria targets a single id, so the load yields at most one row.
             xpCPurchaseOrder.Criteria = new XPQuery<PurchaseOrder>(_uow).TransformExpression(p => p.id == purchaseOrderId);
             xpCPurchaseOrder.LoadingEnabled = true;
             xpCPurchaseOrder.Load();
-            // _PO is assigned only here or in CreateNew, and both throw when it is already set, so
-            // each form instance holds exactly one purchase order.
-            _PO = xpCPurchaseOrder[0] as PurchaseOrder;
 
             // Header changes and line-item list changes both re-run CheckButtons, so button and
             // grid state follow every edit without explicit refresh calls.
