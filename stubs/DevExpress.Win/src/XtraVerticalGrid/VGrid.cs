@@ -222,7 +222,7 @@ namespace DevExpress.XtraVerticalGrid
             var row = flat[e.RowIndex];
             object old = GetValue(row, e.ColumnIndex);
             object v = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-            if (old != null && v is string s && !(old is string)) { try { v = Convert.ChangeType(s, old.GetType()); } catch { v = old; } }
+            if (old != null && v is string s && !(old is string)) { try { v = TypeDescriptor.GetConverter(old.GetType()).ConvertFromString(s); } catch { v = old; } }
             SetCellValue(row, e.ColumnIndex, v);
         }
     }
