@@ -153,7 +153,7 @@ namespace DevExpress.XtraLayout
     }
     public class TabbedControlGroup : TabbedGroup { }
 
-    /// <summary>The layout control: places each item's control in its group's area, stretched with the control.</summary>
+    /// <summary>The layout control: places each item's control in its group's area, stretched with the control; the controls of HiddenItems are hidden.</summary>
     /// <summary>How a layout control moves the focus between its items: kept as set.</summary>
     public class OptionsFocus
     {
@@ -165,7 +165,7 @@ namespace DevExpress.XtraLayout
         LayoutControlGroup root;
         bool initializing, arranging;
         readonly Dictionary<BaseLayoutItem, Control> decorations = new Dictionary<BaseLayoutItem, Control>();
-        public LayoutControl() { Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false }; HiddenItems = new LayoutGroupItemCollection(null); }
+        public LayoutControl() { HiddenItems = new LayoutGroupItemCollection(null); Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false }; }
         public LayoutControlGroup Root { get => root; set { root = value; if (root != null) root.owner = this; RequestLayout(); } }
         public LayoutGroupItemCollection HiddenItems { get; }
         public LayoutAppearance Appearance { get; } = new LayoutAppearance();
@@ -202,6 +202,8 @@ namespace DevExpress.XtraLayout
                 fy = root.Size.Height > 0 && ClientSize.Height > 0 ? ClientSize.Height / (float)root.Size.Height : 1;
                 int indent = root.GroupBordersVisible || root.EnableIndentsWithoutBorders != DefaultBoolean.False ? 10 : 0;
                 PlaceGroupContent(root, new Point(indent, indent), this, true);
+                // the items of the customization's hidden list show nothing
+                foreach (var hidden in HiddenItems.OfType<LayoutControlItem>()) if (hidden.Control != null) hidden.Control.Visible = false;
             }
             finally { ResumeLayout(false); arranging = false; }
         }

@@ -15,7 +15,8 @@ namespace Charm.Tests.Desktop.Products
 {
     /// <summary>
     /// A saved purchase order opened again from the purchase order list, as its OpenItem does: the detail view
-    /// loads it by id and shows its vendor, bill date and lines.
+    /// loads it by id and shows its vendor (no other field over it) and lines, and keeps its bill date in the editor the
+    /// layout hides.
     /// </summary>
     [Collection("Business")]
     public class PurchaseOrderDetailTests
@@ -50,8 +51,13 @@ namespace Charm.Tests.Desktop.Products
                 form.Show();
                 Application.DoEvents();
                 Assert.Same(form.GetType().GetField("_PO", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form), ((DevExpress.Xpo.XPCollection)form.GetType().GetField("xpCPurchaseOrder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))[0]);
-                Assert.Equal(vendorId, ((LookUpEdit)form.Controls.Find("lkVendor", true).Single()).EditValue);
-                Assert.Equal(new DateTime(2026, 3, 4), ((DateEdit)form.Controls.Find("dateEdit1", true).Single()).EditValue);
+                var vendorBox = (LookUpEdit)form.Controls.Find("lkVendor", true).Single();
+                Assert.Equal(vendorId, vendorBox.EditValue);
+                Assert.DoesNotContain(vendorBox.Parent.Controls.Cast<Control>(), c => c != vendorBox && c.Visible && c.Bounds.IntersectsWith(vendorBox.Bounds));
+                // the bill date's layout item is one of the layout's hidden items
+                var billDate = (DateEdit)form.Controls.Find("dateEdit1", true).Single();
+                Assert.Equal(new DateTime(2026, 3, 4), billDate.EditValue);
+                Assert.False(billDate.Visible);
                 Assert.Equal(2, ((DevExpress.XtraGrid.Views.Base.ColumnView)((GridControl)form.Controls.Find("gcDetails", true).Single()).MainView).RowCount);
                 form.Close();
             }
