@@ -493,7 +493,7 @@ namespace DevExpress.XtraEditors
         DateTimePicker Picker => (DateTimePicker)Inner;
         public DateEdit()
         {
-            Picker.ValueChanged += (s, e) => { if (!updatingView) SetEditValue(Picker.Value, false); };
+            Picker.ValueChanged += (s, e) => { if (!updatingView) SetEditValue(Picker.Value, true); };
             Picker.KeyDown += (s, e) => { if (e.KeyCode == Keys.Delete && !Properties.ReadOnly) EditValue = null; };
             UpdateView();
         }
