@@ -8,7 +8,6 @@ command -v xvfb-run >/dev/null 2>&1 || need+=(xvfb)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${need[@]}" || exit 1
 fi
-# The desktop tests open forms, so the runner gets an Xvfb display.
 # The CouchDB tests talk to npm's pouchdb-server (in memory); the S3 and SNS tests to moto's server (preinstalled).
 export CHARM_POUCHDB_DIR=${CHARM_POUCHDB_DIR:-/tmp/couch}
 mkdir -p "$CHARM_POUCHDB_DIR"
