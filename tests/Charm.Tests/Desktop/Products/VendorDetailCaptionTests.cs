@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using Charm.Tests.Business;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
@@ -11,7 +12,8 @@ namespace Charm.Tests.Desktop.Products
 {
     /// <summary>
     /// The vendor detail form as the Inventory tab opens it: the layout item holding the Linear Inch box is
-    /// captioned from that box's name, and the box takes numbers only, so a letter never reaches its binding.
+    /// captioned from that box's name, and the box takes numbers only, so a letter never reaches its binding; the
+    /// toolbar's Save, Print and Delete buttons are captioned from the images they show, not "Button Item 1" to "3".
     /// </summary>
     [Collection("Business")]
     public class VendorDetailCaptionTests
@@ -33,6 +35,8 @@ namespace Charm.Tests.Desktop.Products
 
                 Assert.Equal("Linear Inch", item.Text);
                 Assert.Equal(MaskType.Numeric, ((TextEdit)item.Control).Properties.Mask.MaskType);
+                Assert.Equal(new[] { "Save", "Printer", "Remove" },
+                    form.Controls.OfType<MenuStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text).Where(t => t.Length > 0).Take(3));
             }
         }
     }
