@@ -125,7 +125,7 @@ namespace DevExpress.Xpo.DB
                 _initialized = true;
             }
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(DatabaseFile)));
-            var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = DatabaseFile, DefaultTimeout = 30 }.ToString());
+            var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = DatabaseFile, DefaultTimeout = 30, Pooling = false }.ToString());
             try
             {
                 c.Open();
@@ -354,7 +354,7 @@ namespace DevExpress.Xpo
         public static IDataStore GetConnectionProvider(string connectionString, AutoCreateOption defaultAutoCreateOption) =>
             new MSSqlConnectionProvider(connectionString, defaultAutoCreateOption);
 
-        /// <summary>SQLite connections are pooled by the driver, so the string stays as it is.</summary>
+        /// <summary>The stand-in opens a connection for each operation (the driver pools none), so the string stays as it is.</summary>
         public static string GetConnectionPoolString(string connectionString) => connectionString;
 
         internal static Dictionary<string, string> ParseConnectionString(string connectionString)
