@@ -12,7 +12,7 @@ namespace Galtefen.JSMS.Application.Lists;
 /// <summary>
 /// The Sales tab's list of sales, with the columns of 017's RptInvoiceListView. That view is not there on
 /// SQLite, so the list reads the invoices with the view's condition (state above 10). A double-click
-/// opens the sale on the sale screen.
+/// opens the sale on the sale screen. The My tab's parked list is one with its own condition and columns.
 /// </summary>
 public class InvoiceListView : BaseListViewControl
 {
@@ -21,29 +21,34 @@ public class InvoiceListView : BaseListViewControl
 
     private readonly JSMSGridControl gcInvoices;
     private readonly GridView gvInvoices;
+    private readonly CriteriaOperator criteria;
 
-    public InvoiceListView()
+    public InvoiceListView() : this(SalesCriteria,
+        new GridColumn { FieldName = nameof(Invoice.invoiceNumber), Caption = "Number", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.invoiceReferenceNumber), Caption = "Reference", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.invoiceType), Caption = "Type", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.state), Caption = "State", Visible = true },
+        new GridColumn { FieldName = "customer.fullName", Caption = "Customer", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.subTotal), Caption = "Subtotal", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.tax), Caption = "Tax", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.total), Caption = "Total", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.balance), Caption = "Balance", Visible = true },
+        new GridColumn { FieldName = "soldBy.Name", Caption = "Sold By", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.createdTime), Caption = "Created", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.fulfilledDate), Caption = "Fulfilled", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.FiscalDocumentNumber), Caption = "Fiscal Number", Visible = true })
     {
+    }
+
+    /// <summary>A list of the invoices the condition names, in the given columns.</summary>
+    protected InvoiceListView(CriteriaOperator criteria, params GridColumn[] columns)
+    {
+        this.criteria = criteria;
         gcInvoices = new JSMSGridControl { Name = "gcInvoices", Dock = DockStyle.Fill };
         gvInvoices = new GridView { Name = "gvInvoices" };
         gcInvoices.MainView = gvInvoices;
         gvInvoices.OptionsBehavior.Editable = false;
-        gvInvoices.Columns.AddRange(new[]
-        {
-            new GridColumn { FieldName = nameof(Invoice.invoiceNumber), Caption = "Number", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.invoiceReferenceNumber), Caption = "Reference", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.invoiceType), Caption = "Type", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.state), Caption = "State", Visible = true },
-            new GridColumn { FieldName = "customer.fullName", Caption = "Customer", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.subTotal), Caption = "Subtotal", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.tax), Caption = "Tax", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.total), Caption = "Total", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.balance), Caption = "Balance", Visible = true },
-            new GridColumn { FieldName = "soldBy.Name", Caption = "Sold By", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.createdTime), Caption = "Created", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.fulfilledDate), Caption = "Fulfilled", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.FiscalDocumentNumber), Caption = "Fiscal Number", Visible = true }
-        });
+        gvInvoices.Columns.AddRange(columns);
         Controls.Add(gcInvoices);
         gcInvoices.BringToFront();
         ListViewItemDoubleClicked += (sender, item) =>
@@ -56,7 +61,7 @@ public class InvoiceListView : BaseListViewControl
         };
     }
 
-    /// <summary>Once the session is there the list reads the sales through it.</summary>
+    /// <summary>Once the session is there the list reads the invoices through it.</summary>
     protected override void onAppSessionSet()
     {
         base.onAppSessionSet();
@@ -64,7 +69,7 @@ public class InvoiceListView : BaseListViewControl
         {
             return;
         }
-        dataSource = new XPCollection(was.BeginUnitOfWork(), typeof(Invoice), SalesCriteria);
+        dataSource = new XPCollection(was.BeginUnitOfWork(), typeof(Invoice), criteria);
         manageGrid(gcInvoices);
     }
 }

@@ -1,10 +1,5 @@
-using System.Windows.Forms;
 using DevExpress.Data.Filtering;
-using DevExpress.Xpo;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using Galtefen.JSMS.Application.Controls;
-using Galtefen.JSMS.Application.Store.InvoiceScreens;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 
@@ -16,7 +11,7 @@ namespace Galtefen.JSMS.Application.Lists;
 /// fulfilled sales still waiting for their fiscal document. A double-click resumes the sale on the
 /// sale screen.
 /// </summary>
-public class ParkedInvoicesListView : BaseListViewControl
+public class ParkedInvoicesListView : InvoiceListView
 {
     /// <summary>The condition of the parked view (017's UpdateToParkedListView, read through RptParkedInvoice).</summary>
     public static readonly CriteriaOperator ParkedCriteria = CriteriaOperator.Parse(
@@ -24,45 +19,13 @@ public class ParkedInvoicesListView : BaseListViewControl
         Invoice.InvoiceState.ReadyForShip, Invoice.InvoiceSource.Store, Invoice.InvoiceState.ReadyForShip,
         Invoice.InvoiceState.ReadyForPickup, Invoice.InvoiceState.Fulfilled);
 
-    private readonly JSMSGridControl gcParkedInvoices;
-    private readonly GridView gvParkedInvoices;
-
-    public ParkedInvoicesListView()
+    public ParkedInvoicesListView() : base(ParkedCriteria,
+        new GridColumn { FieldName = nameof(Invoice.tempNumber), Caption = "Number", Visible = true },
+        new GridColumn { FieldName = "customer.fullName", Caption = "Customer", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.total), Caption = "Total", Visible = true },
+        new GridColumn { FieldName = nameof(Invoice.ParkedComments), Caption = "Comments", Visible = true })
     {
-        gcParkedInvoices = new JSMSGridControl { Name = "gcParkedInvoices", Dock = DockStyle.Fill };
-        gvParkedInvoices = new GridView { Name = "gvParkedInvoices" };
-        gcParkedInvoices.MainView = gvParkedInvoices;
-        gvParkedInvoices.OptionsBehavior.Editable = false;
-        gvParkedInvoices.Columns.AddRange(new[]
-        {
-            new GridColumn { FieldName = nameof(Invoice.tempNumber), Caption = "Number", Visible = true },
-            new GridColumn { FieldName = "customer.fullName", Caption = "Customer", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.total), Caption = "Total", Visible = true },
-            new GridColumn { FieldName = nameof(Invoice.ParkedComments), Caption = "Comments", Visible = true }
-        });
-        Controls.Add(gcParkedInvoices);
-        gcParkedInvoices.BringToFront();
-        ListViewItemDoubleClicked += (sender, item) =>
-        {
-            if (item is Invoice invoice)
-            {
-                InvoiceScreenController.LoadExisting(invoice.id);
-                refreshData();
-            }
-        };
     }
 
     public IAppSession AppSession { get; set; }
-
-    /// <summary>Once the session is there the list reads the parked invoices through it.</summary>
-    protected override void onAppSessionSet()
-    {
-        base.onAppSessionSet();
-        if (was == null || dataSource != null)
-        {
-            return;
-        }
-        dataSource = new XPCollection(was.BeginUnitOfWork(), typeof(Invoice), ParkedCriteria);
-        manageGrid(gcParkedInvoices);
-    }
 }
