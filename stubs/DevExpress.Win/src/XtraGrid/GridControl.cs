@@ -344,7 +344,7 @@ namespace DevExpress.XtraGrid
             UpdateNavigatorText();
         }
         readonly Label navText = new Label { AutoSize = true, Padding = new Padding(4, 5, 0, 0) };
-        void UpdateNavigatorText() { var v = View; if (v != null && UseEmbeddedNavigator) navText.Text = string.Format(EmbeddedNavigator.TextStringFormat ?? "", v.FocusedRowHandle + 1, v.RowCount); }
+        void UpdateNavigatorText() { var v = View; if (v != null && UseEmbeddedNavigator) navText.Text = string.Format(EmbeddedNavigator.TextStringFormat ?? "", Math.Max(0, v.FocusedRowHandle + 1), v.RowCount); }
         void Navigate(ColumnView v, NavigatorButton b)
         {
             var bs = EmbeddedNavigator.Buttons;
