@@ -29,7 +29,7 @@ public class ProductListView : BaseListViewControl
         gvProducts.OptionsSelection.MultiSelect = true;
         foreach (var field in new[] { nameof(ProductList.styleNumber), nameof(ProductList.title), nameof(ProductList.vendor), nameof(ProductList.department), nameof(ProductList.price), nameof(ProductList.qtyOnHand), nameof(ProductList.qtyOnOrder) })
         {
-            gvProducts.Columns.Add(new GridColumn { FieldName = field, Caption = field, Visible = true });
+            gvProducts.Columns.Add(new GridColumn { FieldName = field, Visible = true });
         }
         Controls.Add(gcProducts);
         gcProducts.BringToFront();

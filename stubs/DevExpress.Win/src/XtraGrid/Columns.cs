@@ -76,7 +76,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly => OptionsColumn.ReadOnly || !OptionsColumn.AllowEdit;
         public string GetCaption() => string.IsNullOrEmpty(caption) ? SplitName(fieldName) : caption;
         public string GetTextCaption() => GetCaption();
-        static string SplitName(string s) => System.Text.RegularExpressions.Regex.Replace(s ?? "", "(?<=[a-z])(?=[A-Z])", " ");
+        static string SplitName(string s) { s = System.Text.RegularExpressions.Regex.Replace(s ?? "", "(?<=[a-z])(?=[A-Z])", " "); return s.Length == 0 ? s : char.ToUpper(s[0]) + s.Substring(1); }
         protected void Changed() => view?.OnColumnsChanged();
         public override string ToString() => GetCaption();
     }

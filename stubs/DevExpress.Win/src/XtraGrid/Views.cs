@@ -400,7 +400,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (props == null) return;
             int i = 0;
             foreach (PropertyDescriptor p in props)
-                if (p.IsBrowsable && !typeof(IList).IsAssignableFrom(p.PropertyType)) Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, Visible = true, VisibleIndex = i++ });
+                if (p.IsBrowsable && !typeof(IList).IsAssignableFrom(p.PropertyType)) Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName == p.Name ? "" : p.DisplayName, Visible = true, VisibleIndex = i++ });
         }
         public override void PopulateColumns() => PopulateColumns(GridControl?.DataSource);
         public void RefreshRow(int rowHandle) => GridControl?.RefreshRowView(rowHandle);
