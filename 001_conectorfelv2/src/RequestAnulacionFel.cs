@@ -52,7 +52,16 @@ namespace conectorfelv2
             if (resultado_xml.cantidad_errores < 1)
             {
                 Respuesta resultado_firma = new Respuesta();
-                resultado_firma = Firma_Xml_Emisor(resultado_xml.xml, resultado_xml.tipo_operacion, alias_pfx, llave_pfx);
+                try
+                {
+                    resultado_firma = Firma_Xml_Emisor(resultado_xml.xml, resultado_xml.tipo_operacion, alias_pfx, llave_pfx);
+                }
+                catch (WebException ex)
+                {
+                    if (ex.Response != null) ex.Response.Close();
+                    resultado_firma.resultado = false;
+                    resultado_firma.descripcion = ex.Message;
+                }
                 if (resultado_firma.resultado)
                 {
                     // Values are concatenated without JSON escaping, so the NIT and the copy
@@ -86,18 +95,36 @@ namespace conectorfelv2
                     // ContentLength is the UTF-8 byte count, not the character count; "ñ" is one
                     // character but two bytes.
                     request.ContentLength = byteArray.Length;
-                    Stream dataStream = request.GetRequestStream();
-                    dataStream.Write(byteArray, 0, byteArray.Length);
-                    dataStream.Close();
-                    // GetResponse throws WebException on an error HTTP status, so such replies
-                    // never reach the parsing and no response file is written.
-                    WebResponse response = request.GetResponse();
-                    dataStream = response.GetResponseStream();
-                    StreamReader reader = new StreamReader(dataStream);
-                    string responseFromServer = reader.ReadToEnd();
-                    reader.Close();
-                    dataStream.Close();
-                    response.Close();
+                    string responseFromServer;
+                    try
+                    {
+                        using (Stream dataStream = request.GetRequestStream())
+                        {
+                            dataStream.Write(byteArray, 0, byteArray.Length);
+                        }
+                        // GetResponse throws WebException on an error HTTP status, so such replies
+                        // never reach the parsing and no response file is written.
+                        using (WebResponse response = request.GetResponse())
+                        using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                        {
+                            responseFromServer = reader.ReadToEnd();
+                        }
+                    }
+                    catch (WebException ex)
+                    {
+                        if (ex.Response != null) ex.Response.Close();
+                        mensaje += "respuesta:false, ";
+                        mensaje += "origen:Anulacion, ";
+                        mensaje += "cantidad_errores:1, ";
+                        mensaje += "descripcion:" + ex.Message + ", ";
+                        mensaje += "uuid:, ";
+                        mensaje += "serie:, ";
+                        mensaje += "numero:, ";
+                        mensaje += "detalle:\"";
+                        mensaje += ex.Message;
+                        mensaje += "\"";
+                        return mensaje;
+                    }
                     var serializer = new JavaScriptSerializer();
                     var jsonObject = serializer.Deserialize<Dictionary<object, object>>(responseFromServer);
 

@@ -131,6 +131,21 @@ namespace Charm.Tests.Fel
             }
         }
 
+        [Fact]
+        public void AnnulmentThatCannotReachTheCertifierReturnsAFailureSummary()
+        {
+            using (Servicio())
+            {
+                RequestAnulacionFel.UrlAnulacion = "http://127.0.0.1:" + PuertoLibre() + "/fel/anulacion/v2/dte";
+                var anulacion = new RequestAnulacionFel();
+                anulacion.Datos_anulacion("2026-12-19T09:15:00", "2026-12-18T10:30:00", "CF", Nit, "Error en el precio", Guid.NewGuid().ToString().ToUpperInvariant());
+
+                string respuesta = anulacion.enviar_anulacion_fel("USR", "LLAVE", "ANU-3", "copia@tienda.example", "EMISOR", "FIRMA", false);
+
+                Assert.StartsWith("respuesta:false, origen:Anulacion, cantidad_errores:1, ", respuesta);
+            }
+        }
+
         /// <summary>
         /// A sale of one taxed line (224 less 24 of discount, IVA 12% included) and one untaxed line.
         /// </summary>
