@@ -134,7 +134,20 @@ namespace Galtefen.Mx800NetInterface.Commands
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = Name == null ? 0 : Name.GetHashCode();
+                foreach (KeyValuePair<int, byte[]> p in Parameters)
+                {
+                    hash = hash * 31 + p.Key;
+                    if (p.Value == null) continue;
+                    foreach (byte b in p.Value)
+                    {
+                        hash = hash * 31 + b;
+                    }
+                }
+                return hash;
+            }
         }
     }
 }
