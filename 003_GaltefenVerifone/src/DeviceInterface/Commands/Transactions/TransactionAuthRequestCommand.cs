@@ -49,9 +49,8 @@ namespace Galtefen.Verifone.DeviceInterface.Commands.Transactions
             }
             if (AuthCode != null)
             {
-                // Written with no content; the AuthCode value does not reach the XML, unlike in
-                // the capture command.
-                xml.Root?.Add(new XElement("AUTH_CODE"));
+                // Carries the AuthCode value, as in the capture command.
+                xml.Root?.Add(new XElement("AUTH_CODE", AuthCode));
             }
             if (ManualEntry)
             {
