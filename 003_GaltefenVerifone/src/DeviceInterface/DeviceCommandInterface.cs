@@ -72,8 +72,10 @@ namespace Galtefen.Verifone.DeviceInterface {
 				// becomes "42", and its UTF-8 bytes are what get hashed.
 				var counterString = counter.ToString("D", CultureInfo.InvariantCulture);
 				var counterBytes = Encoding.UTF8.GetBytes(counterString);
-				var hmac = new HMACSHA256(key);
-				var mac = Convert.ToBase64String(hmac.ComputeHash(counterBytes));
+				string mac;
+				using (var hmac = new HMACSHA256(key)) {
+					mac = Convert.ToBase64String(hmac.ComputeHash(counterBytes));
+				}
 
 				// Counter, MAC and label are written onto the command before it is serialised, so
 				// the terminal can recompute the HMAC over the same counter string.
