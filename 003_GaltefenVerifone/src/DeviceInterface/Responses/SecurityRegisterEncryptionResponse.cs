@@ -17,6 +17,8 @@ namespace Galtefen.Verifone.DeviceInterface.Responses
         public string TerminalKeyUnencrypted { get; private set; }
         public string EntryCodeUnencrypted { get; private set; }
 
+        private bool _decryptFailed;
+
         public SecurityRegisterEncryptionResponse(SecurityRegisterEncryptionCommand registerCommand) : base(registerCommand)
         {
         }
@@ -27,6 +29,7 @@ namespace Galtefen.Verifone.DeviceInterface.Responses
         /// </summary>
         public override void LoadDocument(XDocument doc)
         {
+            _decryptFailed = false;
             base.LoadDocument(doc);
             try
             {
@@ -37,7 +40,7 @@ namespace Galtefen.Verifone.DeviceInterface.Responses
             }
             catch (Exception)
             {
-                // Do Nothing
+                _decryptFailed = true;
             }
         }
 
@@ -47,7 +50,7 @@ namespace Galtefen.Verifone.DeviceInterface.Responses
         /// </summary>
         public override bool Success()
         {
-            return Result == "OK" && ResultCode == "-1";
+            return !_decryptFailed && Result == "OK" && ResultCode == "-1";
         }
     }
 }
