@@ -29,8 +29,10 @@ namespace Galtefen.Verifone.DeviceInterface.Responses
                     SignatureImageBytes = imageBytes;
                     using (var stream = new MemoryStream(imageBytes))
                     {
-                        var image = Image.FromStream(stream, true, true);
-                        SignatureImage = new Bitmap(image); // Stream needs to be open to draw image, so copy to a new bitmap.
+                        using (var image = Image.FromStream(stream, true, true))
+                        {
+                            SignatureImage = new Bitmap(image); // Stream needs to be open to draw image, so copy to a new bitmap.
+                        }
                     }
                 }
             }
