@@ -58,6 +58,33 @@ namespace Charm.Tests.Devices
         }
 
         [Fact]
+        public void CapturedAmountKeepsItsCentsUnderACommaDecimalCulture()
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (var device = new VerifonePointStandIn { EntryCode = "4321" })
+                using (var kernel = new StandardKernel(new Module()))
+                {
+                    device.Start(0, 0);
+                    var register = CommandInterface(kernel, device).SecurityRegister(new SecurityRegisterCommand { EntryCode = "4321" }).Result;
+                    var commands = CommandInterface(kernel, device, register.MACKeyUnencrypted, register.MACLabel);
+                    Assert.True(commands.StartSession(new StartSessionCommand { Invoice = "INV-3" }).Result.Success());
+                    var auth = commands.TransactionAuth(new TransactionAuthRequestCommand { TransactionAmount = 25.5m }).Result;
+                    var capture = commands.TransactionCapture(new TransactionCaptureRequestCommand { TransactionAmount = 25.5m, CTroutD = auth.CTroutD }).Result;
+                    Assert.True(capture.Success(), capture.ResponseText);
+                    Assert.Equal(25.5m, capture.ApprovedAmount);
+                    commands.FinishSession().Wait();
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void WrongEntryCodeGivesNoKeyAndOverLimitAuthIsDeclinedAndCannotBeCaptured()
         {
             using (var device = new VerifonePointStandIn { EntryCode = "4321", CreditLimit = 100m })

@@ -31,7 +31,7 @@ namespace Galtefen.Verifone.DeviceInterface.Responses
             get
             {
                 decimal result;
-                if (decimal.TryParse(ElementValue("/RESPONSE/APPROVED_AMOUNT"), out result))
+                if (decimal.TryParse(ElementValue("/RESPONSE/APPROVED_AMOUNT"), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     return result;
                 }
