@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace Galtefen.Verifone.PortalInterface.Commands
@@ -124,11 +125,11 @@ namespace Galtefen.Verifone.PortalInterface.Commands
             if (StartDate.HasValue)
             {
                 // Dates are sent as yyyy.MM.dd, e.g. 2016.07.12; the time part is dropped.
-                sfield.Add(new XElement("START_TRANS_DATE", StartDate.Value.ToString("yyyy.MM.dd")));
+                sfield.Add(new XElement("START_TRANS_DATE", StartDate.Value.ToString("yyyy.MM.dd", CultureInfo.InvariantCulture)));
             }
             if (EndDate.HasValue)
             {
-                sfield.Add(new XElement("END_TRANS_DATE", EndDate.Value.ToString("yyyy.MM.dd")));
+                sfield.Add(new XElement("END_TRANS_DATE", EndDate.Value.ToString("yyyy.MM.dd", CultureInfo.InvariantCulture)));
             }
 
             req.Root?.Add(sfield);
