@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace Galtefen.Verifone.PortalInterface.Commands.Transactions
@@ -74,8 +75,8 @@ namespace Galtefen.Verifone.PortalInterface.Commands.Transactions
 
             req.Root?.Add(new XElement("PAYMENT_TYPE", PaymentType));
             // The amount always has two decimals, e.g. 12.5 becomes "12.50", rounded when there
-            // are more digits. It uses the current culture's decimal separator.
-            req.Root?.Add(new XElement("TRANS_AMOUNT", TransactionAmount.ToString("F2")));
+            // are more digits. It always uses a period as the decimal separator.
+            req.Root?.Add(new XElement("TRANS_AMOUNT", TransactionAmount.ToString("F2", CultureInfo.InvariantCulture)));
             // ACCT_NUM is always written, even when it is null, unlike the fields after it.
             req.Root?.Add(new XElement("ACCT_NUM", AcctNum));
             
