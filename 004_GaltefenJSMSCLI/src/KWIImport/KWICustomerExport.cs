@@ -24,7 +24,8 @@ namespace Galtefen.JSMS.CLI.KWIImport
         {
             using (var uow = new UnitOfWork(_dataLayer))
             {
-                var writer = new StreamWriter(fileName);
+                using (var writer = new StreamWriter(fileName))
+                {
 
                 var sp = Stopwatch.StartNew();
                 Console.WriteLine("Loading Customers");
@@ -124,9 +125,10 @@ namespace Galtefen.JSMS.CLI.KWIImport
                     writer.WriteLine(data);
                 }
 
-                // The writer is closed only when every customer is written; an exception before
-                // here leaves it unclosed.
+                // The writer is closed here when every customer is written; an exception before
+                // here still disposes it at the end of the using block.
                 writer.Close();
+                }
             }
         }
     }
