@@ -52,7 +52,7 @@ namespace Galtefen.JSMS.CLI.Modules
                             string whatever = Console.ReadLine();
                             // Any casing of "yes" confirms; all other input, including an empty
                             // line, aborts.
-                            if (whatever.ToLower() == "yes")
+                            if (whatever != null && whatever.ToLower() == "yes")
                             {
                                 Console.WriteLine("WIPING!");
                                 // The wipe runs through the service with the location id, not
