@@ -191,7 +191,15 @@ Options:
             // failures in every branch, including findservers, are covered.
             ExceptionReporter.Initialize();
             TelemetryClient.InitAsCli();
-            TelemetryClient.TrackEvent("App_Started", new Dictionary<string, string> { { "parms", String.Join(" ", args) } });
+            var startedParms = String.Join(" ", args);
+            foreach (var secret in new[] { parameters["<newkey>"], parameters["--dbpass"] })
+            {
+                if (secret != null && !string.IsNullOrEmpty(secret.ToString()))
+                {
+                    startedParms = startedParms.Replace(secret.ToString(), "***");
+                }
+            }
+            TelemetryClient.TrackEvent("App_Started", new Dictionary<string, string> { { "parms", startedParms } });
 
             // The start event is flushed right away rather than at exit, because many branches
             // return early and nothing flushes later.
@@ -492,9 +500,10 @@ Options:
                 // changed and committed in its own unit of work. An error therefore stops the run,
                 // but invoices already processed stay committed, and rerunning with a higher
                 // startid resumes the run.
+                using (var outerUow = session.BeginUnitOfWork())
                 using (
                     var enumerator =
-                        session.BeginUnitOfWork().Query<Invoice>().Where(
+                        outerUow.Query<Invoice>().Where(
                             i => i.id >= startId).Select(i => i.id).GetEnumerator())
                 {
                     while (enumerator.MoveNext())
