@@ -416,6 +416,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveBy(int delta) => FocusedRowHandle = FocusedRowHandle + delta;
         public void AddNewRow() => GridControl?.AddNewRow();
         public void DeleteRow(int rowHandle) { object r = GetRow(rowHandle); if (r != null && GridControl != null) GridControl.DeleteRow(r); }
+        public void DeleteSelectedRows() { foreach (var r in GetSelectedRows().Select(GetRow).ToList()) if (r != null) GridControl?.DeleteRow(r); }
         public int[] GetSelectedRows() => GridControl?.SelectedHandles() ?? new int[0];
         public int SelectedRowsCount => GetSelectedRows().Length;
         public void SelectRow(int rowHandle) => GridControl?.SelectHandle(rowHandle, true);

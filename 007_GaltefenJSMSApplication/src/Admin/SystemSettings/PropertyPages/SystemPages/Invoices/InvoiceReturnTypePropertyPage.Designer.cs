@@ -22,6 +22,9 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings.PropertyPages.SystemPag
         public InvoiceReturnTypePropertyPage(Business.Services.Framework.Services.Security.IAppSession appSession) : base(appSession)
         {
             InitializeComponent();
+            xpcReturnTenderTypes.DeleteObjectOnRemove = true;
+            btnAddiPadPrinter.Click += (s, e) => gvReturnType.AddNewRow();
+            sbDeleteDevice.Click += (s, e) => gvReturnType.DeleteSelectedRows();
         }
 
         private void xpcDevices_ResolveSession(object sender, DevExpress.Xpo.ResolveSessionEventArgs e)
