@@ -38,10 +38,10 @@ public partial class ReceiptPrinterTestingPropertyPage : BaseSystemSettingProper
         var settings = _receiptPrintingService.GetSettings();
 
         // Sorting on IsDefault puts default printers first, and OrderByDescending is stable, so
-        // the others keep their configured order. The query is deferred and runs when the lookup
-        // reads it.
+        // the others keep their configured order. The query is materialised into a list so the
+        // lookup can bind it.
         lePrinters.Properties.DataSource = settings.ReceiptPrinters
-            .OrderByDescending(p => p.IsDefault);
+            .OrderByDescending(p => p.IsDefault).ToList();
         lePrinters.Properties.DisplayMember = nameof(ReceiptPrinter.PrinterName);
         lePrinters.Properties.ValueMember = nameof(ReceiptPrinter.PrinterId);
 
