@@ -333,12 +333,14 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings
 			t.smtpPassword = txtSMTPPassword.Text;
 			try
 			{
-				// A port that is not a valid integer is ignored, and the test form keeps its own
-				// port value.
+				// A port that is not a valid integer stops the test and the user is told.
 				t.smtpPort = Convert.ToInt32(txtSMTPPort.Text);
 			}
 			catch
-			{ };
+			{
+				XtraMessageBox.Show("Please enter a valid SMTP port number.");
+				return;
+			};
 			t.smtpUser = txtSMTPUser.Text;
 			t.smtpPassword = txtSMTPPassword.Text;
 			t.useSSL = ckSmtpSSL.Checked;
