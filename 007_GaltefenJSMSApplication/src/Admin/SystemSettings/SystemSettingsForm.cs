@@ -409,10 +409,16 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings
             }
             if (node != null)
             {
-                // Old page controls are removed before the new one is resolved. If resolving
-                // fails, the panel is left empty and _propertyPage stays null, so the next node
-                // change asks nothing before it switches.
+                // Old page controls are removed and disposed before the new one is resolved. If
+                // resolving fails, the panel is left empty and _propertyPage stays null, so the
+                // next node change asks nothing before it switches.
+                var oldControls = new Control[splitContainerControl1.Panel2.Controls.Count];
+                splitContainerControl1.Panel2.Controls.CopyTo(oldControls, 0);
                 splitContainerControl1.Panel2.Controls.Clear();
+                foreach (var oldControl in oldControls)
+                {
+                    oldControl.Dispose();
+                }
 
                 if (node.ViewType != null)
                 {
