@@ -17,10 +17,21 @@ namespace Galtefen.JSMS.Application.Controls
     {
         private string _storeName = "";
         private string _title = "";
+        private Image _logo;
 
         public JSMSPivotGridControl() : base()
         {
 
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _logo != null)
+            {
+                _logo.Dispose();
+                _logo = null;
+            }
+            base.Dispose(disposing);
         }
         public Margins margins { get; set; }
         public bool SetToAutoWidth { get; set; } = false;
@@ -77,7 +88,11 @@ namespace Galtefen.JSMS.Application.Controls
 
         void Link_CreateMarginalHeaderArea(object sender, CreateAreaEventArgs e)
         {
-            Image image = Image.FromFile(@"..\..\ReportLogo3.png");
+            if (_logo == null)
+            {
+                _logo = Image.FromFile(@"..\..\ReportLogo3.png");
+            }
+            Image image = _logo;
             BrickGraphics graph = e.Graph;
             graph.BackColor = Color.White;
             graph.Font = new Font("Arial", 8);
