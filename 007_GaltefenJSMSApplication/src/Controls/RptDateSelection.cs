@@ -74,12 +74,23 @@ namespace Galtefen.JSMS.Application.Controls {
       lookUpEdit1.EditValue = (int)period;
       _isInitializied = true;
 
-      // This reads the period back from lookUpEdit1, so EditValue has to be set before this call.
-      updateFromCalculator();
       if(visibleVersus) {
-        // No handler is wired to cbVersus, so this selection is first used by the next
-        // updateFromCalculator call, not by the one just made.
+        // No handler is wired to cbVersus, so this selection is first used by the
+        // updateFromCalculator call below.
         cbVersus.SelectedIndex = cbVersus.Properties.Items.IndexOf("Calendario");
+      }
+
+      if(_datePeriodCalculator.period == DatePeriodCalculator.Period.DateRange) {
+        _versus = false;
+        sbPrev.Enabled = false;
+        sbNext.Enabled = false;
+        deStartDate.Enabled = datesEnabled;
+        deEndDate.Enabled = datesEnabled;
+        lblPeriodDescription.Text = _datePeriodCalculator.description;
+        onRefreshRequested();
+      } else {
+        // This reads the period back from lookUpEdit1, so EditValue has to be set before this call.
+        updateFromCalculator();
       }
     }
 
@@ -173,6 +184,7 @@ namespace Galtefen.JSMS.Application.Controls {
           _datePeriodCalculator.offset = 0;
           updateFromCalculator();
         } else {
+          _versus = false;
           sbNext.Enabled = false;
           sbPrev.Enabled = false;
           deStartDate.Enabled = true;
@@ -221,8 +233,8 @@ namespace Galtefen.JSMS.Application.Controls {
       deEndDate.Enabled = false;
       deStartDate.Enabled = false;
 
-      sbPrev.Enabled = true;
-      sbNext.Enabled = true;
+      sbPrev.Enabled = datesEnabled;
+      sbNext.Enabled = datesEnabled;
 
       lblPeriodDescription.Text = _datePeriodCalculator.description;
 
