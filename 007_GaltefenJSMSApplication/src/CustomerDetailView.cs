@@ -497,6 +497,8 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 				// The lookup is keyed by price-level id, not by the object itself.
 				lkPriceLevel.EditValue = _customer.PriceLevel.id;
 			}
+			else
+				lkPriceLevel.EditValue = null;
 		}
 
 		private void CheckPhoneNumbers() {
@@ -507,13 +509,18 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 				txtPhone.Enabled = false;
 				txtPhone.Properties.ReadOnly = true;
 			}
-			else
-				txtMainAddress.Text = "";
+			else {
+				txtPhone.EditValue = null;
+				txtPhone.Enabled = true;
+				txtPhone.Properties.ReadOnly = false;
+			}
 
 			// A balance other than zero, owed or in credit, locks the credit checkbox so credit
 			// cannot be switched while money is outstanding.
 			if (_customer.CreditBalance != 0.00M)  //disable credit flagging
 				chkCreditEnabled.Enabled = false;
+			else
+				chkCreditEnabled.Enabled = true;
 
 			// The house-account tab is shown only to users holding the house-account security
 			// right.

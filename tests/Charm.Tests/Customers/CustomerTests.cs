@@ -66,5 +66,36 @@ namespace Charm.Tests.Customers
                 Assert.Equal("Gold ring", Assert.Single(keep.wishList).Description);
             }
         }
+
+        [Fact]
+        public void ACustomerWithoutPhoneOrPriceLevelSavedAfterOneWithThemOnTheDetailViewGetsNeither()
+        {
+            int withId, withoutId;
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            {
+                var with = new Customer(uow) { firstName = "Eva", lastName = "Ruiz", PriceLevel = new PriceLevel(uow) { Title = "Wholesale" } };
+                with.createNewPhone("5551112222");
+                var without = new Customer(uow) { firstName = "Rosa", lastName = "Diaz" };
+                uow.CommitChanges();
+                withId = with.id;
+                withoutId = without.id;
+            }
+
+            // the customer list loads one customer after the other into the same detail view, then Save
+            using (var view = new Galtefen.JSMS.Application.Customer.DetailView.CustomerDetailView(_fixture.AppState.systemSession))
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            {
+                view.loadCustomer(uow.GetObjectByKey<Customer>(withId));
+                view.loadCustomer(uow.GetObjectByKey<Customer>(withoutId));
+                view.GetType().GetMethod("btnSave_ItemClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(view, new object[] { null, null });
+            }
+
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            {
+                var without = uow.Query<Customer>().First(c => c.id == withoutId);
+                Assert.Empty(without.phoneNumbers);
+                Assert.Null(without.PriceLevel);
+            }
+        }
     }
 }
