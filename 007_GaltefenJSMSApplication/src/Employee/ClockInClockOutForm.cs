@@ -33,6 +33,7 @@ namespace Galtefen.JSMS.Application.Employee {
         }
 
         protected override void OnLoad(EventArgs e) {
+            base.OnLoad(e);
             this.SetButtons();
         }
 
@@ -109,6 +110,8 @@ namespace Galtefen.JSMS.Application.Employee {
         }
 
         private void lkUser_EditValueChanged(object sender, EventArgs e) {
+            if (_uow != null)
+                _uow.Dispose();
             _uow = _sess.BeginUnitOfWork();
             _clockEntry = ClockEntry.GetCurrentClockEntryForEmployee(_uow, Convert.ToInt32(this.lkUser.EditValue));
             if (_clockEntry == null) {
