@@ -78,6 +78,7 @@ namespace Galtefen.JSMS.Application.Framework.AppSecurity
                 form = new frmGroupDetail(this._manager.getNewGroupDetailManager(g));
             }
             form.ShowDialog();
+            form.Dispose();
             // Reload after the dialog closes so added or renamed groups appear, whether it was
             // saved or cancelled.
             this.xpcGroups.Reload();
