@@ -58,15 +58,21 @@ namespace Galtefen.JSMS.Application.Framework.AppSecurity
 
             if (user == null)
             {
-                new Framework.AppSecurity.frmUserDetail(
+                using (var form = new Framework.AppSecurity.frmUserDetail(
                     _manager.getNewUserDetailManager()
-                    ).ShowDialog();
+                    ))
+                {
+                    form.ShowDialog();
+                }
             }
             else
             {
-                new Framework.AppSecurity.frmUserDetail(
+                using (var form = new Framework.AppSecurity.frmUserDetail(
                    _manager.getNewUserDetailManager(user)
-                   ).ShowDialog();
+                   ))
+                {
+                    form.ShowDialog();
+                }
             }
             // Reattaching after the modal dialog closes reloads the collection so added or edited
             // users show up in the grid.
