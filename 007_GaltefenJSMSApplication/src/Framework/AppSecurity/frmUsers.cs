@@ -44,7 +44,10 @@ namespace Galtefen.JSMS.Application.Framework.AppSecurity
             }
             // ShowDialog blocks, so the list is re-attached only after the dialog closes, whether
             // it was saved or cancelled.
-            form.ShowDialog();
+            using (form)
+            {
+                form.ShowDialog();
+            }
             this._manager.attachUserXPCollection(this.xpcUsers);
         }
 
