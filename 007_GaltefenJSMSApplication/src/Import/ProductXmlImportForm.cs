@@ -119,7 +119,7 @@ namespace Galtefen.JSMS.Application.Import
         {
             this.products = new List<ProductClassImport>();
             var ls = new LoadState();
-            var reader = XmlReader.Create(this.FileName);
+            using (var reader = XmlReader.Create(this.FileName))
             while (reader.Read())
             {
                 if (reader.IsStartElement())
@@ -289,6 +289,7 @@ namespace Galtefen.JSMS.Application.Import
 
             // The second pass reopens the file from the start and queues every product element,
             // including the ones the first pass queued.
+            reader.Close();
             reader = XmlReader.Create(this.FileName);
 
             while (!_cancelToken.IsCancellationRequested && !reader.EOF)
@@ -317,6 +318,7 @@ namespace Galtefen.JSMS.Application.Import
                     System.Threading.Thread.Sleep(50);
                 }
             }
+            reader.Close();
             // Workers exit once this is set and the queue is empty. It is set after either pass
             // ends or a stop is requested, so a stop still lets queued elements finish.
             _readerDone = true;
@@ -408,7 +410,9 @@ namespace Galtefen.JSMS.Application.Import
                                     // Resolves links that earlier products recorded as pending
                                     // against this product, attaching them from this side and
                                     // dropping each map once it is resolved.
-                                    var suggestedMaps = this._suggestedMaps.Where(map => map.linkedProductGid == product.Gid).ToArray();
+                                    ProductMap[] suggestedMaps;
+                                    lock (this._suggestedMaps.SyncRoot)
+                                        suggestedMaps = this._suggestedMaps.Where(map => map.linkedProductGid == product.Gid).ToArray();
                                     foreach(var suggestingMap in suggestedMaps)
                                     {
                                         var suggestingProduct = uow.Query<Product>().FirstOrDefault(p => p.Gid == suggestingMap.sourceProductGid);
@@ -418,7 +422,9 @@ namespace Galtefen.JSMS.Application.Import
                                             this._suggestedMaps.Remove(suggestingMap);
                                         }
                                     }
-                                    var relatedMaps = this._relatedMaps.Where(map => map.linkedProductGid == product.Gid).ToArray();
+                                    ProductMap[] relatedMaps;
+                                    lock (this._relatedMaps.SyncRoot)
+                                        relatedMaps = this._relatedMaps.Where(map => map.linkedProductGid == product.Gid).ToArray();
                                     foreach (var relatingMap in relatedMaps)
                                     {
                                         var relatingProduct = uow.Query<Product>().FirstOrDefault(p => p.Gid == relatingMap.sourceProductGid);
@@ -436,7 +442,7 @@ namespace Galtefen.JSMS.Application.Import
                                     prdDTO.mainImage.Dispose();
                                 if (prdDTO.smallImage != null)
                                     prdDTO.smallImage.Dispose();
-                                if (prdDTO.imageiPadLarge != null)
+                                if (prdDTO.largeImage != null)
                                     prdDTO.largeImage.Dispose();
                                 // The product list is bound to the grid, so row state is changed
                                 // on the UI thread.
@@ -456,6 +462,7 @@ namespace Galtefen.JSMS.Application.Import
                             }
                             catch (Exception ex)
                             {
+                                uow.RollbackTransaction();
                                 this.BeginInvoke(new Action(() =>
                                 {
                                     var tmp = this.products.FirstOrDefault(p => p.gid == prdDTO.gid);
@@ -473,17 +480,21 @@ namespace Galtefen.JSMS.Application.Import
                     // The queue is empty, so the worker sleeps briefly before it polls again.
                     System.Threading.Thread.Sleep(50);
                 }
-                this.BeginInvoke(new Action(() =>
+                if (pr != null)
                 {
-                    this.progressBarControl1.PerformStep();
-                }));
+                    this.BeginInvoke(new Action(() =>
+                    {
+                        this.progressBarControl1.PerformStep();
+                    }));
+                }
             }
+            uow.Dispose();
         }
 
         private void ProductXmlImportForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // Closing is refused while the reader thread has not set _readerDone.
-            if (threadReader != null && !_readerDone)
+            // Closing is refused while the reader thread is still running.
+            if (threadReader != null && threadReader.IsAlive)
             {
                 e.Cancel = true;
                 XtraMessageBox.Show("Cancel Import Before Closing Form");
