@@ -113,7 +113,7 @@ namespace Galtefen.JSMS.Application.Interfaces
                 ckHasReceit.Checked = !String.IsNullOrWhiteSpace(siteOrder.ReceiptUrl);
                 if (ckHasReceit.Checked)
                 {
-                    hyperlinkLabelControl1.Text = $"<a href =\"{siteOrder.ReceiptUrl}\">{siteOrder.ReceiptUrl}</href>";
+                    hyperlinkLabelControl1.Text = $"<href={siteOrder.ReceiptUrl}>{siteOrder.ReceiptUrl}</href>";
                 }
 
             }
