@@ -212,13 +212,15 @@ namespace Galtefen.JSMS.Application.Inventory.BookDesigner
                 }
                 if (si.ResolvedStyleNumber != null)
                 {
-                    graphics.DrawString(si.ResolvedStyleNumber, Font,
-                        new SolidBrush(Color.Black),
-                        new Rectangle(rect.X, rect.Y + rect.Height - 20, rect.Width, 18),
-                        new StringFormat
-                        {
-                            Alignment = StringAlignment.Center
-                        });
+                    using (var brush = new SolidBrush(Color.Black))
+                    using (var format = new StringFormat
+                           {
+                               Alignment = StringAlignment.Center
+                           })
+                        graphics.DrawString(si.ResolvedStyleNumber, Font,
+                            brush,
+                            new Rectangle(rect.X, rect.Y + rect.Height - 20, rect.Width, 18),
+                            format);
                 }
             }
         }
@@ -282,6 +284,11 @@ namespace Galtefen.JSMS.Application.Inventory.BookDesigner
 
         private void SheetViewPanel_DragOver(object sender, DragEventArgs e)
         {
+            if (_sheetVm == null)
+            {
+                e.Effect = DragDropEffects.None;
+                return;
+            }
             var itemInPoint = GetItemInScreenPoint(e.X, e.Y);
             if (DataAsSheetItem(e.Data) != null)
             {
@@ -307,6 +314,9 @@ namespace Galtefen.JSMS.Application.Inventory.BookDesigner
                 // drop does not leave property-change redraws switched off.
                 _pauseRefreshes = true;
                 var sheetPoint = GetSheetPointFromScreenPoint(e.X, e.Y);
+                if (sheetPoint.X < 0 || sheetPoint.Y < 0 ||
+                    sheetPoint.X >= _sheetVm.Size.Width || sheetPoint.Y >= _sheetVm.Size.Height)
+                    return;
 
                 var siInPoint = GetItemInSheetPoint(sheetPoint);
 
@@ -330,7 +340,8 @@ namespace Galtefen.JSMS.Application.Inventory.BookDesigner
                     // If the full-size item would overlap another item, it is shrunk to a single
                     // cell. The overlap check also counts the dragged item at its old place, so a
                     // large item moved onto itself ends up as one cell.
-                    if (SheetVm.SheetItems.Any(si => si.Coordinates.IntersectsWith(newCoordinates)))
+                    if (SheetVm.SheetItems.Any(si => si.Coordinates.IntersectsWith(newCoordinates)) ||
+                        newCoordinates.Right > _sheetVm.Size.Width || newCoordinates.Bottom > _sheetVm.Size.Height)
                     {
                         newCoordinates.Width = 1;
                         newCoordinates.Height = 1;
