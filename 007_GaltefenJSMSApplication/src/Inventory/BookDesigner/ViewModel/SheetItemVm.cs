@@ -137,11 +137,9 @@ namespace Galtefen.JSMS.Application.Inventory.BookDesigner.ViewModel
                 _sheetVm = value;
                 OnPropertyChanged();
                 // Moving the tile to another sheet can change its portrait coordinates, so the
-                // stored geometry properties are announced again.
-                OnPropertyChanged("Row");
-                OnPropertyChanged("Col");
-                OnPropertyChanged("Width");
-                OnPropertyChanged("Height");
+                // computed position properties are announced again.
+                OnPropertyChanged("Coordinates");
+                OnPropertyChanged("Location");
             }
         }
         
