@@ -194,8 +194,8 @@ namespace Galtefen.JSMS.Application.Inventory.BookDesigner.ViewModel
             get { return new Size(Rows, Cols); }
             set
             {   
-                Rows = value.Height; 
-                Cols = value.Width;
+                Rows = value.Width; 
+                Cols = value.Height;
             }
         }
 
