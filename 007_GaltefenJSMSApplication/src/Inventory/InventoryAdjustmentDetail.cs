@@ -61,7 +61,7 @@ namespace Galtefen.JSMS.Application.Inventory
             InitializeComponent();
 
             txtStyleNumber.Text = _product.styleNumber;
-            txtStyleNumber.Properties.ReadOnly = false;
+            txtStyleNumber.Properties.ReadOnly = true;
             txtStyleNumber.Properties.Buttons.Clear();
         }
 
@@ -75,14 +75,16 @@ namespace Galtefen.JSMS.Application.Inventory
         /// </summary>
         public static bool showAdjustmentForProduct(Product product)
         {
-            InventoryAdjustmentDetail fa = new InventoryAdjustmentDetail(product);
-            if(fa.ShowDialog() == DialogResult.OK)
+            using (InventoryAdjustmentDetail fa = new InventoryAdjustmentDetail(product))
             {
-                return true;
-            }
-            else
-            {
-                return false;
+                if(fa.ShowDialog() == DialogResult.OK)
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
             }
         }
 
@@ -142,6 +144,11 @@ namespace Galtefen.JSMS.Application.Inventory
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && _uow != null)
+            {
+                _uow.Dispose();
+                _uow = null;
             }
             base.Dispose(disposing);
         }
