@@ -44,11 +44,12 @@ namespace Galtefen.JSMS.Application.Inventory.InventoryBatchMove
         /// </summary>
         public static List<Product> ShowForm(Session sess, IWin32Window parent)
         {
-            AddProductsForm frm = new AddProductsForm(sess);
+            using (AddProductsForm frm = new AddProductsForm(sess))
+            {
+                frm.ShowDialog(parent);
 
-            frm.ShowDialog(parent);
-
-            return frm.SelectedProducts;
+                return frm.SelectedProducts;
+            }
         }
 
         private void leBook_EditValueChanged(object sender, EventArgs e)
