@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using Galtefen.JSMS.Application.Controls.BaseForms;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
@@ -20,7 +21,7 @@ namespace Galtefen.JSMS.Application.Inventory.InventoryRun
         }
 
         /// <summary>
-        /// This unit of work stays open until OK commits it. Cancel closes the form without
+        /// This unit of work stays open until the form closes; OK commits it first. Cancel closes the form without
         /// committing.
         /// </summary>
         private void DailyRunSettings_Load(object sender, EventArgs e)
@@ -45,6 +46,16 @@ namespace Galtefen.JSMS.Application.Inventory.InventoryRun
         private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (_uow != null)
+            {
+                _uow.Dispose();
+                _uow = null;
+            }
         }
     }
 }
