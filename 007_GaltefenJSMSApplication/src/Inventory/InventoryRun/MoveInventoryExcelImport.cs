@@ -35,6 +35,7 @@ namespace Galtefen.JSMS.Application.Inventory.InventoryRun
         /// </summary>
         private async void sbPaste_Click(object sender, EventArgs e)
         {
+            sbPaste.Enabled = false;
             progressPanel1.Visible = true;
             // Disabled on every paste, so rows with errors from a new paste cannot be imported
             // through a button left enabled by an earlier paste.
@@ -59,6 +60,7 @@ namespace Galtefen.JSMS.Application.Inventory.InventoryRun
             }
 
             progressPanel1.Visible = false;
+            sbPaste.Enabled = true;
         }
 
 
