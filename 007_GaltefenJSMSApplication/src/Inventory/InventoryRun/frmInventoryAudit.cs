@@ -172,6 +172,8 @@ namespace Galtefen.JSMS.Application.Inventory.InventoryRun
     {
       if (disposing && this.components != null)
         this.components.Dispose();
+      if (disposing && this._uow != null)
+        this._uow.Dispose();
       base.Dispose(disposing);
     }
 
