@@ -29,6 +29,8 @@ namespace Galtefen.JSMS.Application.Inventory.ProductAttributes
             ServiceLocator.Inject (this);
             InitializeComponent ();
             btnDelete.Enabled = false;
+            gvProductAttributes.FocusedRowChanged += (s, a) => btnDelete.Enabled = gvProductAttributes.GetFocusedRow () != null;
+            FormClosed += (s, a) => _uow?.Dispose ();
         }
 
         private void ResolveSession (object sender, ResolveSessionEventArgs e)
@@ -43,9 +45,10 @@ namespace Galtefen.JSMS.Application.Inventory.ProductAttributes
         {
             var attr = gvProductAttributes.GetFocusedRow () as ProductAttribute;
             if (attr != null) {
-                var detail = new ProductAttributeDetails ();
-                detail.LoadDetail (attr.id);
-                detail.ShowDialog (this);
+                using (var detail = new ProductAttributeDetails ()) {
+                    detail.LoadDetail (attr.id);
+                    detail.ShowDialog (this);
+                }
                 dtaProductAttributes.Reload ();
                 gvProductAttributes.Focus ();
             }
@@ -53,12 +56,13 @@ namespace Galtefen.JSMS.Application.Inventory.ProductAttributes
 
         private void btnNew_Click (object sender, EventArgs e)
         {
-            var attr = new ProductAttributeDetails ();
+            using (var attr = new ProductAttributeDetails ()) {
 
-            // Unlike editing, the list reloads only when the dialog returns OK.
-            if (attr.ShowDialog () == DialogResult.OK) {
-                dtaProductAttributes.Reload ();
-                gvProductAttributes.Focus ();
+                // Unlike editing, the list reloads only when the dialog returns OK.
+                if (attr.ShowDialog () == DialogResult.OK) {
+                    dtaProductAttributes.Reload ();
+                    gvProductAttributes.Focus ();
+                }
             }
 
         }
