@@ -110,11 +110,31 @@ namespace Galtefen.JSMS.Application.Inventory.ProductClassification
 		private void barLargeButtonItem1_ItemClick(object sender,
 			DevExpress.XtraBars.ItemClickEventArgs e)
 		{
+			gvAssignments.CloseEditor();
 			gcAssignments.Visible = false;
 			gcAssignments.DataSource = null;
 
 			progressPanel1.Caption = "Saving";
-			new System.Windows.Forms.MethodInvoker(Save).BeginInvoke(null, null);
+			var save = new System.Windows.Forms.MethodInvoker(Save);
+			save.BeginInvoke(ar =>
+			{
+				try
+				{
+					save.EndInvoke(ar);
+				}
+				catch (Exception ex)
+				{
+					// The form may have been closed during the save; there is nothing left to show.
+					if (IsDisposed || !IsHandleCreated)
+						return;
+					Invoke(new System.Windows.Forms.MethodInvoker(() =>
+					{
+						gcAssignments.DataSource = xpcAssignments;
+						gcAssignments.Visible = true;
+						System.Windows.Forms.MessageBox.Show(this, ex.Message);
+					}));
+				}
+			}, null);
 			
 		}
 
@@ -152,6 +172,10 @@ namespace Galtefen.JSMS.Application.Inventory.ProductClassification
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing && _uow != null)
+			{
+				_uow.Dispose();
 			}
 			base.Dispose(disposing);
 		}
