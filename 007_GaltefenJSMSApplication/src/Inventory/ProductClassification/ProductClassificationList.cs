@@ -42,6 +42,7 @@ namespace Galtefen.JSMS.Application.Inventory.ProductClassification
             var tmp = new ProductClassificationDetail ();
             tmp.NewDetail ();
             tmp.ShowDialog (this);
+            tmp.Dispose ();
             // Reloads whatever the dialog result, so both saved and cancelled edits leave the grid
             // matching the database.
             xpcClassifications.Reload ();
@@ -55,6 +56,7 @@ namespace Galtefen.JSMS.Application.Inventory.ProductClassification
                 var detail = new ProductClassificationDetail ();
                 detail.LoadDetail (item.id);
                 detail.ShowDialog (this);
+                detail.Dispose ();
                 xpcClassifications.Reload ();
             }
         }
@@ -66,6 +68,7 @@ namespace Galtefen.JSMS.Application.Inventory.ProductClassification
                 var tmp = new ProductClassificationAssignment ();
                 tmp.LoadClassification (row.id);
                 tmp.ShowDialog (this);
+                tmp.Dispose ();
                 xpcClassifications.Reload ();
             }
         }
