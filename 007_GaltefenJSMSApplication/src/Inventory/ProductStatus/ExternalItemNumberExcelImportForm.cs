@@ -58,24 +58,31 @@ namespace Galtefen.JSMS.Application.Inventory.ProductStatus
         {
             progressPanel1.Visible = true;           
             sbImport.Enabled = false;
+            sbPaste.Enabled = false;
             simpleButton1.Enabled = false;
 
-            _importer.ImportData();
-            // The grid is bound before processing so pasted rows show at once; ProcessData then
-            // fills in Notes and Errored on the same item objects.
-            gcExcelImport.DataSource = new BindingList<ExternalItemNumberItem>(_importer.Items);
-
-            // Import stays disabled when the paste yields no rows, so an empty clipboard cannot
-            // close the dialog with OK.
-            if(_importer.Items.Any())
+            try
             {
-                await _importer.ProcessData(_uow);
-                
-                sbImport.Enabled = true;
+                _importer.ImportData();
+                // The grid is bound before processing so pasted rows show at once; ProcessData then
+                // fills in Notes and Errored on the same item objects.
+                gcExcelImport.DataSource = new BindingList<ExternalItemNumberItem>(_importer.Items);
+
+                // Import stays disabled when the paste yields no rows, so an empty clipboard cannot
+                // close the dialog with OK.
+                if(_importer.Items.Any())
+                {
+                    await _importer.ProcessData(_uow);
+                    
+                    sbImport.Enabled = true;
+                }
             }
-            
-            progressPanel1.Visible = false;
-            simpleButton1.Enabled = true;
+            finally
+            {
+                progressPanel1.Visible = false;
+                simpleButton1.Enabled = true;
+                sbPaste.Enabled = true;
+            }
         }
 
         private async void sbImport_Click(object sender, EventArgs e)
