@@ -32,6 +32,8 @@ namespace Galtefen.JSMS.Application.Inventory.ProductStatus
             Cursor = Cursors.WaitCursor;
 
             int count = 0;
+            try
+            {
             _service.Process((i, t) =>
             {
                 progressBarControl1.Visible = true;
@@ -44,10 +46,13 @@ namespace Galtefen.JSMS.Application.Inventory.ProductStatus
             });
 
             XtraMessageBox.Show(string.Format(Resources.ProductBatchInactivateForm_simpleButton1_Click_Updated__0__Products, count));
-
+            }
+            finally
+            {
             simpleButton1.Enabled = true;
             Cursor = Cursors.Default;
             progressBarControl1.Visible = false;
+            }
         }
     }
 }
