@@ -44,7 +44,9 @@ namespace Galtefen.JSMS.Application.Inventory.ProductStatus
             progressBarControl1.Properties.Maximum = 100;
             progressPanel1.Visible = true;
             labelControl1.Text = Resources.ProductCloudForm_Contacting_Cloud_Server;
-            await _syncService.PullProducts(_cancellationTokenSource.Token, checkEdit1.Checked, (i, t) =>
+            try
+            {
+                await _syncService.PullProducts(_cancellationTokenSource.Token, checkEdit1.Checked, (i, t) =>
             {
                 // Invoke moves the control updates onto the UI thread, so the callback may be
                 // raised from another thread.
@@ -59,7 +61,16 @@ namespace Galtefen.JSMS.Application.Inventory.ProductStatus
 
                 }));
                 return true;
-            });
+                });
+            }
+            catch (OperationCanceledException)
+            {
+                // The status label below reports the cancellation.
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 
             // A cancelled run shows no partial count.
             if (!_cancellationTokenSource.IsCancellationRequested)
