@@ -87,6 +87,31 @@ namespace Charm.Tests.Inventory
         }
 
         [Fact]
+        public void APostedOrderWithOneProductOnTwoShortLinesShowsEachLinesOwnAdjustment()
+        {
+            var ids = Seed("RA");
+            // the setting is set in a unit of work that is never committed, so other tests keep the default
+            using (var settingsUow = _session.BeginUnitOfWork())
+            {
+                var settings = new SystemSettingsRepository(settingsUow);
+                settings.SetSetting("system.inventoryorders.receiveorders.createadjustments", "true");
+                var vm = new ReceiveOrderFormViewModel(_session, settings);
+                vm.CreateNewReceiveOrder(null, ids.vendor, ids.location);
+                var shirt = vm.UnitOfWork.GetObjectByKey<Product>(ids.shirt);
+                vm.ReceivedOrder.receivedOrderDetails.Add(new ReceivedOrderDetail(vm.UnitOfWork) { product = shirt, qtyordered = 6, qtyreceived = 5 });
+                vm.ReceivedOrder.receivedOrderDetails.Add(new ReceivedOrderDetail(vm.UnitOfWork) { product = shirt, qtyordered = 4, qtyreceived = 2 });
+                vm.ReceivedOrder.invoiceNumber = "INV-RA";
+                vm.PostAndSave();
+
+                var reopened = new ReceiveOrderFormViewModel(_session, settings);
+                reopened.LoadExistingWithId(vm.ReceivedOrder.id);
+                var lines = reopened.ReceivedOrder.receivedOrderDetails.OrderByDescending(d => d.qtyordered).ToList();
+                Assert.Equal(new int?[] { -1, -2 }, lines.Select(d => d.QtyAdjusted));
+                Assert.Equal(new int?[] { 5, 2 }, lines.Select(d => d.ActuallyReceived));
+            }
+        }
+
+        [Fact]
         public void AStoreTransferOutIsSavedOnceItHasALocationAndLinesWithQuantities()
         {
             var ids = Seed("ST");

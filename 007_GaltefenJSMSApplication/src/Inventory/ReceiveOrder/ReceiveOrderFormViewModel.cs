@@ -103,12 +103,15 @@ namespace Galtefen.JSMS.Application.Inventory.ReceiveOrder
                     Adjustment = UnitOfWork.Query<ProductInventoryAdjustment>().FirstOrDefault(p => p.ReceiveOrder.id == ReceivedOrder.id);
                     if (Adjustment != null)
                     {
+                        var remainingDetails = Adjustment.Details.ToList();
                         foreach (var det in ReceivedOrder.receivedOrderDetails)
                         {
-                            // QtyAdjusted sums every adjustment detail for this product, so a
-                            // product listed twice is counted once per detail. With an adjustment
+                            // Each line takes the next unused adjustment detail for its product, in
+                            // order, so a product listed twice is not counted twice. With an adjustment
                             // of -2 and qtyreceived 10, ActuallyReceived is 8.
-                            det.QtyAdjusted = Adjustment.Details.Where(p => p.Product == det.product).Sum(p => p.QtyOnHandAdjustment);
+                            var matched = remainingDetails.Where(p => p.Product == det.product).Take(1).ToList();
+                            remainingDetails.RemoveAll(matched.Contains);
+                            det.QtyAdjusted = matched.Sum(p => p.QtyOnHandAdjustment);
                             det.ActuallyReceived = det.QtyAdjusted.GetValueOrDefault() + det.qtyreceived;
                         }
 
