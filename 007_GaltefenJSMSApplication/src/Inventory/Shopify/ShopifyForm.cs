@@ -44,9 +44,14 @@ namespace Galtefen.JSMS.Application.Inventory.Shopify
 
         private void bwkr_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Also runs when the work throws; the error in e.Error is not checked before the
+            // Also runs when the work throws; the error in e.Error is shown instead of the
             // completion message.
             marqueeProgressBarControl1.Properties.Stopped = true;
+            if (e.Error != null)
+            {
+                MessageBox.Show("Export Failed: " + e.Error.Message);
+                return;
+            }
             MessageBox.Show("Export Completed!");
         }
 
@@ -76,9 +81,9 @@ namespace Galtefen.JSMS.Application.Inventory.Shopify
 
         private void btnInventory_Click(object sender, EventArgs e)
         {
-            if (xtraFolderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            if (!bwkr.IsBusy && xtraFolderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
-                // RunWorkerAsync throws if the worker is still busy from an earlier click.
+                // A worker still busy from an earlier click is left to finish first.
                 bwkr.RunWorkerAsync();
             }
         }
