@@ -349,7 +349,7 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
                 {
                     gvDetails.Focus();
                     XtraMessageBox.Show(Resources.ReceiveOrderForm_AddProductToReceivedOrder_The_Product_Already_Exists_in_the_Received_Order__please_edit_the_existing_record_);
-                    gvDetails.FocusedRowHandle = GridHelper.GetRowHandleByColumnValue(gvDetails, "styleNumber", product.styleNumber);
+                    gvDetails.FocusedRowHandle = GridHelper.GetRowHandleByColumnValue(gvDetails, "product.styleNumber", product.styleNumber);
                 }
             }
         }
