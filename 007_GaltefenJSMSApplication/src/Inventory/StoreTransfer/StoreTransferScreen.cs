@@ -52,6 +52,7 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
             AddStoreTransferScreen screen = ServiceLocator.Resolve<AddStoreTransferScreen>();
             screen.CreateNewStoreTransferOutOrder();
             screen.ShowDialog();
+            screen.Dispose();
             // Reload so the grid picks up transfers saved by the dialog in its own session.
             xpRO.Reload();
         }
@@ -108,6 +109,7 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
             screen.LoadExistingStoreTransferOutWithId(_focusedRO.id);
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             screen.ShowDialog();
+            screen.Dispose();
             xpRO.Reload();
         }
 
@@ -147,6 +149,7 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
                 // than left with the voided flag pending in the shared unit of work.
                 _uow.RollbackTransaction();
                 this.Close();
+                return;
             }
             xpRO.Reload();
         }
@@ -165,6 +168,7 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
         {
             DownloadTransfersForm form = ServiceLocator.Resolve<DownloadTransfersForm>();
             form.ShowDialog();
+            form.Dispose();
 
             xpRO2.Reload();
         }
@@ -183,6 +187,7 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
             screen.LoadExisting(ro.id);
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             screen.ShowDialog();
+            screen.Dispose();
             xpRO2.Reload();
             // Reloading the incoming grid can leave the outgoing focus unchanged, so button state
             // is recomputed here as well.
