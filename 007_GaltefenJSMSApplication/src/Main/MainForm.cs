@@ -310,8 +310,10 @@ namespace Galtefen.JSMS.Application.Main
             if (_keys.ToLower() == "wiki")
             {
                 _keys = "";
-                var wikiTools = new WikiToolsForm(_was);
-                wikiTools.ShowDialog();
+                using (var wikiTools = new WikiToolsForm(_was))
+                {
+                    wikiTools.ShowDialog();
+                }
             }
         }
 
