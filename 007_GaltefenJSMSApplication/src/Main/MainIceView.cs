@@ -301,8 +301,10 @@ namespace Galtefen.JSMS.Application.Main
             if (_keys.ToLower() == "wiki")
                 {
                 _keys = "";
-                WikiToolsForm frm = new WikiToolsForm(_was);
-                frm.ShowDialog();
+                using (WikiToolsForm frm = new WikiToolsForm(_was))
+                    {
+                    frm.ShowDialog();
+                    }
                 }
             }
 
