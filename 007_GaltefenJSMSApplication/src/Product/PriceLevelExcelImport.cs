@@ -26,6 +26,7 @@ namespace Galtefen.JSMS.Application.Product
         private async void sbPaste_Click(object sender, EventArgs e)
         {
             progressPanel1.Visible = true;
+            sbPaste.Enabled = false;
             // Disabled first so rows from an earlier paste cannot be imported while this paste is
             // still being checked.
             sbImport.Enabled = false;
@@ -40,6 +41,7 @@ namespace Galtefen.JSMS.Application.Product
             }
 
             progressPanel1.Visible = false;
+            sbPaste.Enabled = true;
         }
 
         private void sbImport_Click(object sender, EventArgs e)
