@@ -78,6 +78,10 @@ namespace Galtefen.JSMS.Application.Product
         private void btnTaskDelete_Click(object sender, EventArgs e)
         {
             var image = this.lvProductImages.GetRow(this.lvProductImages.FocusedRowHandle) as ProductImage;
+            if (image == null)
+            {
+                return;
+            }
 
             this._product.productImages.Remove(image);
             image.Delete();
@@ -85,10 +89,16 @@ namespace Galtefen.JSMS.Application.Product
 
         private void gcPOs_DoubleClick(object sender, EventArgs e)
         {
+            var purchaseOrder = this.getCurrentPurchaseOrder();
+            if (purchaseOrder == null)
+            {
+                return;
+            }
+
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             using (var form = Business.ServiceLocator.Resolve<PurchaseOrderDetailView>())
             {
-                form.LoadPurchaseOrder(this.getCurrentPurchaseOrder().id);
+                form.LoadPurchaseOrder(purchaseOrder.id);
                 // The cursor is reset before ShowDialog so the wait cursor does not stay up while
                 // the modal form is open.
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -204,6 +214,8 @@ namespace Galtefen.JSMS.Application.Product
         {
             //Load up all the current Images for this product
             var currentImages = product.productImages.ToList();
+            var anyCopied = false;
+            var anyFailed = false;
 
             var results = ProductSearch.showSelector(this.session, this, false, false, false, true);
 
@@ -255,9 +267,11 @@ namespace Galtefen.JSMS.Application.Product
                                 // fails does not undo the copies already saved. The user gets one
                                 // message per failed image, and copying carries on.
                                 _uow.CommitChanges();
+                                anyCopied = true;
                             }
                             catch (Exception)
                             {
+                                anyFailed = true;
                                 XtraMessageBox.Show("An Image could not be copied for Product:" + prod.styleNumber);
                             }
                         }
@@ -267,7 +281,8 @@ namespace Galtefen.JSMS.Application.Product
 
 
 
-            XtraMessageBox.Show("All Images Copied!");
+            if (anyCopied && !anyFailed)
+                XtraMessageBox.Show("All Images Copied!");
             
         }
 
@@ -359,6 +374,7 @@ namespace Galtefen.JSMS.Application.Product
                         fakeMember.linkedProduct = prod;
 
                         this._product.ProductKitMembers.Add(fakeMember);
+                        this.UpdateProductKitTotals();
                         // The grids are rebound so the new member appears.
                         this.unbindGrids();
                         this.bindGrids();
@@ -384,6 +400,7 @@ namespace Galtefen.JSMS.Application.Product
                     fakeMember.linkedProduct = prod;
 
                     this._product.ProductKitMembers.Add(fakeMember);
+                    this.UpdateProductKitTotals();
                     this.unbindGrids();
                     this.bindGrids();
 
