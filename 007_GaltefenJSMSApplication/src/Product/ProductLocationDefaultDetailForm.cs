@@ -68,6 +68,11 @@ namespace Galtefen.JSMS.Application.Product
         public void LoadProductLocationDefaultWithId(int id)
         {
             _locationDefault = _uow.Query<ProductLocationDefault>().FirstOrDefault(p => p.id == id);
+            if (_locationDefault == null)
+            {
+                CreateNewProductLocationDefault();
+                return;
+            }
             xpcDefaults.Add(_locationDefault);
         }
 
