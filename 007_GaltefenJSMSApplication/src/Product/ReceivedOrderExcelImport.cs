@@ -10,6 +10,7 @@ namespace Galtefen.JSMS.Application.Product
     public partial class ReceivedOrderExcelImport : DevExpress.XtraEditors.XtraForm
     {
         private UnitOfWork _uow;
+        private bool _processing;
         public IEnumerable<LineItem> Items { get; private set; }
         readonly ExcelClipboardImporter _importer = new ExcelClipboardImporter();
         public ReceivedOrderExcelImport(UnitOfWork uow)
@@ -20,6 +21,9 @@ namespace Galtefen.JSMS.Application.Product
 
         private async void sbPaste_Click(object sender, EventArgs e)
         {
+            if (_processing)
+                return;
+            _processing = true;
             progressPanel1.Visible = true;
             sbImport.Enabled = false;
             _importer.ImportData();
@@ -29,8 +33,8 @@ namespace Galtefen.JSMS.Application.Product
 
             if (_importer.Items.Any())
             {
-                // Checking runs against the shared unit of work; the handler has no guard against
-                // a second paste while it is awaited.
+                // Checking runs against the shared unit of work; a second paste is ignored while
+                // it is awaited.
                 await _importer.ProcessData(_uow);
 
                 // Import stays disabled when any row errored, so the dialog only returns a fully
@@ -40,6 +44,7 @@ namespace Galtefen.JSMS.Application.Product
                     sbImport.Enabled = true;
                 }
             }
+            _processing = false;
             progressPanel1.Visible = false;
         }
 
