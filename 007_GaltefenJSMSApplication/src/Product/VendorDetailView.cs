@@ -469,6 +469,10 @@ namespace Galtefen.JSMS.Application.Product
             {
                 components.Dispose();
             }
+            if (disposing && _uow != null)
+            {
+                _uow.Dispose();
+            }
             base.Dispose(disposing);
         }
 
