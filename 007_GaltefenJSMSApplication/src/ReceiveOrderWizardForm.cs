@@ -43,7 +43,7 @@ namespace Galtefen.JSMS.Application
             using (ReceiveOrderForm receiveOrderForm = ServiceLocator.Resolve<ReceiveOrderForm>())
             {
                 // A null order id means receiving without a purchase order.
-                receiveOrderForm.CreateNewReceiveOrder(this._selectedPO?.id, this._vendorId, this._locationId);
+                receiveOrderForm.CreateNewReceiveOrder(this.radioGroup1.SelectedIndex == 1 ? null : this._selectedPO?.id, this._vendorId, this._locationId);
                 receiveOrderForm.ShowDialog();
             }
             this.Close();
@@ -125,7 +125,7 @@ namespace Galtefen.JSMS.Application
           object sender,
           DevExpress.XtraWizard.WizardPageValidatingEventArgs e)
         {
-            if (this._selectedPO == null)
+            if (e.Direction == DevExpress.XtraWizard.Direction.Forward && this._selectedPO == null)
             {
                 // Blocks Next on the order page until a row has been clicked.
                 e.Valid = false;
