@@ -101,6 +101,11 @@ namespace Galtefen.JSMS.Application
             {
                 components.Dispose();
             }
+            if (disposing && (_uow != null))
+            {
+                _uow.Dispose();
+                _uow = null;
+            }
             base.Dispose(disposing);
         }
 
