@@ -135,7 +135,7 @@ public class ComplianceItemGridLine : UserControl
     /// </summary>
     private void SbResolve_Click(object sender, EventArgs e)
     {
-        var f = ServiceLocator.ResolveWithParameter<ComplianceItemResolveForm>("complianceEvent", ComplianceEvent);
+        using var f = ServiceLocator.ResolveWithParameter<ComplianceItemResolveForm>("complianceEvent", ComplianceEvent);
         f.ShowDialog();
         ComplianceEvent.Reload();
         RefreshFromEvent();
