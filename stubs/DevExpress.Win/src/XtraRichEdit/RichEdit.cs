@@ -54,9 +54,10 @@ namespace DevExpress.XtraRichEdit.API.Native
     using System.Windows.Forms;
     public class DocumentPosition
     {
-        internal DocumentPosition(int pos) { ToInt = pos; }
-        public int ToInt { get; }
-        public override string ToString() => ToInt.ToString();
+        readonly int pos;
+        internal DocumentPosition(int pos) { this.pos = pos; }
+        public int ToInt() => pos;
+        public override string ToString() => pos.ToString();
     }
     public class DocumentRange
     {
@@ -70,18 +71,19 @@ namespace DevExpress.XtraRichEdit.API.Native
     {
         readonly RichTextBox box;
         internal Document(RichTextBox box) { this.box = box; }
-        public DocumentPosition CaretPosition { get => new DocumentPosition(box.SelectionStart); set { box.SelectionStart = Math.Min(value?.ToInt ?? 0, box.TextLength); box.SelectionLength = 0; } }
+        public DocumentPosition CaretPosition { get => new DocumentPosition(box.SelectionStart); set { box.SelectionStart = Math.Min(value?.ToInt() ?? 0, box.TextLength); box.SelectionLength = 0; } }
         public DocumentRange Range => new DocumentRange(0, box.TextLength);
         public string Text { get => box.Text; set => box.Text = value; }
+        public DocumentPosition CreatePosition(int start) => new DocumentPosition(start);
         public DocumentRange CreateRange(int start, int length) => new DocumentRange(Math.Max(0, start), Math.Max(0, Math.Min(length, box.TextLength - Math.Max(0, start))));
         /// <summary>The RTF of a range, taken from a scratch box holding that part of the text.</summary>
         public string GetRtfText(DocumentRange range)
         {
             using (var tmp = new RichTextBox { Rtf = box.Rtf })
             {
-                int end = range.Start.ToInt + range.Length;
+                int end = range.Start.ToInt() + range.Length;
                 if (end < tmp.TextLength) { tmp.Select(end, tmp.TextLength - end); tmp.SelectedText = ""; }
-                if (range.Start.ToInt > 0) { tmp.Select(0, range.Start.ToInt); tmp.SelectedText = ""; }
+                if (range.Start.ToInt() > 0) { tmp.Select(0, range.Start.ToInt()); tmp.SelectedText = ""; }
                 return tmp.Rtf;
             }
         }

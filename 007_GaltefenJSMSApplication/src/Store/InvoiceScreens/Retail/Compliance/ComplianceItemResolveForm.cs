@@ -50,10 +50,12 @@ public class ComplianceItemResolveForm : BaseForm
         // Cuts the notes back to their first maxPos positions and puts the caret back where it was
         // captured before the edit.
         recResolutionNOtes.SuspendLayout();
+        int offset = Math.Min(pos.ToInt(), maxPos);
         recResolutionNOtes.RtfText = recResolutionNOtes.Document.GetRtfText(
             recResolutionNOtes.Document.CreateRange(0, maxPos));
 
-        recResolutionNOtes.Document.CaretPosition = pos;
+        offset = Math.Min(offset, recResolutionNOtes.Document.Range.End.ToInt());
+        recResolutionNOtes.Document.CaretPosition = recResolutionNOtes.Document.CreatePosition(offset);
         recResolutionNOtes.ResumeLayout();
     }
 
@@ -144,8 +146,10 @@ public class ComplianceItemResolveForm : BaseForm
             }
             Close();
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            XtraMessageBox.Show(ex.Message, Resources.ComplianceItemResolveFormTitle,
+                MessageBoxButtons.OK, MessageBoxIcon.Error);
             Cursor = Cursors.Default;
             sbClose.Enabled = true;
             sbResolved.Enabled = true;
