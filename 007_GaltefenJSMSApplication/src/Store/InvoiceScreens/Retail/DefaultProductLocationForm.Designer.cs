@@ -79,7 +79,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             this.lkProductLocation.Properties.NullValuePrompt = resources.GetString("lkProductLocation.Properties.NullValuePrompt");
             this.lkProductLocation.Properties.NullValuePromptShowForEmptyValue = ((bool)(resources.GetObject("lkProductLocation.Properties.NullValuePromptShowForEmptyValue")));
             this.lkProductLocation.Properties.ValueMember = "id";
-            conditionValidationRule1.ConditionOperator = DevExpress.XtraEditors.DXErrorProvider.ConditionOperator.IsBlank;
+            conditionValidationRule1.ConditionOperator = DevExpress.XtraEditors.DXErrorProvider.ConditionOperator.IsNotBlank;
             conditionValidationRule1.ErrorText = "This value is not valid";
             this.dxValidationProvider1.SetValidationRule(this.lkProductLocation, conditionValidationRule1);
             // 
