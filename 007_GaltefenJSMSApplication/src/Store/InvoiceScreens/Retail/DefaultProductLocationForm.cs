@@ -56,6 +56,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
 
             var frm = new DefaultProductLocationForm(im.appSession);
             var ret = frm.ShowDialog();
+            frm.Dispose();
             if (ret == DialogResult.OK)
             {
                 im.currentLocation = frm.SelectedLocation;
