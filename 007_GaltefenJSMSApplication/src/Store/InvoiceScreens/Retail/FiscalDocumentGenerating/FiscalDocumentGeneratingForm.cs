@@ -186,6 +186,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.FiscalDocumentGe
                     // and closes the form.
                     throw new Exception("Timeout.");
                 }
+                throw new Exception("Fiscal document job was not queued.");
             }
             catch (Exception ex) {
                 XtraMessageBox.Show(ex.Message, "Error");
@@ -253,6 +254,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.FiscalDocumentGe
                         // below.
                         throw new Exception("Timeout.");
                     }
+                    throw new Exception("Fiscal document job was not queued.");
                 }
                 catch (Exception ex)
                 {
@@ -266,7 +268,16 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.FiscalDocumentGe
         private async void FiscalDocumentGeneratingForm_Load(object sender, EventArgs e)
         {
          
-            _config = await _configProvider.GetConfig();
+            try
+            {
+                _config = await _configProvider.GetConfig();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Error");
+                Close();
+                return;
+            }
 
 
 
