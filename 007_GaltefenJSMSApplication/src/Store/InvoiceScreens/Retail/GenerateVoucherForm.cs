@@ -35,6 +35,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             _appSession = appSession;
             _localizationHelper = localizationHelper;
             _uow = _appSession.BeginUnitOfWork();
+            Disposed += (sender, e) => _uow.Dispose();
 
             InitializeComponent();
             
