@@ -49,7 +49,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGr
             {
                 // Clearing the pause rebuilds the rows once, picking up any detail changes that
                 // were skipped while paused.
-                if (!value && _pauseBinding)
+                if (!value && _pauseBinding && _invoice != null)
                 {
                     _pauseBinding = false;
                     // _pauseBinding is already false here, so updateItems is not blocked by its
@@ -169,6 +169,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.InvoiceDetailsGr
         {
             updatingStart();
             scGridItems.Controls.Clear();
+            rowItems.ForEach(r => r.Dispose());
             rowItems.Clear();
             var k = 0;
             _totalQty = 0;
