@@ -114,8 +114,8 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                 
                 
                 var voidUnavailableMessage = "This invoice can not be voided";
-                // In Spanish the fiscal suffix is appended twice: once in Spanish inside this
-                // block and once in English below, since the second check has no language test.
+                // The fiscal suffix is appended once: in Spanish inside this block, or in English
+                // below for any other language.
                 var voidUnavailableCaption = _language == "es" ? "No se puede anular" : "Void not available";
                 if (_language == "es")
                 {
@@ -125,7 +125,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                     }
                 }
 
-                if (_fiscalDocumentGenerated)
+                if (_language != "es" && _fiscalDocumentGenerated)
                 {
                     voidUnavailableMessage += " because a fiscal document has been generated.";
                 }
@@ -327,9 +327,11 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
              try
              {
                  var returns = _mgr.getNewReturnManager();
-                 var rf = new ReturnItemForm(returns, _was)
-                     {StartPosition = FormStartPosition.CenterParent};
-                 rf.ShowDialog(this);
+                 using (var rf = new ReturnItemForm(returns, _was)
+                     {StartPosition = FormStartPosition.CenterParent})
+                 {
+                     rf.ShowDialog(this);
+                 }
 
                  this.UpdateInvoiceCustomerInfo();
                  System.Windows.Forms.Application.DoEvents();
@@ -363,14 +365,16 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                 return;
             }
 
-            var dlg = new ParkInvoiceReasonForm(ParkInvoiceReasonForm.EntryType.ParkReason);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (var dlg = new ParkInvoiceReasonForm(ParkInvoiceReasonForm.EntryType.ParkReason))
             {
-                // Each park reason is appended on a new line after any earlier park comments.
-                _mgr.invoice.ParkedComments = _mgr.invoice.ParkedComments + Environment.NewLine + dlg.ParkInvoiceComment;
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    // Each park reason is appended on a new line after any earlier park comments.
+                    _mgr.invoice.ParkedComments = _mgr.invoice.ParkedComments + Environment.NewLine + dlg.ParkInvoiceComment;
 
-                _mgr.parkInvoice();
-                this.Close();
+                    _mgr.parkInvoice();
+                    this.Close();
+                }
             }
            
         }
