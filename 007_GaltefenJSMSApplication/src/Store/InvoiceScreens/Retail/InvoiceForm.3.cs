@@ -81,9 +81,9 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
                 btnCompleteShip.Enabled = _mgr.invoice.CanShip();
                 btnCompleteShip.Visibility = BarItemVisibility.Always;
                 if (_language == "es") {
-                    btnCompleteShip.Caption = "Recoger";
+                    btnCompleteShip.Caption = "Listo Para Enviar";
                 } else {
-                    btnCompleteShip.Caption = "Pick-Up";
+                    btnCompleteShip.Caption = "Ready To Ship";
                 }
             } else {
                 btnCompleteShip.Visibility = BarItemVisibility.Never;
