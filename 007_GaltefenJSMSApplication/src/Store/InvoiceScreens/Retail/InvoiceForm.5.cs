@@ -40,18 +40,19 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                     widgetType = WidgetType.CUSTOM,
                     taxable = true
                 };
-                var frm = new CustomLineItemDetailForm(detail);
-
-                if (frm.ShowDialog(this) == DialogResult.OK)
+                using (var frm = new CustomLineItemDetailForm(detail))
                 {
-                    nested.details.Add(detail);
-                    uow.CommitChanges();
-                    RecalculateInvoice();
-                    // Binding is switched off and back on after the new detail has been committed
-                    // and totals recalculated.
-                    invoiceDetailListGrid1.PauseBinding = true;
-                    invoiceDetailListGrid1.PauseBinding = false;
-                    UpdateButtons();
+                    if (frm.ShowDialog(this) == DialogResult.OK)
+                    {
+                        nested.details.Add(detail);
+                        uow.CommitChanges();
+                        RecalculateInvoice();
+                        // Binding is switched off and back on after the new detail has been committed
+                        // and totals recalculated.
+                        invoiceDetailListGrid1.PauseBinding = true;
+                        invoiceDetailListGrid1.PauseBinding = false;
+                        UpdateButtons();
+                    }
                 }
             }
         }
@@ -64,7 +65,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
         void txtRefNumber_EditValueChanged(object sender, EventArgs e)
         {
             _mgr.invoice.invoiceReferenceNumber =
-                txtRefNumber.EditValue.ToString();
+                txtRefNumber.EditValue?.ToString();
         }
 
         void bbVoucher_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -111,13 +112,13 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                 fm.InvoiceGid = _mgr.invoice.gid;
                 fm.ShowDialog();
                 ReloadInvoice();
+                // This commit runs again after the dialog.
+                _mgr.commitChanges();
             }
             catch (Exception ex)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
             }
-            // This commit runs again after the dialog, whether or not an error was shown.
-            _mgr.commitChanges();
         }
 
         void barButtonItem7_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
