@@ -462,16 +462,20 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             // another refresh of the detail info when the invoice changes.
             _mgr.invoice.Changed += (o, args) => { UpdateInvoiceDetailInfo(); };
 
-            // When the manager needs a location and the user sets none in the dialog, the form is
-            // closed. InvoiceLoaded still runs to the end after Close, and the caller then calls
-            // ShowDialog anyway.
+            // When the manager needs a location and the user sets none in the dialog, the rest of
+            // InvoiceLoaded is skipped and the form closes: at once when it is already shown (a
+            // reload), else as soon as the caller's ShowDialog loads it.
             if (_mgr.isLocationAware() && _mgr.needsLocationSet() && !DefaultProductLocationForm.setDefaultLocation(_mgr))
             {
                 if (m_Language == "es")
                     XtraMessageBox.Show("Error, ubicación tiene que ser establecido.");
                 else
                     XtraMessageBox.Show("Error, location has to be set.");
-                Close();
+                if (Visible)
+                    Close();
+                else
+                    Load += (o, args) => { Close(); };
+                return;
             }
             // Void and web-order cancel are disabled when the invoice cannot be voided;
             // statusButtons may then hide them as well.
