@@ -36,9 +36,9 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             BindingHelper.BindTo(this.txtOldCode, "EditValue", this._viewModel, nameof(_viewModel.OldCode));
             BindingHelper.BindTo(this.txtOldCardNumber, "EditValue", this._viewModel, nameof(_viewModel.OldCardNumber));
 
-            // On the old side only the tender lookup is set editable here. Every other old field
+            // On the old side the tender lookup is display-only too. Every other old field
             // is display-only, so the recorded payment cannot be edited through this form.
-            this.tleOldTenderType.Properties.ReadOnly = false;    
+            this.tleOldTenderType.Properties.ReadOnly = true;    
             this.txtOldPaymentMethod.Properties.ReadOnly = true;    
             this.txtOldOtherPaymentType.Properties.ReadOnly = true;    
             this.txtOldCreditCardType.Properties.ReadOnly = true;    
