@@ -9,6 +9,7 @@ public partial class BasePaymentView : XtraUserControl
 {
     public BasePaymentView()
     {
+        InitializeComponent();
     }
 
     /// <summary>
