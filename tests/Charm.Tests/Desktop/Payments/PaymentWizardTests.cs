@@ -110,6 +110,36 @@ namespace Charm.Tests.Desktop.Payments
         }
 
         /// <summary>
+        /// Cash in a foreign currency whose rate has more than two decimals: the change is shown in the local
+        /// currency at the request's own rate, not at the rate as rounded for display.
+        /// </summary>
+        [Fact]
+        public void ForeignCashChangeIsConvertedAtTheUnroundedRate()
+        {
+            var invoiceId = NewSale();
+            var culture = ServiceLocator.Resolve<ICharmCultureInfo>();
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var invoice = uow.GetObjectByKey<Invoice>(invoiceId);
+                var validator = ServiceLocator.Resolve<InvoicePaymentRequestValidator>();
+                validator.BeginPaymentSelection(invoice);
+                var wizard = new Wizard { Invoice = invoice, Request = validator.Request };
+                wizard.Request.RequestType = RequestTypeEnum.Capture;
+                wizard.Request.ForeignCurrency = true;
+                wizard.Request.ForeignCurrencyCode = "EUR";
+                wizard.Request.ForeignCurrencyExchangeRate = 17.4567m;
+                wizard.Request.ForeignCurrencyAmount = 2m;
+
+                var cash = new CashPaymentNewViewModel(wizard, ServiceLocator.Resolve<ISystemSettingsManager>(),
+                    ServiceLocator.Resolve<ITenderTypeService>(), Session, ServiceLocator.Resolve<ICashDrawerRepository>(), culture);
+                cash.CashReceived = 4m;
+
+                Assert.Equal(2m, cash.ChangeDue);
+                Assert.Equal("$" + (17.4567m * 2m), cash.ChangeDueOriginal);
+            }
+        }
+
+        /// <summary>
         /// A card paid in instalments whose plan carries a finance fee, as the processor sets the payment from the
         /// request: the fee becomes a line of the plan's fee product, sold from the invoice's default location like
         /// any product line, so the line and the invoice pass the location checks of posting.

@@ -93,6 +93,7 @@ public class CashPaymentNewViewModel : BasePaymentViewModel, INotifyPropertyChan
                 _tenderTypeService = tenderTypeService;
                 var tenderTypeCash = _tenderTypeService.GetTenderTypeCash(_uow, paymentWizard.Request.ForeignCurrencyCode);
                 request.TenderTypeGid = tenderTypeCash.Gid;
+                _uow.Dispose();
             }
         }
         else
@@ -104,6 +105,7 @@ public class CashPaymentNewViewModel : BasePaymentViewModel, INotifyPropertyChan
                 // A non-foreign request always looks up the cash tender under the code "mxn".
                 var tenderTypeCash = _tenderTypeService.GetTenderTypeCash(_uow, "mxn");
                 request.TenderTypeGid = tenderTypeCash.Gid;
+                _uow.Dispose();
             }
         }
         
@@ -230,10 +232,9 @@ public class CashPaymentNewViewModel : BasePaymentViewModel, INotifyPropertyChan
                     ChangeDue = CashReceived - PaymentAmount;
                     if (IsForeignCurrency)
                     {
-                        // ExchangeRate is the string formatted with "n", which may contain group
-                        // separators. It is parsed back with the current culture and multiplied by
-                        // the change. For example, a rate of 17.50 and change of 2 gives "$35.00".
-                        ChangeDueOriginal = "$" + ((Convert.ToDecimal(ExchangeRate) * ChangeDue));
+                        // The request's unrounded exchange rate is multiplied by the change. For
+                        // example, a rate of 17.50 and change of 2 gives "$35.00".
+                        ChangeDueOriginal = "$" + ((Convert.ToDecimal(_paymentWizard.Request.ForeignCurrencyExchangeRate) * ChangeDue));
                         ChangeDueOriginalVisible = true;
                     }
                     CanAccept = true;
