@@ -194,11 +194,12 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
                 // here matches the one confirmed on accept.
                 var installmentDetails = GetSelectedTenderType().GetInstallmentDetails(Request.OriginalAmount);
 
-                // Returning here skips the final label update, so lbPaymentAmount keeps its
-                // previous text when the chosen plan has no fee.
+                // Returning here skips the fee fields, so lbPaymentAmount is set to the original
+                // amount first when the chosen plan has no fee.
                 if (!installmentDetails.HasFee)
                 {
                     panelControl1.Visible = false;
+                    lbPaymentAmount.Text = total.ToString(_localizationHelper.CurrencyFormatString());
                     return;
                 }
 
