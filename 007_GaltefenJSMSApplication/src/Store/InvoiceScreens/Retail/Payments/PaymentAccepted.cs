@@ -261,9 +261,14 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
             memStream = mgr.getReportAsPdfMemoryStream(inv);
           }
 
-          EmailProgressForm f = new EmailProgressForm(memStream, txtCustomerEmail.Text);
-          Cursor = Cursors.Default;
-          if (f.ShowDialog() != DialogResult.OK)
+          DialogResult sendResult;
+          using (memStream)
+          using (EmailProgressForm f = new EmailProgressForm(memStream, txtCustomerEmail.Text))
+          {
+            Cursor = Cursors.Default;
+            sendResult = f.ShowDialog();
+          }
+          if (sendResult != DialogResult.OK)
             return;
 
           if (_payment.Invoice.customer == null)
@@ -295,6 +300,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
         }
         catch (Exception err)
         {
+          Cursor = Cursors.Default;
           XtraMessageBox.Show("Email could not be sent, please check the email address." + Environment.NewLine + err.Message, "Cannot Send Email");
         }
       }
