@@ -53,7 +53,16 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments
                 lblError.Visible = true;
                 lblError.Text = ex.Message;
 
-                // A failed submit clears the flag, but the back and cancel buttons stay hidden.
+                refreshStatusTimer.Enabled = false;
+                pbProcessingPayment.Visible = false;
+
+                sbBack.Enabled = true;
+                sbBack.Visible = true;
+
+                sbCancel.Enabled = true;
+                sbCancel.Visible = true;
+
+                // A failed submit clears the flag and shows the back and cancel buttons.
                 pw.IsProcessing = false;
             }
         }
