@@ -50,8 +50,10 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Receipts
             var invoice = appSession.BeginUnitOfWork().Query<Invoice>().FirstOrDefault(i => i.id == id);
             if (invoice != null)
             {
-                var dialog = new ReceiptPrintForm(appSession, invoice);
-                dialog.ShowDialog(owner);
+                using (var dialog = new ReceiptPrintForm(appSession, invoice))
+                {
+                    dialog.ShowDialog(owner);
+                }
             }
         }
 
@@ -169,8 +171,9 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Receipts
                     InvoiceId = _invoice.id,
                     SendTo = txtCustomerEmail.Text
                 };
-                // A second click while a send is still running makes RunWorkerAsync throw, because
+                // A second click while a send is still running is ignored, because
                 // the worker is busy.
+                if (receiptEmailBackgroundWorker.IsBusy) return;
                 receiptEmailBackgroundWorker.RunWorkerAsync(work);
                 progressPanel1.Visible = true;
                 progressPanel1.BringToFront();
