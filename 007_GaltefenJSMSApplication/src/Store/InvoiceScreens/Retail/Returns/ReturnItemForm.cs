@@ -25,7 +25,8 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Returns {
         /// Called first in addPc so that only one step is ever in the panel.
         /// </summary>
         void clearPc() {
-            pcContainer.Controls.Clear();
+            while (pcContainer.Controls.Count > 0)
+                pcContainer.Controls[0].Dispose();
         }
 
         public void showInvoiceScan() {
