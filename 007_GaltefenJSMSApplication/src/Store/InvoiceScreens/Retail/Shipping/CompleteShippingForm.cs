@@ -23,7 +23,9 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Shipping
             InitializeComponent();
             
             // Own session on the app data layer; the designer keeps loading off until it is set.
-            xpShippingCarrier.Session = new DevExpress.Xpo.Session(was.dataLayer);
+            var session = new DevExpress.Xpo.Session(was.dataLayer);
+            xpShippingCarrier.Session = session;
+            FormClosed += (s, e) => session.Dispose();
             xpShippingCarrier.LoadingEnabled = true;
             xpShippingCarrier.Load();
         }
@@ -36,6 +38,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Shipping
         private void btnFinish_Click(object sender, EventArgs e)
         {
             // _canSave changes only when the tracking box validates, so it stays false until then.
+            ValidateChildren();
             if (_canSave)
             {
                 TrackingNumber = txtTrackingNumber.Text;
@@ -49,15 +52,18 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Shipping
 
         private void txtTrackingNumber_Validating(object sender, CancelEventArgs e)
         {
-            // Each line sets e.Cancel and stores its negation in _canSave; cancelling keeps focus
+            // Each check sets e.Cancel and _canSave; cancelling keeps focus
             // in the box.
             if (txtTrackingNumber.Text.Length == 0)
+            {
                 _canSave = !(e.Cancel = true);
+                return;
+            }
             else _canSave = !(e.Cancel = false);
 
             if (leShippingCarrier.EditValue == null)
             {
-                _canSave = !(e.Cancel = true);
+                _canSave = false;
                 return;
             }
 
