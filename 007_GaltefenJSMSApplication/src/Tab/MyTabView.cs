@@ -417,8 +417,10 @@ namespace Galtefen.JSMS.Application.Tab
 
         private void sbClockIn_Click(object sender, EventArgs e)
         {
-            var frm = new ClockInClockOutForm(was);
-            frm.ShowDialog(this);
+            using (var frm = new ClockInClockOutForm(was))
+            {
+                frm.ShowDialog(this);
+            }
 
         }
 
@@ -438,20 +440,26 @@ namespace Galtefen.JSMS.Application.Tab
 
         private void sbQuickPickup_Click(object sender, EventArgs e)
         {
-            var frm = new QuickPickupForm(was);
-            frm.ShowDialog();
+            using (var frm = new QuickPickupForm(was))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void btnCashDrawers_Click(object sender, EventArgs e)
         {
-            var frm = new CashDrawerOpenPopup(was);
-            frm.ShowDialog(this);
+            using (var frm = new CashDrawerOpenPopup(was))
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void btnRunUltraInterface_Click(object sender, EventArgs e)
         {
-            var popup = new UltraPosPollingDialog();
-            popup.ShowDialog(this);
+            using (var popup = new UltraPosPollingDialog())
+            {
+                popup.ShowDialog(this);
+            }
         }
 
         private void btnFiscalPrinters_Click(object sender, EventArgs e)
@@ -473,18 +481,24 @@ namespace Galtefen.JSMS.Application.Tab
             // Azur, LAP. If none is enabled, nothing opens.
             if (isUltra)
             {
-                var endday = new UltraCierreTda(was);
-                endday.ShowDialog(this);
+                using (var endday = new UltraCierreTda(was))
+                {
+                    endday.ShowDialog(this);
+                }
             }
             else if (isAzure)
             {
-                var endday = new AzurEndOfDay(was);
-                endday.ShowDialog(this);
+                using (var endday = new AzurEndOfDay(was))
+                {
+                    endday.ShowDialog(this);
+                }
             }
             else if (isLAP)
             {
-                var endday = new VentasLAP(was);
-                endday.ShowDialog(this);
+                using (var endday = new VentasLAP(was))
+                {
+                    endday.ShowDialog(this);
+                }
             }
         }
 
@@ -498,15 +512,19 @@ namespace Galtefen.JSMS.Application.Tab
             // opens nothing.
             if(was.settings.system.getSettingAsBool(SettingKeys.skSystemFiscalInterfaceColombiaRUAEnabled))
             {
-                var frm = new ConnectClarisa(was);
-                frm.ShowDialog(this);
+                using (var frm = new ConnectClarisa(was))
+                {
+                    frm.ShowDialog(this);
+                }
             }
         }
 
         private void BtnExchangeRate_Click(object sender, EventArgs e)
         {
-            var tipodeCambio = new TipoDeCambioPanel();
-            tipodeCambio.ShowDialog(this);
+            using (var tipodeCambio = new TipoDeCambioPanel())
+            {
+                tipodeCambio.ShowDialog(this);
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -514,6 +532,11 @@ namespace Galtefen.JSMS.Application.Tab
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && _uow != null)
+            {
+                _uow.Dispose();
+                _uow = null;
             }
             base.Dispose(disposing);
         }
