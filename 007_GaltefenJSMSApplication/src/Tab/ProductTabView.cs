@@ -305,16 +305,19 @@ namespace Galtefen.JSMS.Application.Tab
             {
                 // This matches the style number exactly and takes the first product found. If
                 // nothing matches, no dialog opens and there is no message.
-                var product = was.BeginUnitOfWork().Query<Product>()
-                    .FirstOrDefault(prd => prd.styleNumber == txtProductQuickLaunch.Text);
-
-                if(product != null)
+                using (var uow = was.BeginUnitOfWork())
                 {
-                    using (var detailView = new ProductDetailView(this.was))
+                    var product = uow.Query<Product>()
+                        .FirstOrDefault(prd => prd.styleNumber == txtProductQuickLaunch.Text);
+
+                    if(product != null)
                     {
-                        detailView.loadProduct(product);
-                        Cursor.Current = Cursors.Default;
-                        detailView.ShowDialog();
+                        using (var detailView = new ProductDetailView(this.was))
+                        {
+                            detailView.loadProduct(product);
+                            Cursor.Current = Cursors.Default;
+                            detailView.ShowDialog();
+                        }
                     }
                 }
             }
@@ -326,16 +329,19 @@ namespace Galtefen.JSMS.Application.Tab
             // the same one the jump button runs.
             if (e.KeyCode == Keys.Return && txtProductQuickLaunch.Text != "")
             {
-                var product = was.BeginUnitOfWork().Query<Product>()
-                    .FirstOrDefault(prd => prd.styleNumber == txtProductQuickLaunch.Text);
-
-                if (product != null)
+                using (var uow = was.BeginUnitOfWork())
                 {
-                    using (var detailView = new ProductDetailView(this.was))
+                    var product = uow.Query<Product>()
+                        .FirstOrDefault(prd => prd.styleNumber == txtProductQuickLaunch.Text);
+
+                    if (product != null)
                     {
-                        detailView.loadProduct(product);
-                        Cursor.Current = Cursors.Default;
-                        detailView.ShowDialog();
+                        using (var detailView = new ProductDetailView(this.was))
+                        {
+                            detailView.loadProduct(product);
+                            Cursor.Current = Cursors.Default;
+                            detailView.ShowDialog();
+                        }
                     }
                 }
             }
