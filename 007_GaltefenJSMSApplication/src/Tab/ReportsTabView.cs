@@ -127,13 +127,16 @@ namespace Galtefen.JSMS.Application.Tab
             // of _currentPanel, so they only reach a panel that already exists.
             updateCurrentPanel();
 
-            // Date locks are applied only to the panel that is current at this point. Panels built
-            // later through SelectedLinkChanged do not pass through SetDateSecurity.
+            // Date locks are applied to the panel that is current at this point. Panels built
+            // later through SelectedLinkChanged pass through SetDateSecurity there.
             SetDateSecurity();
 
             // Selecting a link raises SelectedLinkChanged, which rebuilds the panel through
             // updateCurrentPanel.
-            this.navBarControl1.SelectedLink = this.nbiSalesSummary.Links[0];
+            if (this.nbgSalesSummary.Visible && this.nbiSalesSummary.Visible)
+            {
+                this.navBarControl1.SelectedLink = this.nbiSalesSummary.Links[0];
+            }
 
 		}
 
@@ -183,9 +186,9 @@ namespace Galtefen.JSMS.Application.Tab
 
             if (was.secCheck(SecDefs.JSMS_REPORTS_GROUPS_SALES_COMPARISON_CHANGEDAY) == false)
             {
-                if (this._currentPanel is TabControls.Reports.SalesCreditCardProcessingSummaryReportPanel)
+                if (this._currentPanel is TabControls.Reports.SalesComparisionReportPanel)
                 {
-                    (this._currentPanel as TabControls.Reports.SalesCreditCardProcessingSummaryReportPanel).datesEnabled = false;
+                    (this._currentPanel as TabControls.Reports.SalesComparisionReportPanel).datesEnabled = false;
                 }
             }
 
@@ -239,9 +242,9 @@ namespace Galtefen.JSMS.Application.Tab
 
             if (was.secCheck(SecDefs.JSMS_REPORTS_GROUPS_CUSTOMER_VENDOR_SALES_CHANGEDAY) == false)
             {
-                if (this._currentPanel is TabControls.Reports.CustomerSummaryReportPanel)
+                if (this._currentPanel is TabControls.Reports.CustomerVendorReportPanel)
                 {
-                    (this._currentPanel as TabControls.Reports.CustomerSummaryReportPanel).datesEnabled = false;
+                    (this._currentPanel as TabControls.Reports.CustomerVendorReportPanel).datesEnabled = false;
                 }
             }
 
@@ -525,7 +528,7 @@ namespace Galtefen.JSMS.Application.Tab
 
         private void CanSeeSalesVendorSummaryReport()
         {
-            if (was.secCheck(SecDefs.JSMS_REPORTS_GROUPS_SALES_DETAIL_SUMMARY) == false)
+            if (was.secCheck(SecDefs.JSMS_REPORTS_GROUPS_SALES_VENDOR_SUMMARY) == false)
             {
                 this.nbiVendorSalesSummary.Visible = false;
                 this.nbgSalesSummary.SelectedLinkIndex = 0;
@@ -697,6 +700,15 @@ namespace Galtefen.JSMS.Application.Tab
                 return;
 
             updateCurrentPanel();
+            // The designer code selects the first link before the constructor sets the session;
+            // the constructor applies the locks to that first panel itself.
+            if (was == null)
+                return;
+            SetDateSecurity();
+            if (this._currentPanel is TabControls.Reports.SalesSummaryReportPanel)
+            {
+                (this._currentPanel as TabControls.Reports.SalesSummaryReportPanel).CheckSecurity();
+            }
 
         }
 
@@ -712,7 +724,7 @@ namespace Galtefen.JSMS.Application.Tab
                 this._currentPanel = null;
             }
 
-            if( this.navBarControl1.SelectedLink != null)
+            if( this.navBarControl1.SelectedLink != null && this.navBarControl1.SelectedLink.Item.Visible)
             {
                 // Only an item whose Tag is a Type opens a panel. Any other Tag, or no Tag, leaves
                 // the main area empty after the old panel has been removed.
