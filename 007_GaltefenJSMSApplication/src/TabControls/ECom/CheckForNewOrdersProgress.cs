@@ -36,6 +36,12 @@ public partial class CheckForNewOrdersProgress : Controls.BaseForms.BaseForm
             this.lblDone.Visible = true;
             this.lblDone.Text = $"{result.NumberOfOrdersDownloadedSuccessfully} Order(s) Received.";
         }
+        catch (Exception ex)
+        {
+            this.progressPanel1.Visible = false;
+            this.lblErrored.Visible = true;
+            this.lblErrored.Text = ex.Message;
+        }
         finally
         {
             // Runs even when the download throws, so the dialog never stays unclosable.
