@@ -140,13 +140,13 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
             PickedFromLocationId = fd.PickedFromLocation?.id;
             Title = fd.EComOrderDetail?.Product?.title ?? "??";
             FulfillmentType = fd.FulfillmentType;
-            ProductId = fd.EComOrderDetail.Product?.id;
+            ProductId = fd.EComOrderDetail?.Product?.id;
             // The price shown includes both taxes. For example, a sale price of 10.00 plus tax
             // 0.80 plus secondary tax 0.20 gives 11.00.
-            UnitPrice = fd.EComOrderDetail.UnitSalePrice + fd.EComOrderDetail.UnitTax + fd.EComOrderDetail.UnitSecondaryTax;
+            UnitPrice = (fd.EComOrderDetail?.UnitSalePrice + fd.EComOrderDetail?.UnitTax + fd.EComOrderDetail?.UnitSecondaryTax) ?? 0m;
             // Unit price times quantity. With the unit price of 11.00 and a quantity of 3, the
             // total is 33.00.
-            Total = (fd.EComOrderDetail.UnitSalePrice + fd.EComOrderDetail.UnitTax + fd.EComOrderDetail.UnitSecondaryTax) * fd.Qty;
+            Total = ((fd.EComOrderDetail?.UnitSalePrice + fd.EComOrderDetail?.UnitTax + fd.EComOrderDetail?.UnitSecondaryTax) ?? 0m) * fd.Qty;
         }
         public event PropertyChangedEventHandler PropertyChanged;
 

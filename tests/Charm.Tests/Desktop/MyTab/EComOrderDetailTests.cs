@@ -58,5 +58,17 @@ namespace Charm.Tests.Desktop.MyTab
                 Assert.True(viewModel.CanSetReadyForPickup);
             }
         }
+
+        [Fact]
+        public void AFulfillmentLineWithoutItsOrderLineShowsAPlaceholder()
+        {
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var line = new EComClickAndCollectOrderDetailFulfillmentViewModel(new EComOrderFulfillmentDetail(uow) { EComOrder = new EComOrder(uow), Qty = 2 }, 0);
+                Assert.Equal("??", line.StyleNumber);
+                Assert.Null(line.ProductId);
+                Assert.Equal(0m, line.Total);
+            }
+        }
     }
 }
