@@ -129,6 +129,7 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
         }
 
         private int? _reservedLocationId;
+        private int _focusVersion;
 
         public BindingList<FulfillmentTypeLookupDetailViewModel> FulfillmentTypes { get; set; }
 
@@ -329,6 +330,7 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
             // remains empty when no row is focused; the picture, style and title then keep their
             // last values.
             PickedFromLocations.Clear();
+            var version = ++_focusVersion;
 
             if (detail != null)
             {
@@ -346,6 +348,8 @@ namespace Galtefen.JSMS.Application.TabControls.ECom
                         ri => (int)ri.QtyOnHand
                     );
 
+
+                if (version != _focusVersion) return;
 
                 var items = new List<PickedFromLocationViewModel>();
 
