@@ -145,9 +145,10 @@ namespace Galtefen.JSMS.Application.TabControls
 					{
 						_dataDate = os.LastUpdateTime;
 						// A reload moves the focus, so the handle is kept here and put back by
-						// gridView1_FocusedRowChanged on the next focus change.
+						// gridView1_FocusedRowChanged during the reload, then cleared.
 						_savedFocusedRowHandle = gridView1.FocusedRowHandle;
 						xpsEcomOrders.Reload();
+						_savedFocusedRowHandle = null;
 					}
 
 					_lastSyncCheckTime = os.LastSyncCheckTime;
@@ -206,6 +207,7 @@ namespace Galtefen.JSMS.Application.TabControls
 				await detailForm.LoadOrderWithId(id);
 				detailForm.StartPosition = FormStartPosition.CenterParent;
 				detailForm.ShowDialog(this);
+				detailForm.Dispose();
 				// Re-checks the stats so changes made in the dialog show without waiting for the
 				// timer.
 				await RefreshData();
@@ -219,11 +221,11 @@ namespace Galtefen.JSMS.Application.TabControls
 			{
 				// make the Inter-store Transfer Completed visable
 				colTransferCompleted.Visible = true;
-				new CreatePendingTransfersProgress().ShowDialog(this);
+				using (var progressForm = new CreatePendingTransfersProgress()) progressForm.ShowDialog(this);
 			}
 			else
 			{
-				new CheckForNewOrdersProgress().ShowDialog(this);
+				using (var progressForm = new CheckForNewOrdersProgress()) progressForm.ShowDialog(this);
 			}
 			await RefreshData();
 		}
@@ -262,6 +264,8 @@ namespace Galtefen.JSMS.Application.TabControls
 			{
 				components.Dispose();
 			}
+			if (disposing)
+				_session?.Dispose();
 			base.Dispose(disposing);
 		}
 
