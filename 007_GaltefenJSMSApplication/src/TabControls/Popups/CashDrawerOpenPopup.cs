@@ -23,6 +23,7 @@ namespace Galtefen.JSMS.Application.TabControls.Popups
             _uow = appSession.BeginUnitOfWork();
 
             InitializeComponent();
+            this.FormClosed += (s, args) => _uow.Dispose();
             // Only controllable drawers are listed, sorted by name. Only the first three get a
             // button, so any further drawers cannot be opened here.
             _drawers = _uow.Query<CashDrawer>().Where(cd => cd.IsControllable).OrderBy(cd => cd.Name).ToArray();
