@@ -86,12 +86,18 @@ namespace Galtefen.JSMS.Application.TabControls.Popups.Ultra
         /// </summary>
         private void BtnValidar_Click(object sender, EventArgs e)
         {
-            // Only the three cash fields are checked for empty text. Any other field left empty
-            // makes its Convert.ToDecimal call throw partway through, leaving the fields before it
-            // coloured and those after it unchanged.
+            // Every field is checked for empty text before any field is parsed, so an empty field
+            // stops validation before any field is recoloured.
             if (txtEfectivoPesos.Text.Equals("")) { XtraMessageBox.Show("Ingrese el monto en Pesos antes de continuar."); return; }
             if (txtEfectivoUSD.Text.Equals("")) { XtraMessageBox.Show("Ingrese el monto en Dólares antes de continuar."); return; }
             if (txtEfectivoEuros.Text.Equals("")) { XtraMessageBox.Show("Ingrese el monto en Euros antes de continuar."); return; }
+            if (new Control[] { txtDebitoMNB, txtDebitoMNA, txtAmexTPV24MSI, txtAmexTPV18MSI, txtAmexTPV12MSI, txtAmexTPV6MSI, txtAmexTPV3MSI,
+                    txtAmexTPVMNRegular, txtMasterCredPlan15MSI, txtMasterCredPlan12MSI, txtVisaMasterCredPlan6MSI, txtMasterPlan3MSI,
+                    txtVisaMasterCreditoMN, txtVisaMasterUSD, txtVisaMasterTPVInalambricaUSD, txtVisaMasterTPVInalambrica, txtAmex24MSI,
+                    txtAmex18MSI, txtAmex12MSI, txtAmex9MSI, txtAmex6MSI, txtAmex3MSI, txtAmexCreditoMN, txtAmexUSD, txtDepositoChequeMNBBVA,
+                    txtDepositoChequeHSBC, txtDepositoEfectBBVA, txtDepositoEfectHSBC, txtCertificadoRP, txtTransferenciaMN,
+                    txtDineroElectronico, txtTransferenciaUSD, txtCorresponsalCambiario, txtDepositoChequeUSDBBVA }
+                .Any(t => string.IsNullOrWhiteSpace(t.Text.Trim('$')))) { XtraMessageBox.Show("Ingrese todos los montos antes de continuar."); return; }
 
             // getPagos runs before any field is parsed, so the query completes even when a later
             // parse throws.
