@@ -52,6 +52,11 @@ namespace Galtefen.JSMS.Application.TabControls.Popups
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && _uow != null)
+            {
+                _uow.Dispose();
+                _uow = null;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
