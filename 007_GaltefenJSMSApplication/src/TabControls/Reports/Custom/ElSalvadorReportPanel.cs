@@ -83,7 +83,12 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Custom
             base.refresh();
             // Unbinds the old source first, so the grid never shows rows from the previous range
             // while the new one is attached.
+            IDisposable previousSource = gridControl1.DataSource as IDisposable;
             gridControl1.DataSource = null;
+            if (previousSource != null)
+            {
+                previousSource.Dispose();
+            }
             DevExpress.Xpo.XPInstantFeedbackSource source = new DevExpress.Xpo.XPInstantFeedbackSource(typeof(RptElSalvadorSales));
             // Both ends compare whole dates, so the end day is included. For example, 1 to 3 March
             // keeps sales fulfilled at 23:59 on the 3rd.
@@ -108,13 +113,15 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Custom
             // Column names are read through a SettingsManager over a new unit of work on the data
             // layer. Visibility flags come from the cached system settings, which default to
             // hidden.
-            SettingsManager settingsManager = new SettingsManager(_appSession, new UowSystemSettingProvider(new DevExpress.Xpo.UnitOfWork(was.dataLayer)));
+            DevExpress.Xpo.UnitOfWork settingsUow = new DevExpress.Xpo.UnitOfWork(was.dataLayer);
+            SettingsManager settingsManager = new SettingsManager(_appSession, new UowSystemSettingProvider(settingsUow));
             gridView1.Columns["CustomField1"].OptionsColumn.ShowInCustomizationForm = was.settings.system.getSettingAsBool("system.invoice.customField1Visible", false);
             gridView1.Columns["CustomField2"].OptionsColumn.ShowInCustomizationForm = was.settings.system.getSettingAsBool("system.invoice.customField2Visible", false);
             gridView1.Columns["CustomField3"].OptionsColumn.ShowInCustomizationForm = was.settings.system.getSettingAsBool("system.invoice.customField3Visible", false);
             gridView1.Columns["CustomField1"].Caption = ColumnustomName(settingsManager["system.invoice.customField1Name"],1);
             gridView1.Columns["CustomField2"].Caption = ColumnustomName(settingsManager["system.invoice.customField2Name"], 2); ;
             gridView1.Columns["CustomField3"].Caption = ColumnustomName(settingsManager["system.invoice.customField3Name"], 3); ;
+            settingsUow.Dispose();
         }
         
         /// <summary>
@@ -155,6 +162,10 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Custom
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing && _session != null)
+            {
+                _session.Dispose();
+            }
         }
 
         private void InitializeComponent()
