@@ -17,6 +17,7 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Employees
     public class EmployeeRankings2Panel : DateRangeFilteredReportPanel
     {
         readonly EmployeeRankingsDataProvider _dataProvider;
+        int _refreshVersion;
 
         /// <summary>
         /// The provider is stored before InitializeComponent, so it is already set if any editor
@@ -47,13 +48,18 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Employees
             // Swapping the binding source's DataSource rebinds the grid to the new result set. The
             // design-time DataSource is only the model type, so the grid stays empty until the
             // first refresh.
-            employeeRankingsModelBindingSource.DataSource = await _dataProvider.GetEmployeeRankings(new EmployeeRankingsParameters
+            int version = ++_refreshVersion;
+            var rankings = await _dataProvider.GetEmployeeRankings(new EmployeeRankingsParameters
             {
                 StartDate = this.selectedStartDate,
                 EndDate = this.selectedEndDate,
                 MinimumSalesAmount = minSales,
                 IncludeInActive = ckShowInactiveEmployees.Checked
             });
+            if (version == _refreshVersion)
+            {
+                employeeRankingsModelBindingSource.DataSource = rankings;
+            }
         }
 
         /// <summary>
