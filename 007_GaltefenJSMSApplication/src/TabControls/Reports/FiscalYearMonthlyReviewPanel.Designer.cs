@@ -660,6 +660,7 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
             this.colunits_are_up,
             this.colupt_is_up});
             gridFormatRule1.Name = "pYSalesISNull";
+            formatConditionRuleValue1.Condition = DevExpress.XtraEditors.FormatCondition.Expression;
             formatConditionRuleValue1.Expression = "[sales_are_up] = null";
             gridFormatRule1.Rule = formatConditionRuleValue1;
             gridFormatRule1.StopIfTrue = true;
