@@ -47,18 +47,21 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
             progressPanel1.Visible = true;
             gbPY.Caption = "";
             gbY.Caption = "";
+            IEnumerable<FiscalYearWeeklyComparison> result = null;
+            int prevyear = 0;
+            int year = 0;
             try
             {
+                prevyear = System.Convert.ToInt32(sePrev.EditValue);
+                year = System.Convert.ToInt32(seNext.EditValue);
                 // The query runs off the UI thread. Control updates after the await run back on
                 // the UI thread, which awaited this from the Load and click handlers.
                 await Task.Factory.StartNew(() =>
                 {
                     var dp = new SalesReportDataProvider(_appSession);
                     dp.dataLayer = _appSession.dataLayer;
-                    var prevyear = System.Convert.ToInt32(sePrev.EditValue);
-                    var year = System.Convert.ToInt32(seNext.EditValue);
 
-                    _dataSource = dp.GetFiscalYearWeeklyComparisons(prevyear, year);
+                    result = dp.GetFiscalYearWeeklyComparisons(prevyear, year);
 
                 });
             }
@@ -66,12 +69,13 @@ namespace Galtefen.JSMS.Application.TabControls.Reports
             {
                 XtraMessageBox.Show(ex.Message, "Unexpected Error");
             }
+            _dataSource = result;
             // _dataSource stays null when the query throws, so the band captions stay blank rather
             // than naming years with no data.
             if (_dataSource != null)
             {
-                gbPY.Caption = sePrev.EditValue.ToString();
-                gbY.Caption = seNext.EditValue.ToString();
+                gbPY.Caption = prevyear.ToString();
+                gbY.Caption = year.ToString();
 
             }
             // Runs on success and on failure; binding null empties the grid.
