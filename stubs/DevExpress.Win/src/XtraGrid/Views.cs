@@ -407,6 +407,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool UpdateCurrentRow() { GridControl?.EndEdit(); return true; }
         public void CloseEditor() => GridControl?.EndEdit();
         public bool PostEditor() { GridControl?.EndEdit(); return true; }
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) =>
+            listSourceRowIndex >= 0 && listSourceRowIndex < rows.Count ? GetValue(rows[listSourceRowIndex], listSourceRowIndex, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }) : null;
         public void ShowEditor() => GridControl?.BeginEdit();
         public void CancelUpdateCurrentRow() => GridControl?.CancelEdit();
         public void MoveFirst() => FocusedRowHandle = 0;

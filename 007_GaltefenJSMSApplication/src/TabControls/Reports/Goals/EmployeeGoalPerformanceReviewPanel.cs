@@ -183,7 +183,7 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Goals
             roundModel = new GoalStoreReviewViewModel();
             // Traffic goal = sales goal / ADS goal / (conversion goal / 100). For example, 50000 /
             // 100 / (25 / 100) = 2000. The sales and ADS models must be loaded before this row.
-            roundModel.LoadData(Resources.EmployeeGoalPerformanceReview_Traffic, salesModel.Goal / adsModel.Goal / (percentModel.Goal / daysoftheMonth), _goal.EPStretchGoalPercentAbove, _goal, traffic, traffic_Ly);
+            roundModel.LoadData(Resources.EmployeeGoalPerformanceReview_Traffic, adsModel.Goal != 0 && percentModel.Goal != 0 ? salesModel.Goal / adsModel.Goal / (percentModel.Goal / daysoftheMonth) : 0, _goal.EPStretchGoalPercentAbove, _goal, traffic, traffic_Ly);
             
             goalReviewModels.Add(roundModel);
         }
@@ -418,7 +418,7 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Goals
         {
             // The row's Description decides the number format for the value columns, so a single
             // column can mix currency, plain numbers and percentages.
-            string vDescription = ((DevExpress.XtraGrid.Views.Grid.GridView)(sender)).GetRowCellValue(e.ListSourceRowIndex, "Description").ToString();
+            string vDescription = Convert.ToString(((DevExpress.XtraGrid.Views.Grid.GridView)(sender)).GetListSourceRowCellValue(e.ListSourceRowIndex, "Description"));
 
             if (e.Column.FieldName == "Goal" ||
                 e.Column.FieldName == "MTD" ||
