@@ -59,6 +59,7 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Inventory
             base.refresh();
 
             refreshControl(inventoryCostOfGoods1);
+            refreshControl(inventoryList1);
             refreshControl(inventoryTopSellingItems1);
             inventoryQtysByLocation1.was = _was;
             inventoryQtysByLocation1.SecurityCheck();
