@@ -148,7 +148,15 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls
                 {
                     //backgroundThread
 
-                    this.dataRefreshProcess(); //IntenseProcess
+                    System.Exception error = null;
+                    try
+                    {
+                        this.dataRefreshProcess(); //IntenseProcess
+                    }
+                    catch (System.Exception ex)
+                    {
+                        error = ex;
+                    }
                     
                     // The control may still lack a handle when the work ends; Invoke would throw
                     // without one, so this waits at most 10 x 500 ms = 5 seconds before trying
@@ -158,12 +166,21 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls
                         Thread.Sleep(500); //Wait half second without consuming CPU
                     }
 
-                    // Invoke marshals completion back to the UI thread, so overrides of
+                    if (IsDisposed || Disposing)
+                    {
+                        return;
+                    }
+
+                    // BeginInvoke marshals completion back to the UI thread, so overrides of
                     // dataRefreshComplete may touch controls directly.
-                    this.Invoke(new System.Action(() =>
+                    this.BeginInvoke(new System.Action(() =>
                     {
                         //Dispatch
                         this.dataRefreshComplete(); //progcompleted
+                        if (error != null)
+                        {
+                            throw new System.Reflection.TargetInvocationException(error);
+                        }
                     }));
                 }).BeginInvoke(null, null);
             }
