@@ -124,6 +124,8 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls {
         private void lkVendors_EditValueChanged(object sender, EventArgs e) {
             if (lkVendors.EditValue != null) {
                 vendorId = Convert.ToInt32(lkVendors.EditValue);
+            } else {
+                vendorId = 0;
             }
 
             // An id of 0 means no vendor filter; includeVendor tells the data provider whether to
@@ -141,6 +143,8 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls {
         private void lkDepartments_EditValueChanged(object sender, EventArgs e) {
             if (lkDepartments.EditValue != null) {
                 deptId = Convert.ToInt32(lkDepartments.EditValue);
+            } else {
+                deptId = 0;
             }
 
             // An id of 0 means no department filter; includeDept tells the data provider whether
