@@ -46,7 +46,7 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls
             base.onAppSessionSet();
             // Stamps the time the session was set, not the time of each refresh, so the label
             // stays fixed across later data refreshes.
-            lbDate.Text = string.Format("{0:M/d/yyyy HH:mm:ss tt}", DateTime.Now);
+            lbDate.Text = string.Format("{0:M/d/yyyy h:mm:ss tt}", DateTime.Now);
         }
 
         protected override void dataRefreshStart() { base.dataRefreshStart(); }
