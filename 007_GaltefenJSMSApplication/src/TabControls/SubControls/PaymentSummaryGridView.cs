@@ -46,7 +46,6 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls {
         }
 
         protected override void dataRefreshStart () {
-            base.dataRefreshStart();
             // The grid is unbound while the list is replaced, so it never reads from a list being
             // reloaded.
             vGridControl1.DataSource = null;
