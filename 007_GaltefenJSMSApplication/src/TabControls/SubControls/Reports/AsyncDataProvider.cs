@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -75,10 +76,25 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports
             {
             
                 DataOperationEventArgs args = new DataOperationEventArgs();
-                OnRunDataOperation(args);
+                Exception error = null;
+                try
+                {
+                    OnRunDataOperation(args);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
                 // Posts the result back through the captured context so DataOperationEnded
-                // handlers run on the UI thread; if a handler throws, this line is never reached.
-                _syncContext.Post(delegate (object e) { OnDataOperationEnded((DataOperationEventArgs)e); }, args);
+                // handlers run on the UI thread; an exception from a handler is rethrown there.
+                _syncContext.Post(delegate (object e)
+                {
+                    OnDataOperationEnded((DataOperationEventArgs)e);
+                    if (error != null)
+                    {
+                        throw new TargetInvocationException(error);
+                    }
+                }, args);
             };
             // EndInvoke is never called, so an exception from the background work is not observed
             // here.
