@@ -11,6 +11,12 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports
         public BaseReportSubControl()
         {
             InitializeComponent();
+            this.Disposed += new EventHandler(ControlDisposed);
+        }
+
+        private void ControlDisposed(object sender, EventArgs e)
+        {
+            DataProvider = null;
         }
 
         public AsyncDataProvider DataProvider
@@ -71,8 +77,8 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports
         }
 
         /// <summary>
-        /// Hides Dispose rather than overriding it, so only calls through this type detach the
-        /// provider.
+        /// Hides Dispose rather than overriding it; the provider is also detached when the
+        /// control is disposed through the base path.
         /// </summary>
         public new void Dispose()
         {
