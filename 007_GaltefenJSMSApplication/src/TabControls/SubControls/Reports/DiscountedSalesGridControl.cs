@@ -82,12 +82,17 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports
             // unknown tags leave the total unset.
             var summaryTag = (e.Item as DevExpress.XtraGrid.GridSummaryItem).Tag as string;
 
-            // Only these two totals are reset here; the others keep their old value if the
-            // Calculate step is skipped.
+            // All totals are reset here so none keeps its old value if the Calculate step is
+            // skipped.
             if (e.SummaryProcess == CustomSummaryProcess.Start)
             {
                 _summaryPromoTitle = 0;
                 _summarySoldBy = 0;
+                _summaryPromoCode = 0;
+                _summaryTitle = 0;
+                _summaryStyleNumber = 0;
+                _summaryInvoiceNum = 0;
+                _summarySubTotal = 0;
             }
 
             if (e.SummaryProcess == CustomSummaryProcess.Calculate)
