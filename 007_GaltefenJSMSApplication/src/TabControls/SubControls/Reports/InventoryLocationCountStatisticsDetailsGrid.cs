@@ -96,7 +96,10 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports
                 else
                     _inventoryPending.Gte90 += count;
             }
-            _inventoryPending.Total += count;
+            if (isAssigned)
+                _inventoryAssigned.Total += count;
+            else
+                _inventoryPending.Total += count;
         }
     }
 }
