@@ -169,6 +169,7 @@ namespace Galtefen.JSMS.Application.TabControls.SubControls.Reports
                 }
 
                 productDetails.ShowDialog();
+                productDetails.Dispose();
 
                 // The report is reloaded after the detail dialog closes, because product edits
                 // there can change the quantities shown.
