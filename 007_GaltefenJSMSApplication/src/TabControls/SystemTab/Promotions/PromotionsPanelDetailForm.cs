@@ -579,6 +579,11 @@ namespace Galtefen.JSMS.Application.TabControls.SystemTab.Promotions
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing && _uow != null)
+            {
+                _uow.Dispose();
+                _uow = null;
+            }
         }
 
         private void InitializeComponent()
