@@ -29,11 +29,14 @@ public class InvoiceRuleConditionTypeSelectionForm : BaseForm
 
     /// <summary>
     /// Blocks until the dialog closes and returns the type last picked in the lookup, or null if
-    /// none is picked.
+    /// none is picked or the dialog is not confirmed with OK.
     /// </summary>
     public int? ShowAndGetConditionType(IWin32Window owner)
     {
-        ShowDialog(owner);
+        if (ShowDialog(owner) != DialogResult.OK)
+        {
+            return null;
+        }
         return SelectedConditionType;
     }
 
