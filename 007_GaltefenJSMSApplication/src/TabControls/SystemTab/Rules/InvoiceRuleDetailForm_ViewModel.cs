@@ -57,6 +57,7 @@ public class InvoiceRuleDetailForm_ViewModel : INotifyPropertyChanged
         }
         
         Conditions.Remove(SelectedCondition);
+        SelectedCondition = null;
 
         // Closes the gap: removing 1 from 0, 1, 2 leaves 0, 1.
         ReSequenceConditions();
