@@ -16,6 +16,7 @@ namespace Galtefen.JSMS.Application.TabControls.XtraReportPanels
         /// </summary>
         public FinancialSummaryXtraReportPanel(PaymentSummaryReportController source)
         {
+            InitializeComponent();
             // The base panel renders whatever report source is assigned here.
             this.ReportSource = source;
         }
