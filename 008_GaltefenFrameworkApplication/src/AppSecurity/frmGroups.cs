@@ -67,6 +67,7 @@ namespace Galtefen.Framework.Application.AppSecurity
             // ShowDialog blocks until the detail form closes, so the reload shows its changes,
             // including after a cancel.
             f.ShowDialog();
+            f.Dispose();
             xpcGroups.Reload();
         }
 
