@@ -142,6 +142,24 @@ namespace Galtefen.Framework.Application.Controls
                 dt.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
                 // Display uses the same short-date format as editing.
                 dt.Properties.DisplayFormat.Assign(dt.Properties.EditFormat);
+                dt.EditValueChanged += dateEdit_EditValueChanged;
+            }
+        }
+
+        private void dateEdit_EditValueChanged(object sender, EventArgs e)
+        {
+            if (_isInitialized && selectedRange == DateRangeHelper.DateRangeSelectionType.MaxRange)
+            {
+                if (sender == startDateEdit)
+                {
+                    startDate = startDateEdit.DateTime;
+                    defaultFromDate = startDate;
+                }
+                else if (sender == endDateEdit)
+                {
+                    endDate = endDateEdit.DateTime;
+                    defaultToDate = endDate;
+                }
             }
         }
 
@@ -173,10 +191,12 @@ namespace Galtefen.Framework.Application.Controls
                 {
                     if (startDateEdit != null)
                     {
+                        startDate = startDateEdit.DateTime;
                         startDateEdit.Properties.ReadOnly = false;
                     }
                     if (endDateEdit != null)
                     {
+                        endDate = endDateEdit.DateTime;
                         endDateEdit.Properties.ReadOnly = false;
                     }
                 }
@@ -187,8 +207,8 @@ namespace Galtefen.Framework.Application.Controls
                 // The remembered choice and dates are static, so every instance shares them and
                 // the next screen to call initialize starts from whatever was chosen last here.
                 defaultSelectionType = selectedRange;
-                // For MaxRange startDate and endDate are not refreshed here, so they hold whatever
-                // was last stored in them, not what the user typed into the editors.
+                // For MaxRange startDate and endDate are taken from the editors, and later edits
+                // are remembered by dateEdit_EditValueChanged.
                 defaultFromDate = startDate;
                 defaultToDate = endDate;
             }
@@ -196,8 +216,12 @@ namespace Galtefen.Framework.Application.Controls
 
         private void lookupEdit_EditValueChanged(object sender, EventArgs e)
         {
-            // Throws if EditValue is null or not convertible, for example after the field is
-            // cleared.
+            // A null EditValue, for example after the field is cleared, is ignored; throws if the
+            // value is not convertible.
+            if (lookupEdit.EditValue == null)
+            {
+                return;
+            }
             selectedRange = (DateRangeHelper.DateRangeSelectionType)lookupEdit.EditValue;
         }
 
