@@ -750,8 +750,7 @@ namespace GarneTix
                 }
             }
             /// <summary>
-            /// The getter returns the stored flag. The setter always stores false, whatever value
-            /// is assigned.
+            /// The getter returns the stored flag. The setter stores the assigned value.
             /// </summary>
             public bool SaveLog
             {
@@ -762,7 +761,7 @@ namespace GarneTix
                 }
                 set
                 {
-                    this.m_SaveLog = false;
+                    this.m_SaveLog = value;
                 }
             }
             /// <summary>
