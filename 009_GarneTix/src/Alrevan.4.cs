@@ -488,6 +488,8 @@ namespace GarneTix
                             graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
                             graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
                             graphics.DrawImage(bitmap, new Point(0, 0));
+                            graphics.Dispose();
+                            bitmap.Dispose();
                             result = bitmap2;
                         }
                         else
