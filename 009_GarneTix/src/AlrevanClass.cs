@@ -200,20 +200,24 @@ namespace GarneTix
                                                     // Walks back one character at a time from the width
                                                     // limit until the chunk ends in a space, so lines
                                                     // break between words. If the text has no space
-                                                    // within that width, the chunk shrinks to empty and
-                                                    // the loop does not end.
-                                                    while (Microsoft.VisualBasic.Strings.Mid(parMostrar, Microsoft.VisualBasic.Strings.Len(parMostrar), 1) != " ")
+                                                    // within that width, the chunk is cut at the full
+                                                    // width instead.
+                                                    while (Microsoft.VisualBasic.Strings.Len(parMostrar) > 0 && Microsoft.VisualBasic.Strings.Mid(parMostrar, Microsoft.VisualBasic.Strings.Len(parMostrar), 1) != " ")
                                                     {
                                                         j = (short)(j + 1);
                                                         parMostrar = Microsoft.VisualBasic.Strings.Mid(resto, 1, (int)Math.Round(Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(sFields[2]) - j));
                                                     }
-                                                    // Mid is 1-based, so starting at Len(parMostrar)
-                                                    // keeps the chunk's trailing space as the first
-                                                    // character of the next chunk. Example: width 10 and
+                                                    if (Microsoft.VisualBasic.Strings.Len(parMostrar) == 0)
+                                                    {
+                                                        parMostrar = Microsoft.VisualBasic.Strings.Mid(resto, 1, Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(sFields[2]));
+                                                    }
+                                                    // Mid is 1-based, so starting at Len(parMostrar) + 1
+                                                    // leaves the chunk's trailing space out of the next
+                                                    // chunk. Example: width 10 and
                                                     // "uno dos tres cuatro" give the chunk "uno dos "
-                                                    // (length 8), and the rest starts at position 8 as "
-                                                    // tres cuatro".
-                                                    resto = Microsoft.VisualBasic.Strings.Mid(resto, Microsoft.VisualBasic.Strings.Len(parMostrar));
+                                                    // (length 8), and the rest starts at position 9 as
+                                                    // "tres cuatro".
+                                                    resto = Microsoft.VisualBasic.Strings.Mid(resto, Microsoft.VisualBasic.Strings.Len(parMostrar) + 1);
                                                     oCB.ShowTextAligned(Alineacion(sFields[3]), FormatText(parMostrar, sFields[4]), Microsoft.VisualBasic.CompilerServices.Conversions.ToSingle(sFields[0]), yCord, 0);
                                                     yCord -= 6;
                                                 }
@@ -423,7 +427,7 @@ namespace GarneTix
                                 }
                             }
                         }
-                        else if (lstFieldValue.FieldName == "E_Aduana")
+                        else if (lstFieldValue.FieldName == "N_Aduana")
                         {
                             SubxList = xDoc.SelectNodes("/DTE/Documento/Encabezado/Transporte/Aduana");
                             foreach (XmlNode xNode in SubxList)
@@ -592,11 +596,9 @@ namespace GarneTix
                         {
                             // The xList variable is reused here, but the foreach above already
                             // holds its own enumerator, so the outer detail loop keeps going. This
-                            // query takes every CdgItem in the document and numbers them by their
-                            // order in the whole file, not by the Detalle they sit in. It runs
-                            // again for each line item that has a CdgItem, so those entries are
-                            // added once per such item.
-                            xList = xDoc.SelectNodes("/DTE/Documento/Detalle/CdgItem");
+                            // query takes only the CdgItem child being read, and its entries get
+                            // the index of the Detalle they sit in.
+                            xList = xNode.ChildNodes.Item(i).SelectNodes(".");
                             noCdgItem = 0;
                             foreach (XmlNode xNode1 in xList)
                             {
@@ -604,7 +606,7 @@ namespace GarneTix
                                 int nLastCdg = xNode1.ChildNodes.Count - 1;
                                 for (j = 0; j <= nLastCdg; j++)
                                 {
-                                    lstFieldValue1 = new FieldXML(noCdgItem, "D_" + xNode1.ChildNodes.Item(j).LocalName, xNode1.ChildNodes.Item(j).InnerText);
+                                    lstFieldValue1 = new FieldXML(X, "D_" + xNode1.ChildNodes.Item(j).LocalName, xNode1.ChildNodes.Item(j).InnerText);
                                     aXML_Detalle.Add(lstFieldValue1);
                                 }
                                 noCdgItem++;
