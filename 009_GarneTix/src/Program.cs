@@ -26,6 +26,7 @@ namespace GarneTix
                     arreglo[i2] = line.Split(';');
                     i2++;
                 }
+                srBoleta.Close();
 
                 i2 = 0;
                 foreach (var tmpArray in arreglo)
@@ -43,7 +44,10 @@ namespace GarneTix
                 // items can overflow onto a second page.
                 var rec = new iTextSharp.text.Rectangle(216f, (float)(500 + i2));
                 var doc = new iTextSharp.text.Document(rec, 1f, 5f, 10f, 20f);
-                var wri = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, new FileStream(NombrePDF(OutputPDF.Split('\\'), false), FileMode.Create));
+                var fsPDF = new FileStream(NombrePDF(OutputPDF.Split('\\'), false), FileMode.Create);
+                try
+                {
+                var wri = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, fsPDF);
                 mFileOutputPDF = NombrePDF(OutputPDF.Split('\\'), false);
                 var fontFactory = new iTextSharp.text.Font(iTextSharp.text.FontFactory.GetFont("Courier", 8f, iTextSharp.text.Font.BOLD));
                 var optional_fontFactory = new iTextSharp.text.Font(iTextSharp.text.FontFactory.GetFont("Courier", 8f, iTextSharp.text.Font.BOLD));
@@ -211,8 +215,13 @@ namespace GarneTix
                 doc.Add(bloque_finboleta2);
 
                 // Closing the document writes the PDF and closes the FileStream passed to the
-                // writer; the StreamReader opened above is not closed in this method.
+                // writer; the StreamReader opened above is closed once it has been read.
                 doc.Close();
+                }
+                finally
+                {
+                    fsPDF.Dispose();
+                }
             }
 
             /// <summary>
