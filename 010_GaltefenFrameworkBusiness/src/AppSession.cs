@@ -51,7 +51,7 @@ namespace Galtefen.Framework.Business
             }
         }
 
-        public int stationId => _station.id;
+        public int stationId => _station is not null ? _station.id : 0;
 
         public Services.Settings.SettingsCoordinator settings 
         {
@@ -114,7 +114,8 @@ namespace Galtefen.Framework.Business
 
         public DevExpress.Xpo.ExplicitUnitOfWork BeginExplicitUnitOfWork()
         {
-            return new ExplicitUnitOfWork(XpoDefault.GetDataLayer(_connectionString, AutoCreateOption.None));
+            var dl = XpoDefault.GetDataLayer(_connectionString, AutoCreateOption.None, out IDisposable[] toDispose);
+            return new ExplicitUnitOfWork(dl, toDispose);
         }
 
         #region Security
@@ -240,7 +241,11 @@ namespace Galtefen.Framework.Business
         {
             if (_dataLayer != null)
                 if (Disposing)
+                {
+                    _session?.Dispose();
+                    _session = null;
                     _dataLayer = null;
+                }
         }
 
         #endregion

@@ -348,6 +348,13 @@ namespace DevExpress.Xpo
         public static IDataLayer GetDataLayer(string connectionString, AutoCreateOption defaultAutoCreateOption) =>
             new SimpleDataLayer(GetConnectionProvider(connectionString, defaultAutoCreateOption));
 
+        /// <summary>The stand-in's provider opens a connection for each operation and keeps none, so nothing is left to dispose.</summary>
+        public static IDataLayer GetDataLayer(string connectionString, AutoCreateOption defaultAutoCreateOption, out IDisposable[] objectsToDisposeOnDisconnect)
+        {
+            objectsToDisposeOnDisconnect = new IDisposable[0];
+            return GetDataLayer(connectionString, defaultAutoCreateOption);
+        }
+
         public static IDataLayer GetDataLayer(string connectionString, XPDictionary dictionary, AutoCreateOption defaultAutoCreateOption) =>
             new SimpleDataLayer(dictionary, GetConnectionProvider(connectionString, defaultAutoCreateOption));
 
