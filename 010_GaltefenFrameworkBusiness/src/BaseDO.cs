@@ -154,7 +154,7 @@ namespace Galtefen.Framework.Business
             {
                 info.ErrorType = DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical;
                 string s = "";
-                errors.Where(p => p.propertyName == propertyName).ToList().ForEach(p => 
+                errors.Where(p => p.propertyName.ToLower() == propertyName.ToLower()).ToList().ForEach(p => 
                 {
                     s = s + p.message + "\r\n";
                 });
