@@ -20,8 +20,12 @@ namespace Galtefen.Framework.Application
 
         public override void WriteLine(string s)
             {
-            // Fifty is only the starting capacity; the queue grows as messages arrive.
+            // The queue keeps at most the fifty most recent messages.
             msgs.Enqueue(s);
+            while (msgs.Count > 50)
+                {
+                msgs.Dequeue();
+                }
             if (newTraceMessage != null)
                 {
                 newTraceMessage(this, new NewTraceMsgEventArgs(s));
