@@ -484,10 +484,10 @@ namespace Galtefen.Framework.Business
 
         public static SecFunctionDef JSMS_REPORTS_GROUPS_SALES_CLASSIFICATION = new SecFunctionDef("salesclassification", SecDefs.JSMS_REPORTS_GROUPS_SALES);
         /// <summary>
-        /// The parent passed is this same field. During static initialization that field has not
-        /// yet been assigned when its own initializer runs.
+        /// The parent passed is the classification entry declared just above, which is already
+        /// assigned when this initializer runs.
         /// </summary>
-        public static SecFunctionDef JSMS_REPORTS_GROUPS_SALES_CLASSIFICATION_CHANGEDAY = new SecFunctionDef("salesclassification_changeday", SecDefs.JSMS_REPORTS_GROUPS_SALES_CLASSIFICATION_CHANGEDAY);
+        public static SecFunctionDef JSMS_REPORTS_GROUPS_SALES_CLASSIFICATION_CHANGEDAY = new SecFunctionDef("salesclassification_changeday", SecDefs.JSMS_REPORTS_GROUPS_SALES_CLASSIFICATION);
 
 
         public static SecFunctionDef JSMS_REPORTS_GROUPS_INVENTORY = new SecFunctionDef("inventory", SecDefs.JSMS_REPORTS_GROUPS);
