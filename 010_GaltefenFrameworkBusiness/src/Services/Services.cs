@@ -14,7 +14,7 @@ namespace Galtefen.Framework.Business.Services
         /// </summary>
         public void copyList<T>(IList<T> source, IList<T> dest)
         {
-            var removeList = dest.Except(source);
+            var removeList = dest.Except(source).ToList();
             var addList = source.Except(dest);
 
             foreach (T item in removeList)
