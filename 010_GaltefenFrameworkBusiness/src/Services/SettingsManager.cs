@@ -65,7 +65,7 @@ namespace Galtefen.Framework.Business.Services
 
             decimal d;
 
-            if (decimal.TryParse(s.value, out d))
+            if (decimal.TryParse(s.value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
             {
                 return d;
             }
@@ -250,7 +250,7 @@ namespace Galtefen.Framework.Business.Services
             }
             catch (System.Exception)
             {
-                System.Diagnostics.Trace.WriteLine("Error Loading configuration for key: {0}, Resetting", key);
+                System.Diagnostics.Trace.WriteLine(string.Format("Error Loading configuration for key: {0}, Resetting", key));
             }
             if (r == null)
             {
