@@ -159,11 +159,12 @@ namespace Galtefen.Framework.Business.Services
                 throw new Exception("Can't load by ID when nested transaction");
             }
 
-            bo = xpoSession.GetObjectByKey<BOType>(id);
-            if (bo == null)
+            BOType loaded = xpoSession.GetObjectByKey<BOType>(id);
+            if (loaded == null)
             {
                 throw new Exception("Item with ID not found");
             }
+            bo = loaded;
 
             if (fireOnLoaded)
             {
@@ -460,7 +461,7 @@ namespace Galtefen.Framework.Business.Services
             _xpcToMange.ForEach(xpc => unloadManagedXPCollection(xpc));
             _xpcToMange.Clear();
 
-            xpcDetail = null;
+            _xpcDetail = null;
             bo = null;
         }
         #endregion
