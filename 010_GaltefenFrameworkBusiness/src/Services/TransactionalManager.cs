@@ -195,6 +195,23 @@ namespace Galtefen.Framework.Business.Services
             return _subTransactions != null && _subTransactions.Count > 0;
         }
 
+        private void disposeSubTransactions(bool commit = false)
+        {
+            if (_subTransactions == null)
+            {
+                return;
+            }
+            while (_subTransactions.Count > 0)
+            {
+                NestedUnitOfWork sub = _subTransactions.Pop();
+                if (commit)
+                {
+                    sub.CommitChanges();
+                }
+                sub.Dispose();
+            }
+        }
+
 
         public virtual void commitChanges()
         {
@@ -203,6 +220,8 @@ namespace Galtefen.Framework.Business.Services
                 throw new Exception("isMerged");
             }
             
+            // Open sub-transactions are committed into their parents first, innermost first.
+            disposeSubTransactions(true);
             ((UnitOfWork)xpoSession).CommitChanges();
             // close transaction
             xpoSession.Dispose();
@@ -217,12 +236,14 @@ namespace Galtefen.Framework.Business.Services
             }
             
             // Disposing the unit of work without committing throws away its changes.
+            disposeSubTransactions();
             xpoSession.Dispose();
             xpoSession = null;
         }
 
         public void Dispose()
         {
+            disposeSubTransactions();
             if (xpoSession != null)
             {
                 xpoSession.Dispose();

@@ -202,6 +202,23 @@ namespace Charm.Tests.FrameworkBusiness
         }
 
         [Fact]
+        public void CommitWithAnOpenSubTransactionSavesTheWholeUnitOfWork()
+        {
+            int groupId = CreateGroup(NewAppSession(), "Stock");
+
+            var tm = new TransactionalManager(NewAppSession());
+            tm.xpoSession.GetObjectByKey<Group>(groupId).Name = "Warehouse";
+            tm.beginSubTransaction();
+            new Group(tm.xpoSession) { Name = "Stores" };
+            tm.commitChanges();
+            using (var uow = new UnitOfWork(dataLayer))
+            {
+                Assert.Equal("Warehouse", uow.GetObjectByKey<Group>(groupId).Name);
+                Assert.Single(uow.Query<Group>().Where(g => g.Name == "Stores"));
+            }
+        }
+
+        [Fact]
         public void RolledBackSubTransactionLeavesTheGroupAsItWas()
         {
             var appSession = NewAppSession();
