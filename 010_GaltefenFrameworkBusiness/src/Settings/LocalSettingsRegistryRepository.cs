@@ -62,7 +62,7 @@ namespace Galtefen.Framework.Business.Settings
 
 		public void ClearSystem()
 		{
-			Registry.LocalMachine.DeleteSubKeyTree(SubKeyName);
+			Registry.LocalMachine.DeleteSubKeyTree(SubKeyName, false);
 		}
 
 		public ILocalSettings Load()
