@@ -37,72 +37,71 @@ namespace solrorix.argentina
                     rta.RegDF.setNumeroInicial(Int32.Parse(this.CommandData.getAnswerTagValue("NumeroInicial")));
                     rta.RegDF.setNumeroFinal(Int32.Parse(this.CommandData.getAnswerTagValue("NumeroFinal")));
                     rta.RegDF.setCantidadCancelados(Int32.Parse(this.CommandData.getAnswerTagValue("CantidadCancelados")));
-                    // Double.Parse with no culture argument uses the thread's current culture.
-                    // Under a culture with a comma decimal separator, a reply such as "121.50"
-                    // parses differently or fails.
-                    rta.RegDF.setTotal(Double.Parse(this.CommandData.getAnswerTagValue("Total")));
-                    rta.RegDF.setTotalExento(Double.Parse(this.CommandData.getAnswerTagValue("TotalExento")));
-                    rta.RegDF.setTotalNoGravado(Double.Parse(this.CommandData.getAnswerTagValue("TotalNoGravado")));
-                    rta.RegDF.setTotalGravado(Double.Parse(this.CommandData.getAnswerTagValue("TotalGravado")));
-                    rta.RegDF.setTotalIVA(Double.Parse(this.CommandData.getAnswerTagValue("TotalIVA")));
-                    rta.RegDF.setTotalTributos(Double.Parse(this.CommandData.getAnswerTagValue("TotalTributos")));
+                    // Double.Parse is given the invariant culture, so a reply such as "121.50"
+                    // parses the same under any thread culture.
+                    rta.RegDF.setTotal(Double.Parse(this.CommandData.getAnswerTagValue("Total"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setTotalExento(Double.Parse(this.CommandData.getAnswerTagValue("TotalExento"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setTotalNoGravado(Double.Parse(this.CommandData.getAnswerTagValue("TotalNoGravado"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setTotalGravado(Double.Parse(this.CommandData.getAnswerTagValue("TotalGravado"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setTotalIVA(Double.Parse(this.CommandData.getAnswerTagValue("TotalIVA"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setTotalTributos(Double.Parse(this.CommandData.getAnswerTagValue("TotalTributos"), CultureInfo.InvariantCulture));
                     // Slots 1 to 10 each carry a rate, the IVA amount and the net amount without
                     // IVA. Here, unlike in ContinuarConsultaAcumulados, MontoNetoSinIVA_n is also
                     // read for each slot.
-                    rta.RegDF.setAlicuotaIVA_1(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_1")));
-                    rta.RegDF.setMontoIVA_1(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_1")));
-                    rta.RegDF.setMontoNetoSinIVA_1(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_1")));
-                    rta.RegDF.setAlicuotaIVA_2(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_2")));
-                    rta.RegDF.setMontoIVA_2(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_2")));
-                    rta.RegDF.setMontoNetoSinIVA_2(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_2")));
-                    rta.RegDF.setAlicuotaIVA_3(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_3")));
-                    rta.RegDF.setMontoIVA_3(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_3")));
-                    rta.RegDF.setMontoNetoSinIVA_3(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_3")));
-                    rta.RegDF.setAlicuotaIVA_4(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_4")));
-                    rta.RegDF.setMontoIVA_4(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_4")));
-                    rta.RegDF.setMontoNetoSinIVA_4(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_4")));
-                    rta.RegDF.setAlicuotaIVA_5(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_5")));
-                    rta.RegDF.setMontoIVA_5(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_5")));
-                    rta.RegDF.setMontoNetoSinIVA_5(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_5")));
-                    rta.RegDF.setAlicuotaIVA_6(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_6")));
-                    rta.RegDF.setMontoIVA_6(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_6")));
-                    rta.RegDF.setMontoNetoSinIVA_6(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_6")));
-                    rta.RegDF.setAlicuotaIVA_7(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_7")));
-                    rta.RegDF.setMontoIVA_7(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_7")));
-                    rta.RegDF.setMontoNetoSinIVA_7(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_7")));
-                    rta.RegDF.setAlicuotaIVA_8(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_8")));
-                    rta.RegDF.setMontoIVA_8(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_8")));
-                    rta.RegDF.setMontoNetoSinIVA_8(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_8")));
-                    rta.RegDF.setAlicuotaIVA_9(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_9")));
-                    rta.RegDF.setMontoIVA_9(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_9")));
-                    rta.RegDF.setMontoNetoSinIVA_9(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_9")));
-                    rta.RegDF.setAlicuotaIVA_10(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_10")));
-                    rta.RegDF.setMontoIVA_10(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_10")));
-                    rta.RegDF.setMontoNetoSinIVA_10(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_10")));
+                    rta.RegDF.setAlicuotaIVA_1(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_1"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_1(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_1"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoNetoSinIVA_1(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_1"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_2(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_2"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_2(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_2"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoNetoSinIVA_2(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_2"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_3(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_3"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_3(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_3"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoNetoSinIVA_3(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_3"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_4(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_4"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_4(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_4"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoNetoSinIVA_4(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_4"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_5(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_5"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_5(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_5"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoNetoSinIVA_5(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_5"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_6(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_6"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_6(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_6"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoNetoSinIVA_6(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_6"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_7(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_7"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_7(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_7"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoNetoSinIVA_7(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_7"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_8(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_8"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_8(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_8"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoNetoSinIVA_8(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_8"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_9(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_9"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_9(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_9"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoNetoSinIVA_9(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_9"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_10(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_10"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_10(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_10"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoNetoSinIVA_10(Double.Parse(this.CommandData.getAnswerTagValue("MontoNetoSinIVA_10"), CultureInfo.InvariantCulture));
                     // Eleven tax slots, each a code plus an amount. Every one is parsed, so the
                     // reply has to include all eleven tags even when unused.
                     rta.RegDF.setCodigoTributo1(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo1")));
-                    rta.RegDF.setImporteTributo1(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo1")));
+                    rta.RegDF.setImporteTributo1(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo1"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo2(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo2")));
-                    rta.RegDF.setImporteTributo2(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo2")));
+                    rta.RegDF.setImporteTributo2(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo2"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo3(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo3")));
-                    rta.RegDF.setImporteTributo3(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo3")));
+                    rta.RegDF.setImporteTributo3(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo3"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo4(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo4")));
-                    rta.RegDF.setImporteTributo4(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo4")));
+                    rta.RegDF.setImporteTributo4(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo4"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo5(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo5")));
-                    rta.RegDF.setImporteTributo5(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo5")));
+                    rta.RegDF.setImporteTributo5(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo5"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo6(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo6")));
-                    rta.RegDF.setImporteTributo6(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo6")));
+                    rta.RegDF.setImporteTributo6(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo6"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo7(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo7")));
-                    rta.RegDF.setImporteTributo7(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo7")));
+                    rta.RegDF.setImporteTributo7(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo7"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo8(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo8")));
-                    rta.RegDF.setImporteTributo8(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo8")));
+                    rta.RegDF.setImporteTributo8(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo8"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo9(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo9")));
-                    rta.RegDF.setImporteTributo9(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo9")));
+                    rta.RegDF.setImporteTributo9(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo9"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo10(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo10")));
-                    rta.RegDF.setImporteTributo10(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo10")));
+                    rta.RegDF.setImporteTributo10(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo10"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo11(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo11")));
-                    rta.RegDF.setImporteTributo11(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo11")));
+                    rta.RegDF.setImporteTributo11(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo11"), CultureInfo.InvariantCulture));
                 }
                 // The accumulating non-fiscal-document record carries only the number range and a
                 // single total.
@@ -111,7 +110,7 @@ namespace solrorix.argentina
                     rta.RegDNFH.setCodigoComprobante(fromStringToTiposComprobante(this.CommandData.getAnswerTagValue("CodigoComprobante")));
                     rta.RegDNFH.setNumeroInicial(Int32.Parse(this.CommandData.getAnswerTagValue("NumeroInicial")));
                     rta.RegDNFH.setNumeroFinal(Int32.Parse(this.CommandData.getAnswerTagValue("NumeroFinal")));
-                    rta.RegDNFH.setTotal(Double.Parse(this.CommandData.getAnswerTagValue("Total")));
+                    rta.RegDNFH.setTotal(Double.Parse(this.CommandData.getAnswerTagValue("Total"), CultureInfo.InvariantCulture));
                 }
                 // The non-accumulating variant carries only the number range, with no amounts.
                 if (rta.getRegistro() == TiposDeRegistroInforme.REGISTRO_DETALLADO_DNFH_NO_ACUM)
@@ -126,13 +125,13 @@ namespace solrorix.argentina
                 {
                     rta.RegGlobal.setDF_CantidadCancelados(Int32.Parse(this.CommandData.getAnswerTagValue("DF_CantidadCancelados")));
                     rta.RegGlobal.setDF_CantidadEmitidos(Int32.Parse(this.CommandData.getAnswerTagValue("DF_CantidadEmitidos")));
-                    rta.RegGlobal.setDF_Total(Double.Parse(this.CommandData.getAnswerTagValue("DF_Total")));
-                    rta.RegGlobal.setDF_TotalExento(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalExento")));
-                    rta.RegGlobal.setDF_TotalNoGravado(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalNoGravado")));
-                    rta.RegGlobal.setDF_TotalGravado(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalGravado")));
-                    rta.RegGlobal.setDF_TotalIVA(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalIVA")));
-                    rta.RegGlobal.setDF_TotalTributos(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalTributos")));
-                    rta.RegGlobal.setDNFH_Total(Double.Parse(this.CommandData.getAnswerTagValue("DNFH_Total")));
+                    rta.RegGlobal.setDF_Total(Double.Parse(this.CommandData.getAnswerTagValue("DF_Total"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDF_TotalExento(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalExento"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDF_TotalNoGravado(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalNoGravado"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDF_TotalGravado(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalGravado"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDF_TotalIVA(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalIVA"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDF_TotalTributos(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalTributos"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDNFH_Total(Double.Parse(this.CommandData.getAnswerTagValue("DNFH_Total"), CultureInfo.InvariantCulture));
                 }
             }
             catch (DalralorException e)
@@ -168,66 +167,66 @@ namespace solrorix.argentina
                     rta.RegDF.setNumeroInicial(Int32.Parse(this.CommandData.getAnswerTagValue("NumeroInicial")));
                     rta.RegDF.setNumeroFinal(Int32.Parse(this.CommandData.getAnswerTagValue("NumeroFinal")));
                     rta.RegDF.setCantidadCancelados(Int32.Parse(this.CommandData.getAnswerTagValue("CantidadCancelados")));
-                    rta.RegDF.setTotal(Double.Parse(this.CommandData.getAnswerTagValue("Total")));
-                    rta.RegDF.setTotalExento(Double.Parse(this.CommandData.getAnswerTagValue("TotalExento")));
-                    rta.RegDF.setTotalNoGravado(Double.Parse(this.CommandData.getAnswerTagValue("TotalNoGravado")));
-                    rta.RegDF.setTotalGravado(Double.Parse(this.CommandData.getAnswerTagValue("TotalGravado")));
-                    rta.RegDF.setTotalIVA(Double.Parse(this.CommandData.getAnswerTagValue("TotalIVA")));
-                    rta.RegDF.setTotalTributos(Double.Parse(this.CommandData.getAnswerTagValue("TotalTributos")));
+                    rta.RegDF.setTotal(Double.Parse(this.CommandData.getAnswerTagValue("Total"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setTotalExento(Double.Parse(this.CommandData.getAnswerTagValue("TotalExento"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setTotalNoGravado(Double.Parse(this.CommandData.getAnswerTagValue("TotalNoGravado"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setTotalGravado(Double.Parse(this.CommandData.getAnswerTagValue("TotalGravado"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setTotalIVA(Double.Parse(this.CommandData.getAnswerTagValue("TotalIVA"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setTotalTributos(Double.Parse(this.CommandData.getAnswerTagValue("TotalTributos"), CultureInfo.InvariantCulture));
                     // Unlike the first query, this reads only the rate and the IVA amount per
                     // slot. MontoNetoSinIVA_n is never set here, so it keeps whatever default the
                     // record type starts with.
-                    rta.RegDF.setAlicuotaIVA_1(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_1")));
-                    rta.RegDF.setMontoIVA_1(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_1")));
-                    rta.RegDF.setAlicuotaIVA_2(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_2")));
-                    rta.RegDF.setMontoIVA_2(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_2")));
-                    rta.RegDF.setAlicuotaIVA_3(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_3")));
-                    rta.RegDF.setMontoIVA_3(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_3")));
-                    rta.RegDF.setAlicuotaIVA_4(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_4")));
-                    rta.RegDF.setMontoIVA_4(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_4")));
-                    rta.RegDF.setAlicuotaIVA_5(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_5")));
-                    rta.RegDF.setMontoIVA_5(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_5")));
-                    rta.RegDF.setAlicuotaIVA_6(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_6")));
-                    rta.RegDF.setMontoIVA_6(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_6")));
-                    rta.RegDF.setAlicuotaIVA_7(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_7")));
-                    rta.RegDF.setMontoIVA_7(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_7")));
-                    rta.RegDF.setAlicuotaIVA_8(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_8")));
-                    rta.RegDF.setMontoIVA_8(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_8")));
-                    rta.RegDF.setAlicuotaIVA_9(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_9")));
-                    rta.RegDF.setMontoIVA_9(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_9")));
-                    rta.RegDF.setAlicuotaIVA_10(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_10")));
-                    rta.RegDF.setMontoIVA_10(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_10")));
+                    rta.RegDF.setAlicuotaIVA_1(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_1"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_1(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_1"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_2(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_2"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_2(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_2"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_3(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_3"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_3(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_3"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_4(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_4"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_4(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_4"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_5(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_5"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_5(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_5"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_6(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_6"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_6(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_6"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_7(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_7"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_7(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_7"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_8(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_8"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_8(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_8"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_9(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_9"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_9(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_9"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setAlicuotaIVA_10(Double.Parse(this.CommandData.getAnswerTagValue("AlicuotaIVA_10"), CultureInfo.InvariantCulture));
+                    rta.RegDF.setMontoIVA_10(Double.Parse(this.CommandData.getAnswerTagValue("MontoIVA_10"), CultureInfo.InvariantCulture));
                     // All eleven tax code and amount pairs are parsed. A missing tag makes the
                     // parse throw outside the DalralorException catch.
                     rta.RegDF.setCodigoTributo1(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo1")));
-                    rta.RegDF.setImporteTributo1(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo1")));
+                    rta.RegDF.setImporteTributo1(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo1"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo2(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo2")));
-                    rta.RegDF.setImporteTributo2(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo2")));
+                    rta.RegDF.setImporteTributo2(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo2"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo3(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo3")));
-                    rta.RegDF.setImporteTributo3(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo3")));
+                    rta.RegDF.setImporteTributo3(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo3"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo4(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo4")));
-                    rta.RegDF.setImporteTributo4(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo4")));
+                    rta.RegDF.setImporteTributo4(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo4"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo5(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo5")));
-                    rta.RegDF.setImporteTributo5(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo5")));
+                    rta.RegDF.setImporteTributo5(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo5"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo6(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo6")));
-                    rta.RegDF.setImporteTributo6(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo6")));
+                    rta.RegDF.setImporteTributo6(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo6"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo7(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo7")));
-                    rta.RegDF.setImporteTributo7(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo7")));
+                    rta.RegDF.setImporteTributo7(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo7"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo8(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo8")));
-                    rta.RegDF.setImporteTributo8(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo8")));
+                    rta.RegDF.setImporteTributo8(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo8"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo9(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo9")));
-                    rta.RegDF.setImporteTributo9(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo9")));
+                    rta.RegDF.setImporteTributo9(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo9"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo10(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo10")));
-                    rta.RegDF.setImporteTributo10(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo10")));
+                    rta.RegDF.setImporteTributo10(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo10"), CultureInfo.InvariantCulture));
                     rta.RegDF.setCodigoTributo11(fromStringToTiposTributos(this.CommandData.getAnswerTagValue("CodigoTributo11")));
-                    rta.RegDF.setImporteTributo11(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo11")));
+                    rta.RegDF.setImporteTributo11(Double.Parse(this.CommandData.getAnswerTagValue("ImporteTributo11"), CultureInfo.InvariantCulture));
                 }
                 if (rta.getRegistro() == TiposDeRegistroInforme.REGISTRO_DETALLADO_DNFH)
                 {
                     rta.RegDNFH.setCodigoComprobante(fromStringToTiposComprobante(this.CommandData.getAnswerTagValue("CodigoComprobante")));
                     rta.RegDNFH.setNumeroInicial(Int32.Parse(this.CommandData.getAnswerTagValue("NumeroInicial")));
                     rta.RegDNFH.setNumeroFinal(Int32.Parse(this.CommandData.getAnswerTagValue("NumeroFinal")));
-                    rta.RegDNFH.setTotal(Double.Parse(this.CommandData.getAnswerTagValue("Total")));
+                    rta.RegDNFH.setTotal(Double.Parse(this.CommandData.getAnswerTagValue("Total"), CultureInfo.InvariantCulture));
                 }
                 if (rta.getRegistro() == TiposDeRegistroInforme.REGISTRO_DETALLADO_DNFH_NO_ACUM)
                 {
@@ -239,13 +238,13 @@ namespace solrorix.argentina
                 {
                     rta.RegGlobal.setDF_CantidadCancelados(Int32.Parse(this.CommandData.getAnswerTagValue("DF_CantidadCancelados")));
                     rta.RegGlobal.setDF_CantidadEmitidos(Int32.Parse(this.CommandData.getAnswerTagValue("DF_CantidadEmitidos")));
-                    rta.RegGlobal.setDF_Total(Double.Parse(this.CommandData.getAnswerTagValue("DF_Total")));
-                    rta.RegGlobal.setDF_TotalExento(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalExento")));
-                    rta.RegGlobal.setDF_TotalNoGravado(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalNoGravado")));
-                    rta.RegGlobal.setDF_TotalGravado(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalGravado")));
-                    rta.RegGlobal.setDF_TotalIVA(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalIVA")));
-                    rta.RegGlobal.setDF_TotalTributos(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalTributos")));
-                    rta.RegGlobal.setDNFH_Total(Double.Parse(this.CommandData.getAnswerTagValue("DNFH_Total")));
+                    rta.RegGlobal.setDF_Total(Double.Parse(this.CommandData.getAnswerTagValue("DF_Total"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDF_TotalExento(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalExento"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDF_TotalNoGravado(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalNoGravado"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDF_TotalGravado(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalGravado"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDF_TotalIVA(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalIVA"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDF_TotalTributos(Double.Parse(this.CommandData.getAnswerTagValue("DF_TotalTributos"), CultureInfo.InvariantCulture));
+                    rta.RegGlobal.setDNFH_Total(Double.Parse(this.CommandData.getAnswerTagValue("DNFH_Total"), CultureInfo.InvariantCulture));
                 }
             }
             catch (DalralorException e)
