@@ -135,49 +135,48 @@ namespace solrorix.argentina
             
                 respuesta = new RespuestaConsultarInformacionAritmetica();
                 
-                    // double.Parse with no culture argument uses the current thread culture. With
-                    // a comma-decimal culture, a value sent with a dot separator may parse to the
-                    // wrong magnitude or throw.
-                    respuesta.setCantidad(double.Parse(CommandData.getAnswerTagValue("Cantidad")));
+                    // double.Parse uses the invariant culture, so a value sent with a dot
+                    // separator parses the same under any thread culture.
+                    respuesta.setCantidad(double.Parse(CommandData.getAnswerTagValue("Cantidad"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setPrecioUnitarioBase(double.Parse(CommandData.getAnswerTagValue("PrecioUnitarioBase")));
+                    respuesta.setPrecioUnitarioBase(double.Parse(CommandData.getAnswerTagValue("PrecioUnitarioBase"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setPrecioUnitarioTotal(double.Parse(CommandData.getAnswerTagValue("PrecioUnitarioTotal")));
+                    respuesta.setPrecioUnitarioTotal(double.Parse(CommandData.getAnswerTagValue("PrecioUnitarioTotal"), CultureInfo.InvariantCulture));
                 
                 
                     respuesta.setCondicionIVA(fromStringToCondicionesIVA(CommandData.getAnswerTagValue("CondicionIVA")));
                 
                 
-                    respuesta.setTasaIVA(double.Parse(CommandData.getAnswerTagValue("TasaIVA")));
+                    respuesta.setTasaIVA(double.Parse(CommandData.getAnswerTagValue("TasaIVA"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoIVA(double.Parse(CommandData.getAnswerTagValue("MontoIVA")));
+                    respuesta.setMontoIVA(double.Parse(CommandData.getAnswerTagValue("MontoIVA"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoImpuestosInternos(double.Parse(CommandData.getAnswerTagValue("MontoImpuestosInternos")));
+                    respuesta.setMontoImpuestosInternos(double.Parse(CommandData.getAnswerTagValue("MontoImpuestosInternos"), CultureInfo.InvariantCulture));
                 
                 
                     respuesta.setImpuestosInternosFijos(fromStringToSiNo(CommandData.getAnswerTagValue("ImpuestosInternosFijos")));
                 
                 
-                    respuesta.setMontoBase(double.Parse(CommandData.getAnswerTagValue("MontoBase")));
+                    respuesta.setMontoBase(double.Parse(CommandData.getAnswerTagValue("MontoBase"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoTotal(double.Parse(CommandData.getAnswerTagValue("MontoTotal")));
+                    respuesta.setMontoTotal(double.Parse(CommandData.getAnswerTagValue("MontoTotal"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoIVAImpreso(double.Parse(CommandData.getAnswerTagValue("MontoIVAImpreso")));
+                    respuesta.setMontoIVAImpreso(double.Parse(CommandData.getAnswerTagValue("MontoIVAImpreso"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoImpuestosInternosImpreso(double.Parse(CommandData.getAnswerTagValue("MontoImpuestosInternosImpreso")));
+                    respuesta.setMontoImpuestosInternosImpreso(double.Parse(CommandData.getAnswerTagValue("MontoImpuestosInternosImpreso"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoBaseImpreso(double.Parse(CommandData.getAnswerTagValue("MontoBaseImpreso")));
+                    respuesta.setMontoBaseImpreso(double.Parse(CommandData.getAnswerTagValue("MontoBaseImpreso"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoTotalImpreso(double.Parse(CommandData.getAnswerTagValue("MontoTotalImpreso")));
+                    respuesta.setMontoTotalImpreso(double.Parse(CommandData.getAnswerTagValue("MontoTotalImpreso"), CultureInfo.InvariantCulture));
                 
             }
             catch (DalralorException e)
@@ -722,18 +721,18 @@ namespace solrorix.argentina
                 CommandData.addCommandField("Descripcion",Descripcion);
                 
 
-                    // Convert.ToString(double) formats with the current culture. Under a
-                    // comma-decimal culture, 1.5 is sent as "1,5".
-                    CommandData.addCommandField("Cantidad",System.Convert.ToString(Cantidad));
+                    // Convert.ToString(double) formats with the invariant culture, so 1.5 is
+                    // sent as "1.5" under any thread culture.
+                    CommandData.addCommandField("Cantidad",System.Convert.ToString(Cantidad, CultureInfo.InvariantCulture));
                 
                 
-                    CommandData.addCommandField("PrecioUnitario",System.Convert.ToString(PrecioUnitario));
+                    CommandData.addCommandField("PrecioUnitario",System.Convert.ToString(PrecioUnitario, CultureInfo.InvariantCulture));
                 
                 
                     CommandData.addCommandField("CondicionIVA",fromCondicionesIVAToString(CondicionIVA));
                 
                 
-                    CommandData.addCommandField("AlicuotaIVA",System.Convert.ToString(AlicuotaIVA));
+                    CommandData.addCommandField("AlicuotaIVA",System.Convert.ToString(AlicuotaIVA, CultureInfo.InvariantCulture));
                 
                 
                     CommandData.addCommandField("OperacionMonto",fromModosDeMontoToString(OperacionMonto));
@@ -742,7 +741,7 @@ namespace solrorix.argentina
                     CommandData.addCommandField("TipoImpuestoInterno",fromModosDeImpuestosInternosToString(TipoImpuestoInterno));
                 
                 
-                    CommandData.addCommandField("MagnitudImpuestoInterno",System.Convert.ToString(MagnitudImpuestoInterno));
+                    CommandData.addCommandField("MagnitudImpuestoInterno",System.Convert.ToString(MagnitudImpuestoInterno, CultureInfo.InvariantCulture));
                 
                 
                     CommandData.addCommandField("ModoDisplay",fromModosDeDisplayToString(ModoDisplay));
@@ -806,31 +805,31 @@ namespace solrorix.argentina
                 
                     // CantidadItems is parsed as a double, not an int, so fractional quantities
                     // such as weighed goods can be summed.
-                    respuesta.setCantidadItems(double.Parse(CommandData.getAnswerTagValue("CantidadItems")));
+                    respuesta.setCantidadItems(double.Parse(CommandData.getAnswerTagValue("CantidadItems"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setSubtotal(double.Parse(CommandData.getAnswerTagValue("Subtotal")));
+                    respuesta.setSubtotal(double.Parse(CommandData.getAnswerTagValue("Subtotal"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoIVA(double.Parse(CommandData.getAnswerTagValue("MontoIVA")));
+                    respuesta.setMontoIVA(double.Parse(CommandData.getAnswerTagValue("MontoIVA"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoPagado(double.Parse(CommandData.getAnswerTagValue("MontoPagado")));
+                    respuesta.setMontoPagado(double.Parse(CommandData.getAnswerTagValue("MontoPagado"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoOtrosTributos(double.Parse(CommandData.getAnswerTagValue("MontoOtrosTributos")));
+                    respuesta.setMontoOtrosTributos(double.Parse(CommandData.getAnswerTagValue("MontoOtrosTributos"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoImpInternos(double.Parse(CommandData.getAnswerTagValue("MontoImpInternos")));
+                    respuesta.setMontoImpInternos(double.Parse(CommandData.getAnswerTagValue("MontoImpInternos"), CultureInfo.InvariantCulture));
                 
                 
-                    respuesta.setMontoBase(double.Parse(CommandData.getAnswerTagValue("MontoBase")));
+                    respuesta.setMontoBase(double.Parse(CommandData.getAnswerTagValue("MontoBase"), CultureInfo.InvariantCulture));
                 
                 
                     // The rounding adjustment is only reported from protocol version 1 on. Before
                     // that it stays at its default.
                     if(currentProtocolVersion >= 1)
-                    respuesta.setAjusteRedondeo(double.Parse(CommandData.getAnswerTagValue("AjusteRedondeo")));
+                    respuesta.setAjusteRedondeo(double.Parse(CommandData.getAnswerTagValue("AjusteRedondeo"), CultureInfo.InvariantCulture));
                 
             }
             catch (DalralorException e)
@@ -862,7 +861,7 @@ namespace solrorix.argentina
                 CommandData.addCommandField("Descripcion",Descripcion);
                 
 
-                    CommandData.addCommandField("Monto",System.Convert.ToString(Monto));
+                    CommandData.addCommandField("Monto",System.Convert.ToString(Monto, CultureInfo.InvariantCulture));
                 
                 
                     CommandData.addCommandField("Operacion",fromModosDePagoToString(Operacion));
@@ -897,7 +896,7 @@ namespace solrorix.argentina
                 
                     // Saldo is the balance the printer reports as still due after this payment, as
                     // returned in the answer.
-                    respuesta.setSaldo(double.Parse(CommandData.getAnswerTagValue("Saldo")));
+                    respuesta.setSaldo(double.Parse(CommandData.getAnswerTagValue("Saldo"), CultureInfo.InvariantCulture));
                 
             }
             catch (DalralorException e)
