@@ -200,8 +200,8 @@ namespace solrorix.argentina
 		}
 
 		/// <summary>
-		/// Prints one item line. Numbers are formatted with Convert.ToString, which uses the
-		/// current culture, so the decimal separator depends on the machine's settings.
+		/// Prints one item line. Quantity, price and tax values are formatted with the invariant
+		/// culture, so their decimal separator does not depend on the machine's settings.
 		/// </summary>
 		public RespuestaImprimirItem ImprimirItem(
 				string Descripcion, 
@@ -225,13 +225,13 @@ namespace solrorix.argentina
 			try {
 				CommandData.beginCommand("ImprimirItem");
 				CommandData.addCommandField("Descripcion", Descripcion);
-				CommandData.addCommandField("Cantidad", Convert.ToString(Cantidad));
-				CommandData.addCommandField("PrecioUnitario", Convert.ToString(PrecioUnitario));
+				CommandData.addCommandField("Cantidad", Convert.ToString(Cantidad, System.Globalization.CultureInfo.InvariantCulture));
+				CommandData.addCommandField("PrecioUnitario", Convert.ToString(PrecioUnitario, System.Globalization.CultureInfo.InvariantCulture));
 				CommandData.addCommandField("CondicionIVA", fromCondicionesIVAToString(CondicionIVA));
-				CommandData.addCommandField("AlicuotaIVA", Convert.ToString(AlicuotaIVA));
+				CommandData.addCommandField("AlicuotaIVA", Convert.ToString(AlicuotaIVA, System.Globalization.CultureInfo.InvariantCulture));
 				CommandData.addCommandField("OperacionMonto", fromModosDeMontoToString(OperacionMonto));
 				CommandData.addCommandField("TipoImpuestoInterno", fromModosDeImpuestosInternosToString(TipoImpuestoInterno));
-				CommandData.addCommandField("MagnitudImpuestoInterno", Convert.ToString(MagnitudImpuestoInterno));
+				CommandData.addCommandField("MagnitudImpuestoInterno", Convert.ToString(MagnitudImpuestoInterno, System.Globalization.CultureInfo.InvariantCulture));
 				CommandData.addCommandField("ModoDisplay", fromModosDeDisplayToString(ModoDisplay));
 				CommandData.addCommandField("ModoBaseTotal", fromModosDePrecioToString(ModoBaseTotal));
 				CommandData.addCommandField("UnidadReferencia", Convert.ToString(UnidadReferencia));
@@ -265,7 +265,7 @@ namespace solrorix.argentina
 			{
 				CommandData.beginCommand ("ImprimirDescuentoItem"); 
 				CommandData.addCommandField("Descripcion", Descripcion);
-				CommandData.addCommandField("Monto", Convert.ToString(Monto));
+				CommandData.addCommandField("Monto", Convert.ToString(Monto, System.Globalization.CultureInfo.InvariantCulture));
 				CommandData.addCommandField("ModoDisplay", fromModosDeDisplayToString(ModoDisplay));
 				CommandData.addCommandField("ModoBaseTotal", fromModosDePrecioToString(ModoBaseTotal));
 				CommandData.endCommand();
@@ -300,11 +300,11 @@ namespace solrorix.argentina
 			try {
 				CommandData.beginCommand("ImprimirAnticipoBonificacionEnvases");
 				CommandData.addCommandField("Descripcion", Descripcion);
-				CommandData.addCommandField("Monto", Convert.ToString(Monto));
+				CommandData.addCommandField("Monto", Convert.ToString(Monto, System.Globalization.CultureInfo.InvariantCulture));
 				CommandData.addCommandField("CondicionIVA", fromCondicionesIVAToString(CondicionIVA));
-				CommandData.addCommandField("AlicuotaIVA", Convert.ToString(AlicuotaIVA));
+				CommandData.addCommandField("AlicuotaIVA", Convert.ToString(AlicuotaIVA, System.Globalization.CultureInfo.InvariantCulture));
 				CommandData.addCommandField("TipoImpuestoInterno", fromModosDeImpuestosInternosToString(TipoImpuestoInterno));
-				CommandData.addCommandField("MagnitudImpuestoInterno", Convert.ToString(MagnitudImpuestoInterno));
+				CommandData.addCommandField("MagnitudImpuestoInterno", Convert.ToString(MagnitudImpuestoInterno, System.Globalization.CultureInfo.InvariantCulture));
 				CommandData.addCommandField("ModoDisplay", fromModosDeDisplayToString(ModoDisplay));
 				CommandData.addCommandField("ModoBaseTotal", fromModosDePrecioToString(ModoBaseTotal));
 				CommandData.addCommandField("CodigoProducto", CodigoProducto);
@@ -337,7 +337,7 @@ namespace solrorix.argentina
 			try {
 				CommandData.beginCommand("ImprimirAjuste");
 				CommandData.addCommandField("Descripcion", Descripcion);
-				CommandData.addCommandField("Monto", Convert.ToString(Monto));
+				CommandData.addCommandField("Monto", Convert.ToString(Monto, System.Globalization.CultureInfo.InvariantCulture));
 				CommandData.addCommandField("ModoDisplay", fromModosDeDisplayToString(ModoDisplay));
 				CommandData.addCommandField("ModoBaseTotal", fromModosDePrecioToString(ModoBaseTotal));
 				CommandData.addCommandField("CodigoProducto", CodigoProducto);
@@ -365,8 +365,8 @@ namespace solrorix.argentina
 				CommandData.beginCommand("ImprimirOtrosTributos");
 				CommandData.addCommandField("Codigo", fromTiposTributosToString(Codigo));
 				CommandData.addCommandField("Descripcion", Descripcion);
-				CommandData.addCommandField("BaseImponible", Convert.ToString(BaseImponible));
-				CommandData.addCommandField("Importe", Convert.ToString(Importe));
+				CommandData.addCommandField("BaseImponible", Convert.ToString(BaseImponible, System.Globalization.CultureInfo.InvariantCulture));
+				CommandData.addCommandField("Importe", Convert.ToString(Importe, System.Globalization.CultureInfo.InvariantCulture));
 				CommandData.endCommand();
 
 				sendCommand();
@@ -391,8 +391,8 @@ namespace solrorix.argentina
 
 
 		/// <summary>
-		/// Returns the running totals of the open document. double.Parse also uses the current
-		/// culture, so the answer must match the machine's decimal separator.
+		/// Returns the running totals of the open document. double.Parse also uses the invariant
+		/// culture, so the answer's decimal separator does not depend on the machine's settings.
 		/// </summary>
 		public RespuestaConsultarSubtotal ConsultarSubtotal(ImpresionSubtotal Impresion, ModosDeDisplay ModoDisplay)
 		{
@@ -407,15 +407,15 @@ namespace solrorix.argentina
 				sendCommand();
 
 				ret = new RespuestaConsultarSubtotal();
-				ret.setCantidadItems(double.Parse(CommandData.getAnswerTagValue("CantidadItems")));
-				ret.setSubtotal(double.Parse(CommandData.getAnswerTagValue("Subtotal")));
-				ret.setMontoIVA(double.Parse(CommandData.getAnswerTagValue("MontoIVA")));
-				ret.setMontoPagado(double.Parse(CommandData.getAnswerTagValue("MontoPagado")));
-				ret.setMontoOtrosTributos(double.Parse(CommandData.getAnswerTagValue("MontoOtrosTributos")));
-				ret.setMontoImpInternos(double.Parse(CommandData.getAnswerTagValue("MontoImpInternos")));
-				ret.setMontoBase(double.Parse(CommandData.getAnswerTagValue("MontoBase")));
+				ret.setCantidadItems(double.Parse(CommandData.getAnswerTagValue("CantidadItems"), System.Globalization.CultureInfo.InvariantCulture));
+				ret.setSubtotal(double.Parse(CommandData.getAnswerTagValue("Subtotal"), System.Globalization.CultureInfo.InvariantCulture));
+				ret.setMontoIVA(double.Parse(CommandData.getAnswerTagValue("MontoIVA"), System.Globalization.CultureInfo.InvariantCulture));
+				ret.setMontoPagado(double.Parse(CommandData.getAnswerTagValue("MontoPagado"), System.Globalization.CultureInfo.InvariantCulture));
+				ret.setMontoOtrosTributos(double.Parse(CommandData.getAnswerTagValue("MontoOtrosTributos"), System.Globalization.CultureInfo.InvariantCulture));
+				ret.setMontoImpInternos(double.Parse(CommandData.getAnswerTagValue("MontoImpInternos"), System.Globalization.CultureInfo.InvariantCulture));
+				ret.setMontoBase(double.Parse(CommandData.getAnswerTagValue("MontoBase"), System.Globalization.CultureInfo.InvariantCulture));
 				if (currentProtocolVersion >= 1)
-					ret.setAjusteRedondeo(double.Parse(CommandData.getAnswerTagValue("AjusteRedondeo")));
+					ret.setAjusteRedondeo(double.Parse(CommandData.getAnswerTagValue("AjusteRedondeo"), System.Globalization.CultureInfo.InvariantCulture));
 			} catch (DalralorException e) { 
                 throw new DalralorException(e.getMessage()); 
             }
@@ -443,7 +443,7 @@ namespace solrorix.argentina
 			try {
 				CommandData.beginCommand("ImprimirPago");
 				CommandData.addCommandField("Descripcion", Descripcion);
-				CommandData.addCommandField("Monto", Convert.ToString(Monto));
+				CommandData.addCommandField("Monto", Convert.ToString(Monto, System.Globalization.CultureInfo.InvariantCulture));
 				CommandData.addCommandField("Operacion", fromModosDePagoToString(Operacion));
 				CommandData.addCommandField("ModoDisplay", fromModosDeDisplayToString(ModoDisplay));
 				CommandData.addCommandField("DescripcionAdicional", DescripcionAdicional);
@@ -461,7 +461,7 @@ namespace solrorix.argentina
 				sendCommand();
 
 				ret = new RespuestaImprimirPago();
-				ret.setSaldo(double.Parse(CommandData.getAnswerTagValue("Saldo")));
+				ret.setSaldo(double.Parse(CommandData.getAnswerTagValue("Saldo"), System.Globalization.CultureInfo.InvariantCulture));
 			} catch (DalralorException e) { 
                 throw new DalralorException(e.getMessage()); 
             }
@@ -557,13 +557,13 @@ namespace solrorix.argentina
                     s = Int32.Parse(Data.Substring(4, 2));
                     time = new TimeSpan(h, m, s);
                     ret.X.setHoraCierre(time);
-                    ret.X.setDF_Total(Double.Parse(CommandData.getAnswerTagValue("DF_Total")));
-                    ret.X.setDF_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("DF_TotalIVA")));
-                    ret.X.setDF_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("DF_TotalTributos")));
+                    ret.X.setDF_Total(Double.Parse(CommandData.getAnswerTagValue("DF_Total"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.X.setDF_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("DF_TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.X.setDF_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("DF_TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
                     ret.X.setDF_CantidadEmitidos(Int32.Parse(CommandData.getAnswerTagValue("DF_CantidadEmitidos")));
-                    ret.X.setNC_Total(Double.Parse(CommandData.getAnswerTagValue("NC_Total")));
-                    ret.X.setNC_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("NC_TotalIVA")));
-                    ret.X.setNC_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("NC_TotalTributos")));
+                    ret.X.setNC_Total(Double.Parse(CommandData.getAnswerTagValue("NC_Total"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.X.setNC_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("NC_TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.X.setNC_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("NC_TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
                     ret.X.setNC_CantidadEmitidos(Int32.Parse(CommandData.getAnswerTagValue("NC_CantidadEmitidos")));
                     ret.X.setDNFH_CantidadEmitidos(Int32.Parse(CommandData.getAnswerTagValue("DNFH_CantidadEmitidos")));
                 }
@@ -575,23 +575,23 @@ namespace solrorix.argentina
                     DateTime.TryParseExact(Data, datePattern, null, System.Globalization.DateTimeStyles.None, out date);
 
                     ret.Z.setFecha(date);
-                    ret.Z.setDF_Total(Double.Parse(CommandData.getAnswerTagValue("DF_Total")));
-                    ret.Z.setDF_TotalGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalGravado")));
-                    ret.Z.setDF_TotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalNoGravado")));
-                    ret.Z.setDF_TotalExento(Double.Parse(CommandData.getAnswerTagValue("DF_TotalExento")));
-                    ret.Z.setDF_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("DF_TotalIVA")));
-                    ret.Z.setDF_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("DF_TotalTributos")));
+                    ret.Z.setDF_Total(Double.Parse(CommandData.getAnswerTagValue("DF_Total"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.Z.setDF_TotalGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.Z.setDF_TotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalNoGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.Z.setDF_TotalExento(Double.Parse(CommandData.getAnswerTagValue("DF_TotalExento"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.Z.setDF_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("DF_TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.Z.setDF_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("DF_TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
                     ret.Z.setDF_CantidadEmitidos(Int32.Parse(CommandData.getAnswerTagValue("DF_CantidadEmitidos")));
                     ret.Z.setDF_CantidadCancelados(Int32.Parse(CommandData.getAnswerTagValue("DF_CantidadCancelados")));
-                    ret.Z.setNC_Total(Double.Parse(CommandData.getAnswerTagValue("NC_Total")));
-                    ret.Z.setNC_TotalGravado(Double.Parse(CommandData.getAnswerTagValue("NC_TotalGravado")));
-                    ret.Z.setNC_TotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("NC_TotalNoGravado")));
-                    ret.Z.setNC_TotalExento(Double.Parse(CommandData.getAnswerTagValue("NC_TotalExento")));
-                    ret.Z.setNC_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("NC_TotalIVA")));
-                    ret.Z.setNC_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("NC_TotalTributos")));
+                    ret.Z.setNC_Total(Double.Parse(CommandData.getAnswerTagValue("NC_Total"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.Z.setNC_TotalGravado(Double.Parse(CommandData.getAnswerTagValue("NC_TotalGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.Z.setNC_TotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("NC_TotalNoGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.Z.setNC_TotalExento(Double.Parse(CommandData.getAnswerTagValue("NC_TotalExento"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.Z.setNC_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("NC_TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+                    ret.Z.setNC_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("NC_TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
                     ret.Z.setNC_CantidadEmitidos(Int32.Parse(CommandData.getAnswerTagValue("NC_CantidadEmitidos")));
                     ret.Z.setNC_CantidadCancelados(Int32.Parse(CommandData.getAnswerTagValue("NC_CantidadCancelados")));
-                    ret.Z.setDNFH_Total(Double.Parse(CommandData.getAnswerTagValue("DNFH_Total")));
+                    ret.Z.setDNFH_Total(Double.Parse(CommandData.getAnswerTagValue("DNFH_Total"), System.Globalization.CultureInfo.InvariantCulture));
                     ret.Z.setDNFH_CantidadEmitidos(Int32.Parse(CommandData.getAnswerTagValue("DNFH_CantidadEmitidos")));
                 }
 

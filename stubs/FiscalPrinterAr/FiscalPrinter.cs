@@ -208,7 +208,7 @@ namespace FiscalPrinterAr
                 var list = f.Value as IEnumerable<string>;
                 if (list == null)
                 {
-                    Add(ans, f.Key, Convert.ToString(f.Value, CultureInfo.CurrentCulture));
+                    Add(ans, f.Key, Convert.ToString(f.Value, CultureInfo.InvariantCulture));
                     continue;
                 }
                 XmlElement l = Add(ans, f.Key, null);
@@ -239,11 +239,11 @@ namespace FiscalPrinterAr
             return n == null ? new List<string>() : n.ChildNodes.Cast<XmlNode>().Select(c => c.InnerText).ToList();
         }
 
-        // Numbers come as the library writes them, with the current culture's separator.
+        // Numbers come with a dot as the decimal separator, whatever the host's culture.
         private static double Num(XmlElement root, string name)
         {
             double v;
-            if (!double.TryParse(Field(root, name), NumberStyles.Float, CultureInfo.CurrentCulture, out v))
+            if (!double.TryParse(Field(root, name), NumberStyles.Float, CultureInfo.InvariantCulture, out v))
                 throw new FiscalError("ParametroInvalido", "Valor no numerico", false, name);
             return v;
         }

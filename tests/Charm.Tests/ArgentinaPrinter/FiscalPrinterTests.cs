@@ -97,6 +97,24 @@ namespace Charm.Tests.ArgentinaPrinter
         }
 
         [Fact]
+        public void Fractional_quantity_is_priced_the_same_under_a_comma_decimal_culture()
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("es-AR");
+            try
+            {
+                printer.AbrirDocumento(P.TiposComprobante.TIQUE_FACTURA_B);
+                Item("ITEM 1", 1.5, 100);
+                var subtotal = printer.ConsultarSubtotal(P.ImpresionSubtotal.NO_IMPRIME_SUBTOTAL, P.ModosDeDisplay.DISPLAY_NO);
+                Assert.Equal(150, subtotal.getSubtotal(), 2);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void Command_out_of_order_ends_in_DalralorException()
         {
             var e = Assert.Throws<DalralorException>(() => Item("SIN DOCUMENTO", 1, 10));
