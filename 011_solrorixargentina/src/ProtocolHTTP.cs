@@ -96,6 +96,7 @@ namespace solrorix.argentina
                 }
             }
             catch (WebException e) {
+                if (e.Response != null) e.Response.Close();
                 Console.WriteLine("Respuesta response:");
                 Console.WriteLine(e.Message);
                 logger.info(e.Message);
