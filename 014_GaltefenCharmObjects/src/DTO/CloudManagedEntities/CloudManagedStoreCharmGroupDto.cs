@@ -9,7 +9,7 @@ namespace Galtefen.Charm.Objects.Dto.CloudManagedEntities
     /// This group carries a Name, so it satisfies the match-by-name contract; Gid is also required
     /// by that interface.
     /// </summary>
-    public class CloudManagedStoreCharmGroupDto : Equ.MemberwiseEquatable<StoreEComOrderDto>, ICloudManagedEntityMatchedByNameDto
+    public class CloudManagedStoreCharmGroupDto : Equ.MemberwiseEquatable<CloudManagedStoreCharmGroupDto>, ICloudManagedEntityMatchedByNameDto
     {
         public Guid Gid { get; set; }
         public string Name { get; set; }
