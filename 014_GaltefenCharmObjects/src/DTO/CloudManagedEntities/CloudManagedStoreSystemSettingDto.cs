@@ -7,7 +7,7 @@ namespace Galtefen.Charm.Objects.Dto.CloudManagedEntities
     /// Keyed by the Setting string rather than by a Gid, so it does not implement the name-matching
     /// interface.
     /// </summary>
-    public class CloudManagedStoreSystemSettingDto : Equ.MemberwiseEquatable<StoreSystemSettingDto>
+    public class CloudManagedStoreSystemSettingDto : Equ.MemberwiseEquatable<CloudManagedStoreSystemSettingDto>
     {
         public string Setting { get; set; }
         public string Value { get; set; }
