@@ -7,7 +7,7 @@ namespace Galtefen.Charm.Objects.DTO.Customer
     /// <summary>
     /// Links a customer to one tax type by MasterId. A customer can hold several of these.
     /// </summary>
-    public class StoreCustomerTaxTypeAssignmentsDto : MemberwiseEquatable<StoreCustomerTaxTypeDto>, IIdentifiedByMasterId
+    public class StoreCustomerTaxTypeAssignmentsDto : MemberwiseEquatable<StoreCustomerTaxTypeAssignmentsDto>, IIdentifiedByMasterId
     {
         public int MasterId { get; set; }
 
