@@ -27,9 +27,9 @@ namespace Galtefen.Charm.Objects.Equ
 
             var _left = left.Cast<object>();
             var _right = right.Cast<object>();
-            // Equal counts plus an empty set difference means order is ignored. Except also works
-            // on sets, so [a, a, b] equals [a, b, b].
-            return _left.Count() == _right.Count() && !_left.Except(_right).Any();
+            // Equal counts plus matching per-item counts means order is ignored while repeats are
+            // respected, so [a, a, b] does not equal [a, b, b].
+            return _left.Count() == _right.Count() && _left.GroupBy(o => o).All(g => _right.Count(o => object.Equals(o, g.Key)) == g.Count());
         }
 
         public override int GetHashCode(T obj)
@@ -37,9 +37,9 @@ namespace Galtefen.Charm.Objects.Equ
             if (obj == null)
                 return 0;
 
-            // Multiplication binds tighter than XOR, so each step is (current * 486187739) ^
-            // itemHash. Overflow wraps unless checked arithmetic is enabled.
-            return obj.Cast<object>().Aggregate(17, (current, o) => current * 486187739 ^ (o == null ? 0 : o.GetHashCode()));
+            // Item hashes are summed so the result does not depend on order, matching Equals.
+            // Overflow always wraps because the sum is unchecked.
+            return obj.Cast<object>().Aggregate(17, (current, o) => unchecked(current + (o == null ? 0 : o.GetHashCode())));
         }
     }
 }

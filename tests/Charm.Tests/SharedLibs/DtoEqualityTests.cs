@@ -29,5 +29,11 @@ namespace Charm.Tests.SharedLibs
             Assert.True(Customer("Ruiz") != null);
             Assert.False(Customer("Ruiz").Equals(new StoreCustomerPhoneNumberDto()));
         }
+
+        [Fact]
+        public void ListsHoldingTheSameItemsRepeatedDifferentlyDiffer()
+        {
+            Assert.True(Customer("Ruiz", "555-1", "555-1", "555-22") != Customer("Ruiz", "555-1", "555-22", "555-22"));
+        }
     }
 }
