@@ -51,6 +51,7 @@ namespace Galtefen.Charm.Objects.Stats
             this.ShopperTrakDataDownloadState = new SubServiceState(this);
             this.ShopperTrakOrbitCheckState = new SubServiceState(this);
             this.RepV3ServiceState = new SubServiceState(this);
+            this.SharedImageServiceState = new SubServiceState(this);
             this.Is64Bit = Environment.Is64BitOperatingSystem;
             this.TzInfoId = TimeZoneInfo.Local.Id;
         }
