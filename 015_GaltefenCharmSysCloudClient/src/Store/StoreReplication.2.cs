@@ -98,7 +98,7 @@ namespace Galtefen.CharmSysCloud.Client.Store
         {
             // Only the date part is sent, so any time of day in reportDate is dropped.
             return await _restInterface.Get<IEnumerable<StoreProductInventoryLogDto>>(
-                $"storeapi/v2/replication/productinventorylog/reportDate/{reportDate:yyyy-MM-dd}", 600);
+                $"storeapi/v2/replication/productinventorylog/reportDate/{reportDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)}", 600);
         }
     }
 
