@@ -261,12 +261,11 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payw
                             <TRANS_AMOUNT>{8}</TRANS_AMOUNT>
                             <INVOICE>{9}</INVOICE>
                             </TRANSACTION>";
-            // The amount uses decimal.ToString with the current culture and no fixed decimal
-            // places, unlike the F2 amounts in the other requests. The presence value is sent as
-            // its enum name.
+            // The amount uses F2 with the invariant culture, like the other requests. The
+            // presence value is sent as its enum name.
             xmlString = string.Format(xmlString, CLIENTID, USERNAME, PASSWORD,
                 xmlText(cc.Number), xmlText(ccp.ToString()), xmlText(trackdata), xmlText(cc.ExpirationMonth),
-                xmlText(cc.ExpirationYear), amount.ToString(), xmlText(transId));
+                xmlText(cc.ExpirationYear), amount.ToString("F2", System.Globalization.CultureInfo.InvariantCulture), xmlText(transId));
 
             return ProcessTransaction(xmlString);
         }
@@ -341,8 +340,10 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payw
 
         public void ShowAdminDialog()
         {
-            AdminScreen admin = new AdminScreen();
-            admin.ShowDialog();
+            using (AdminScreen admin = new AdminScreen())
+            {
+                admin.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -536,10 +537,10 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payw
         public string userPassword { get; set; }
         public CommandTypes commandType { get; set; }
         /// <summary>
-        /// Only Sale has a tag value. Credit gives an empty string, and getXml then leaves out the
-        /// COMMAND element entirely.
+        /// Sale and Credit have tag values. Any other value gives an empty string, and getXml then
+        /// leaves out the COMMAND element entirely.
         /// </summary>
-        string commandTypeAsString { get { if (commandType == CommandTypes.Sale) return "SALE"; return ""; } }
+        string commandTypeAsString { get { if (commandType == CommandTypes.Sale) return "SALE"; if (commandType == CommandTypes.Credit) return "CREDIT"; return ""; } }
         public string trackData { get; set; }
         public decimal transactionAmount { get; set; }
         public string invoiceNumber { get; set; }
@@ -558,9 +559,8 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payw
             s += getXml("COMMAND", commandTypeAsString);
             s += getXml("PAYMENT_TYPE", "CREDIT");
             s += getXml("TRACK_DATA", trackData);
-            // N2 uses the current culture and adds group separators, so 1234.5 becomes "1,234.50"
-            // in an en-US culture.
-            s += getXml("TRANS_AMOUNT", string.Format("{0:N2}", transactionAmount));
+            // F2 with the invariant culture adds no group separators, so 1234.5 becomes "1234.50".
+            s += getXml("TRANS_AMOUNT", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", transactionAmount));
             s += getXml("INVOICE", invoiceNumber);
             s += getXml("ACCT_NUM", accountNumber);
             s += getXml("EXP_MONTH", expMonth);
