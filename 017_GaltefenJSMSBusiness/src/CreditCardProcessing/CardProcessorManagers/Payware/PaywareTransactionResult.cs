@@ -171,8 +171,8 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payw
                 ResponseRawData = doc.OuterXml;
 
                 // Any status other than exactly "SUCCESS" (case-sensitive), including a missing
-                // tag, sets this error, but processResult below recomputes Errored from the result
-                // code and string alone.
+                // tag, sets this error, and processResult below keeps Errored set for such a
+                // status.
                 if (_paywareTerminationStatus != "SUCCESS")
                 {
                     Errored = true;
@@ -201,7 +201,8 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payw
         }
 
         /// <summary>
-        /// Errored is true unless both the numeric result code and the result string are approved;
+        /// Errored is true unless the termination status is "SUCCESS" and both the numeric result
+        /// code and the result string are approved;
         /// e.g. code "5" with string "APPROVED" passes, while code "5" with string "DECLINED"
         /// fails.
         /// </summary>
@@ -209,7 +210,7 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payw
         {
             // The code check runs first and also sets ResultCodeType as a side effect; because &&
             // short-circuits, the string check is skipped whenever the code fails.
-            Errored = !(isResultCodeApproved() && isResultStringApproved());
+            Errored = !(isResultCodeApproved() && isResultStringApproved()) || _paywareTerminationStatus != "SUCCESS";
             if (!Errored)
             {
                 Errored = false;
@@ -298,6 +299,7 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payw
                 case "SETTLED":
                 case "CAPTURED":
                 case "APPROVED":
+                case "VOIDED":
                 case "DEFERRED":
                 case "PARTCOMP":
                 case "COMPLETED":
