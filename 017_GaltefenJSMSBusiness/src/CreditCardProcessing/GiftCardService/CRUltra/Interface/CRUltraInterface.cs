@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Web;
 using Galtefen.JSMS.Business.Infrastructure;
@@ -114,6 +115,8 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.In
         {
             //CONFIGURAMOS EL VTOL CLIENT
             StaticVtolClient vtl = new StaticVtolClient();
+            giftCardNumber = completeCard(giftCardNumber);
+
             vtl.SetParameter(VtolParam.StoreId, _vtolSettings.POS);
             vtl.SetParameter(VtolParam.HostIp, _vtolSettings.Host);
             vtl.SetParameter(VtolParam.HostPort, _vtolSettings.Puerto);
@@ -143,7 +146,7 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.In
             nc.AddField(VtolRequest.server, "VTOL");
             nc.AddField(VtolRequest.messageType, "DATA");
             nc.AddField(VtolRequest.trxType, "Recarga");
-            nc.AddField(VtolRequest.amount, amountInt.ToString("F2"));
+            nc.AddField(VtolRequest.amount, amountInt.ToString("F0", CultureInfo.InvariantCulture));
             nc.AddField(VtolRequest.dateTime, DateTime.Now.ToString("yyyyMMddHHmmss"));
             
             //Asignamos el campo check pending
@@ -159,7 +162,7 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.In
             {
                 store = nc.GetField(1),
                 node = nc.GetField(2),
-                amount = nc.GetField(12),
+                amount = (Convert.ToDecimal(nc.GetField(12)) / 100).ToString(),
                 lastTrxId = nc.GetField(24),
                 dateTime = nc.GetField(25),
                 isoCode = nc.GetField(27),
@@ -223,7 +226,7 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.In
             nc.AddField(VtolRequest.server, "VTOL");
             nc.AddField(VtolRequest.messageType, "DATA");
             nc.AddField(VtolRequest.trxType, "Redencion");
-            nc.AddField(VtolRequest.amount, amountInt.ToString("F2"));
+            nc.AddField(VtolRequest.amount, amountInt.ToString("F0", CultureInfo.InvariantCulture));
             nc.AddField(VtolRequest.dateTime, DateTime.Now.ToString("yyyyMMddHHmmss"));
 
             nc.AddField(VtolRequest.checkPendingString, "True");
@@ -237,7 +240,7 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.In
             {
                 store = nc.GetField(1),
                 node = nc.GetField(2),
-                amount = nc.GetField(12),
+                amount = (Convert.ToDecimal(nc.GetField(12)) / 100).ToString(),
                 lastTrxId = nc.GetField(24),
                 dateTime = nc.GetField(25),
                 isoCode = nc.GetField(27),
