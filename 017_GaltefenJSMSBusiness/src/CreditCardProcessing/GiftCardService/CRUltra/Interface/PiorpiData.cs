@@ -27,9 +27,10 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.In
             dataJson.Write("");
             dataJson.Close();
 
+            StreamReader myStreamReader = null;
             try
             {
-                StreamReader myStreamReader = new StreamReader(request.GetResponse().GetResponseStream());
+                myStreamReader = new StreamReader(request.GetResponse().GetResponseStream());
 
                 string result = myStreamReader.ReadToEnd();
 
@@ -53,6 +54,13 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.GiftCardService.CRUltra.In
             catch (Exception ex)
             {
                 throw new Exception(String.Format("Error: {0}", ex.Message));
+            }
+            finally
+            {
+                if (myStreamReader != null)
+                {
+                    myStreamReader.Close();
+                }
             }
 
            
