@@ -163,7 +163,7 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.ProcessorManagers.Common
         }
 
         /// <summary>
-        /// Throws NullReferenceException when the gid is in neither collection, including after
+        /// Returns null when the gid is in neither collection, including after
         /// GetRequestResults has removed it.
         /// </summary>
         public RequestStatusDTO GetRequestStatus(Guid requestGid)
@@ -175,7 +175,7 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.ProcessorManagers.Common
                 {
                     r = this.PendingRequests.FirstOrDefault(i => i.Gid == requestGid);
                 }
-                return new RequestStatusDTO(r.Status);
+                return r == null ? null : new RequestStatusDTO(r.Status);
             }
         }
         /// <summary>
