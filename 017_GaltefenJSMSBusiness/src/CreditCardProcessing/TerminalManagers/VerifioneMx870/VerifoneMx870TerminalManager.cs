@@ -43,9 +43,18 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.TerminalManagers.Verifione
             _interface = new Mx800Interface();
             // The device info is read straight after connecting, so SerialNumber and ModelNumber
             // are set before any form code branches on the model.
-            _interface.Connect(Configuration.ipAddress, Configuration.port);
+            DeviceInfo deviceInfo;
+            try
+            {
+                _interface.Connect(Configuration.ipAddress, Configuration.port);
 
-            DeviceInfo deviceInfo = _interface.GetDeviceInfo();
+                deviceInfo = _interface.GetDeviceInfo();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
             SerialNumber = deviceInfo.SerialNumber;
             ModelNumber = deviceInfo.Model;
 
