@@ -283,6 +283,7 @@ namespace Galtefen.JSMS.Business.Data
                 if (img == null) return null;
                 var imageStream = new MemoryStream();
                 img.Save(imageStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                img.Dispose();
                 // Rewind so the caller reads the stream from the first byte instead of from the
                 // end.
                 imageStream.Position = 0;
