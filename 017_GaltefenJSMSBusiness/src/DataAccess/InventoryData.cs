@@ -122,8 +122,8 @@ namespace Galtefen.JSMS.Business.DataAccess
 
 
         /// <summary>
-        /// Either filter can be null, and a null filter is not applied. The vendor filter is only
-        /// applied when every vendor at the location has the requested id. Otherwise all stock rows
+        /// Either filter can be null, and a null filter is not applied. The vendor filter is
+        /// applied when the location stocks the requested vendor. Otherwise all stock rows
         /// are returned unfiltered.
         /// </summary>
         public IEnumerable<CurrentProductInventory> GetAllProductsForTask(int? productLocationId,int? vendorId = null)
@@ -142,7 +142,7 @@ namespace Galtefen.JSMS.Business.DataAccess
 
             if (vendorId.HasValue)
             {
-                if (supportedVendorIds.Any(x=> x != vendorId.Value))
+                if (!supportedVendorIds.Contains(vendorId.Value))
                 {
                     return returnedData;
                 }
