@@ -21,7 +21,7 @@ namespace Galtefen.JSMS.Business.DataAccess
 
         public static ProductDataProvider getInstance(AppSession sess)
         {
-            return new ProductDataProvider { dataLayer = sess.dataLayer };
+            return new ProductDataProvider { dataLayer = sess.dataLayer, xpoSession = new Session(sess.dataLayer) };
         }
 
         public static ProductDataProvider getInstance(Session sess)
