@@ -126,6 +126,24 @@ namespace Charm.Tests.ServerServices
         }
 
         [Fact]
+        public void TheCountListOfALocationDatesAProductNeverCountedAtTheFallbackDay()
+        {
+            int locationId;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var location = new ProductLocation(uow) { description = "Count room" };
+                var product = new Product(uow) { styleNumber = "BROOCH", title = "Brooch", price = 30m, cost = 15m };
+                uow.CommitChanges();
+                new CurrentProductInventory(uow) { id = product.id + "-" + location.id, product = product, productLocation = location, qtyOnHand = 2 };
+                uow.CommitChanges();
+                locationId = location.id;
+            }
+
+            var row = Assert.Single(InventoryReportDataProvider.getInstance(Session).getAssignedForCountByLocation(locationId));
+            Assert.Equal(new DateTime(2011, 1, 1), row.lastCountDate);
+        }
+
+        [Fact]
         public void TheStoreReceiptOfASaleIsFilledWithItsNumberLinesAndTotals()
         {
             using (var uow = Session.BeginUnitOfWork())

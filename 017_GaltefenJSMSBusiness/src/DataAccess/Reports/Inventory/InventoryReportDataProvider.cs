@@ -536,7 +536,7 @@ select
                         ProductId = invenory.product.id,
                         LastCountDate = invenory.lastTimeInventoried ?? new DateTime(2011, 1, 1)
                     });
-                return lastInventories;
+                return lastInventories.ToList();
             }
         }
 
@@ -582,7 +582,7 @@ select
                 {
                     locationId = ia.productLocation.id,
                     productId = ia.product.id,
-                    lastCountDate = (DateTime)ia.lastTimeInventoried,
+                    lastCountDate = ia.lastTimeInventoried ?? new DateTime(2011, 1, 1),
                     cost = ia.cost,
                     qty = ia.qtyOnHand + ia.qtyOnHandReserved,
                     lastManualInventory = ia.lastManualInventory.ToString(),
