@@ -1,3 +1,4 @@
+using System;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Model.Admin.Security;
@@ -10,9 +11,10 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports
     /// <summary>
     /// Holds one XPO session for report queries.
     /// </summary>
-    public class MsSqlReportDataProvider
+    public class MsSqlReportDataProvider : IDisposable
     {
         private Session _session;
+        private bool _ownsSession;
 
         public MsSqlReportDataProvider(Session s)
         {
@@ -26,6 +28,16 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports
         public MsSqlReportDataProvider(Business.Services.Framework.Services.Security.AppSession s)
         {
             this._session = new Session(s.dataLayer); 
+            this._ownsSession = true;
+        }
+
+        public void Dispose()
+        {
+            if (_ownsSession && _session != null)
+            {
+                _session.Dispose();
+                _session = null;
+            }
         }
     }
 
