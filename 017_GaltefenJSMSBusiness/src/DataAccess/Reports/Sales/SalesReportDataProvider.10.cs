@@ -104,24 +104,24 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
 
                 }
 
-                // Ranks are dense: equal values share a rank and the next value takes the next
-                // number. For example, ads of 50, 50 and 40 rank 1, 1 and 2.
-                var rankAds = employeeRankings.GroupBy(s => s.ads).OrderByDescending(group => group.Key).SelectMany((group, index) => group.Select(s => new { Name = s.name, Total = s.ads, UserId = s.employee, Rank = index + 1 }));
+                // Equal values share a rank and the next value skips the shared places. For
+                // example, ads of 50, 50 and 40 rank 1, 1 and 3.
+                var rankAds = employeeRankings.GroupBy(s => s.ads).OrderByDescending(group => group.Key).SelectMany((group, index) => group.Select(s => new { Name = s.name, Total = s.ads, UserId = s.employee, Rank = employeeRankings.Count(x => x.ads > s.ads) + 1 }));
                 foreach (var rankAdsL in rankAds) {
                     employeeRankings.FirstOrDefault(s => s.employee == rankAdsL.UserId).adsRanking = rankAdsL.Rank;
                 }
 
-                var rankUpts = employeeRankings.GroupBy(s => s.upt).OrderByDescending(group => group.Key).SelectMany((group, index) => group.Select(s => new { Name = s.name, Total = s.upt, UserId = s.employee, Rank = index + 1 }));
+                var rankUpts = employeeRankings.GroupBy(s => s.upt).OrderByDescending(group => group.Key).SelectMany((group, index) => group.Select(s => new { Name = s.name, Total = s.upt, UserId = s.employee, Rank = employeeRankings.Count(x => x.upt > s.upt) + 1 }));
                 foreach (var rankUptsL in rankUpts) {
                     employeeRankings.FirstOrDefault(s => s.employee == rankUptsL.UserId).uptRanking = rankUptsL.Rank;
                 }
 
-                var rankAurs = employeeRankings.GroupBy(s => s.aur).OrderByDescending(group => group.Key).SelectMany((group, index) => group.Select(s => new { Name = s.name, Total = s.aur, UserId = s.employee, Rank = index + 1 }));
+                var rankAurs = employeeRankings.GroupBy(s => s.aur).OrderByDescending(group => group.Key).SelectMany((group, index) => group.Select(s => new { Name = s.name, Total = s.aur, UserId = s.employee, Rank = employeeRankings.Count(x => x.aur > s.aur) + 1 }));
                 foreach (var rankAursL in rankAurs) {
                     employeeRankings.FirstOrDefault(s => s.employee == rankAursL.UserId).aurRanking = rankAursL.Rank;
                 }
 
-                var rankSales = employeeRankings.GroupBy(s => s.netSales).OrderByDescending(group => group.Key).SelectMany((group, index) => group.Select(s => new { Name = s.name, Total = s.netSales, UserId = s.employee, Rank = index + 1 }));
+                var rankSales = employeeRankings.GroupBy(s => s.netSales).OrderByDescending(group => group.Key).SelectMany((group, index) => group.Select(s => new { Name = s.name, Total = s.netSales, UserId = s.employee, Rank = employeeRankings.Count(x => x.netSales > s.netSales) + 1 }));
                 foreach (var rankSalesL in rankSales) {
                     employeeRankings.FirstOrDefault(s => s.employee == rankSalesL.UserId).salesRanking = rankSalesL.Rank;
                 }
@@ -188,7 +188,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
                     employeeRankings.ElementAt(n).totalRanking = n + 1;
                 }
 
-                // Totals are ranked densely, like each measure, so employees with equal totals
+                // Totals are ranked densely, so employees with equal totals
                 // share a rank.
                 var rankT = employeeRankings.GroupBy(s => s.totalPoints).OrderByDescending(group => group.Key).SelectMany((group, index) => group.Select(s => new { Name = s.name, Total = s.totalPoints, UserId = s.employee, Rank = index + 1 }));
                 foreach (var rankTL in rankT) {
