@@ -35,7 +35,7 @@ namespace Charm.Tests.ServerServices
         private AppSession Session => _fixture.AppState.systemSession;
 
         /// <summary>A product sold once in cash, as the retail screen and payments wizard do; the payment posts the invoice.</summary>
-        private Invoice SellInCash(string title, decimal price, int qty)
+        private Invoice SellInCash(string title, decimal price, int qty, decimal? cost = null)
         {
             var settings = new SettingsCoordinator(Session);
             settings.system.setSetting("system.tax.percent", "0.10");
@@ -48,7 +48,7 @@ namespace Charm.Tests.ServerServices
                     new ProductLocationDefault(uow) { location = new ProductLocation(uow) { description = "Floor" }, type = DefaultLocationType.Invoice };
                 if (!uow.Query<TenderType>().Any(t => t.Code == "CASH"))
                     new TenderType(uow) { Code = "CASH", Title = "Cash", SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.cash, Active = true };
-                var p = new Product(uow) { styleNumber = title.ToUpper(), title = title, price = price, cost = price / 2, Taxable = true };
+                var p = new Product(uow) { styleNumber = title.ToUpper(), title = title, price = price, cost = cost ?? price / 2, Taxable = true };
                 uow.CommitChanges();
                 productId = p.id;
             }
@@ -123,6 +123,20 @@ namespace Charm.Tests.ServerServices
             Assert.Equal("RING", ring.styleNumber);
             Assert.Equal(1, chain.qtySold);
             Assert.True(top.IndexOf(ring) < top.IndexOf(chain));
+        }
+
+        [Fact]
+        public void TheVendorSummaryGivesTheProfitPerShelfInch()
+        {
+            SellInCash("Anklet", 100m, 2, 30m);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                uow.Query<Product>().Single(p => p.styleNumber == "ANKLET").vendor = new ProductVendor(uow) { name = "Anklet maker", linearInch = 10m };
+                uow.CommitChanges();
+            }
+
+            var anklets = SalesReportDataProvider.getInstance(Session).getSalesByVendorSummary(DateTime.Today, DateTime.Today, true).Single(v => v.vendorName == "Anklet maker");
+            Assert.Equal(14m, anklets.profitPerLinearInch);
         }
 
         [Fact]

@@ -48,7 +48,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
 					totalProfit = grpd.Sum(g => g.total) - grpd.Sum(g => g.cost * g.qty),
 					linearInch = grpd.Key.vendorLI,
 					salesPerLinearInch = grpd.Key.vendorLI != 0 ? grpd.Sum(g => g.total) / grpd.Key.vendorLI : 0,
-					profitPerLinearInch = grpd.Key.vendorLI == 0 ? 0 : grpd.Sum(g => g.cost * g.qty) / grpd.Key.vendorLI,
+					profitPerLinearInch = grpd.Key.vendorLI == 0 ? 0 : (grpd.Sum(g => g.total) - grpd.Sum(g => g.cost * g.qty)) / grpd.Key.vendorLI,
 					qty = grpd.Sum(g => g.qty)
 				}).ToList();
 
