@@ -102,13 +102,13 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
             var employeePreviousData = getSalesByEmployee(previousStartDate, previousEndDate, true, 0, false);
             using (var uow = new UnitOfWork(dataLayer)) {
                 // Loads every user's name and id once, so names are resolved in memory rather than
-                // by a query per row. A user id that has sales but no matching user here makes
-                // FirstOrDefault return null, and reading .name then throws.
+                // by a query per row. A user id that has sales but no matching user here gets a
+                // null name.
                 List<UserList> employeeList = new XPQuery<Galtefen.JSMS.Business.Model.Admin.Security.User>(uow).Select(usr => new UserList { name = usr.Name, id = usr.id }).ToList();
                 foreach (ReportEmployeeTotal rvst in employeeData) {
                     var currentAndPrevious = new ReportEmployeeCurrentAndPreviousSalesTotal() {
                         employeeId = rvst.userId,
-                        employeeName = rvst.userId != 0 ? employeeList.FirstOrDefault(usr => usr.id == rvst.userId).name : "Online Sales",
+                        employeeName = rvst.userId != 0 ? employeeList.Where(usr => usr.id == rvst.userId).Select(usr => usr.name).FirstOrDefault() : "Online Sales",
                         currentTotalProfit = rvst.totalProfit,
                         currentTotalSales = rvst.total,
                         CurrentAverageTicket = rvst.averageTicket
@@ -123,7 +123,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
                     if (cAndP != null) {
                         cAndP.employeeId = cAndP.employeeId;
                         if (cAndP.employeeId != 0) {
-                            cAndP.employeeName = employeeList.FirstOrDefault(usr => usr.id == cAndP.employeeId).name;
+                            cAndP.employeeName = employeeList.Where(usr => usr.id == cAndP.employeeId).Select(usr => usr.name).FirstOrDefault();
                         } else {
                             // A current-period row for user id 0 is only removed when that id also
                             // appears in the previous period. A user-0 row that exists only in the
@@ -137,7 +137,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales {
                         cAndP = new ReportEmployeeCurrentAndPreviousSalesTotal();
                         cAndP.employeeId = pRvst.userId;
                         if (pRvst.userId != 0) {
-                            cAndP.employeeName = employeeList.FirstOrDefault(usr => usr.id == pRvst.userId).name;
+                            cAndP.employeeName = employeeList.Where(usr => usr.id == pRvst.userId).Select(usr => usr.name).FirstOrDefault();
                         } else {
                             noUserCandP = cAndP;
                         }
