@@ -81,13 +81,15 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                           && idc.invoiceDetail.Invoice.soldBy != null
                           && idc.invoiceDetail.widgetType == InvoiceDetail.WidgetType.Product
                           && idc.invoiceDetail.product.productType == ProductType.Physical
+                          && (vendorId == 0 || idc.invoiceDetail.product.vendor.id == vendorId)
                           && (!ignoreInvoiceTypeReturn || idc.invoiceDetail.Invoice.invoiceType != Invoice.InvoiceType.Return)
                           group idc by new { userName = (idc.commissionUser.Name) } into grpd
                           select new { userName = grpd.Key.userName, cnt = grpd.Sum(a => a.invoiceDetail.qty) }).ToList();
 
                 //add each persons hours worked
+                var endExclusive = endDate.Date.AddDays(1);
                 var q5 = (from ets in new XPQuery<ClockEntry>(uow)
-                          where ets.StartTimeStamp >= startDate.Date && ets.EndTimeStamp <= endDate.Date
+                          where ets.StartTimeStamp >= startDate.Date && ets.EndTimeStamp < endExclusive
                           group ets by new { userName = (ets.Employee.Name) } into grpd
                           select new { userName = grpd.Key.userName, hours = grpd.Sum(e => e.TotalMinutes / 60) }).ToList();
 
@@ -101,7 +103,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                 {
                     userName = "unknown",
                     total = sales.Sum(d => d.total),
-                    totalProfit = sales.Sum(g => g.total + (g.cost * Math.Abs(g.qty))),
+                    totalProfit = sales.Sum(g => g.total - (g.cost * g.qty)),
 
                 });
 
