@@ -138,9 +138,9 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
 
                     foreach (var grp in groups)
                     {
-                        // Each case assigns, not adds, and category names must match exactly.
-                        // Every unmatched name writes the same Other fields, so with two unknown
-                        // categories the later group overwrites the earlier.
+                        // Each named case assigns, and category names must match exactly.
+                        // Every unmatched name adds to the same Other fields, so all unknown
+                        // categories are summed together.
                         switch (grp.Key)
                         {
                             case "Moments Gold":
@@ -180,8 +180,8 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                                 _kpi.totalStories = grp.Sum(c => c.total);
                                 break;
                             default:
-                                _kpi.unitsOther = grp.Sum(c => c.qty);
-                                _kpi.totalOther = grp.Sum(c => c.total);
+                                _kpi.unitsOther += grp.Sum(c => c.qty);
+                                _kpi.totalOther += grp.Sum(c => c.total);
                                 break;
                         }
                     }
