@@ -28,8 +28,8 @@ namespace Galtefen.JSMS.Business.Database.Changes._12_7_0
 
             // CREATE PROCEDURE has to be the first statement in its batch, so it is sent as a
             // separate command. Table matching is by name only, so same-named tables in other
-            // schemas also match. Index drops are fixed to dbo. The cursor is never closed or
-            // deallocated. Each statement is printed before it runs.
+            // schemas also match. Index drops are fixed to dbo. The cursor is closed and
+            // deallocated at the end. Each statement is printed before it runs.
             Database.ExecuteNonQuery(
             @"
 
@@ -80,6 +80,9 @@ namespace Galtefen.JSMS.Business.Database.Changes._12_7_0
                 FETCH NEXT FROM dep_cursor 
                 INTO @dep_name, @type;
             END
+
+            CLOSE dep_cursor
+            DEALLOCATE dep_cursor
 ");
         }
 
