@@ -12,8 +12,8 @@ namespace Galtefen.JSMS.Business.Database.Changes._2013_07
         public override void Up()
         {
             Database.AddColumn("ProductKitMember", "price", DbType.Decimal);
-            // The new price column starts out empty, because values in the removed value column
-            // are not copied over.
+            // The new price column is filled from the value column before that column is removed.
+            Database.ExecuteNonQuery("UPDATE ProductKitMember SET price = value");
             Database.RemoveColumn("ProductKitMember", "value");
         }
 
