@@ -17,6 +17,7 @@ namespace Galtefen.JSMS.Application.Controls
     {
         private string _storeName = "";
         private string _title = "";
+        private Image _logo;
 
         public JSMSGridControl() : base()
         {
@@ -87,7 +88,14 @@ namespace Galtefen.JSMS.Application.Controls
 
         void Link_CreateMarginalHeaderArea(object sender, CreateAreaEventArgs e)
         {
-            Image image = Image.FromFile(@"..\..\ReportLogo3.png");
+            if (_logo == null)
+            {
+                using (Image file = Image.FromFile(@"..\..\ReportLogo3.png"))
+                {
+                    _logo = new Bitmap(file);
+                }
+            }
+            Image image = _logo;
             BrickGraphics graph = e.Graph;
             graph.BackColor = Color.White;
             graph.Font = new Font("Arial", 8);
