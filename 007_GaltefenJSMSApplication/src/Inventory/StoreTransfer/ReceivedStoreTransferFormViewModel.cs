@@ -256,13 +256,15 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
 
                     if (Adjustment != null)
                     {
+                        var remainingDetails = Adjustment.Details.ToList();
                         foreach (var det in StoreTransferOrder.receivedOrderDetails)
                         {
                             // Rebuilds per-line display values from the posted adjustment.
-                            // QtyAdjusted sums every adjustment line for the same product, so
-                            // duplicate product lines on the order each show the total for that
-                            // product.
-                            det.QtyAdjusted = Adjustment.Details.Where(p => p.Product == det.product).Sum(p => p.QtyOnHandAdjustment);
+                            // Each line takes the next unused adjustment line for its product, in
+                            // order, so a product listed twice is not counted twice.
+                            var matched = remainingDetails.Where(p => p.Product == det.product).Take(1).ToList();
+                            remainingDetails.RemoveAll(matched.Contains);
+                            det.QtyAdjusted = matched.Sum(p => p.QtyOnHandAdjustment);
                             // ActuallyReceived adds the adjustment back onto qtyreceived. With 10
                             // ordered and 8 received, submit stored qtyreceived as 10 and adjusted
                             // -2, so this shows 8 again.
