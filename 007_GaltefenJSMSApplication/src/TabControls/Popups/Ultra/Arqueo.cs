@@ -78,6 +78,7 @@ namespace Galtefen.JSMS.Application.TabControls.Popups.Ultra
             _uow = appSession.BeginUnitOfWork();
             _date = date;
             InitializeComponent();
+            this.FormClosed += (s, args) => _uow.Dispose();
         }
 
         /// <summary>
