@@ -20,6 +20,7 @@ namespace Galtefen.JSMS.Application.TabControls.Popups
             _appSession = appSession;
             _uow = appSession.BeginUnitOfWork();
             InitializeComponent();
+            this.FormClosed += (s, args) => _uow.Dispose();
             // Overrides the fixed date set in the designer with today at midnight.
             this.txtFechaCierre.Value = DateTime.Today;
         }
