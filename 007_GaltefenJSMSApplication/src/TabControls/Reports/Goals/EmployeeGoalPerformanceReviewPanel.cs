@@ -66,6 +66,7 @@ namespace Galtefen.JSMS.Application.TabControls.Reports.Goals
             _uow = AppSession.BeginUnitOfWork();
 
             InitializeComponent();
+            Disposed += (s, e) => _uow.Dispose();
             FormatStyleColumns(1, bgcPercentToADSGoal, bgcPercentToUPTGoal, bgcPercentToAURGoal, bgcEmployeeStretchPercentToSalesGoal, bgcEmployeeStretchPercentToADSGoal, bgcEmployeeStretchPercentToUPTGoal, bgcEmployeeStretchPercentToAURGoal);
             FormatStyleColumns(2, bgcPercentOfGoal, bgcGoalPercentOverLY, bgcStretchPercentOfGoal);
 
