@@ -590,7 +590,7 @@ Options:
                         ServiceLocator.Resolve<ReplicationV3Store2CloudRunner>().CheckAndRunIfNeeded().Wait();
                         Console.WriteLine(@" --- Done Running, hit enter to run again or 'q' to exit");
                         lastResponse = Console.ReadLine();
-                    } while (lastResponse.ToLower() != "q");
+                    } while (lastResponse != null && lastResponse.ToLower() != "q");
                     // The app state is marked as shutting down only after the interactive loop
                     // ends.
                     appState.SetShuttingDown();
