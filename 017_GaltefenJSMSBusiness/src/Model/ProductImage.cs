@@ -114,6 +114,7 @@ namespace Galtefen.JSMS.Business.Model
             }
             MemoryStream stream = new MemoryStream();
             image.Save(stream, format);
+            image.Dispose();
             stream.Position = 0;
 
             return stream.ToArray();
