@@ -28,7 +28,7 @@ namespace Galtefen.Verifone.DeviceInterface.Responses
             get
             {
                 decimal result;
-                decimal.TryParse(ElementValue("/RESPONSE/TRANS_AMOUNT"), out result);
+                decimal.TryParse(ElementValue("/RESPONSE/TRANS_AMOUNT"), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result);
                 return result;
             }
         }
