@@ -76,7 +76,7 @@ namespace Galtefen.Verifone.PortalInterface.Responses
             get
             {
                 decimal value;
-                decimal.TryParse(GetValue("TRANS_AMOUNT"), out value);
+                decimal.TryParse(GetValue("TRANS_AMOUNT"), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value);
                 return value;
             }
         }
