@@ -51,11 +51,11 @@ namespace Galtefen.Verifone.DeviceInterface.Commands
             var xml = base.AsXDocument();
             // "F2" always gives two decimals, so 12.5 becomes "12.50" and 3 becomes "3.00"; extra
             // digits are rounded.
-            xml.Root?.Add(new XElement("TRANS_AMOUNT", TransactionAmount.ToString("F2")));
+            xml.Root?.Add(new XElement("TRANS_AMOUNT", TransactionAmount.ToString("F2", System.Globalization.CultureInfo.InvariantCulture)));
             if (TipAmount.HasValue)
             {
                 // A zero tip is still sent as "0.00"; only a null tip is left out.
-                xml.Root?.Add(new XElement("TIP_AMOUNT", TipAmount.Value.ToString("F2")));
+                xml.Root?.Add(new XElement("TIP_AMOUNT", TipAmount.Value.ToString("F2", System.Globalization.CultureInfo.InvariantCulture)));
             }
             if (PaymentType != null)
             {
