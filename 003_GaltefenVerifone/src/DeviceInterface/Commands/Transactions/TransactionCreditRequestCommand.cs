@@ -27,7 +27,7 @@ namespace Galtefen.Verifone.DeviceInterface.Commands.Transactions
         {
             var xml = base.AsXDocument();
             // Always sent with two decimals; the sign of the amount is passed through as given.
-            xml.Root?.Add(new XElement("TRANS_AMOUNT", TransactionAmount.ToString("F2")));
+            xml.Root?.Add(new XElement("TRANS_AMOUNT", TransactionAmount.ToString("F2", System.Globalization.CultureInfo.InvariantCulture)));
             if (PaymentType != null)
             {
                 xml.Root?.Add(new XElement("PAYMENT_TYPE", PaymentType));
