@@ -37,7 +37,7 @@ namespace Galtefen.Verifone.DeviceInterface.Commands.Transactions
         {
             var xml = base.AsXDocument();
             // Always sent with two decimals, e.g. 7 becomes "7.00".
-            xml.Root?.Add(new XElement("TRANS_AMOUNT", TransactionAmount.ToString("F2")));
+            xml.Root?.Add(new XElement("TRANS_AMOUNT", TransactionAmount.ToString("F2", System.Globalization.CultureInfo.InvariantCulture)));
             if (PaymentType != null)
             {
                 xml.Root?.Add(new XElement("PAYMENT_TYPE", PaymentType));
