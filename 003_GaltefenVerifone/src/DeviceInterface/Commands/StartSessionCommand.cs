@@ -89,7 +89,7 @@ namespace Galtefen.Verifone.DeviceInterface.Commands
             {
                 // Sent as an 8-digit date, e.g. 5 March 2024 becomes "20240305"; the time of day
                 // is dropped.
-                xml.Root?.Add(new XElement("BUSINESSDATE", BusinessDate.Value.ToString("yyyyMMdd")));
+                xml.Root?.Add(new XElement("BUSINESSDATE", BusinessDate.Value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture)));
             }
             if (SwipeAhead)
             {
