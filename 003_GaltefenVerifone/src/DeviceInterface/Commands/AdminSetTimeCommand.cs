@@ -22,7 +22,7 @@ namespace Galtefen.Verifone.DeviceInterface.Commands
             var root = doc.Root;
             if (root == null) return doc;
             // Uses a 14-digit local format with a 24-hour clock, for example 20240105 then 134501.
-            root.Add(new XElement("TIME", Time.ToString("yyyyMMddHHmmss")));
+            root.Add(new XElement("TIME", Time.ToString("yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture)));
             return doc;
         }
     }
