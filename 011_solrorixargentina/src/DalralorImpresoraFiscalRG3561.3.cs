@@ -274,57 +274,56 @@ namespace solrorix.argentina
 					rta.RegDF.setNumeroInicial(int.Parse(CommandData.getAnswerTagValue("NumeroInicial")));
 					rta.RegDF.setNumeroFinal(int.Parse(CommandData.getAnswerTagValue("NumeroFinal")));
 					rta.RegDF.setCantidadCancelados(int.Parse(CommandData.getAnswerTagValue("CantidadCancelados")));
-					// Double.Parse uses the current thread culture. The decimal separator in the
-					// printer's answer must therefore match that culture, or values parse wrongly
-					// or throw FormatException.
-					rta.RegDF.setTotal(Double.Parse(CommandData.getAnswerTagValue("Total")));
-					rta.RegDF.setTotalExento(Double.Parse(CommandData.getAnswerTagValue("TotalExento")));
-					rta.RegDF.setTotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("TotalNoGravado")));
-					rta.RegDF.setTotalGravado(Double.Parse(CommandData.getAnswerTagValue("TotalGravado")));
-					rta.RegDF.setTotalIVA(Double.Parse(CommandData.getAnswerTagValue("TotalIVA")));
-					rta.RegDF.setTotalTributos(Double.Parse(CommandData.getAnswerTagValue("TotalTributos")));
-					rta.RegDF.setAlicuotaIVA_1(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_1")));
-					rta.RegDF.setMontoIVA_1(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_1")));
-					rta.RegDF.setAlicuotaIVA_2(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_2")));
-					rta.RegDF.setMontoIVA_2(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_2")));
-					rta.RegDF.setAlicuotaIVA_3(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_3")));
-					rta.RegDF.setMontoIVA_3(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_3")));
-					rta.RegDF.setAlicuotaIVA_4(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_4")));
-					rta.RegDF.setMontoIVA_4(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_4")));
-					rta.RegDF.setAlicuotaIVA_5(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_5")));
-					rta.RegDF.setMontoIVA_5(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_5")));
-					rta.RegDF.setAlicuotaIVA_6(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_6")));
-					rta.RegDF.setMontoIVA_6(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_6")));
-					rta.RegDF.setAlicuotaIVA_7(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_7")));
-					rta.RegDF.setMontoIVA_7(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_7")));
-					rta.RegDF.setAlicuotaIVA_8(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_8")));
-					rta.RegDF.setMontoIVA_8(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_8")));
-					rta.RegDF.setAlicuotaIVA_9(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_9")));
-					rta.RegDF.setMontoIVA_9(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_9")));
-					rta.RegDF.setAlicuotaIVA_10(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_10")));
-					rta.RegDF.setMontoIVA_10(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_10")));
+					// Double.Parse is given the invariant culture, so the printer's dot-decimal
+					// answer parses the same under any thread culture.
+					rta.RegDF.setTotal(Double.Parse(CommandData.getAnswerTagValue("Total"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setTotalExento(Double.Parse(CommandData.getAnswerTagValue("TotalExento"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setTotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("TotalNoGravado"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setTotalGravado(Double.Parse(CommandData.getAnswerTagValue("TotalGravado"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setTotalIVA(Double.Parse(CommandData.getAnswerTagValue("TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setTotalTributos(Double.Parse(CommandData.getAnswerTagValue("TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_1(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_1"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_1(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_1"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_2(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_2"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_2(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_2"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_3(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_3"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_3(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_3"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_4(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_4"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_4(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_4"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_5(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_5"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_5(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_5"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_6(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_6"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_6(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_6"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_7(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_7"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_7(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_7"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_8(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_8"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_8(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_8"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_9(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_9"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_9(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_9"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_10(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_10"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_10(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_10"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo1(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo1")));
-					rta.RegDF.setImporteTributo1(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo1")));
+					rta.RegDF.setImporteTributo1(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo1"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo2(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo2")));
-					rta.RegDF.setImporteTributo2(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo2")));
+					rta.RegDF.setImporteTributo2(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo2"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo3(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo3")));
-					rta.RegDF.setImporteTributo3(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo3")));
+					rta.RegDF.setImporteTributo3(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo3"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo4(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo4")));
-					rta.RegDF.setImporteTributo4(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo4")));
+					rta.RegDF.setImporteTributo4(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo4"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo5(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo5")));
-					rta.RegDF.setImporteTributo5(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo5")));
+					rta.RegDF.setImporteTributo5(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo5"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo6(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo6")));
-					rta.RegDF.setImporteTributo6(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo6")));
+					rta.RegDF.setImporteTributo6(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo6"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo7(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo7")));
-					rta.RegDF.setImporteTributo7(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo7")));
+					rta.RegDF.setImporteTributo7(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo7"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo8(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo8")));
-					rta.RegDF.setImporteTributo8(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo8")));
+					rta.RegDF.setImporteTributo8(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo8"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo9(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo9")));
-					rta.RegDF.setImporteTributo9(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo9")));
+					rta.RegDF.setImporteTributo9(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo9"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo10(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo10")));
-					rta.RegDF.setImporteTributo10(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo10")));
+					rta.RegDF.setImporteTributo10(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo10"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo11(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo11")));
-					rta.RegDF.setImporteTributo11(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo11")));
+					rta.RegDF.setImporteTributo11(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo11"), System.Globalization.CultureInfo.InvariantCulture));
 				}
 				// The DNFH record carries a range and a Total, but none of the VAT or tax
 				// breakdown.
@@ -333,7 +332,7 @@ namespace solrorix.argentina
 					rta.RegDNFH.setCodigoComprobante(fromStringToTiposComprobante(CommandData.getAnswerTagValue("CodigoComprobante")));
 					rta.RegDNFH.setNumeroInicial(int.Parse(CommandData.getAnswerTagValue("NumeroInicial")));
 					rta.RegDNFH.setNumeroFinal(int.Parse(CommandData.getAnswerTagValue("NumeroFinal")));
-					rta.RegDNFH.setTotal(Double.Parse(CommandData.getAnswerTagValue("Total")));
+					rta.RegDNFH.setTotal(Double.Parse(CommandData.getAnswerTagValue("Total"), System.Globalization.CultureInfo.InvariantCulture));
 				}
 				// The non-accumulating DNFH record reads only the type and number range. No total
 				// is read, because none is accumulated.
@@ -349,13 +348,13 @@ namespace solrorix.argentina
 				{
 					rta.RegGlobal.setDF_CantidadCancelados(int.Parse(CommandData.getAnswerTagValue("DF_CantidadCancelados")));
 					rta.RegGlobal.setDF_CantidadEmitidos(int.Parse(CommandData.getAnswerTagValue("DF_CantidadEmitidos")));
-					rta.RegGlobal.setDF_Total(Double.Parse(CommandData.getAnswerTagValue("DF_Total")));
-					rta.RegGlobal.setDF_TotalExento(Double.Parse(CommandData.getAnswerTagValue("DF_TotalExento")));
-					rta.RegGlobal.setDF_TotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalNoGravado")));
-					rta.RegGlobal.setDF_TotalGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalGravado")));
-					rta.RegGlobal.setDF_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("DF_TotalIVA")));
-					rta.RegGlobal.setDF_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("DF_TotalTributos")));
-					rta.RegGlobal.setDNFH_Total(Double.Parse(CommandData.getAnswerTagValue("DNFH_Total")));
+					rta.RegGlobal.setDF_Total(Double.Parse(CommandData.getAnswerTagValue("DF_Total"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDF_TotalExento(Double.Parse(CommandData.getAnswerTagValue("DF_TotalExento"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDF_TotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalNoGravado"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDF_TotalGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalGravado"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDF_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("DF_TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDF_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("DF_TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDNFH_Total(Double.Parse(CommandData.getAnswerTagValue("DNFH_Total"), System.Globalization.CultureInfo.InvariantCulture));
 				}
 			}
 			catch (DalralorException e)
@@ -389,62 +388,62 @@ namespace solrorix.argentina
 					rta.RegDF.setNumeroInicial(int.Parse(CommandData.getAnswerTagValue("NumeroInicial")));
 					rta.RegDF.setNumeroFinal(int.Parse(CommandData.getAnswerTagValue("NumeroFinal")));
 					rta.RegDF.setCantidadCancelados(int.Parse(CommandData.getAnswerTagValue("CantidadCancelados")));
-					// Double.Parse here also depends on the current culture's decimal separator.
-					rta.RegDF.setTotal(Double.Parse(CommandData.getAnswerTagValue("Total")));
-					rta.RegDF.setTotalExento(Double.Parse(CommandData.getAnswerTagValue("TotalExento")));
-					rta.RegDF.setTotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("TotalNoGravado")));
-					rta.RegDF.setTotalGravado(Double.Parse(CommandData.getAnswerTagValue("TotalGravado")));
-					rta.RegDF.setTotalIVA(Double.Parse(CommandData.getAnswerTagValue("TotalIVA")));
-					rta.RegDF.setTotalTributos(Double.Parse(CommandData.getAnswerTagValue("TotalTributos")));
-					rta.RegDF.setAlicuotaIVA_1(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_1")));
-					rta.RegDF.setMontoIVA_1(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_1")));
-					rta.RegDF.setAlicuotaIVA_2(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_2")));
-					rta.RegDF.setMontoIVA_2(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_2")));
-					rta.RegDF.setAlicuotaIVA_3(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_3")));
-					rta.RegDF.setMontoIVA_3(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_3")));
-					rta.RegDF.setAlicuotaIVA_4(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_4")));
-					rta.RegDF.setMontoIVA_4(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_4")));
-					rta.RegDF.setAlicuotaIVA_5(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_5")));
-					rta.RegDF.setMontoIVA_5(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_5")));
-					rta.RegDF.setAlicuotaIVA_6(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_6")));
-					rta.RegDF.setMontoIVA_6(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_6")));
-					rta.RegDF.setAlicuotaIVA_7(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_7")));
-					rta.RegDF.setMontoIVA_7(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_7")));
-					rta.RegDF.setAlicuotaIVA_8(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_8")));
-					rta.RegDF.setMontoIVA_8(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_8")));
-					rta.RegDF.setAlicuotaIVA_9(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_9")));
-					rta.RegDF.setMontoIVA_9(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_9")));
-					rta.RegDF.setAlicuotaIVA_10(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_10")));
-					rta.RegDF.setMontoIVA_10(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_10")));
+					// Double.Parse here also uses the invariant culture.
+					rta.RegDF.setTotal(Double.Parse(CommandData.getAnswerTagValue("Total"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setTotalExento(Double.Parse(CommandData.getAnswerTagValue("TotalExento"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setTotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("TotalNoGravado"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setTotalGravado(Double.Parse(CommandData.getAnswerTagValue("TotalGravado"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setTotalIVA(Double.Parse(CommandData.getAnswerTagValue("TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setTotalTributos(Double.Parse(CommandData.getAnswerTagValue("TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_1(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_1"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_1(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_1"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_2(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_2"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_2(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_2"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_3(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_3"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_3(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_3"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_4(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_4"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_4(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_4"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_5(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_5"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_5(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_5"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_6(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_6"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_6(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_6"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_7(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_7"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_7(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_7"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_8(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_8"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_8(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_8"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_9(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_9"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_9(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_9"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setAlicuotaIVA_10(Double.Parse(CommandData.getAnswerTagValue("AlicuotaIVA_10"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegDF.setMontoIVA_10(Double.Parse(CommandData.getAnswerTagValue("MontoIVA_10"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo1(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo1")));
-					rta.RegDF.setImporteTributo1(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo1")));
+					rta.RegDF.setImporteTributo1(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo1"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo2(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo2")));
-					rta.RegDF.setImporteTributo2(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo2")));
+					rta.RegDF.setImporteTributo2(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo2"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo3(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo3")));
-					rta.RegDF.setImporteTributo3(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo3")));
+					rta.RegDF.setImporteTributo3(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo3"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo4(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo4")));
-					rta.RegDF.setImporteTributo4(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo4")));
+					rta.RegDF.setImporteTributo4(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo4"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo5(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo5")));
-					rta.RegDF.setImporteTributo5(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo5")));
+					rta.RegDF.setImporteTributo5(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo5"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo6(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo6")));
-					rta.RegDF.setImporteTributo6(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo6")));
+					rta.RegDF.setImporteTributo6(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo6"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo7(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo7")));
-					rta.RegDF.setImporteTributo7(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo7")));
+					rta.RegDF.setImporteTributo7(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo7"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo8(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo8")));
-					rta.RegDF.setImporteTributo8(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo8")));
+					rta.RegDF.setImporteTributo8(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo8"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo9(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo9")));
-					rta.RegDF.setImporteTributo9(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo9")));
+					rta.RegDF.setImporteTributo9(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo9"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo10(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo10")));
-					rta.RegDF.setImporteTributo10(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo10")));
+					rta.RegDF.setImporteTributo10(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo10"), System.Globalization.CultureInfo.InvariantCulture));
 					rta.RegDF.setCodigoTributo11(fromStringToTiposTributos(CommandData.getAnswerTagValue("CodigoTributo11")));
-					rta.RegDF.setImporteTributo11(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo11")));
+					rta.RegDF.setImporteTributo11(Double.Parse(CommandData.getAnswerTagValue("ImporteTributo11"), System.Globalization.CultureInfo.InvariantCulture));
 				}
 				if (rta.getRegistro() == TiposDeRegistroInforme.REGISTRO_DETALLADO_DNFH)
 				{
 					rta.RegDNFH.setCodigoComprobante(fromStringToTiposComprobante(CommandData.getAnswerTagValue("CodigoComprobante")));
 					rta.RegDNFH.setNumeroInicial(int.Parse(CommandData.getAnswerTagValue("NumeroInicial")));
 					rta.RegDNFH.setNumeroFinal(int.Parse(CommandData.getAnswerTagValue("NumeroFinal")));
-					rta.RegDNFH.setTotal(Double.Parse(CommandData.getAnswerTagValue("Total")));
+					rta.RegDNFH.setTotal(Double.Parse(CommandData.getAnswerTagValue("Total"), System.Globalization.CultureInfo.InvariantCulture));
 				}
 				if (rta.getRegistro() == TiposDeRegistroInforme.REGISTRO_DETALLADO_DNFH_NO_ACUM)
 				{
@@ -456,13 +455,13 @@ namespace solrorix.argentina
 				{
 					rta.RegGlobal.setDF_CantidadCancelados(int.Parse(CommandData.getAnswerTagValue("DF_CantidadCancelados")));
 					rta.RegGlobal.setDF_CantidadEmitidos(int.Parse(CommandData.getAnswerTagValue("DF_CantidadEmitidos")));
-					rta.RegGlobal.setDF_Total(Double.Parse(CommandData.getAnswerTagValue("DF_Total")));
-					rta.RegGlobal.setDF_TotalExento(Double.Parse(CommandData.getAnswerTagValue("DF_TotalExento")));
-					rta.RegGlobal.setDF_TotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalNoGravado")));
-					rta.RegGlobal.setDF_TotalGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalGravado")));
-					rta.RegGlobal.setDF_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("DF_TotalIVA")));
-					rta.RegGlobal.setDF_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("DF_TotalTributos")));
-					rta.RegGlobal.setDNFH_Total(Double.Parse(CommandData.getAnswerTagValue("DNFH_Total")));
+					rta.RegGlobal.setDF_Total(Double.Parse(CommandData.getAnswerTagValue("DF_Total"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDF_TotalExento(Double.Parse(CommandData.getAnswerTagValue("DF_TotalExento"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDF_TotalNoGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalNoGravado"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDF_TotalGravado(Double.Parse(CommandData.getAnswerTagValue("DF_TotalGravado"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDF_TotalIVA(Double.Parse(CommandData.getAnswerTagValue("DF_TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDF_TotalTributos(Double.Parse(CommandData.getAnswerTagValue("DF_TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
+					rta.RegGlobal.setDNFH_Total(Double.Parse(CommandData.getAnswerTagValue("DNFH_Total"), System.Globalization.CultureInfo.InvariantCulture));
 				}
 			}
 			catch (DalralorException e)
