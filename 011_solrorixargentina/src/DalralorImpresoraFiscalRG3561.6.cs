@@ -32,31 +32,31 @@ namespace solrorix.argentina
 
 				//Retorno de datos
 				oRespuestaConsultarInformacionAritmetica = new DalralorImpresoraFiscalRG3561.RespuestaConsultarInformacionAritmetica();
-				// Each numeric tag goes through Double.Parse, which uses the current thread
-				// culture. If a tag value is missing or badly formed, Parse throws a .NET
+				// Each numeric tag goes through Double.Parse with the invariant culture. If a tag
+				// value is missing or badly formed, Parse throws a .NET
 				// exception rather than a DalralorException. That exception passes the catch below
 				// unchanged and leaves the response half filled and unreturned.
-				oRespuestaConsultarInformacionAritmetica.setCantidad(Double.Parse(CommandData.getAnswerTagValue("Cantidad")));
-				oRespuestaConsultarInformacionAritmetica.setPrecioUnitarioBase(Double.Parse(CommandData.getAnswerTagValue("PrecioUnitarioBase")));
-				oRespuestaConsultarInformacionAritmetica.setPrecioUnitarioTotal(Double.Parse(CommandData.getAnswerTagValue("PrecioUnitarioTotal")));
+				oRespuestaConsultarInformacionAritmetica.setCantidad(Double.Parse(CommandData.getAnswerTagValue("Cantidad"), System.Globalization.CultureInfo.InvariantCulture));
+				oRespuestaConsultarInformacionAritmetica.setPrecioUnitarioBase(Double.Parse(CommandData.getAnswerTagValue("PrecioUnitarioBase"), System.Globalization.CultureInfo.InvariantCulture));
+				oRespuestaConsultarInformacionAritmetica.setPrecioUnitarioTotal(Double.Parse(CommandData.getAnswerTagValue("PrecioUnitarioTotal"), System.Globalization.CultureInfo.InvariantCulture));
 				// An unrecognised or absent IVA condition becomes NO_GRAVADO without any error, so
 				// the caller cannot tell it apart from a real "NoGravado" answer.
 				oRespuestaConsultarInformacionAritmetica.setCondicionIVA(fromStringToCondicionesIVA(CommandData.getAnswerTagValue("CondicionIVA")));
-				oRespuestaConsultarInformacionAritmetica.setTasaIVA(Double.Parse(CommandData.getAnswerTagValue("TasaIVA")));
-				oRespuestaConsultarInformacionAritmetica.setMontoIVA(Double.Parse(CommandData.getAnswerTagValue("MontoIVA")));
-				oRespuestaConsultarInformacionAritmetica.setMontoImpuestosInternos(Double.Parse(CommandData.getAnswerTagValue("MontoImpuestosInternos")));
+				oRespuestaConsultarInformacionAritmetica.setTasaIVA(Double.Parse(CommandData.getAnswerTagValue("TasaIVA"), System.Globalization.CultureInfo.InvariantCulture));
+				oRespuestaConsultarInformacionAritmetica.setMontoIVA(Double.Parse(CommandData.getAnswerTagValue("MontoIVA"), System.Globalization.CultureInfo.InvariantCulture));
+				oRespuestaConsultarInformacionAritmetica.setMontoImpuestosInternos(Double.Parse(CommandData.getAnswerTagValue("MontoImpuestosInternos"), System.Globalization.CultureInfo.InvariantCulture));
 				// Any text other than the known yes/no codes falls back to the converter's default
 				// and raises no error.
 				oRespuestaConsultarInformacionAritmetica.setImpuestosInternosFijos(fromStringToSiNo(CommandData.getAnswerTagValue("ImpuestosInternosFijos")));
-				oRespuestaConsultarInformacionAritmetica.setMontoBase(Double.Parse(CommandData.getAnswerTagValue("MontoBase")));
-				oRespuestaConsultarInformacionAritmetica.setMontoTotal(Double.Parse(CommandData.getAnswerTagValue("MontoTotal")));
+				oRespuestaConsultarInformacionAritmetica.setMontoBase(Double.Parse(CommandData.getAnswerTagValue("MontoBase"), System.Globalization.CultureInfo.InvariantCulture));
+				oRespuestaConsultarInformacionAritmetica.setMontoTotal(Double.Parse(CommandData.getAnswerTagValue("MontoTotal"), System.Globalization.CultureInfo.InvariantCulture));
 				// The *Impreso amounts are read separately from the matching computed amounts
 				// above. Both sets are kept so a caller can compare what was calculated with what
 				// was printed.
-				oRespuestaConsultarInformacionAritmetica.setMontoIVAImpreso(Double.Parse(CommandData.getAnswerTagValue("MontoIVAImpreso")));
-				oRespuestaConsultarInformacionAritmetica.setMontoImpuestosInternosImpreso(Double.Parse(CommandData.getAnswerTagValue("MontoImpuestosInternosImpreso")));
-				oRespuestaConsultarInformacionAritmetica.setMontoBaseImpreso(Double.Parse(CommandData.getAnswerTagValue("MontoBaseImpreso")));
-				oRespuestaConsultarInformacionAritmetica.setMontoTotalImpreso(Double.Parse(CommandData.getAnswerTagValue("MontoTotalImpreso")));
+				oRespuestaConsultarInformacionAritmetica.setMontoIVAImpreso(Double.Parse(CommandData.getAnswerTagValue("MontoIVAImpreso"), System.Globalization.CultureInfo.InvariantCulture));
+				oRespuestaConsultarInformacionAritmetica.setMontoImpuestosInternosImpreso(Double.Parse(CommandData.getAnswerTagValue("MontoImpuestosInternosImpreso"), System.Globalization.CultureInfo.InvariantCulture));
+				oRespuestaConsultarInformacionAritmetica.setMontoBaseImpreso(Double.Parse(CommandData.getAnswerTagValue("MontoBaseImpreso"), System.Globalization.CultureInfo.InvariantCulture));
+				oRespuestaConsultarInformacionAritmetica.setMontoTotalImpreso(Double.Parse(CommandData.getAnswerTagValue("MontoTotalImpreso"), System.Globalization.CultureInfo.InvariantCulture));
 			}
 			catch(DalralorException e)
 			{
