@@ -286,12 +286,12 @@ namespace GarneTix
                                                 // parametros[2] characters per line, 6 points apart.
                                                 // Each line is first cut at the limit, then
                                                 // shortened one character at a time until it ends in
-                                                // a space.
+                                                // a space; with no space in it, it is cut at the limit.
                                                 while (Strings.Len(textoArticulo) > Conversions.ToDouble(parametros[2]))
                                                 {
                                                     recorte = 0;
                                                     fragmento = Strings.Mid(textoArticulo, 1, Conversions.ToInteger(parametros[2]));
-                                                    while (Operators.CompareString(Strings.Mid(fragmento, Strings.Len(fragmento), 1), " ", false) != 0)
+                                                    while (Strings.Len(fragmento) > 0 && Operators.CompareString(Strings.Mid(fragmento, Strings.Len(fragmento), 1), " ", false) != 0)
                                                     {
                                                         recorte++;
                                                         // For example, with a limit of 10 and "abc defghij
@@ -299,11 +299,14 @@ namespace GarneTix
                                                         // characters).
                                                         fragmento = Strings.Mid(textoArticulo, 1, (int)Math.Round(Conversions.ToDouble(parametros[2]) - recorte));
                                                     }
-                                                    // Mid starts at the fragment's length, which is its
-                                                    // trailing space. The remainder therefore begins
-                                                    // with that space: in the example above it is "
-                                                    // defghij klm".
-                                                    textoArticulo = Strings.Mid(textoArticulo, Strings.Len(fragmento));
+                                                    if (Strings.Len(fragmento) == 0)
+                                                    {
+                                                        fragmento = Strings.Mid(textoArticulo, 1, Conversions.ToInteger(parametros[2]));
+                                                    }
+                                                    // Mid starts just after the fragment, so its
+                                                    // trailing space is left out: in the example above
+                                                    // the remainder is "defghij klm".
+                                                    textoArticulo = Strings.Mid(textoArticulo, Strings.Len(fragmento) + 1);
                                                     directContent.ShowTextAligned(Alineacion(parametros[3]), FormatText(fragmento, parametros[4]), Conversions.ToSingle(parametros[0]), posYArticulo, 0f);
                                                     posYArticulo -= 6;
                                                 }

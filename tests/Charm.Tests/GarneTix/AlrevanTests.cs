@@ -127,6 +127,26 @@ namespace Charm.Tests.GarneTix
         }
 
         [Fact]
+        public void CedibleCopyIsWrittenWhenTheArticleHasAWordWiderThanItsLine()
+        {
+            WriteCaf("33");
+            string plantilla = Path.Combine(root, "pv", "plantilla", "DTE.properties");
+            Encoding latin1 = Encoding.GetEncoding("ISO-8859-1");
+            string[] lines = File.ReadAllLines(plantilla, latin1);
+            for (int i = 0; i < lines.Length; i++)
+            {
+                if (lines[i].StartsWith("S_CESION_ARTICULO=")) lines[i] = "S_CESION_ARTICULO=330;88;70;IZQUIERDA;LETRA;" + new string('X', 80) + " recibido.";
+            }
+            File.WriteAllLines(plantilla, lines, latin1);
+
+            XmlDocument reply = Reply(new Alrevan(root).procesaXML(Rut, "33", Dte("33", 6)));
+
+            Assert.Equal("0", reply.SelectSingleNode("/ProcesaXML/Codigo").InnerText);
+            string pdf = reply.SelectSingleNode("/ProcesaXML/PDF").InnerText;
+            Assert.True(File.Exists(pdf.Substring(0, pdf.Length - 4) + "-cedible.pdf"));
+        }
+
+        [Fact]
         public void RefusesAnIssuerRutWithAWrongCheckDigit()
         {
             WriteCaf("33");
