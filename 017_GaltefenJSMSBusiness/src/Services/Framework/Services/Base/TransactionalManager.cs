@@ -175,6 +175,22 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Base
         {
             return _subTransactions != null && _subTransactions.Count > 0;
         }
+        private void disposeSubTransactions(bool commit = false)
+        {
+            if (_subTransactions == null)
+            {
+                return;
+            }
+            while (_subTransactions.Count > 0)
+            {
+                NestedUnitOfWork sub = _subTransactions.Pop();
+                if (commit)
+                {
+                    sub.CommitChanges();
+                }
+                sub.Dispose();
+            }
+        }
         #region IDisposable Members
 
         public virtual void commitChanges()
@@ -183,6 +199,8 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Base
             {
                 throw new System.Exception("isMerged");
             }
+            // Open sub-transactions are committed into their parents first, innermost first.
+            disposeSubTransactions(true);
             ((UnitOfWork)xpoSession).CommitChanges();
             // The session is disposed and cleared, so the manager cannot be used again and a later
             // Dispose does nothing.
@@ -196,12 +214,14 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Base
             {
                 throw new System.Exception("isMerged");
             }
+            disposeSubTransactions();
             xpoSession.Dispose();
             xpoSession = null;
         }
 
         public void Dispose()
         {
+            disposeSubTransactions();
             if (xpoSession != null)
             {
                 xpoSession.Dispose();
