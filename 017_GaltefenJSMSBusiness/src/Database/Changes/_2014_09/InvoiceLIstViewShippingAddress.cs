@@ -25,8 +25,8 @@ join InvoiceTransaction it on ip.invoicetransactionId = it.id
 join Invoice pi on pi.id = it.invoiceId
 where pi.id = i.id and ip.posted = 1
 ) as paymentTotal, 
-ISNULL(
-i.Total - (select SUM(amount) from InvoicePayment ip
+i.Total - ISNULL(
+(select SUM(amount) from InvoicePayment ip
 join InvoiceTransaction it on ip.invoicetransactionId = it.id
 join Invoice pi on pi.id = it.invoiceId
 where pi.id = i.id and ip.posted = 1
