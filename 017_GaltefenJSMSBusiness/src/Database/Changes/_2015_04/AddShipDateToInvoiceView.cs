@@ -23,12 +23,12 @@ join Invoice pi on pi.id = it.invoiceId
 where pi.id = i.id and ip.posted = 1
 ) as paymentTotal, 
 ISNULL(
-i.Total - (select SUM(amount) from InvoicePayment ip
+i.Total - ISNULL((select SUM(amount) from InvoicePayment ip
 join InvoiceTransaction it on ip.invoicetransactionId = it.id
 join Invoice pi on
  pi.id = it.invoiceId
 where pi.id = i.id and ip.posted = 1
-),0) as balance, um.Name as modifiedBy, um.Name as createdBy, isnull(us.name,'Split/None') as soldBy,
+),0),0) as balance, um.Name as modifiedBy, uc.Name as createdBy, isnull(us.name,'Split/None') as soldBy,
 fulfilledDate, i.modifiedTime, i.createdTime, isa.name as shippingAddressName, isa.address1 as
  shippingAddress1,
  (select top 1 timeStamp from InvoiceFulfillment where InvoiceFulfillment.invoiceId = i.id) shipDate
