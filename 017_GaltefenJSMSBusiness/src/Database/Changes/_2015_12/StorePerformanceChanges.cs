@@ -115,7 +115,7 @@ case when isnull(Invoices.cnt,0) = 0 then 0 else round(isnull(invoices.tot,0)/ca
 case when isnull(invoices.cnt,0) =0 then 0 else round(isnull(units.cnt,0)/cast(isnull(invoices.cnt,0) as decimal(10,4)),2) end as UPT,
 case when isnull(units.cnt,0) = 0 then 0 else round(isnull(invoices.tot,0)/cast(isnull(units.cnt,0) as decimal(10,4)),2) end as AUR,
 returns.tot as returns,
-case when isnull(invoices.tot,0) = 0 then 0 else returns.tot / (invoices.tot + returns.tot) end as returnRate
+case when isnull(invoices.tot,0) = 0 or invoices.tot + isnull(returns.tot,0) = 0 then 0 else isnull(returns.tot,0) / (invoices.tot + isnull(returns.tot,0)) end as returnRate
 
 from dbo.daterange('d',@startdate,@enddate) d  
 left outer join Traffic traffic on cast( traffic.rdate as date) = cast (d.IndividualDate as date)
