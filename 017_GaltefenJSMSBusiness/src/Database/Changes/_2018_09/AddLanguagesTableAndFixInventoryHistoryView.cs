@@ -20,8 +20,8 @@ namespace Galtefen.JSMS.Business.Database.Changes._2018_09
         {
             // The function always returns exactly one row of labels. Spanish labels are used only
             // when SystemSetting id 49 has a value starting with "es-"; if that row is missing,
-            // the English labels are used. In both branches textAdjustmentOther holds the same
-            // string. The view uses CROSS JOIN with Texts on every branch, so if the function
+            // the English labels are used. Each branch holds textAdjustmentOther in its own
+            // language. The view uses CROSS JOIN with Texts on every branch, so if the function
             // returned no row, the view would return no rows at all. The view uses UNION, not
             // UNION ALL, so identical rows are collapsed. Rows are split by which foreign key on
             // productInventoryLog is set. A log row that has more than one key set appears once
@@ -65,7 +65,7 @@ RETURNS @textTable TABLE
 			'Return - ',
 			'Adjustment Move',
 			'Items Received - RO#',
-			'Ajuste (Otro)';
+			'Adjustment Other';
 	
  END
  return 
@@ -318,7 +318,7 @@ RETURNS @textTable TABLE
 			'Return - ',
 			'Adjustment Move',
 			'Items Received - RO#',
-			'Ajuste (Otro)';
+			'Adjustment Other';
 	
  END
  return 
