@@ -72,7 +72,7 @@ SELECT id as productId, styleNumber, cost, title, price as retail, vendor as ven
 	isnull(qtyep.qty_ep,0) - isnull(qtybp.qty_bp,0)		as delta_qty,
 	iif(isnull(qtyep.TOTAL_COST,0)<0,0,isnull(qtyep.TOTAL_COST,0)) - iif(isnull(qtybp.total_cost,0)<0,0,isnull(qtybp.total_cost,0))	as delta_val,
 	CASE 
-		WHEN (ISNULL(QTY_EP,0) + ISNULL(QTY_BP,0))/2 =0 THEN 0
+		WHEN (ISNULL(QTY_EP,0) + ISNULL(QTY_BP,0)) =0 THEN 0
 		ELSE CAST(ISNULL(abs(invout.qty_out),0) as decimal(12,6)) / ((ISNULL(QTY_EP,0) + ISNULL(QTY_BP,0))/CAST(2 as decimal(12,6)))
 	END  AS Turn
 	 
