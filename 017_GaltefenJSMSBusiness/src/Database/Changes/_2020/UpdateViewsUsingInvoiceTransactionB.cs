@@ -30,7 +30,7 @@ IF EXISTS(select 1 from sys.views where name = 'RptCCMethodSummary' and type='v'
 GO
 CREATE VIEW [dbo].[RptCCMethodSummary]
 AS
-select SUM(amount) as amount, SUM(ip.id) as [count],
+select SUM(amount) as amount, COUNT(ip.id) as [count],
     cast(convert(char(8),ip.postedDate,112) as datetime) pmtDate,
     IP.[type], IP.creditCardType,
                     case IP.creditCardType 
