@@ -59,6 +59,11 @@ BEGIN
 		THEN UPDATE SET D.ProductId = s.productId, d.ProductLocationId = s.productLocationId, d.QtyOnHand = s.QtyOnHand, d.QtyOnOrder = s.QtyOnOrder
 	WHEN NOT MATCHED BY TARGET
 		THEN INSERT(productId, productLocationId, qtyOnHand,qtyOnOrder) VALUES (s.productId, s.productlocationId,s.qtyOnHand,s.qtyOnOrder);
+
+	DELETE D FROM dbo.RolledUpInventory D
+	WHERE D.ProductId IN (SELECT productId FROM inserted UNION ALL SELECT productId FROM deleted)
+		AND NOT EXISTS (SELECT 1 FROM dbo.ProductInventoryLog L
+			WHERE L.posted = 1 AND L.productId = D.ProductId AND L.productLocationId = D.ProductLocationId);
  END 
  GO
 
