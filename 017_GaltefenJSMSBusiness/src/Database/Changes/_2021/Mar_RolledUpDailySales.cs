@@ -30,7 +30,7 @@ namespace Galtefen.JSMS.Business.Database.Changes._2021
 			// and widgetType 1 or 110 are counted. The trigger's MERGE rebuilds every day from the
 			// view on any insert, update or delete of an invoice, not just the days touched. Days
 			// that no longer have qualifying sales are deleted from the table. NOEXPAND makes the
-			// MERGE read the stored index instead of re-aggregating the base tables. The last
+			// MERGE read the stored index for the sums instead of re-aggregating the base tables. The last
 			// MERGE fills the table once, since the trigger only covers later invoice changes.
 			string script = @"
 if exists(select 1 from sys.views where name='RolledUpDailySalesView' and type='v')
@@ -90,7 +90,13 @@ BEGIN
 		RolledUpDailySales AS TARGET
 		
 		USING (
-		SELECT * FROM dbo.RolledUpDailySalesView (NOEXPAND) ) AS SOURCE 
+		SELECT v.reportDate, v.totalSales, v.totalSalesWIthTax, v.totalUnits, v.totalTax1, v.totalTax2,
+			(SELECT COUNT(DISTINCT invoice.id) FROM dbo.invoiceDetail
+			join dbo.invoice on invoice.id = invoiceDetail.invoiceid
+			where invoice.state = 30 and invoice.fulfilledDate is not NULL
+			AND( widgetType = 1 OR widgetType = 110)
+			AND cast(invoice.fulfilledDate as date) = v.reportDate) AS totalTransactions
+		FROM dbo.RolledUpDailySalesView AS v WITH (NOEXPAND) ) AS SOURCE 
 	 
 	ON		TARGET.reportDate = SOURCE.reportDate
 	WHEN MATCHED
@@ -122,7 +128,13 @@ MERGE
 		RolledUpDailySales AS TARGET
 		
 		USING (
-		SELECT * FROM dbo.RolledUpDailySalesView (NOEXPAND) ) AS SOURCE 
+		SELECT v.reportDate, v.totalSales, v.totalSalesWIthTax, v.totalUnits, v.totalTax1, v.totalTax2,
+			(SELECT COUNT(DISTINCT invoice.id) FROM dbo.invoiceDetail
+			join dbo.invoice on invoice.id = invoiceDetail.invoiceid
+			where invoice.state = 30 and invoice.fulfilledDate is not NULL
+			AND( widgetType = 1 OR widgetType = 110)
+			AND cast(invoice.fulfilledDate as date) = v.reportDate) AS totalTransactions
+		FROM dbo.RolledUpDailySalesView AS v WITH (NOEXPAND) ) AS SOURCE 
 	 
 	ON		TARGET.reportDate = SOURCE.reportDate
 	WHEN MATCHED
