@@ -110,9 +110,11 @@ namespace Galtefen.JSMS.Business.Database
 
         public void RunIndexOptimize()
         {
-            SqlConnection conn = new SqlConnection(GetXpoConnectionString(_configService.Config.Connection).Replace("XpoProvider=MSSqlServer;", ""));
-            conn.Open();
-            SqlCommand comm = new SqlCommand("");
+            using (SqlConnection conn = new SqlConnection(GetXpoConnectionString(_configService.Config.Connection).Replace("XpoProvider=MSSqlServer;", "")))
+            {
+                conn.Open();
+                SqlCommand comm = new SqlCommand("");
+            }
             
         }
         /// <summary>
@@ -153,7 +155,10 @@ namespace Galtefen.JSMS.Business.Database
             
             try
             {
-                new Session() { ConnectionString = xpoConnectionString }.Connect();
+                using (Session testSession = new Session() { ConnectionString = xpoConnectionString })
+                {
+                    testSession.Connect();
+                }
             }
             catch (Exception ex)
             {
