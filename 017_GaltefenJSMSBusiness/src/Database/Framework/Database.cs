@@ -76,8 +76,9 @@ namespace Galtefen.JSMS.Business.Database.Framework
                 {
                     // This short-lived session is only for creating or checking the schema; it is
                     // disconnected before the runtime data layer is built.
-                    using (Session session = new Session(XpoDefault.GetDataLayer(
-                            connectionString, createSchema ? AutoCreateOption.DatabaseAndSchema : AutoCreateOption.None)))
+                    using (IDataLayer schemaLayer = XpoDefault.GetDataLayer(
+                            connectionString, createSchema ? AutoCreateOption.DatabaseAndSchema : AutoCreateOption.None))
+                    using (Session session = new Session(schemaLayer))
                     {
 
                         Trace.Write("Creating/checking Schema");
