@@ -80,7 +80,7 @@ with startFill(reportDate,productId,delta_qty) as (
 	 select reportDate, productId, delta_qty from realfill
 	),
 x(reportDate,productId,delta_qty) as (
-	select reportDAte, productId, sum(delta_qty) from unionFill group by cast(reportDate as date), productId
+	select cast(reportDate as date), productId, sum(delta_qty) from unionFill group by cast(reportDate as date), productId
 )
 , y(reportDate,productId,delta_qty,total_qty) as (
 	select reportDate,productId,delta_qty,
@@ -88,7 +88,7 @@ x(reportDate,productId,delta_qty) as (
 	from x
 	),
 daily(reportDate,productId,delta_qty,total_qty,productClassificationOPtionId,n) AS (
-select y.*, pcv.productClassificationOptionId, isnull(Datediff(day,reportDate,lead(reportDate) OVER( partition by y.productId ORDER BY y.productId) ),1) as n
+select y.*, pcv.productClassificationOptionId, isnull(Datediff(day,reportDate,lead(reportDate) OVER( partition by y.productId ORDER BY y.reportDate) ),1) as n
 from y
 left outer join productclassificationvalue pcv on pcv.productId = y.productId and pcv.productClassificationId = @classificationId
 where reportDate >= @startDate and reportDate <= @endDate
