@@ -80,7 +80,7 @@ case when isnull(Invoices.cnt,0) = 0 then 0 else round(isnull(invoices.tot,0)/ca
 case when isnull(invoices.cnt,0) =0 then 0 else round(isnull(invoices.units,0)/cast(isnull(invoices.cnt,0) as decimal(10,4)),2) end as UPT,
 case when isnull(invoices.units,0) = 0 then 0 else round(isnull(invoices.tot,0)/cast(isnull(invoices.units,0) as decimal(10,4)),2) end as AUR,
 isnull(returns.tot,0) as returns,
-case when (isnull(invoices.tot,0) + abs(isnull(returns.tot,0))) = 0 then 0 else abs(returns.tot) / (invoices.tot + abs(returns.tot)) end as returnRate,
+case when (isnull(invoices.tot,0) + abs(isnull(returns.tot,0))) = 0 then 0 else abs(isnull(returns.tot,0)) / (isnull(invoices.tot,0) + abs(isnull(returns.tot,0))) end as returnRate,
 isnull(nonRASInvoice.cnt,0) as nonRASTickets,
 isnull(nonRASInvoiceDetails.total,0) as nonRASTotal,
 isnull(nonRASInvoiceDetails.qty,0) as nonRASUnits
