@@ -26,7 +26,7 @@ namespace Galtefen.JSMS.Business.Database.Tests
 
         /// <summary>
         /// Checks the daily proc against the invoice list view for each fulfilled date. The method
-        /// always returns true, so callers learn of mismatches only from the console output.
+        /// returns false when any date does not match, and the mismatches are written to the console.
         /// </summary>
         public bool CompareResultsWithRptInvoiceView()
         {
@@ -83,7 +83,7 @@ namespace Galtefen.JSMS.Business.Database.Tests
 
             }
 
-            return true;
+            return !Fail;
         }
     }
 }
