@@ -15,8 +15,7 @@ namespace Galtefen.JSMS.Business.Database.Triggers
         {
             // Rows touched here are tracked by the owning product's gid, so a change to any log
             // row marks its product as changed. Existing status rows are matched on itemType 1,
-            // but missing ones are inserted with itemType 2, the same type the invoice trigger
-            // uses.
+            // and missing ones are inserted with itemType 1 as well.
             var cmd = @"
  
 IF EXISTS (SELECT * FROM sys.objects WHERE [name] = N'TGR_REPL_PRODUCTINVENTORYLOG' and [type] = 'TR') 
@@ -42,7 +41,7 @@ BEGIN
 	WHERE itemType = 1 and itemGid in (select gid from #PGIDS);
 
 	INSERT INTO RepCloudStatus(itemType, itemGid, modifiedTime)
-	SELECT 2, gid, getDATE()
+	SELECT 1, gid, getDATE()
 	FROM #PGIDS 
 	WHERE #PGIDS.GID not in (select itemGid from RepCloudStatus);
 
