@@ -19,6 +19,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices
         public IAppState _appState;
         public IRealtimeSystemSettingProvider _settingProvider;
         private IFiscalDocumentGeneratingQueueService _localQueueService;
+        private readonly object _localQueueLock = new object();
 
         public FiscalDocumentGeneratingQueueServiceProvider(IRealtimeSystemSettingProvider settingProvider, IAppState appState)
             {
@@ -39,10 +40,13 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices
                 }
 
             // The provider caches the local queue on first use, so every later resolve through
-            // this provider instance returns the same queue object. The check is not locked, so
-            // two concurrent first calls can each create one.
-            if (_localQueueService == null)
-                _localQueueService = context.Kernel.Get<FiscalDocumentGeneratingQueueService>();
+            // this provider instance returns the same queue object. The check is locked, so
+            // concurrent first calls create only one.
+            lock (_localQueueLock)
+                {
+                if (_localQueueService == null)
+                    _localQueueService = context.Kernel.Get<FiscalDocumentGeneratingQueueService>();
+                }
 
             return _localQueueService;
             }
