@@ -98,7 +98,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices.Testing
                 XmlWriterSettings xmlcfg = new XmlWriterSettings()
                     {
                     OmitXmlDeclaration = true,
-                    Encoding = Encoding.UTF8,
+                    Encoding = new UTF8Encoding(false),
                     }; 
 
                 using (MemoryStream ms = new MemoryStream())
@@ -137,6 +137,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices.Testing
                     report.ExportToPdf(ms, pdfExportOptions);
                     fdfn.Pdf = ms.ToArray();
                     }
+                report.Dispose();
 
 
 
