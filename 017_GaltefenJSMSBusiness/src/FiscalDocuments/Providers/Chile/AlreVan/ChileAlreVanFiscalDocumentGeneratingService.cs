@@ -79,21 +79,22 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Chile.AlreVan
                     }
                     // A blank tax ID is replaced with this fixed RUT before validation, so a
                     // missing customer ID never fails the check below.
-                    if (string.IsNullOrWhiteSpace(invoice.customer.ClientId))
+                    if (invoice.customer != null && string.IsNullOrWhiteSpace(invoice.customer.ClientId))
                     {
                         invoice.customer.ClientId = "66666666-6";
                     }
                     // Dots are stripped first, so "12.345.678-5" becomes "12345678-5" before
                     // validation and before it is sent.
-                    invoice.customer.ClientId = invoice.customer.ClientId.Replace(".", "");
-                    if (!validarRut(invoice.customer.ClientId))
+                    if (invoice.customer != null)
+                        invoice.customer.ClientId = invoice.customer.ClientId.Replace(".", "");
+                    if (invoice.customer != null && !validarRut(invoice.customer.ClientId))
                     {
                         return FiscalJobResults.Error("El RUT es inválido.");
                     }
                     // Runs only after validation has passed. A dashless ID of 8 or 9 characters
                     // gets a dash before its check digit, for example "123456785" becomes
                     // "12345678-5". Any other length is left as it is.
-                    if (!invoice.customer.ClientId.Contains("-"))
+                    if (invoice.customer != null && !invoice.customer.ClientId.Contains("-"))
                     {
                         if (invoice.customer.ClientId.Length == 9 || invoice.customer.ClientId.Length == 8)
                         {
@@ -181,14 +182,6 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Chile.AlreVan
                             }
 
 
-                            //////save required info and TED into invoice 
-                            invoice.FiscalDocumentGenerated = true;
-                            invoice.FiscalDocumentNumber = parametrosDTE.Documento.ID;
-                            invoice.FiscalDocumentGenerationDate = DateTime.Now;
-                            invoice.FiscalDocumentBarCodeData = xmlTED[0].InnerText;
-
-                            invoice.CheckAndPostInvoice();
-
                             //C.3 save into the PDF object 
 
                             if (xmlDte != null)
@@ -220,6 +213,14 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Chile.AlreVan
                                 fiscalDocument.Pdf = pdfAlrevanFile;
                             }
 
+
+                            //////save required info and TED into invoice 
+                            invoice.FiscalDocumentBarCodeData = xmlTED[0].InnerText;
+                            invoice.FiscalDocumentGenerated = true;
+                            invoice.FiscalDocumentNumber = parametrosDTE.Documento.ID;
+                            invoice.FiscalDocumentGenerationDate = DateTime.Now;
+
+                            invoice.CheckAndPostInvoice();
 
                             fiscalDocument.IsPosted = true;
 
