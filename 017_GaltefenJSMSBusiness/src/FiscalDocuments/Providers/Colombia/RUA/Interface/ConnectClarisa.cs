@@ -52,18 +52,21 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
                     string json = JsonConvert.SerializeObject(jsonNoResult, Formatting.Indented);
                     res = JsonConvert.DeserializeObject<Objects.LoginClarisa.Response>(json);
                     // If the body has no data, for example on a success flag of false with a 200
-                    // status, res.data is null and this throws a NullReferenceException, which the
-                    // catch block does not handle.
-                    _appSession.settings.system.setSetting(Constants.SettingKeys.skSystemFiscalInterfaceColombiaRUATemporalAPI,res.data.token);
+                    // status, no token is stored and the parsed response is returned as it is.
+                    if (res != null && res.data != null)
+                        _appSession.settings.system.setSetting(Constants.SettingKeys.skSystemFiscalInterfaceColombiaRUATemporalAPI,res.data.token);
                     return res;
                 }
             } catch (WebException e) {
                 // e.Response is null when no response arrived, such as a DNS failure or timeout,
-                // and this line then throws. The reader is not disposed.
-                var streamReader = new StreamReader(e.Response.GetResponseStream());
-                var responseText = streamReader.ReadToEnd();
-                res = JsonConvert.DeserializeObject<Objects.LoginClarisa.Response>(responseText);
-                return res;
+                // and the original exception is then rethrown.
+                if (e.Response == null) throw;
+                using (var errorResponse = e.Response)
+                using (var streamReader = new StreamReader(errorResponse.GetResponseStream())) {
+                    var responseText = streamReader.ReadToEnd();
+                    res = JsonConvert.DeserializeObject<Objects.LoginClarisa.Response>(responseText);
+                    return res;
+                }
             }
         }
 
