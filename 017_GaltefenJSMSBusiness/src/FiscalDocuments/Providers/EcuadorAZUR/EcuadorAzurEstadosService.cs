@@ -161,9 +161,20 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.EcuadorAZUR
             catch (WebException e)
             {
                 // An HTTP error body is returned as if it were a normal reply so its status can be
-                // parsed. When the request never reached the server, e.Response is null and this
-                // line throws.
-                result = new StreamReader(e.Response.GetResponseStream()).ReadToEnd();
+                // parsed. When the request never reached the server, e.Response is null and an
+                // empty object is returned so the invoice is reported with a default status.
+                if (e.Response != null)
+                {
+                    using (var response = e.Response)
+                    using (var reader = new StreamReader(response.GetResponseStream()))
+                    {
+                        result = reader.ReadToEnd();
+                    }
+                }
+                else
+                {
+                    result = "{}";
+                }
             }
 
             return result;
