@@ -382,9 +382,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.In
 
             /*Datos generales, necesarios en todas las facturas*/
             charmInvoiceFel.grales_CodigoMoneda = "GTQ";
-            // The time is formatted with its offset, parsed back and formatted again with the
-            // current culture's default pattern. The string sent therefore carries no offset, and
-            // its layout depends on the thread culture.
+            // The Guatemala City clock time is sent without an offset, in the thread culture's
+            // default pattern; the FEL connector parses it back in the same culture and labels it
+            // -06:00.
             charmInvoiceFel.grales_FechaHoraEmision = Convert.ToDateTime(CurrentTimeInGuatemalaCity().ToString("yyyy-MM-ddTHH:mm:sszzz")).ToString();
             charmInvoiceFel.grales_Tipo = gtTipoFactura;
             charmInvoiceFel.grales_Exportacion = "";
@@ -432,12 +432,12 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.In
                             throw new Exception("No se ha proporcionado un código postal del cliente");
                         }
 
-                        if (String.IsNullOrEmpty(inv.customer.primaryAddress.city.name))
+                        if (String.IsNullOrEmpty(inv.customer.primaryAddress.city?.name))
                         {
                             throw new Exception("No se ha proporcionado un departamento del cliente");
                         }
 
-                        if (String.IsNullOrEmpty(inv.customer.primaryAddress.state.name))
+                        if (String.IsNullOrEmpty(inv.customer.primaryAddress.state?.name))
                         {
                             throw new Exception("No se ha proporcionado un municipio del cliente");
                         }
@@ -467,6 +467,11 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.In
                         }
 
                         if (String.IsNullOrEmpty(inv.customer.primaryAddress.country.name))
+                        {
+                            throw new Exception("No se ha proporcionado un municipio del cliente");
+                        }
+
+                        if (String.IsNullOrEmpty(inv.customer.primaryAddress.province?.name))
                         {
                             throw new Exception("No se ha proporcionado un municipio del cliente");
                         }
@@ -520,6 +525,10 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.In
                 {
                     referenceInvoiceNumber = inv.refOtherStoreInvoiceNumber;
                     string[] otherStoreFactRef = null;
+                    if (String.IsNullOrEmpty(referenceInvoiceNumber))
+                    {
+                        throw new Exception("Si la NC es Manual debe proporcionar los datos de la venta original en el campo \"de otra tienda\"");
+                    }
                     if (referenceInvoiceNumber != null)
                     {
                         otherStoreFactRef = referenceInvoiceNumber.Split('/');
@@ -718,9 +727,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.In
         //funcion necesaria para crear archivos de ayuda para ver el contenido que se envia y se recibe.
         private void Crea_ArchivoAyuda(string cadena)
         {
-            // This changes the culture of the whole calling thread and not only of this method.
-            // Every later ToString and Convert on the same thread, including reading the response
-            // date, uses es-MX.
+            // The calling thread's culture is set to es-MX while the date strings are built and
+            // is restored afterwards.
+            System.Globalization.CultureInfo previousCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
             StreamWriter StrWriter;
 
@@ -730,6 +739,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.In
             // the date changes.
             string DayMonthYear = DateTime.Now.ToString("MM-dd-yyyy");
             string archivo = "log_briviNex-" + DayMonthYear;
+            System.Threading.Thread.CurrentThread.CurrentCulture = previousCulture;
 
             /*entro su ruta var sa todos los archivos que se generen*/
             string myPath = "/briviNex_LogDeApoyo/";
