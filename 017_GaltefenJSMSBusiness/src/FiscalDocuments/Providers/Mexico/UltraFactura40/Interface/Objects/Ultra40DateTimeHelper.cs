@@ -22,7 +22,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraFactura40
 
         /// <summary>
         /// Keeps the invoice date unless it is at least 72 hours old. In that case it moves the
-        /// date to now, but only when both dates share a month number. Example: an invoice date on
+        /// date to now, but only when both dates share a month and year. Example: an invoice date on
         /// the 1st at 09:00 with now on the 4th at 10:00 is 73 hours old, so it becomes now. A
         /// future invoice date gives a negative difference and is kept.
         /// </summary>
@@ -38,9 +38,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraFactura40
             else
             {
                 // Check if the specified month is the same as the current month
-                if (currentTimeInMexicoCity.Month == facturaDate.Month)
+                if (currentTimeInMexicoCity.Month == facturaDate.Month && currentTimeInMexicoCity.Year == facturaDate.Year)
                 {
-                    // The month check compares month numbers only, not years.
+                    // The month check compares both month and year.
                     return currentTimeInMexicoCity;
                 }
                 else
