@@ -27,9 +27,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis.I
                 return facturaDate;
             }
 
-            // Only the month is compared, not the year, so a date in the same month of an earlier
-            // year also takes the current time.
-            if (currentTimeInMexicoCity.Month == facturaDate.Month)
+            // Both the year and the month are compared, so only a date in the current month
+            // takes the current time.
+            if (currentTimeInMexicoCity.Year == facturaDate.Year && currentTimeInMexicoCity.Month == facturaDate.Month)
             {
                 return currentTimeInMexicoCity;
             }
