@@ -108,8 +108,8 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                         }
                         else
                         {
-                            nombre = "MARIO ESTEBAN RUIZ LOPEZ";
-                            rfc = "XEXX010101000";
+                            nombre = (invoice.customer?.firstName ?? "Público en General") + " " + invoice.customer?.lastName;
+                            rfc = invoice.customer?.customerIdDocumentType?.FiscalCode == "EXT" ? "XEXX010101000" : (string.IsNullOrEmpty(invoice.customer?.ClientId) ? "XAXX010101000" : invoice.customer.ClientId);
                             reFacturar = true;
                         }
                     }
@@ -251,9 +251,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                                 Byte[] stream2 = Convert.FromBase64String(result.pdf);
                                 XmlDocument doc = new XmlDocument();
                                 doc.LoadXml(result.xml);
-                                // The XML bytes are produced with Encoding.Default, the machine's
-                                // ANSI code page, not UTF-8.
-                                byte[] bytes = Encoding.Default.GetBytes(doc.OuterXml);
+                                // The XML bytes are produced as UTF-8, matching the declared
+                                // encoding.
+                                byte[] bytes = Encoding.UTF8.GetBytes(doc.OuterXml);
                                 fiscalDocument.Xml = bytes;
 
                                 var path = _settingsCoordinator.system.getSettingAsString(Business.Constants.SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRutaComprobantes);
@@ -471,7 +471,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                 else if (TipoComprobante == "E")
                 {
 
-                    if (rec.RFC == "XAXX010101" || rec.RFC == "XEXX010101")
+                    if (rec.RFC == "XAXX010101000" || rec.RFC == "XEXX010101000")
                     {
                         rec.UsoCFDI = "P01";
                         clavePS = "84111506";
@@ -508,9 +508,8 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                         hasTaxAsDiscount = true;
                     }
 
-                    // The header discount multiplies by the signed qty, while each line's
-                    // Descuento uses |qty|.
-                    SumDescuentos += Math.Abs(desDescuento) * det.qty;
+                    // The header discount and each line's Descuento both use |qty|.
+                    SumDescuentos += Math.Abs(desDescuento) * Math.Abs(det.qty);
 
                     // This runs after the discount is computed. A line with listPrice 0 and price
                     // 0 already got a discount of -0.01, reported as 0.01. It now gets a unit
@@ -716,7 +715,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                 rec.RFC = OriginalRFC;
                 string clavePS = "54101500";
 
-                if (OriginalRFC == "XAXX010101" || OriginalRFC == "XEXX010101")
+                if (OriginalRFC == "XAXX010101000" || OriginalRFC == "XEXX010101000")
                 {
                     rec.UsoCFDI = "P01";
                     clavePS = "84111506";
@@ -743,7 +742,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                         hasTaxAsDiscount = true;
                     }
 
-                    SumDescuentos += Math.Abs(desDescuento) * det.qty;
+                    SumDescuentos += Math.Abs(desDescuento) * Math.Abs(det.qty);
 
                     if (det.listPrice == 0.00M && det.price == 0.00M)
                     {
