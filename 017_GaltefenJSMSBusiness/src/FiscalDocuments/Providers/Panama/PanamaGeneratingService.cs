@@ -179,12 +179,12 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Panama
                         return FiscalJobResults.Error("No hay un cliente asociado a la factura");
                     }
 
+                    iTipoRec = null;
                     if (invoice.customer.CustomerTaxType != null)
                     {
                         // iTipoRec is instance state. It is set here and read later by the mapping
-                        // helpers, which is one reason generation runs under the lock. If the
-                        // customer has no tax type, the value left over from the previous invoice
-                        // survives, and only a null or empty value is caught just below.
+                        // helpers, which is one reason generation runs under the lock. It is
+                        // cleared first, so a customer with no tax type is caught just below.
                         iTipoRec = invoice.customer.CustomerTaxType.FiscalCode;
                     }
 
@@ -252,11 +252,11 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Panama
 
                         // The environment setting value "pruebas" selects "2". Any other value
                         // selects "1".
-                        if (ambiente == "pruebas")
+                        if (comprobante != null && ambiente == "pruebas")
                         {
                             comprobante.rFE.gDGen.iAmb = "2";
                         }
-                        else
+                        else if (comprobante != null)
                         {
                             comprobante.rFE.gDGen.iAmb = "1";
                         }
@@ -459,9 +459,14 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Panama
             charmFactura.Xml = Convert.FromBase64String(response.xml);
 
             invoice.FiscalDocumentGenerated = true;
-            // The fiscal number is the one sent in this request, even when the data came from a
-            // document issued earlier.
-            invoice.FiscalDocumentNumber = comprobante.rFE.gDGen.dNroDF;
+            // The fiscal number is the one sent in this request, unless the data came from a
+            // document issued earlier, whose own number is read from its XML.
+            var nroDF = comprobante.rFE.gDGen.dNroDF;
+            if (response.codigo_mf_numero != "0")
+            {
+                nroDF = ReadNroDF(Convert.FromBase64String(response.xml)) ?? nroDF;
+            }
+            invoice.FiscalDocumentNumber = nroDF;
             invoice.FiscalDocumentNumberConcatenated = response.QR;
             invoice.QrCodeData = response.QR;
             invoice.FiscalDocumentGenerationDate = !ejecucion.HasValue ? DateTime.Now : ejecucion;
@@ -469,7 +474,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Panama
 
             charmFactura.ErrorMessage = "";
             charmFactura.IsPosted = true;
-            charmFactura.FiscalNumber = comprobante.rFE.gDGen.dNroDF;
+            charmFactura.FiscalNumber = nroDF;
 
             invoice.CheckAndPostInvoice(true);
 
@@ -491,9 +496,8 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Panama
             postData["json"] = comprobanteJSON; // data! Nota: Aste es un stream, enviar entero!
 
             byte[] responsebytes = client.UploadValues(url, "POST", postData);
-            // The body is decoded with the system default code page, not UTF-8, although the
-            // request encoding is UTF-8.
-            var respone = Encoding.Default.GetString(responsebytes);
+            // The body is decoded as UTF-8, the same as the request encoding.
+            var respone = Encoding.UTF8.GetString(responsebytes);
 
             _logger.Debug("Received " + respone);
 
@@ -1206,7 +1210,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Panama
                 postData["claveapi"] = _settingsCoordinator.system[SettingKeys.skSystemFiscalInterfacePanamaSiteckPassQry];
 
                 byte[] responsebytes = client.UploadValues(url, "POST", postData);
-                var responsebodyCUFEEdo = Encoding.Default.GetString(responsebytes);
+                var responsebodyCUFEEdo = Encoding.UTF8.GetString(responsebytes);
 
                 if (String.IsNullOrEmpty(responsebodyCUFEEdo))
                 {
@@ -1261,7 +1265,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Panama
                 postData["claveapi"] = _settingsCoordinator.system[SettingKeys.skSystemFiscalInterfacePanamaSiteckPassQry];
 
                 byte[] responsebytes = client.UploadValues(url, "POST", postData);
-                var responsebodyCUFE = Encoding.Default.GetString(responsebytes);
+                var responsebodyCUFE = Encoding.UTF8.GetString(responsebytes);
 
                 if (String.IsNullOrEmpty(responsebodyCUFE))
                 {
@@ -1284,6 +1288,12 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Panama
             }
 
             return respuesta;
+        }
+
+        private static string ReadNroDF(byte[] xml)
+        {
+            XDocument x = XDocument.Parse(Encoding.UTF8.GetString(xml));
+            return x.Descendants().Where(p => p.Name.LocalName == "gDGen").Descendants().Where(p => p.Name.LocalName == "dNroDF").FirstOrDefault()?.Value;
         }
 
         public virtual SiteckResponseWS ReadXML(byte[] xml)
