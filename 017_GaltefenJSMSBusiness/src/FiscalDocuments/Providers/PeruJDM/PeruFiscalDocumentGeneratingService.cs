@@ -170,7 +170,6 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruJDM
                         // reads it back for IdDocumento and NumDocEmitir.
                         if (factura != null && tipofac == 1)
                         {
-                            invoice.FiscalDocumentGenerated = true;
                             invoice.FiscalDocumentNumber = factura.IdDocumento;
                             invoice.FiscalDocumentGenerationDate = DateTime.Now;
                             // The file name is the setting directory followed by RUC, branch, the
@@ -178,17 +177,16 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruJDM
                             // the TXT version, with no separators. The directory setting therefore
                             // needs its own trailing path separator.
                             invoice.FiscalDocumentObjectId = pathNombreArchivo + factura.RUCEmisor + factura.SucEmisor + factura.Correlativo + factura.FecEnvio + factura.TipoDoc + factura.VersionTXT + ".txt";
-                            // The invoice is posted before the file is written. If writing the
-                            // file throws, nothing here commits the posting, because the outer
-                            // catch commits only after adding its log entry.
-                            invoice.CheckAndPostInvoice(false);
-
-
-                            fdd.IsPosted = true;
-                            fdd.FiscalNumber = factura.IdDocumento;
+                            // The invoice is flagged and posted only after the file is written,
+                            // so a failure while writing the file leaves it unposted.
 
                             // Create the TXT file
                             CreateFileForInvoice(invoice, TipoDocCab);
+                            invoice.FiscalDocumentGenerated = true;
+                            invoice.CheckAndPostInvoice(false);
+
+                            fdd.IsPosted = true;
+                            fdd.FiscalNumber = factura.IdDocumento;
                             fdd.IsReportedToMall = true;
                         }
                         else if (anulacion != null && tipofac == 2)
@@ -758,6 +756,11 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruJDM
             jdmFactura.CAdicional13 + "|" +
             jdmFactura.CAdicional14 + "|" +
             jdmFactura.CAdicional15;
+
+            if (File.Exists(invoice.FiscalDocumentObjectId))
+            {
+                File.Delete(invoice.FiscalDocumentObjectId);
+            }
 
             saveFile(textLine1, invoice.FiscalDocumentObjectId);
 
