@@ -91,7 +91,7 @@ namespace Galtefen.CYDETIA.Business.AntiMoneyLaundering
                         SecondaryTaxAmount = id.SecondaryTaxAmount
                     } ).ToArrayAsync())
                     .Select( id => new AmlInvoiceCheckItems() { Qty = id.qty, UnitPrice = Math.Abs( id.price ), UnitPriceWithTax = Math.Abs(id.price) + 
-                        (id.qty != 0 ? Math.Abs( id.taxAmount ) / id.qty : 0.00m) + (id.qty != 0 ? Math.Abs( id.SecondaryTaxAmount ) / id.qty : 0) } );
+                        (id.qty != 0 ? Math.Abs( id.taxAmount ) / Math.Abs( id.qty ) : 0.00m) + (id.qty != 0 ? Math.Abs( id.SecondaryTaxAmount ) / Math.Abs( id.qty ) : 0) } );
 
                 return invoiceState;
             }
