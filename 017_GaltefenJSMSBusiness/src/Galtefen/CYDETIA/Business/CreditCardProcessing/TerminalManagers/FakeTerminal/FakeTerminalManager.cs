@@ -127,11 +127,12 @@ namespace Galtefen.CYDETIA.Business.CreditCardProcessing.TerminalManagers.FakeTe
         private void SetFakeSignature(SignatureData data)
         {
             // A blank 300x100 bitmap, so callers get a real BMP byte array to store.
-            Bitmap bitmap = new Bitmap(300, 100);
-
-            MemoryStream ms = new MemoryStream();
-            bitmap.Save(ms, ImageFormat.Bmp);
-            data.Data = ms.ToArray();
+            using (Bitmap bitmap = new Bitmap(300, 100))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bitmap.Save(ms, ImageFormat.Bmp);
+                data.Data = ms.ToArray();
+            }
         }
 
         public ITerminalCardPaymentRequestResponse ProcessCardPayment(IOrder order, decimal paymentAmount, CardType? cardType)
