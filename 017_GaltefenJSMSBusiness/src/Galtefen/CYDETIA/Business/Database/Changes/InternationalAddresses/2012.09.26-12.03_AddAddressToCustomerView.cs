@@ -69,15 +69,15 @@ LEFT OUTER JOIN CPN AS CPN2 on CPN2.customer = customer.id AND CPN2.sequence = 2
 LEFT OUTER JOIN CPN AS CPN3 on CPN3.customer = customer.id AND CPN3.sequence = 3
  
  ");
-			 // Ids are copied from INSERTED first, so a DELETE reinserts nothing and leaves the
-			 // customer's row removed. The column list must stay in step with the view.
+			 // Ids are copied from INSERTED and DELETED first, so a DELETE rebuilds the
+			 // customer's row from the view. The column list must stay in step with the view.
 			 base.Database.ExecuteNonQuery(@"
  ALTER TRIGGER [dbo].[CustomerListUpdateFromCustomerAddress] ON [dbo].[CustomerAddress]
 FOR UPDATE,DELETE,INSERT
 AS
 	DECLARE @INSERTED_ID TABLE ( ID INT)
 	INSERT INTO @INSERTED_ID(ID)
-	SELECT CUSTOMER FROM INSERTED
+	SELECT CUSTOMER FROM INSERTED UNION SELECT CUSTOMER FROM DELETED
 	
 	DELETE FROM CustomerList WHERE id in (SELECT customer from deleted)
 	DELETE FROM CustomerList WHERE id in (SELECT customer from inserted)
@@ -94,7 +94,7 @@ FOR UPDATE,DELETE,INSERT
 AS 
 	DECLARE @INSERTED_ID TABLE ( ID INT)
 	INSERT INTO @INSERTED_ID(ID)
-	SELECT CUSTOMER FROM INSERTED
+	SELECT CUSTOMER FROM INSERTED UNION SELECT CUSTOMER FROM DELETED
 	
 	DELETE FROM CustomerList WHERE id in (SELECT customer from deleted)
 	DELETE FROM CustomerList WHERE id in (SELECT customer from inserted)
