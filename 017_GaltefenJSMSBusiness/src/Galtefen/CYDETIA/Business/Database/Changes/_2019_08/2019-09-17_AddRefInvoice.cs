@@ -72,9 +72,9 @@ END;
 ");
 
             // For every referenced invoice touched by the statement, the flag is first reset to 0.
-            // It is then set to 1 only where a posted payment among the inserted rows still points
-            // at that invoice. Example: one payment referencing invoice 7 is deleted, so invoice 7
-            // becomes 0, even if other untouched posted payments still reference it.
+            // It is then set to 1 where any posted payment still points at that invoice.
+            // Example: one payment referencing invoice 7 is deleted, so invoice 7 stays 1
+            // if other posted payments still reference it.
             Database.ExecuteNonQuery(@"
 CREATE TRIGGER dbo.TG_InvoicePayment_UpdateRefInvoices
    ON  dbo.InvoicePayment 
@@ -98,7 +98,7 @@ BEGIN
 		select refInvoiceId  
 		from InvoicePayment
 		where InvoicePayment.posted = 1
-		and   invoicepayment.id in (select id from inserted) -- we only care about inserted records since these are the ones in this scope
+		and   refInvoiceId in (select id from @invoiceIds) -- we only care about the invoices affected in this scope
 		and   refInvoiceId is not null
 		group by refInvoiceId
 		having count(*) > 0
