@@ -84,10 +84,10 @@ WHERE
 GROUP BY 
     t.name, s.name, p.rows ) AS SOURCE ON TARGET.TableName = SOURCE.TableName and TARGET.SchemaName = SOURCE.SchemaName
 WHEN MATCHED
-	AND SOURCE.TotalSpaceMB <> TARGET.TotalSpaceMB
-	AND SOURCE.UsedSpaceMB <> TARGET.UsedSpaceMB
-	AND SOURCE.UnusedSpaceMB <> TARGET.UnusedSpaceMB
-	AND SOURCE.Rows <> TARGET.Rows
+	AND (SOURCE.TotalSpaceMB <> TARGET.TotalSpaceMB
+	OR SOURCE.UsedSpaceMB <> TARGET.UsedSpaceMB
+	OR SOURCE.UnusedSpaceMB <> TARGET.UnusedSpaceMB
+	OR SOURCE.Rows <> TARGET.Rows)
 	THEN
 	UPDATE
 	    SET TotalSpaceMB = SOURCE.TotalSpaceMB,
