@@ -12,7 +12,7 @@ namespace Galtefen.JSMS.Business.Database.Changes._2023_11
         {
             // The ranking score gives tied employees the average of the positions they share. With
             // 10 employees and two tied at rank 3, positions 8 and 7 are averaged, (36 - 21) / 2 =
-            // 7.
+            // 7.5.
             var script = @"
 IF EXISTS (SELECT * FROM sys.objects WHERE type = 'P' AND name = 'RptEmployeeRankings')
 DROP PROCEDURE RptEmployeeRankings
@@ -82,10 +82,10 @@ select userId, username, name,
 		    regularSales, regularTickets, regularUnits, 
 			splitSales, splitTickets,splitUnits,
 			returnedUnits,returnedSales,
-			netSales, netSalesRank, netSalesTotalInrank, (( (totalEmployees + 1 - netSalesRank) * ( (totalEmployees + 1 - netSalesRank) +1) )/2 - ((totalEmployees + 1 - netSalesRank)-netSalesTotalInRank)*((totalEmployees+1-netSalesRank)-netSalesTotalInRank+1)/2)/netSalesTotalInRank as netSalesScore,
-			ads, adsRank , adsTotalInRank, (( (totalEmployees + 1 - adsRank) * ( (totalEmployees + 1 - adsRank) +1) )/2 - ((totalEmployees + 1 - adsRank)-adsTotalInRank)*((totalEmployees+1-adsRank)-adsTotalInRank+1)/2)/adsTotalInRank as adsScore,
-			aur, aurRank , aurTotalInRank, (( (totalEmployees + 1 - aurRank) * ( (totalEmployees + 1 - aurRank) +1) )/2 - ((totalEmployees + 1 - aurRank)-aurTotalInRank)*((totalEmployees+1-aurRank)-aurTotalInRank+1)/2)/aurTotalInRank as aurScore,
-			upt,  uptRank, uptTotalInRank, (( (totalEmployees + 1 - uptRank) * ( (totalEmployees + 1 - uptRank) +1) )/2 - ((totalEmployees + 1 - uptRank)-uptTotalInRank)*((totalEmployees+1-uptRank)-uptTotalInRank+1)/2)/uptTotalInRank as uptScore,
+			netSales, netSalesRank, netSalesTotalInrank, (( (totalEmployees + 1 - netSalesRank) * ( (totalEmployees + 1 - netSalesRank) +1) )/2 - ((totalEmployees + 1 - netSalesRank)-netSalesTotalInRank)*((totalEmployees+1-netSalesRank)-netSalesTotalInRank+1)/2)*1.0/netSalesTotalInRank as netSalesScore,
+			ads, adsRank , adsTotalInRank, (( (totalEmployees + 1 - adsRank) * ( (totalEmployees + 1 - adsRank) +1) )/2 - ((totalEmployees + 1 - adsRank)-adsTotalInRank)*((totalEmployees+1-adsRank)-adsTotalInRank+1)/2)*1.0/adsTotalInRank as adsScore,
+			aur, aurRank , aurTotalInRank, (( (totalEmployees + 1 - aurRank) * ( (totalEmployees + 1 - aurRank) +1) )/2 - ((totalEmployees + 1 - aurRank)-aurTotalInRank)*((totalEmployees+1-aurRank)-aurTotalInRank+1)/2)*1.0/aurTotalInRank as aurScore,
+			upt,  uptRank, uptTotalInRank, (( (totalEmployees + 1 - uptRank) * ( (totalEmployees + 1 - uptRank) +1) )/2 - ((totalEmployees + 1 - uptRank)-uptTotalInRank)*((totalEmployees+1-uptRank)-uptTotalInRank+1)/2)*1.0/uptTotalInRank as uptScore,
 			totalEmployees,
 			  ticketsPercentile, netSalesPercentile, adsPercentile, aurPercentile, uptPercentile
 			 
