@@ -91,7 +91,7 @@ namespace Galtefen.JSMS.Business.Database.Changes._2023_11
     select ets.EmployeeId, sum(abs(datediff(n,isnull(ets.endTimeStamp,getdate()),ets.starttimestamp))/60.0)  
  from clockentry ets  
  where cast(ets.StartTimeStamp as date) >= @startDate  
- and    cast(ets.EndTimeStamp as date) <= @endDate  
+ and    cast(isnull(ets.EndTimeStamp,getdate()) as date) <= @endDate  
  and abs(datediff(n,isnull(ets.endTimeStamp,getdate()),ets.starttimestamp))/60.0 <=20  
  group by ets.EmployeeId ),  
  /*  
@@ -141,7 +141,7 @@ namespace Galtefen.JSMS.Business.Database.Changes._2023_11
   select u.id as userId, u.name, u.inActive, straight.totalSales regularSales, straight.tickets regularTickets, straight.units regularUnits ,  
   split.total as splitSales, split.tickets as splitTickets, split.units as splitUnits,  
   abs(returns.total) as returns,  
-  cast(abs(isnull(returns.total,0.00001) / (straight.totalsales + abs(returns.total) + split.total + .0001)) as decimal(14,4)) as returnRate,  
+  cast(abs(isnull(returns.total,0.00001) / (isnull(straight.totalsales,0) + abs(isnull(returns.total,0)) + isnull(split.total,0) + .0001)) as decimal(14,4)) as returnRate,  
   cast(hours.total as decimal(14,4)) as hours,  
   commissions.total as commissionTotal,  
   emailCaptures.tickets as emailTickets,  
