@@ -7,8 +7,8 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.PeruFacele.Interfa
     public class FaceleInvoiceXML
     {
         /// <summary>
-        /// Builds one Comprobante/cpe tree from factura.f and drops every element whose text is
-        /// null or empty before returning. When isnc is true the line discounts are never written,
+        /// Builds one Comprobante/cpe tree from factura.f and drops every element without attributes
+        /// whose text is null or empty before returning. When isnc is true the line discounts are never written,
         /// whatever the detail holds.
         /// </summary>
         public XDocument CreateFaceleXML(FaceleFactura factura, bool isnc)
@@ -154,9 +154,9 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.PeruFacele.Interfa
 
             // Value joins all descendant text, so a parent goes only when everything under it is
             // empty. An element carrying attributes but no text, such as a bare formaPago with
-            // tipo, is removed along with its attributes. The result is materialized before
+            // tipo, is kept with its attributes. The result is materialized before
             // removal, so removing nested matches is safe.
-            xmlusuario.Descendants().Where(e => string.IsNullOrEmpty((string)e.Value)).Remove();
+            xmlusuario.Descendants().Where(e => string.IsNullOrEmpty((string)e.Value) && !e.HasAttributes).Remove();
            
             return new XDocument(xmlusuario);
         }
