@@ -119,6 +119,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Uruguay.Sicfe
                     // The fiscal document record is created before sending. It is committed with
                     // either the success data or the error message.
                     var fis = CharmInvoiceFiscalDocument.NewFiscalDocumentFromInvoice(invoice);
+                    bool wasGenerated = invoice.FiscalDocumentGenerated;
 
                     try
                     {
@@ -218,6 +219,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Uruguay.Sicfe
                         // The error text is kept on the fiscal document record before rethrowing.
                         // The outer handler then saves it, together with the log lines.
                         fis.ErrorMessage = exc.Message;
+                        invoice.FiscalDocumentGenerated = wasGenerated;
                         throw;
                     }
 
