@@ -102,6 +102,17 @@ namespace Charm.Tests.Business
         }
 
         [Fact]
+        public void ANewDatabaseGetsTheSecurityFunctionsWithEachChildUnderItsParent()
+        {
+            var child = SecFunctionDef.securityFunctionDefs.First(d => d.parent != null);
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            {
+                var function = uow.Query<Function>().ToList().Single(f => f.FullName == child.fullName);
+                Assert.Equal(child.parent.fullName, function.ParentFunction.FullName);
+            }
+        }
+
+        [Fact]
         public void AUserLogsInWithItsPasswordAndIsRefusedWithAnother()
         {
             using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())

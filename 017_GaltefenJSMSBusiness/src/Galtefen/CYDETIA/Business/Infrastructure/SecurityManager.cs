@@ -113,6 +113,7 @@ namespace Galtefen.JSMS.Business.Infrastructure
                             function.ParentFunction =
                                 dbFunctions.FirstOrDefault(f =>
                                     f.SecFunctionDef == sfd.parent);
+                        dbFunctions.Add(function);
                     }
 
                     function.FullyQualifiedName = function.FullName;
