@@ -297,11 +297,12 @@ namespace Galtefen.JSMS.Data
         public City getOrCreateCityByName(string cityname)
         {
             // A city created here is new in this session and is not saved by this method. The
-            // lookup matches on name, but only description is set on the new object.
+            // lookup matches on name, so both name and description are set on the new object.
             City city = this.GetCityByName(cityname);
             if (city == null)
             {
                 city = new City(this._session);
+                city.name = cityname;
                 city.description = cityname;
             }
             return city;
@@ -367,13 +368,12 @@ namespace Galtefen.JSMS.Data
         public int getLastProductLocation()
         {
             int locationId = 0;
-            // The guard is "> 1", not "> 0". With exactly one location the method returns 0, not
-            // that location's id. With none it also returns 0.
-            if(productLocationStorate.Count() > 1)
+            // With no locations the method returns 0.
+            if(productLocationStorate.Count() > 0)
             {
-                // LastOrDefault runs with no ordering, so which row counts as "last" depends on
-                // what the query yields. Convert.ToInt32 needs id to fit in an int.
-                locationId = Convert.ToInt32(productLocationStorate.LastOrDefault().id);
+                // The location with the highest id counts as "last". Convert.ToInt32 needs id to
+                // fit in an int.
+                locationId = Convert.ToInt32(productLocationStorate.OrderByDescending(loc => loc.id).FirstOrDefault().id);
             }
             return locationId;
         }
