@@ -179,8 +179,12 @@ namespace Galtefen.JSMS.Data
         public ReportTemplate GetStoreReceiptTemplate()
         {
             var TmpRptRel = receiptTemplateStorageData.Where(rec => rec.receiptType == ReceiptReportType.StoreReceipt).FirstOrDefault();
-            // If no layout exists for this receipt kind, TmpRptRel is null and dereferencing it
-            // throws. Only the void receipt lookup checks for this.
+            // If no layout exists for this receipt kind, TmpRptRel is null and null is returned,
+            // as the void receipt lookup does.
+            if(TmpRptRel == null)
+            {
+                return null;
+            }
             return (from rpt in reportTemplateStorageData where rpt.id == TmpRptRel.rpt.id select rpt).FirstOrDefault();
         }
 
@@ -192,12 +196,20 @@ namespace Galtefen.JSMS.Data
         internal ReportTemplate GetStoreGiftReceiptTemplate()
         {
             var TmpRptRel = receiptTemplateStorageData.Where(rec => rec.receiptType == ReceiptReportType.StoreGiftReceipt).FirstOrDefault();
+            if(TmpRptRel == null)
+            {
+                return null;
+            }
             return (from rpt in reportTemplateStorageData where rpt.id == TmpRptRel.rpt.id select rpt).FirstOrDefault();
         }
 
         internal ReportTemplate GetGiftCardReceiptTemplate()
         {
             var TmpRptRel = receiptTemplateStorageData.Where(rec => rec.receiptType == ReceiptReportType.GiftCardBalance).FirstOrDefault();
+            if(TmpRptRel == null)
+            {
+                return null;
+            }
             return (from rpt in reportTemplateStorageData where rpt.id == TmpRptRel.rpt.id select rpt).FirstOrDefault();
         }
 
