@@ -207,7 +207,7 @@ namespace Galtefen.JSMS.Services
         {
             // Items with no product are skipped first so the id comparison is never made on a null
             // product. forWhom must match exactly, so "" and null count as different lists.
-            return _customer.wishList.AsQueryable().Where(wl => wl.product!=null).Where(wl => wl.product.id == p.id && wl.forWhom == forWhom).Count() > 0;
+            return p != null && _customer.wishList.AsQueryable().Where(wl => wl.product!=null).Where(wl => wl.product.id == p.id && wl.forWhom == forWhom).Count() > 0;
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace Galtefen.JSMS.Services
                 // ToList copies the matches first, so the wish list is not modified while it is
                 // being enumerated. This removes every entry for the product, whoever it is for,
                 // and returns true even when nothing matched.
-                foreach (CustomerWishlistItem wl in _customer.wishList.Where(wl => wl.product.id == p.id).ToList())
+                foreach (CustomerWishlistItem wl in _customer.wishList.Where(wl => wl.product != null && wl.product.id == p.id).ToList())
                 {
                     _customer.wishList.Remove(wl);
                     wl.Delete();
