@@ -325,8 +325,8 @@ namespace Galtefen.JSMS.Services
         private void CreateState(string code, string name)
         {
             State state = new State(xpoSession);
-            state.code = code;
-            state.name = name;
+            state.code = name;
+            state.name = code;
             state.Save();
         }
 
@@ -455,7 +455,7 @@ namespace Galtefen.JSMS.Services
                 {
                     if (newPrefixes.Where(pr => pr.description == cus.prefix.description).FirstOrDefault() != null)
                     {
-                        cus.prefix.id = newPrefixes.Where(pr => pr.description == cus.prefix.description).FirstOrDefault().id;
+                        cus.prefix = newPrefixes.Where(pr => pr.description == cus.prefix.description).FirstOrDefault();
                         cus.Save();
                     }
                 }
