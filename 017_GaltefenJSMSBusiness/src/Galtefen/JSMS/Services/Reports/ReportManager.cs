@@ -535,11 +535,11 @@ namespace Galtefen.JSMS.Services.Reports
 
             if (inv.customer != null)
             {
-                // CustomerFullName is assigned only when the shipping name is null or empty. When
-                // a shipping address supplies a name, CustomerFullName stays unset even if a
-                // customer exists.
+                // CustomerFullName is always taken from the customer; the shipping name falls
+                // back to it only when the shipping name is null or empty.
+                store.CustomerFullName = inv.customer.fullName;
                 if (string.IsNullOrEmpty(store.ShippingName))
-                    store.ShippingName = store.CustomerFullName = inv.customer.fullName;
+                    store.ShippingName = store.CustomerFullName;
                 store.CientId = inv.customer.ClientId;
             }
 
