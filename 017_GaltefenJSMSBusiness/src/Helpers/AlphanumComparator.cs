@@ -115,19 +115,22 @@ namespace Galtefen.JSMS.Business.Helpers
                 // If both chunks contain numeric characters, sort them numerically
                 if (Char.IsDigit(thisChunk[0]) && Char.IsDigit(thatChunk[0]))
                 {
-                    // A digit run longer than Int64 can hold makes Convert throw an
-                    // OverflowException.
-                    long thisNumericChunkNumber = Convert.ToInt64(thisChunk.ToString());
-                    long thatNumericChunkNumber = Convert.ToInt64(thatChunk.ToString());
+                    // Leading zeros are dropped and the digit runs are compared by length, then
+                    // digit by digit, so runs of any length are supported.
+                    string thisNumericChunk = thisChunk.ToString().TrimStart('0');
+                    string thatNumericChunk = thatChunk.ToString().TrimStart('0');
+                    int numericOrder = thisNumericChunk.Length != thatNumericChunk.Length
+                        ? thisNumericChunk.Length.CompareTo(thatNumericChunk.Length)
+                        : String.CompareOrdinal(thisNumericChunk, thatNumericChunk);
 
                     // Runs that differ only in leading zeros, such as "007" and "7", compare equal
                     // here.
-                    if (thisNumericChunkNumber < thatNumericChunkNumber)
+                    if (numericOrder < 0)
                     {
                         result = -1;
                     }
 
-                    if (thisNumericChunkNumber > thatNumericChunkNumber)
+                    if (numericOrder > 0)
                     {
                         result = 1;
                     }
