@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Charm.Tests.Business;
+using Galtefen.JSMS.Business.Helpers.DatePeriod;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Reports.Custom.ColombiaSyretec.DailySales;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
@@ -52,6 +53,16 @@ namespace Charm.Tests.Reports
             Assert.Equal(240m, line.TotalSales);
             Assert.Equal(1, model.TotalInvoices);
             Assert.Equal(240m, model.Payments.Single(p => p.PaymentTypeCode == "01").Amount);
+        }
+
+        [Fact]
+        public void AMondayToSundayWeekPickedOnASundayEndsOnThatSunday()
+        {
+            var sunday = new DateTime(2011, 3, 20, 11, 0, 0);
+            var week = new DatePeriodCalculator(sunday) { period = DatePeriodCalculator.Period.weekMonSun };
+
+            Assert.Equal(new DateTime(2011, 3, 14), week.startdate);
+            Assert.Equal(sunday.Date, week.endDate.Date);
         }
     }
 }

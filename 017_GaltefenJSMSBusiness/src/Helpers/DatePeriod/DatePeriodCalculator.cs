@@ -184,7 +184,7 @@ namespace Galtefen.JSMS.Business.Helpers.DatePeriod
                         start = DateTimeHelper.BeginningOfWeek(getBaseDate().AddDays(offset * 7));
                         break;
                     case Period.weekMonSun:
-                        start = DateTimeHelper.BeginningOfWeek(getBaseDate().AddDays(offset * 7));
+                        start = DateTimeHelper.BeginningOfWeek(getBaseDate().AddDays(offset * 7 - 1));
                         // Monday-to-Sunday weeks are the BeginningOfWeek week shifted one day
                         // later. endDate shifts its end by the same day.
                         start = start.AddDays(1);
@@ -274,21 +274,21 @@ namespace Galtefen.JSMS.Business.Helpers.DatePeriod
                         end = DateTimeHelper.EndOfWeek(getBaseDate().AddDays(offset * 7));
                         break;
                     case Period.weekMonSun:
-                        end = DateTimeHelper.EndOfWeek(getBaseDate().AddDays(offset * 7));
+                        end = DateTimeHelper.EndOfWeek(getBaseDate().AddDays(offset * 7 - 1));
                         end = end.AddDays(1);
                         break;
                     case Period.biWeekA:
                     case Period.biWeekB:
-                        // A fortnight is the bi-week start plus 13 days, both at midnight, because
-                        // the bi-week start is date-only.
+                        // A fortnight is the bi-week start plus 13 days, ending at the end of that
+                        // day.
                         end = startdate;
-                        end = end.AddDays(13);
+                        end = DateTimeHelper.EndOfDay(end.AddDays(13));
                         break;
                     case Period.semiMonth:
                         end = startdate;
                         // The day-15 test cannot match after day 1 was set to 14, so only one of
                         // these two lines applies.
-                        if (end.Day == 1) end = DateTimeHelper.SetDay(end, 14);
+                        if (end.Day == 1) end = DateTimeHelper.EndOfDay(DateTimeHelper.SetDay(end, 14));
                         if (end.Day == 15) end = DateTimeHelper.EndOfMonth(end);
                         break;
                     case Period.month:
@@ -420,9 +420,8 @@ namespace Galtefen.JSMS.Business.Helpers.DatePeriod
                             var lstW = uow.Query<Calendar>().Where(x => x.FISC_YEAR == fiscalWeekYear && x.FISC_WEEK_OF_YEAR == fiscalWeek);
                             if (lstW != null && lstW.Count() > 0)
                             {
-                                // Carries the year of the found week's last day forward for later
-                                // lookups.
-                                fiscalWeekYear = lstW.Max(x => x.DATE).Year;
+                                // Carries the found week's fiscal year forward for later lookups.
+                                fiscalWeekYear = lstW.Max(x => x.FISC_YEAR);
                                 return (lstW.Min(x => x.DATE), lstW.Max(x => x.DATE));
                             }
                             else
@@ -473,7 +472,7 @@ namespace Galtefen.JSMS.Business.Helpers.DatePeriod
                             var lstMonth = uow.Query<Calendar>().Where(x => x.FISC_YEAR == fiscalWeekYear && x.FISC_MONTH == fiscalMonth);
                             if (lstMonth != null && lstMonth.Count() > 0)
                             {
-                                fiscalWeekYear = lstMonth.Max(x => x.DATE).Year;
+                                fiscalWeekYear = lstMonth.Max(x => x.FISC_YEAR);
                                 return (lstMonth.Min(x => x.DATE), lstMonth.Max(x => x.DATE));
                             }
                             else
