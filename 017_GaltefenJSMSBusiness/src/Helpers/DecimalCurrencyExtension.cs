@@ -24,7 +24,7 @@ namespace Galtefen.JSMS.Business.Helpers
         // construct directory of ISO currencies to cultures
         private static readonly Dictionary<string, CultureInfo> ISOCurrenciesToACultureMap =
             (from c in CultureInfo.GetCultures(CultureTypes.SpecificCultures)
-             let r = new RegionInfo(c.LCID)
+             let r = new RegionInfo(c.Name)
              select new { c, r.ISOCurrencySymbol })
             .GroupBy(x => x.ISOCurrencySymbol)
             .ToDictionary(g => g.Key, g => g.First().c, System.StringComparer.OrdinalIgnoreCase);
