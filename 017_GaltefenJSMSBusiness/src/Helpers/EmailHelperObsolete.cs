@@ -129,8 +129,11 @@ namespace Galtefen.JSMS.Business.Helpers
 
             message.Subject = "Your Harbor Gems Order Shipping Notification";
 
-            var smtp = EmailHelperObsolete.getSmtpClient(session.settings);
-            smtp.Send(message);
+            using (message)
+            using (var smtp = EmailHelperObsolete.getSmtpClient(session.settings))
+            {
+                smtp.Send(message);
+            }
 
 
         }
@@ -286,8 +289,11 @@ namespace Galtefen.JSMS.Business.Helpers
 
             message.Subject = "Your Harbor Gems Order Preselect Trunk Show Notification";
 
-            var smtp = EmailHelperObsolete.getSmtpClient(session.settings);
-            smtp.Send(message);
+            using (message)
+            using (var smtp = EmailHelperObsolete.getSmtpClient(session.settings))
+            {
+                smtp.Send(message);
+            }
 
         }
 
@@ -321,8 +327,11 @@ namespace Galtefen.JSMS.Business.Helpers
 
             message.Subject = "Your Harbor Gems Order Pickup Notification";
 
-            var smtp = EmailHelperObsolete.getSmtpClient(session.settings);
-            smtp.Send(message);
+            using (message)
+            using (var smtp = EmailHelperObsolete.getSmtpClient(session.settings))
+            {
+                smtp.Send(message);
+            }
 
         }
 
