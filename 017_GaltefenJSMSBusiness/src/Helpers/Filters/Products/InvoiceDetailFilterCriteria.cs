@@ -70,9 +70,9 @@ namespace Galtefen.JSMS.Business.Helpers.Filters.Products
                     // adds what is still missing.
                     var qtyToMinQty = Math.Min(this.MinQuantity - totalQty, invoiceDetail.Qty);
                     totalQty += qtyToMinQty;
-                    // A zero ProductPrice makes this division throw. Example: MinTotal 50, price
-                    // 20 gives Ceiling(2.5) = 3 units.
-                    var qtyToUnitPrice = (int)(Math.Min(Math.Ceiling((this.MinTotal - totalPrice) / invoiceDetail.ProductPrice), invoiceDetail.Qty));
+                    // A zero ProductPrice adds nothing to the total, so such a line takes no units
+                    // here. Example: MinTotal 50, price 20 gives Ceiling(2.5) = 3 units.
+                    var qtyToUnitPrice = invoiceDetail.ProductPrice == 0 ? 0 : (int)(Math.Min(Math.Ceiling((this.MinTotal - totalPrice) / invoiceDetail.ProductPrice), invoiceDetail.Qty));
                     totalPrice += qtyToUnitPrice * invoiceDetail.ProductPrice;
 
                     // The line takes whichever need is larger, the quantity or the total; a
