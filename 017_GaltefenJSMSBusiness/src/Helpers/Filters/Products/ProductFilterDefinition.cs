@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Galtefen.Charm.Objects.DTO.Promotions;
 using Galtefen.Charm.Objects.Specs.Store.Filters;
 
@@ -68,14 +69,14 @@ namespace Galtefen.JSMS.Business.Helpers.Filters.Products {
 		}
 
 		/// <summary>
-		/// The prefix goes into the regex unescaped, so characters such as "." act as regex
-		/// symbols.
+		/// The prefix is escaped before it goes into the regex, so characters such as "." match
+		/// literally.
 		/// </summary>
 		public static ProductFilterDefinition ForStyleNumbersBeginningWith(string prefix) {
 			return new ProductFilterDefinition() {
 				StyleNumberFilter = new StringFilterDefinition {
 					Type         = FilterTypes.Regex,
-					FilterString = "^" + prefix
+					FilterString = "^" + Regex.Escape(prefix)
 				}
 			};
 		}
