@@ -66,9 +66,9 @@ namespace Galtefen.JSMS.Business.Helpers.Filters.Products {
 					// value.
 					var startselems = this.FilterString.Split(',').Where(s => !string.IsNullOrWhiteSpace(s));
 					foreach (var e in startselems) {
-						// Unlike Inlist, these items are not trimmed, so "A, B" looks for the
-						// prefix " B" with its leading space.
-						if (value.StartsWith(e, StringComparison.InvariantCultureIgnoreCase)) {
+						// Like Inlist, these items are trimmed, so "A, B" looks for the
+						// prefix "B" without its leading space.
+						if (value.StartsWith(e.Trim(), StringComparison.InvariantCultureIgnoreCase)) {
 							return true;
 						}
 					}
