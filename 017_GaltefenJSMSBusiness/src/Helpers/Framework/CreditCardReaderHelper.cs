@@ -69,14 +69,15 @@ namespace Galtefen.JSMS.Business.Helpers.Framework
                         {
                             this.cardType = ccHelper.typeDetected;
                             line1Ready = true;
-                            // When validation fails, curLine keeps its text, so each further
-                            // character re-runs the match and validation on it.
+                            // curLine is also cleared when validation fails, so the next swipe
+                            // is matched on its own.
                             curLine = "";
                         }
                         else
                         {
                             errored = true;
                             errorMessage = errs[0].message;
+                            curLine = "";
                         }
                     }
                 }
