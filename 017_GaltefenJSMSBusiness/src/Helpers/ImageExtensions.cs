@@ -43,7 +43,7 @@ namespace Galtefen.JSMS.Business.Helpers
 
             // GDI+ needs the source stream to stay open for the image's whole lifetime. Disposing
             // it here can make later use or saving of the returned image fail.
-            using (MemoryStream stream = new MemoryStream(bytes))
+            MemoryStream stream = new MemoryStream(bytes);
             {
                 // validateImageData rejects data that is not a valid image with an
                 // ArgumentException.
