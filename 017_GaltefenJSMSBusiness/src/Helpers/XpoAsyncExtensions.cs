@@ -59,14 +59,21 @@ namespace Galtefen.JSMS.Business.Helpers
 
         /// <summary>
         /// The returned task starts only when the load callback fires, and it completes with the
-        /// collection even if the load reported an error. When LoadAsync returns false, the
-        /// collection is returned already completed.
+        /// collection, or faults with the exception if the load reported an error. When LoadAsync
+        /// returns false, the collection is returned already completed.
         /// </summary>
         public static Task<XPCollection<T>> LoadObjectsAsync<T>(this XPCollection<T> collection)
         {
-            var task = new Task<XPCollection<T>>((obj) => (XPCollection<T>)obj, collection);
+            System.Exception loadError = null;
+            var task = new Task<XPCollection<T>>((obj) =>
+            {
+                if (loadError != null)
+                    throw loadError;
+                return (XPCollection<T>)obj;
+            }, collection);
             DevExpress.Xpo.Helpers.AsyncLoadObjectsCallback onAsyncLoadComplete = (data, ex) =>
             {
+                loadError = ex;
                 task.RunSynchronously();
             };
 
