@@ -65,7 +65,7 @@ namespace Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi
                     using (var uow = _appSession.BeginUnitOfWork())
                     {
                         progress?.Report("Preparing to check.");
-                        var maxSiteOrderId = uow.Query<EComOrder>().Max(e => e.SiteEComOrderId);
+                        var maxSiteOrderId = uow.Query<EComOrder>().Max(e => (int?)e.SiteEComOrderId);
                         progress?.Report("Checking for new orders");
 
                         IEnumerable<SiteEComOrderDto> allNew = await _client.GetNewEComOrders();
