@@ -71,6 +71,7 @@ namespace Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi
             var localProductsTask = uow.Query<Product>()
                 .Select(p => new { p.id, p.ean, p.styleNumber })
                 .ToListAsync();
+            await localProductsTask;
 
             // Rows are summed per product because a product can have several inventory rows at one
             // location.
@@ -78,6 +79,7 @@ namespace Galtefen.JSMS.Business.Interfaces.CharmSysCloudExtSiteApi
                 .Where(cpi => cpi.productLocation == location)
                 .GroupBy(k => k.product.id)
                 .ToDictionaryAsync(k => k.Key, v => v.Sum(i => i.qtyOnHand));
+            await localInventoryTask;
 
             //Get Entire List
             var allSiteInventory = new List<SiteInventoryDetailDto>();
