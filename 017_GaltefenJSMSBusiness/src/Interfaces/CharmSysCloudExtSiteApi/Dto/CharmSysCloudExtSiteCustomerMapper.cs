@@ -22,7 +22,7 @@ internal class CharmSysCloudExtSiteCustomerMapper
     {
         // Fetch the customer
         Customer? customer = await DevExpress.Xpo.XPQueryExtensions.FirstOrDefaultAsync<Customer>(DevExpress.Xpo.XPQueryExtensions.Query<Customer>(uow), c => c.number == dto.SiteCustomerNumber);
-        if (customer is null)
+        if (customer is null && !String.IsNullOrWhiteSpace(dto.EMail))
         {
             customer = await DevExpress.Xpo.XPQueryExtensions.FirstOrDefaultAsync<Customer>(DevExpress.Xpo.XPQueryExtensions.Query<Customer>(uow), c => c.email == dto.EMail);
         }
