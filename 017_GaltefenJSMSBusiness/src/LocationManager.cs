@@ -108,7 +108,7 @@ namespace Galtefen.JSMS.Business
 
         public bool canDelete()
         {
-            return _loc.canDelete();
+            return this.bo.canDelete();
         }
 
         /// <summary>
