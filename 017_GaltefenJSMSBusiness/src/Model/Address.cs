@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
 using DevExpress.Xpo;
 using Galtefen.Charm.Objects.Dto.Transactions;
 using Galtefen.JSMS.Business.Model.Base;
@@ -141,7 +143,7 @@ namespace Galtefen.JSMS.Business.Model
         }
 
         /// <summary>
-        /// Every property change also raises change events for all six formatted address strings,
+        /// Every property change also raises change events for all the formatted address strings,
         /// so bound views refresh whichever form they show.
         /// </summary>
         protected override void OnChanged(string propertyName, object oldValue, object newValue)
@@ -151,7 +153,7 @@ namespace Galtefen.JSMS.Business.Model
         }
 
         /// <summary>
-        /// These names must match the private formatted properties exactly; renaming one without
+        /// These names must match the formatted properties exactly; renaming one without
         /// updating this list stops its notification.
         /// </summary>
         private void fireAddressChangeEvents()
@@ -162,6 +164,9 @@ namespace Galtefen.JSMS.Business.Model
             RaisePropertyChangedEvent("fullInternationalAddress");
             RaisePropertyChangedEvent("fullInternationalAddressMultiLine");
             RaisePropertyChangedEvent("fullInternationalAddressHTML");
+            RaisePropertyChangedEvent("AddressMultiLine");
+            RaisePropertyChangedEvent("AddressHTML");
+            RaisePropertyChangedEvent("CityStateZip");
         }
 
 
@@ -179,13 +184,10 @@ namespace Galtefen.JSMS.Business.Model
                     address = address1 + " " + address2;
                 else
                     address = address1 + " " + address2 + " " + address3;
-                // The Replace chain runs in this order and removes every "None" anywhere in the
-                // text, including inside a street or city name, and any comma followed by two
-                // spaces.
-                return string.Format("{0} {1}, {2} {3}", address,
+                return cleanAddress(string.Format("{0} {1}, {2} {3}", address,
                     city == null ? "" : city.name,
                     state == null ? "" : state.name,
-                    zipCode).Replace("None, ", "").Replace("None", "").Replace(",  None", "").Replace(",  ", "");
+                    zipCode));
             }
         }
 
@@ -208,7 +210,7 @@ namespace Galtefen.JSMS.Business.Model
                     city == null ? "" : city.name,
                     state == null ? "" : state.code,
                     zipCode);
-                return mulAddress.Replace("None, ", "").Replace("None", "").Replace(",  None", "").Replace(",  ", "");
+                return cleanAddress(mulAddress);
             }
         }
 
@@ -220,24 +222,24 @@ namespace Galtefen.JSMS.Business.Model
                 var mulAddress = "";
 
                 if (!string.IsNullOrWhiteSpace(name))
-                    mulAddress += name + "<br>";
+                    mulAddress += WebUtility.HtmlEncode(name) + "<br>";
 
                 if (!string.IsNullOrWhiteSpace(address1))
-                    mulAddress += address1 + "<br>";
+                    mulAddress += WebUtility.HtmlEncode(address1) + "<br>";
                 if (!string.IsNullOrWhiteSpace(address2))
-                    mulAddress += address2 + "<br>";
+                    mulAddress += WebUtility.HtmlEncode(address2) + "<br>";
                 if (!string.IsNullOrWhiteSpace(address3))
-                    mulAddress += address3 + "<br>";
+                    mulAddress += WebUtility.HtmlEncode(address3) + "<br>";
 
-                // No line break is added after the city line, so a phone number runs straight on
-                // after the zip code.
+                // A line break is added before the phone number, so it follows the city line on
+                // its own line.
                 mulAddress += string.Format("{0}, {1} {2}",
-                    city == null ? "" : city.name,
-                    state == null ? "" : state.name,
-                    zipCode);
+                    city == null ? "" : WebUtility.HtmlEncode(city.name),
+                    state == null ? "" : WebUtility.HtmlEncode(state.name),
+                    WebUtility.HtmlEncode(zipCode));
                 if (!string.IsNullOrWhiteSpace(phoneNumber))
-                    mulAddress += string.Format("Phone: {0}", phoneNumber);
-                return mulAddress.Replace("None, ", "").Replace("None", "").Replace(",  None", "").Replace(",  ", "");
+                    mulAddress += string.Format("<br>Phone: {0}", WebUtility.HtmlEncode(phoneNumber));
+                return cleanAddress(mulAddress);
             }
         }
 
@@ -246,18 +248,18 @@ namespace Galtefen.JSMS.Business.Model
         {
             get
             {
-                return string.Format("{0}, {1} {2}",
+                return cleanAddress(string.Format("{0}, {1} {2}",
                    city == null ? "" : city.name,
                    state == null ? "" : state.name,
-                   zipCode).Replace("None, ", "").Replace("None", "").Replace(",  None", "").Replace(",  ", "");
+                   zipCode));
             }
         }
 
         /// <summary>
-        /// Null city or province format as empty text, leaving ", " cleanup to the Replace chain.
+        /// Null city or province format as empty text, leaving ", " cleanup to cleanAddress.
         /// </summary>
         [NonPersistent]
-        string internationalCityProvinceZip => string.Format("{0}, {1} {2}", cityInternational?.name, province?.name, zipCode).Replace("None, ", "").Replace("None", "").Replace(",  None", "").Replace(",  ", "");
+        string internationalCityProvinceZip => cleanAddress(string.Format("{0}, {1} {2}", cityInternational?.name, province?.name, zipCode));
 
         [NonPersistent]
         string fullInternationalAddress
@@ -271,10 +273,10 @@ namespace Galtefen.JSMS.Business.Model
                     address = address1 + " " + address2;
                 else
                     address = address1 + " " + address2 + " " + address3;
-                return string.Format("{0} {1}, {2} {3}", address,
+                return cleanAddress(string.Format("{0} {1}, {2} {3}", address,
                     cityInternational == null ? "" : cityInternational.name,
                     province == null ? "" : province.name,
-                    zipCode).Replace("None, ", "").Replace("None", "").Replace(",  None", "").Replace(",  ", "");
+                    zipCode));
             }
         }
 
@@ -316,7 +318,7 @@ namespace Galtefen.JSMS.Business.Model
                 if (country != null)
                     mulAddress += " " + country.name + "\r\n";
 
-                return mulAddress.Replace("None, ", "").Replace("None", "").Replace(",  None", "").Replace(",  ", "");
+                return cleanAddress(mulAddress);
             }
         }
 
@@ -328,30 +330,40 @@ namespace Galtefen.JSMS.Business.Model
                 var mulAddress = "";
 
                 if (!string.IsNullOrWhiteSpace(name))
-                    mulAddress += name + "<br>";
+                    mulAddress += WebUtility.HtmlEncode(name) + "<br>";
 
                 if (!string.IsNullOrWhiteSpace(address1))
-                    mulAddress += address1 + "<br>";
+                    mulAddress += WebUtility.HtmlEncode(address1) + "<br>";
                 if (!string.IsNullOrWhiteSpace(address2))
-                    mulAddress += address2 + "<br>";
+                    mulAddress += WebUtility.HtmlEncode(address2) + "<br>";
                 if (!string.IsNullOrWhiteSpace(address3))
-                    mulAddress += address3 + "<br>";
+                    mulAddress += WebUtility.HtmlEncode(address3) + "<br>";
 
-                // Unlike the US HTML form, this city line ends with a break, so the country and
-                // phone follow on separate lines.
+                // This city line ends with a break, so the country and phone follow on separate
+                // lines.
                 mulAddress += string.Format("{0}, {1} {2}<br>",
-                    cityInternational == null ? "" : cityInternational.name,
-                    province == null ? "" : province.name,
-                    zipCode);
+                    cityInternational == null ? "" : WebUtility.HtmlEncode(cityInternational.name),
+                    province == null ? "" : WebUtility.HtmlEncode(province.name),
+                    WebUtility.HtmlEncode(zipCode));
 
                 if (country != null)
-                    mulAddress += country.name + "<br>";
+                    mulAddress += WebUtility.HtmlEncode(country.name) + "<br>";
 
                 if (!string.IsNullOrWhiteSpace(phoneNumber))
-                    mulAddress += string.Format("Phone: {0}", phoneNumber);
+                    mulAddress += string.Format("Phone: {0}", WebUtility.HtmlEncode(phoneNumber));
 
-                return mulAddress.Replace("None, ", "").Replace("None", "").Replace(",  None", "").Replace(",  ", "");
+                return cleanAddress(mulAddress);
             }
+        }
+
+        /// <summary>
+        /// Removes each whole-word "None" (with any following ", "). The ",  " left by an empty
+        /// state or province becomes one space after text, and is removed at the start of a line.
+        /// </summary>
+        static string cleanAddress(string text)
+        {
+            text = Regex.Replace(text, @"\bNone\b(, )?", "");
+            return Regex.Replace(text, @"(?<=\S),  ", " ").Replace(",  ", "");
         }
 
         public Country GetUnitedStatesCounty(UnitOfWork uow)

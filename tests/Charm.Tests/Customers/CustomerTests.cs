@@ -97,5 +97,15 @@ namespace Charm.Tests.Customers
                 Assert.Null(without.PriceLevel);
             }
         }
+
+        [Fact]
+        public void AnAddressWithoutAStateKeepsItsCityApartFromItsZipCode()
+        {
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            {
+                var address = new CustomerAddress(uow) { city = new City(uow) { name = "Miami" }, zipCode = "33101" };
+                Assert.Equal("Miami 33101", address.CityStateZip);
+            }
+        }
     }
 }
