@@ -98,9 +98,9 @@ namespace Galtefen.JSMS.Business.Model
             }
             set
             {
-                // The name passed here is the field name "_Descrip" rather than "Descrip". Change
+                // The name passed here is the property name "Descrip". Change
                 // notifications therefore carry that string.
-                SetPropertyValue("_Descrip", ref _Descrip, value);
+                SetPropertyValue("Descrip", ref _Descrip, value);
             }
         }
 
