@@ -306,13 +306,12 @@ namespace Galtefen.JSMS.Business.Model.Base
             // "!" is removed from the incoming name before it is compared.
             propertyName = propertyName.Replace("!", ""); //replace !
 
-            // The Any check ignores case but the Where filter does not, so a match that differs
-            // only in case gives empty error text.
+            // The Any check and the Where filter both ignore case.
             if (errors.Any(p => { return p.propertyName.ToLower() == propertyName.ToLower(); }))
             {
                 info.ErrorType = ErrorType.Critical;
                 var e = "";
-                errors.Where(p => { return p.propertyName == propertyName; }).ToList().ForEach(p => { e += p.message + "\r\n"; });
+                errors.Where(p => { return p.propertyName.ToLower() == propertyName.ToLower(); }).ToList().ForEach(p => { e += p.message + "\r\n"; });
                 info.ErrorText = e;
             }
             else
