@@ -31,8 +31,8 @@ namespace Galtefen.JSMS.Business.Model
         public string name
         {
             get { return _name; }
-            // The setter bypasses SetPropertyValue, so edits to name raise no change notification.
-            set { _name = value; }
+            // The setter goes through SetPropertyValue, so edits to name raise change notification.
+            set { SetPropertyValue<string>("name", ref _name, value); }
         }
 
         [NonPersistent]
