@@ -153,8 +153,8 @@ namespace Galtefen.JSMS.Business.Model.Compliance
         private void MapFrom(ComplianceCheckInvoiceTriggeredEvent triggeredEvent, Invoice invoice)
         {
             Invoice = invoice;
-            // This assigns Customer to itself, so Customer keeps whatever value it already had.
-            Customer = Customer;
+            // Customer is taken from the invoice.
+            Customer = invoice?.customer;
             SourceTriggerCode = triggeredEvent.TriggerDefinition.Code;
             TriggeredDate = DateTime.Now;
             TriggerReason = triggeredEvent.TriggerReason;
