@@ -143,9 +143,9 @@ namespace Galtefen.JSMS.Business.Model
         public Customer MainCustomer
         {
             get { return _mainCustomer; }
-            // The change notification goes out under "EvenCustomer" rather than the property name
-            // "MainCustomer", so listeners watching "MainCustomer" are not told of this change.
-            set { SetPropertyValue("EvenCustomer", ref _mainCustomer, value); }
+            // The change notification goes out under the property name "MainCustomer", so
+            // listeners watching "MainCustomer" are told of this change.
+            set { SetPropertyValue("MainCustomer", ref _mainCustomer, value); }
         }
 
         public string Notes { get { return _notes; } set { SetPropertyValue("Notes", ref _notes, value); } }
