@@ -132,7 +132,7 @@ namespace Galtefen.JSMS.Business.Model {
         public CustomerIdDocumentType customerIdDocumentType {
             get { return _customerIdDocumentType; }
             set {
-                SetPropertyValue("CustomerIdDocumentType", ref _customerIdDocumentType, value);
+                SetPropertyValue("customerIdDocumentType", ref _customerIdDocumentType, value);
             }
         }
         [Persistent("secondaryCustomerIdDocumentTypeId")]
@@ -452,7 +452,7 @@ namespace Galtefen.JSMS.Business.Model {
         [NonPersistent]
         public string maskAddress {
             get {
-                return this.GetMask().MaskAddress(primaryAddress.ToString());
+                return this.GetMask().MaskAddress(primaryAddress != null ? primaryAddress.ToString() : "");
             }
         }
 
@@ -574,9 +574,9 @@ namespace Galtefen.JSMS.Business.Model {
         }
 
         string tSpace(string s) {
-            // Only the empty string is skipped here. Callers pass "" in place of a missing prefix,
+            // Null and the empty string are skipped here. Callers pass "" in place of a missing prefix,
             // middle name or suffix.
-            if (s != "") {
+            if (!string.IsNullOrEmpty(s)) {
                 return string.Format("{0} ", s);
             }
             return "";
