@@ -27,9 +27,8 @@ namespace Galtefen.JSMS.Business.Model.ECom
         public EComOrder eComOrder
         {
             get { return _eComOrder; }
-            // The change notification uses the name "EComOrder", which differs from this
-            // property's name, eComOrder.
-            set { SetPropertyValue(nameof(EComOrder), ref _eComOrder, value);
+            // The change notification uses this property's name, eComOrder.
+            set { SetPropertyValue(nameof(eComOrder), ref _eComOrder, value);
             }
         }
 
@@ -137,9 +136,8 @@ namespace Galtefen.JSMS.Business.Model.ECom
         public EComOrderDetailFulfillmentType FulfillmentType
         {
             get { return _fulfillmentType; }
-            // The change notification uses the name "EComOrderDetailFulfillmentType", not the
-            // property name FulfillmentType.
-            set { SetPropertyValue("EComOrderDetailFulfillmentType", ref _fulfillmentType, value); }
+            // The change notification uses the property name FulfillmentType.
+            set { SetPropertyValue(nameof(FulfillmentType), ref _fulfillmentType, value); }
         }
 
         [NonPersistent]
@@ -180,13 +178,15 @@ namespace Galtefen.JSMS.Business.Model.ECom
 
         /// <summary>
         /// Any change to a fulfillment line bumps the parent order's modifiedTime so the order
-        /// replicates again. This throws if EComOrder has not been set yet, so the order must be
-        /// assigned before any other property.
+        /// replicates again. Nothing is bumped while loading or when EComOrder is not set.
         /// </summary>
         protected override void OnChanged(string propertyName, object oldValue, object newValue)
         {
             // In case only the children are changed, we need to mark our root entity as modified
-            this.EComOrder.modifiedTime = DateTime.Now;
+            if (!IsLoading && this.EComOrder != null)
+            {
+                this.EComOrder.modifiedTime = DateTime.Now;
+            }
             base.OnChanged(propertyName, oldValue, newValue);
         }
     }
