@@ -50,11 +50,20 @@ namespace Galtefen.JSMS.Business.Model
         }
 
         /// <summary>
-        /// Opens a modal preview dialog and blocks until the user closes it.
+        /// Opens a modal preview dialog and blocks until the user closes it, then releases the
+        /// report and its session.
         /// </summary>
         public void ShowReport()
         {
-            _RptUI.ShowPreviewDialog();
+            try
+            {
+                _RptUI.ShowPreviewDialog();
+            }
+            finally
+            {
+                _RptUI.Dispose();
+                _session.Dispose();
+            }
         }
     }
 }
