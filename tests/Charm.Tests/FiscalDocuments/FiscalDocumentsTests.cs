@@ -256,5 +256,17 @@ namespace Charm.Tests.FiscalDocuments
                 }
             }
         }
+
+        [Fact]
+        public void AFiscalNumberingWithoutAMaximumGivesItsFolioAndOnePastItsMaximumIsRefused()
+        {
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                // rows older than the maximum's column read it as 0
+                Assert.Equal("7", new CharmInvoiceFiscalDocumentNumbering(uow) { Code = "T1", NextNumberToUse = 7 }.GetNextNumber());
+                var full = new CharmInvoiceFiscalDocumentNumbering(uow) { Code = "T2", NextNumberToUse = 11, MaxNumberToUse = 10 };
+                Assert.Throws<Exception>(() => full.GetNextNumber());
+            }
+        }
     }
 }

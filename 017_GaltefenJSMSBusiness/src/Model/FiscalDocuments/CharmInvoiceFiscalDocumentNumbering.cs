@@ -104,12 +104,13 @@ namespace Galtefen.JSMS.Business.Model.FiscalDocuments
         }
 
         /// <summary>
-        /// Formats any number, but the limit check reads NextNumberToUse, not the argument. The
-        /// check is equality only, so a counter already past MaxNumberToUse is not stopped.
+        /// Formats any number. With a MaxNumberToUse set (above 0; rows older than the column
+        /// have none), it throws when the argument is above it, or when NextNumberToUse has
+        /// reached or passed it.
         /// </summary>
         public string GenerateNumberWith(int number) 
         {
-            if(NextNumberToUse == MaxNumberToUse) 
+            if(MaxNumberToUse > 0 && (NextNumberToUse >= MaxNumberToUse || number > MaxNumberToUse)) 
             {
                 throw new Exception("Se alcanzó el número máximo permitido para los folios fiscales");
             }
