@@ -81,5 +81,25 @@ namespace Charm.Tests.Cloud
                 Assert.Equal((int)CharmOrderStatus.Fulfilled, (int)order["CharmStatus"]);
             }
         }
+
+        [Fact]
+        public void ASavedJobRunKeepsItsResultAndEndTimeOnceCompleted()
+        {
+            int jobId;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var job = new CharmSysCloudExtSiteApiJobRun(uow) { StartTime = DateTime.Now, JobType = ApiJobRunType.SalesDownload };
+                uow.CommitChanges();
+                job.Completed();
+                uow.CommitChanges();
+                jobId = job.id;
+            }
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var job = uow.GetObjectByKey<CharmSysCloudExtSiteApiJobRun>(jobId);
+                Assert.Equal(ApiJobRunResult.Completed, job.Result);
+                Assert.NotNull(job.EndTime);
+            }
+        }
     }
 }

@@ -21,8 +21,19 @@ namespace Galtefen.JSMS.Business.Model.Interface.CharmSysCloudExtSiteApi
         private static NLog.Logger _logger = NLog.LogManager.GetCurrentClassLogger();
 
         public DateTime StartTime { get; set; }
-        public DateTime? EndTime { get; set; }
-        public ApiJobRunResult? Result { get; set; }
+        private DateTime? _endTime;
+        public DateTime? EndTime
+        {
+            get => _endTime;
+            set => SetPropertyValue(nameof(EndTime), ref _endTime, value);
+        }
+
+        private ApiJobRunResult? _result;
+        public ApiJobRunResult? Result
+        {
+            get => _result;
+            set => SetPropertyValue(nameof(Result), ref _result, value);
+        }
         public ApiJobRunType JobType { get; set; }
 
         [Association("JobDetails")]
