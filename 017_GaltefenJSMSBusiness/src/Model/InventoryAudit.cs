@@ -107,9 +107,8 @@ namespace Galtefen.JSMS.Business.Model {
             TotalQtyDiscrepancies = discrepancies.Sum(t => t.Qty);
             TotalValueDiscrepancies = discrepancies.Sum(t => t.TotalValue);
 
-            // The 0.01 added to the complete count keeps the division defined when no task is
-            // complete yet.
-            PercentCompleted = this.Tasks.Count / (this.Tasks.Where(t => t.Status == InventoryTaskStatus.Complete).Count() + 0.01M);
+            // Complete tasks as a percentage of all tasks (0 to 100); an audit with no tasks is 0.
+            PercentCompleted = this.Tasks.Count == 0 ? 0 : this.Tasks.Where(t => t.Status == InventoryTaskStatus.Complete).Count() * 100M / this.Tasks.Count;
         }
 
         /// <summary>

@@ -194,5 +194,18 @@ namespace Charm.Tests.Inventory
             using (var uow = _session.BeginUnitOfWork())
                 Assert.Equal(InventoryTaskStatus.Completed, uow.GetObjectByKey<InventoryTask>(taskId).Status);
         }
+
+        [Fact]
+        public void AnAuditWithOneOfItsTwoTasksCompleteIsFiftyPercentComplete()
+        {
+            using (var uow = _session.BeginUnitOfWork())
+            {
+                var audit = new InventoryAudit(uow);
+                audit.Tasks.Add(new InventoryTask(uow) { Title = "Front", Status = InventoryTaskStatus.Complete });
+                audit.Tasks.Add(new InventoryTask(uow) { Title = "Back", Status = InventoryTaskStatus.InProgress });
+                audit.CalculateTotals();
+                Assert.Equal(50m, audit.PercentCompleted);
+            }
+        }
     }
 }
