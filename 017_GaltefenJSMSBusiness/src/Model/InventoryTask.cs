@@ -713,7 +713,7 @@ namespace Galtefen.JSMS.Business.Model {
             // The percentage is set only when the system holds styles, so a task with none keeps
             // its previous value. The result is kept within 0 to 100.
             if (TotalStylesInSystem > 0) {
-                CompletedPercent = TotalStyles / TotalStylesInSystem;
+                CompletedPercent = (decimal)TotalStyles * 100 / TotalStylesInSystem;
                 if (CompletedPercent > 100) {
                     CompletedPercent = 100;
                 }
