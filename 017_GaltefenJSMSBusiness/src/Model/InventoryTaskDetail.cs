@@ -39,10 +39,10 @@ namespace Galtefen.JSMS.Business.Model
         public InventoryTask InventoryTask
         {
             get => _task;
-            set => SetPropertyValue("inventoryTask", ref _task, value);
+            set => SetPropertyValue(nameof(InventoryTask), ref _task, value);
         }
 
-        public Guid Gid { get => _gid; set => SetPropertyValue("gid", ref _gid, value); }
+        public Guid Gid { get => _gid; set => SetPropertyValue(nameof(Gid), ref _gid, value); }
 
         public bool FlagAsWrongCount { get => _flagAsWrongCount; set => SetPropertyValue(nameof(FlagAsWrongCount), ref _flagAsWrongCount, value); }
 
@@ -50,9 +50,9 @@ namespace Galtefen.JSMS.Business.Model
 
         public bool QtySystemChangedSinceCreation { get => _qtySystemChangedSinceCreation; set => SetPropertyValue(nameof(QtySystemChangedSinceCreation), ref _qtySystemChangedSinceCreation, value); }
 
-        public Product Product { get => _product; set => SetPropertyValue("product", ref _product, value); }
+        public Product Product { get => _product; set => SetPropertyValue(nameof(Product), ref _product, value); }
 
-        public ProductLocation ProductLocation { get => _loc; set => SetPropertyValue("productLocation", ref _loc, value); }
+        public ProductLocation ProductLocation { get => _loc; set => SetPropertyValue(nameof(ProductLocation), ref _loc, value); }
 
         public DateTime? TimeCounted { get => _timeCounted; set => SetPropertyValue(nameof(TimeCounted), ref _timeCounted, value); }
 
