@@ -1326,8 +1326,8 @@ using Galtefen.Charm.Objects.Specs.Store.Compliance;
                 return false;
             }
 
-            // The security check here does not test charmSession for null, unlike the check above.
-            if (!charmSession.secCheck(SecDefs.JSMS_STORE_RETURN_MANUAL_ALLOW))
+            // A session that is not the concrete class is treated as lacking the return permission.
+            if (charmSession == null || !charmSession.secCheck(SecDefs.JSMS_STORE_RETURN_MANUAL_ALLOW))
             {
                 return false;
             }
