@@ -745,7 +745,7 @@ namespace Galtefen.JSMS.Business.Model
                             if (!RefFeeInvoicePayment.posted)
                                 SetFromPaymentAsFee(RefFeeInvoicePayment, false);
                         }
-                        else if (!(product?.VariablePricing ?? false))
+                        else if (product != null && !(product?.VariablePricing ?? false))
                             SetFromProduct(product, false);
                         
                         break;
