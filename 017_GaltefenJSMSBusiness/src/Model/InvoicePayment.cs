@@ -113,7 +113,7 @@ namespace Galtefen.JSMS.Business.Model {
 		[Persistent("giftCertificateId")]
 		public GiftCertificate giftCertifiate{
 			get { return _giftCertificate;  }
-			set { SetPropertyValue("giftCertificate", ref _giftCertificate, value); }
+			set { SetPropertyValue(nameof(giftCertifiate), ref _giftCertificate, value); }
 		}
 
 
@@ -781,6 +781,9 @@ namespace Galtefen.JSMS.Business.Model {
 				if (method == InvoicePaymentMethodType.storeCredit) {
 					return SharedStrings.InvoicePayment_invoicePaymentMethodTypeLookupTable_Store_Credit;
 				}
+				if (method == InvoicePaymentMethodType.externalVoucher) {
+					return SharedStrings.InvoicePayment_invoicePaymentMethodTypeLookupTable_External_Voucher;
+				}
 
 				return "Unknown";
 			}
@@ -1152,6 +1155,14 @@ namespace Galtefen.JSMS.Business.Model {
 
 		    isVoided = false;
 		    posted = true;
+
+		    if (_method == InvoicePaymentMethodType.giftCertificate && _giftCertificate != null) {
+			    ServiceLocator.Resolve<IGiftCardServiceFactory>().GetService(GiftCertificateTypeId).PostFrom(this);
+		    }
+
+		    if (_method == InvoicePaymentMethodType.storeCredit) {
+			    Invoice.customer.PostCreditFrom(this);
+		    }
 	    }
 
 	    public ManualCardDataDTO GetCardData() {
@@ -1276,6 +1287,8 @@ namespace Galtefen.JSMS.Business.Model {
 				    case InvoicePaymentMethodType.giftCertificate:
 				    case InvoicePaymentMethodType.other:
 				    case InvoicePaymentMethodType.storeCredit:
+				    case InvoicePaymentMethodType.externalVoucher:
+				    case InvoicePaymentMethodType.creditNote:
 					    break;
 				    default:
 					    throw new ArgumentOutOfRangeException();
@@ -1352,7 +1365,7 @@ namespace Galtefen.JSMS.Business.Model {
 				dateTime = DateTime.Now,
 				invoice = _invoice,
 				type = InvoiceLog.LogEntryType.letInfo,
-				message = "Code changed from $" + ccpProcessorTransactionId + " to " + newCode
+				message = "Code changed from " + ccpProcessorTransactionId + " to " + newCode
 			});
 
 			ccpProcessorTransactionId = newCode;
