@@ -17,9 +17,14 @@ namespace Galtefen.JSMS.Business.Model
         {
         }
 
+        Invoice _invoice;
         [Association("InvoiceInvoiceTransaction")]
         [Persistent("invoiceId")]
-        public Invoice invoice { get; set; }
+        public Invoice invoice
+        {
+            get { return _invoice; }
+            set { SetPropertyValue<Invoice>("invoice", ref _invoice, value); }
+        }
 
         [Association("InvoiceTransactionInvoiceDetail"), Aggregated]
         [Delayed()]
