@@ -135,7 +135,7 @@ namespace Galtefen.JSMS.Business.Model.MultiCurrency
         /// </summary>
         public static decimal ConvertForeignToLocal(decimal foreignAmount, decimal rate, decimal? localSnapToAmount)
         {
-            if (localSnapToAmount.HasValue)
+            if (localSnapToAmount.HasValue && rate != 0)
             {
                 decimal snapToForeign = Math.Ceiling(localSnapToAmount.Value / rate * 100) / 100;
                 if (foreignAmount == snapToForeign)
