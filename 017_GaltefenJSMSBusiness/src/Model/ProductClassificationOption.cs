@@ -59,9 +59,12 @@ namespace Galtefen.JSMS.Business.Model
             }
             else
             {
-                // The duplicate check is computed but adds no error, so duplicate values within a
-                // classification still pass validation.
+                // Values must be unique within a classification.
                 var duplicate = _productClassification.Options.Any(op => op.Value == Value && op != this);
+                if (duplicate)
+                {
+                    errors.Add(VFDuplicateValue, "Value already exists in this classification", nameof(Value));
+                }
             }
 
             return !errors.Any();
