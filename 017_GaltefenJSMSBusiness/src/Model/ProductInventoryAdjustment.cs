@@ -444,7 +444,7 @@ namespace Galtefen.JSMS.Business.Model
             // Details are summed per product, and reserved on-hand is counted together with
             // on-hand. The two halves of a move cancel out. Moving 5 units gives -5 at the source
             // and +5 at the destination, which nets to 0 for that product.
-            var summarized = Details.GroupBy(ia => ia.Product)
+            var summarized = Details.Where(ia => ia.Product != null).GroupBy(ia => ia.Product)
                 .Select(x => new { product = x.Key
                                    , qtyOnHand = x.Sum(y => y.QtyOnHandAdjustment) + x.Sum(y => y.QtyOnHandReservedAdjustment) })
                 .ToList();
