@@ -89,8 +89,8 @@ namespace Galtefen.JSMS.Business.Model {
             // line's own ProductLocation is ignored, even when set.
             if (ProductInventoryAdjustment.Type == ProductInventoryAdjustmentType.thirteenth ||
                 ProductInventoryAdjustment.Type == ProductInventoryAdjustmentType.first) {
-                // This can be null when the line was saved with no location.
-                return ProductLocation;
+                // Falls back to the header location when the line was saved with no location.
+                return ProductLocation ?? ProductInventoryAdjustment.ProductLocation;
             }
 
             // Throws a NullReferenceException if the detail is not yet attached to an adjustment,
