@@ -204,10 +204,10 @@ namespace Galtefen.JSMS.Business.Model
                         return qtyOnHand * -1;
                     case InventoryAdjustmentType.invoiceReservedTo:
                         return qtyOnHandReserved;
-                    // The getter returns qtyOnHand unchanged, but the setter stores value * -1.
-                    // Setting 5 and then reading gives -5.
+                    // The setter stores value * -1, so the getter negates qtyOnHand back.
+                    // Setting 5 and then reading gives 5.
                     case InventoryAdjustmentType.invoiceReturned:
-                        return qtyOnHand;
+                        return qtyOnHand * -1;
                     case InventoryAdjustmentType.invoiceUnReservedShipped:
                         return qtyOnHandReserved * -1;
                     case InventoryAdjustmentType.manualAdjustment:
