@@ -43,9 +43,9 @@ namespace Galtefen.JSMS.Business.Model
         public string name
         {
             get { return _name; }
-            // The setter assigns directly without SetPropertyValue, so a rename is not tracked as
+            // The setter goes through SetPropertyValue, so a rename is tracked as
             // a change notification.
-            set { _name = value; }
+            set { SetPropertyValue<string>("name", ref _name, value); }
         }
 
         [NonPersistent]
