@@ -160,6 +160,7 @@ namespace Galtefen.JSMS.Business.Model {
             else {
                 pd.qtyordered = pd.qtyordered + qty;
                 pd.total = pd.cost * pd.qtyordered;
+                pd.totalVendorCost = pd.vendorCost * pd.qtyordered;
                 return false;
             }
         }

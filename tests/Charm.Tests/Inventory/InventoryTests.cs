@@ -112,6 +112,21 @@ namespace Charm.Tests.Inventory
         }
 
         [Fact]
+        public void AddingAProductAgainToAPurchaseOrderRaisesTheLinesVendorCostWithItsQuantity()
+        {
+            var ids = Seed("VC");
+            using (var uow = _session.BeginUnitOfWork())
+            {
+                uow.GetObjectByKey<Product>(ids.shirt).vendorCost = 8m;
+                var po = new PurchaseOrder(uow) { vendor = uow.GetObjectByKey<ProductVendor>(ids.vendor), poNumber = "PO-VC", name = "Vendor cost" };
+                po.addNewDetail(ids.shirt, 2);
+                po.addNewDetail(ids.shirt, 3);
+                Assert.Equal(50m, po.purchaseOrderDetails.Single().total);
+                Assert.Equal(40m, po.purchaseOrderDetails.Single().totalVendorCost);
+            }
+        }
+
+        [Fact]
         public void AStoreTransferOutIsSavedOnceItHasALocationAndLinesWithQuantities()
         {
             var ids = Seed("ST");
