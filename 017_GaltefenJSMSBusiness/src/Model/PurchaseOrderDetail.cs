@@ -51,9 +51,8 @@ namespace Galtefen.JSMS.Business.Model
         public int transmittedQty
         {
             get { return _transmittedQty; }
-            // The change-notification name passed here is "transmitedQty", spelled differently
-            // from the property name.
-            set { SetPropertyValue<int>("transmitedQty", ref _transmittedQty, value); }
+            // The change-notification name passed here matches the property name.
+            set { SetPropertyValue<int>("transmittedQty", ref _transmittedQty, value); }
         }
 
         public decimal vendorCost
@@ -123,10 +122,10 @@ namespace Galtefen.JSMS.Business.Model
             {
                 SetPropertyValue<Product>("product", ref _product, value);
 
-                // Clearing the product to null leaves the previous ProductGid in place.
-                if (!IsLoading && value != null)
+                // Clearing the product to null clears ProductGid as well.
+                if (!IsLoading)
                 {
-                    ProductGid = product.Gid;
+                    ProductGid = value != null ? product.Gid : Guid.Empty;
                 }
             }
         }
