@@ -685,7 +685,7 @@ namespace Galtefen.JSMS.Business.Model
         /// </summary>
         public bool addNewDetail(Product product, int qtyOrdered = 0, int qtyReceived = 0)
         {
-            var detail = receivedOrderDetails.FirstOrDefault(p => p.product.id == product.id);
+            var detail = product == null ? null : receivedOrderDetails.FirstOrDefault(p => p.product.id == product.id);
 
             if (detail == null)
             {
