@@ -48,8 +48,8 @@ namespace Galtefen.JSMS.Business.Model
         }
 
         /// <summary>
-        /// The public name is spelled "recievedDate", but change notifications are raised under
-        /// "receivedDate". Bindings on either name may miss updates.
+        /// The public name is spelled "recievedDate", and change notifications are raised under
+        /// "recievedDate". Bindings should use that name.
         /// </summary>
         public DateTime recievedDate 
         {
@@ -59,7 +59,7 @@ namespace Galtefen.JSMS.Business.Model
             }
             set
             {
-                SetPropertyValue<DateTime>("receivedDate", ref _receivedDate, value);
+                SetPropertyValue<DateTime>("recievedDate", ref _receivedDate, value);
             }
         }
 
