@@ -163,16 +163,21 @@ namespace Galtefen.JSMS.Business.Model
         {
             var xmla = new XmlSerializer(typeof(ReportTemplateXML));
             var r = File.OpenRead(filename);
-            var rt = xmla.Deserialize(r) as ReportTemplateXML;
-            if (rt != null)
+            try
             {
-                description = rt.Description;
-                name = rt.Name;
-                type = rt.Type;
-                report = rt.ReportData;
+                var rt = xmla.Deserialize(r) as ReportTemplateXML;
+                if (rt != null)
+                {
+                    description = rt.Description;
+                    name = rt.Name;
+                    type = rt.Type;
+                    report = rt.ReportData;
+                }
             }
-
-            r.Close();
+            finally
+            {
+                r.Close();
+            }
         }
 
         [DevExpress.Xpo.NonPersistent()]
