@@ -24,8 +24,8 @@ namespace Galtefen.JSMS.Business.Model {
 
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                 try {
-                    // Any exception from the export or from opening the file is caught here, so a
-                    // failure never reaches the caller.
+                    // Any exception from the export or from opening the file is caught here and shown
+                    // to the user, so a failure never reaches the caller.
                     rpt.ExportToXlsx(dlg.FileName, options);
 
                     if (DevExpress.XtraEditors.XtraMessageBox.Show("Excel file saved.  Would you like to open it?", "Export to excel", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes) {
@@ -34,7 +34,7 @@ namespace Galtefen.JSMS.Business.Model {
                     }
                 }
                 catch (System.Exception ex) {
-                    var err = ex.Message;
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Export to excel failed: " + ex.Message, "Export to excel", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
             }
         }
