@@ -100,12 +100,15 @@ namespace Galtefen.JSMS.Business.Model
         Sheet _sheet;
 
         /// <summary>
-        /// Copies the grid position from another tile. The caller sets the owning sheet.
+        /// Copies the grid position, size and product from another tile. The caller sets the owning sheet.
         /// </summary>
         internal void CopySheetItem(SheetItem shtItem)
             {
             ColNumber = shtItem.ColNumber; 
             RowNumber = shtItem.RowNumber;
+            Height = shtItem.Height;
+            Width = shtItem.Width;
+            ProductGid = shtItem.ProductGid;
             }
         }
 
@@ -237,6 +240,8 @@ namespace Galtefen.JSMS.Business.Model
         public void CopySheet(Sheet sht)
             {
             this.description = sht.description;
+            this.Rows = sht.Rows;
+            this.Cols = sht.Cols;
             this.Seq = sht.Seq;
             this.showIt = sht.showIt;
             this.Title = sht.Title;

@@ -127,6 +127,27 @@ namespace Charm.Tests.Inventory
         }
 
         [Fact]
+        public void ACopiedBookKeepsItsSheetsGridAndTheProductsAndSizesOfTheirTiles()
+        {
+            using (var uow = _session.BeginUnitOfWork())
+            {
+                var product = Guid.NewGuid();
+                var book = new Book(uow) { Code = "BK-COPY", description = "Book" };
+                var sheet = new Sheet(uow) { Title = "Page", Rows = 4, Cols = 5, showIt = true };
+                sheet.sheetItems.Add(new SheetItem(uow) { RowNumber = 1, ColNumber = 2, Height = 2, Width = 3, ProductGid = product });
+                book.Sheets.Add(sheet);
+
+                var copy = new Book(uow);
+                copy.CopyBook(book);
+                var copiedSheet = copy.Sheets.Single();
+                var tile = copiedSheet.sheetItems.Single();
+                Assert.Equal(new[] { 4, 5 }, new[] { copiedSheet.Rows, copiedSheet.Cols });
+                Assert.Equal(new[] { 1, 2, 2, 3 }, new[] { tile.RowNumber, tile.ColNumber, tile.Height, tile.Width });
+                Assert.Equal(product, tile.ProductGid);
+            }
+        }
+
+        [Fact]
         public void AStoreTransferOutIsSavedOnceItHasALocationAndLinesWithQuantities()
         {
             var ids = Seed("ST");
