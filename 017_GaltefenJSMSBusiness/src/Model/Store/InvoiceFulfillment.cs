@@ -65,7 +65,10 @@ namespace Galtefen.JSMS.Business.Model.Store
         /// </summary>
         internal void CreateDetail(InvoiceDetail invoiceDetail)
         {
-            int dif = invoiceDetail.qty - invoiceDetail.qty;
+            int fulfilled = 0;
+            foreach (InvoiceFulfillmentDetail existing in invoiceDetail.fulfillmentDetails)
+                fulfilled += (int)existing.qty;
+            int dif = invoiceDetail.qty - fulfilled;
             if (dif > 0)
             {
                 InvoiceFulfillmentDetail newDet = new InvoiceFulfillmentDetail(this.Session);
