@@ -70,7 +70,7 @@ namespace Galtefen.JSMS.Business.Model.Store
         public int NextNumberToUse
         {
             get { return _nextNumberToUse; }
-            set { SetPropertyValue<int>("LastUsedNumber", ref _nextNumberToUse, value); }
+            set { SetPropertyValue<int>("NextNumberToUse", ref _nextNumberToUse, value); }
         }
 
         int _maxNumber;
