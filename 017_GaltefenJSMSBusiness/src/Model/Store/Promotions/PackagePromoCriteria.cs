@@ -37,7 +37,7 @@ namespace Galtefen.JSMS.Business.Model.Store.Promotions
         {
             var settings = new JsonSerializerSettings()
             {
-                TypeNameHandling = TypeNameHandling.All,
+                TypeNameHandling = TypeNameHandling.None,
                 Culture = CultureInfo.InvariantCulture
             };
 
