@@ -101,6 +101,7 @@ namespace Galtefen.JSMS.Business.Model
                 catch (Exception ex)
                 {
                     string error = ex.Message;
+                    XtraMessageBox.Show(error, "Export to excel", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
