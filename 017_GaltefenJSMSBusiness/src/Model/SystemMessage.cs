@@ -38,13 +38,13 @@ namespace Galtefen.JSMS.Business.Model
             set { SetPropertyValue("message", ref _message, value); }
         }
         /// <summary>
-        /// The change name given is "StartDate" while the property is named startdate, so listeners
-        /// watching startdate do not see changes.
+        /// The change name given is "startdate", matching the property name, so listeners
+        /// watching startdate see changes.
         /// </summary>
         public DateTime startdate
         {
             get { return _startDate; }
-            set { SetPropertyValue("StartDate", ref _startDate, value); }
+            set { SetPropertyValue("startdate", ref _startDate, value); }
         }
         public DateTime EndDate
         {
