@@ -107,8 +107,9 @@ namespace Galtefen.JSMS.Business.Model.TrafficCounter
         public void UpdateDataFromFile(int traffic, DateTime timeImported)
         {
             ServiceExits = traffic;//The file interface stores traffic data in the exits property. There are no entries.
+            ServiceEnters = 0;
             // Files give one traffic count, so TotalEnters takes ServiceEnters, which this method
-            // never sets.
+            // sets to zero.
             ServiceImputation = "F";//Setting imputation to F as a way to identify the source of traffic data brought from files. It indicates File.
             LastImportFromService = timeImported;
             UpdateTotals();
