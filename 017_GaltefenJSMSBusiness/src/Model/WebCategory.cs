@@ -260,7 +260,7 @@ namespace Galtefen.JSMS.Business.Model
         [NonPersistent]
         public XPCollection<ProductCategory> productCategories {
             get {
-                return new XPCollection<ProductCategory>();
+                return new XPCollection<ProductCategory>(this.Session);
                 }
             }
         /// <summary>
