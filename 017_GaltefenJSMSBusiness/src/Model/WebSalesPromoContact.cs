@@ -85,7 +85,7 @@ namespace Galtefen.JSMS.Business.Model
                 return this._customer;
                 }
             set {
-                SetPropertyValue("Customer", ref this._customer, value);
+                SetPropertyValue("customer", ref this._customer, value);
                 }
             }
         }
