@@ -18,7 +18,7 @@ namespace Galtefen.JSMS.Business.Model
         public string imageUrl
             {
             get { return _imageUrl; }
-            set { _imageUrl = value; }
+            set { SetPropertyValue("imageUrl", ref _imageUrl, value); }
             }
 
         }
