@@ -56,6 +56,26 @@ namespace Charm.Tests.Reports
         }
 
         [Fact]
+        public void SalesOfProductsWithoutAVendorGoOnTheBrandexLine()
+        {
+            var day = new DateTime(2011, 4, 20, 11, 0, 0);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var location = new ProductLocation(uow) { description = "Syretec Back" };
+                var chain = new Product(uow) { styleNumber = "SYR-2", title = "Chain", price = 80m, cost = 20m, Taxable = false };
+                var sale = new Invoice(uow) { invoiceType = Invoice.InvoiceType.Sale, state = Invoice.InvoiceState.Fulfilled, invoiceNumber = "SYR-200", fulfilledDate = day };
+                new InvoiceDetail(uow) { Invoice = sale, product = chain, location = location, widgetType = InvoiceDetail.WidgetType.Product, qty = 1, listPrice = 80m, price = 80m, total = 80m };
+                new InvoicePayment(uow) { Invoice = sale, method = InvoicePayment.InvoicePaymentMethodType.cash, amount = 80m, posted = true, postedDate = day };
+                uow.CommitChanges();
+            }
+
+            var view = new SyretecDailySalesReportController().GenerateAndioReport(day.Date, day.Date.AddDays(1).AddTicks(-1));
+
+            var model = (SyretecDailySalesReportModel)view.bindingSource1.DataSource;
+            Assert.Equal(80m, model.Details.Single(d => d.Line == "BRANDEX").TotalSales);
+        }
+
+        [Fact]
         public void AMondayToSundayWeekPickedOnASundayEndsOnThatSunday()
         {
             var sunday = new DateTime(2011, 3, 20, 11, 0, 0);

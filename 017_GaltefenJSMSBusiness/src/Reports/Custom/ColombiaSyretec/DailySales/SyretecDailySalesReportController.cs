@@ -50,12 +50,12 @@ namespace Galtefen.JSMS.Business.Reports.Custom.ColombiaSyretec.DailySales
             var salesDetails = salesRepoDataProvider.getSalesDetails(fromDate, toDate);
 
             var detailsList = from x in salesDetails
-                              group x by new { dep = x.product.vendor, name = x.product.vendor.name } into g
+                              group x by new { dep = x.product.vendor, name = x.product.vendor != null ? x.product.vendor.name : null } into g
                               select new SyretecDailySalesReportDetailModel()
                               {
-                                  // A group with a null key is labelled with this fixed vendor
+                                  // A group with no vendor is labelled with this fixed vendor
                                   // name. All the other rows take the vendor's own name.
-                                  Line = (g.Key != null) ? g.Key.name : "BRANDEX",
+                                  Line = (g.Key.dep != null) ? g.Key.name : "BRANDEX",
                                   TotalIVA = g.Sum(i => i.taxAmount),
                                   GrossSales = g.Sum(i => Math.Abs(i.listPrice) * i.qty),
                                   Discounts = g.Sum(i => i.discountAmount * i.qty),
@@ -270,6 +270,8 @@ namespace Galtefen.JSMS.Business.Reports.Custom.ColombiaSyretec.DailySales
                 model.Payments.Add(new SyretecDailySalesPaymentMethodsModel(model) { PaymentTypeCode = "", PaymentTypeDescription = type.description, Amount = total });
 
             }
+
+            other.Dispose();
 
 
             return model;
