@@ -12,7 +12,7 @@ namespace Galtefen.JSMS.Business.Reports
     /// Wraps one rptCustomerDetail instance bound to a single customer; the report data is fixed at
     /// construction, so ShowReport and Print render the same record.
     /// </summary>
-    public class CustomerDetailReport
+    public class CustomerDetailReport : System.IDisposable
     {
         private Session _session;
         private rptCustomerDetail rpt;
@@ -47,6 +47,12 @@ namespace Galtefen.JSMS.Business.Reports
         public void Print()
         {
             rpt.Print("");
+        }
+
+        public void Dispose()
+        {
+            rpt.Dispose();
+            _session.Dispose();
         }
 
     }
