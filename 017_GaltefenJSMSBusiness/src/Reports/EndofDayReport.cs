@@ -21,9 +21,9 @@ namespace Galtefen.JSMS.Business.Reports
             rpt = new rptEndOfDay();
             _session = new Session(was.dataLayer);
             rpt.xpCollection1.Session = _session;
-            // Includes every payment with a posted date after midnight today, whether or not it is
-            // marked posted, and has no upper bound.
-            List<Model.InvoicePayment> payments =     new XPQuery<InvoicePayment>(_session).Where(pay =>     pay.postedDate > DateTimeHelper.BeginningOfDay(System.DateTime.Now)) .ToList();
+            // Includes only posted payments with a posted date strictly between the start and end
+            // of today.
+            List<Model.InvoicePayment> payments =     new XPQuery<InvoicePayment>(_session).Where(pay => pay.posted).Where(pay =>     pay.postedDate > DateTimeHelper.BeginningOfDay(System.DateTime.Now) && pay.postedDate < DateTimeHelper.EndOfDay(System.DateTime.Now)) .ToList();
             // Loading is turned off so the collection shows only the payments added below, not
             // every record it could fetch from the session.
             rpt.xpCollection1.LoadingEnabled = false;
