@@ -30,13 +30,13 @@ namespace Galtefen.JSMS.Business.Reports {
             rpt.lbtotalNetValue.Text = String.Format("{0:c2}", totalNetValue);
             // Only indexes 1 to 7 are read, so texts must hold at least eight entries and texts[0]
             // is ignored; a shorter array throws IndexOutOfRangeException.
-            rpt.lbText1.Text = String.Format(texts[1]);
-            rpt.lbText2.Text = String.Format(texts[2]);
-            rpt.lbText3.Text = String.Format(texts[3]);
-            rpt.lbText4.Text = String.Format(texts[4]);
-            rpt.lbText5.Text = String.Format(texts[5]);
-            rpt.lbText6.Text = String.Format(texts[6]);
-            rpt.lbText7.Text = String.Format(texts[7]);
+            rpt.lbText1.Text = String.Format("{0}", texts[1]);
+            rpt.lbText2.Text = String.Format("{0}", texts[2]);
+            rpt.lbText3.Text = String.Format("{0}", texts[3]);
+            rpt.lbText4.Text = String.Format("{0}", texts[4]);
+            rpt.lbText5.Text = String.Format("{0}", texts[5]);
+            rpt.lbText6.Text = String.Format("{0}", texts[6]);
+            rpt.lbText7.Text = String.Format("{0}", texts[7]);
             rpt.xrlblStoreInformation.Text = was.settings.system.getSettingAsString(SettingKeys.skSystemStoreName);
         }
 
