@@ -21,7 +21,10 @@ namespace Galtefen.JSMS.Business.Reports {
 
             // FirstOrDefault gives null when no invoice number matches; with duplicates, only the
             // first match is added.
-            rpt.xpInvoice.Add(invoices.Where(inv => inv.invoiceNumber == webOrderNumberToPull).FirstOrDefault());
+            Invoice invoice = invoices.Where(inv => inv.invoiceNumber == webOrderNumberToPull).FirstOrDefault();
+            if (invoice != null) {
+                rpt.xpInvoice.Add(invoice);
+            }
         }
 
         public void showIt() {
