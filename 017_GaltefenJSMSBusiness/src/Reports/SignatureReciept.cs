@@ -28,8 +28,10 @@ namespace Galtefen.JSMS.Business.Reports
             // shown or printed.
             foreach (var p in inv.invoicePayments)
             {
-                // The same invoice and a further payment are added on every pass, so both
-                // collections grow with each iteration.
+                // Both collections are emptied on every pass, so each receipt holds only the
+                // invoice and the current payment.
+                rpt.xpCollection1.Clear();
+                rpt.xpCollection2.Clear();
                 rpt.xpCollection1.Add(inv);
                 rpt.xpCollection2.Add(p);
                 rpt.ShowPreview();
@@ -40,6 +42,8 @@ namespace Galtefen.JSMS.Business.Reports
         {
             foreach (var p in inv.invoicePayments)
             {
+                rpt.xpCollection1.Clear();
+                rpt.xpCollection2.Clear();
                 rpt.xpCollection1.Add(inv);
                 rpt.xpCollection2.Add(p);
                 rpt.Print("EPSON 1");
