@@ -30,14 +30,17 @@ namespace Galtefen.JSMS.Business.Reports
 
             var invoice = _session.GetObjectByKey<Invoice>(invoiceId);
             // Only the first transaction is shown. If the invoice has none, inv is null and
-            // reading postedDate below throws.
+            // nothing is added below.
             inv = invoice.transactions.FirstOrDefault();
             // Loading is turned off so the data source shows only the transaction added below, not
             // everything in the session.
             rpt.xpCurrentInvoice.LoadingEnabled = false;
-            rpt.xpCurrentInvoice.Add(inv);
+            if (inv != null)
+            {
+                rpt.xpCurrentInvoice.Add(inv);
 
-            rpt.lbPaymentPostedDate.Text = this.inv.postedDate.ToLongDateString();
+                rpt.lbPaymentPostedDate.Text = this.inv.postedDate.ToLongDateString();
+            }
         }
 
         public void ShowReport()
