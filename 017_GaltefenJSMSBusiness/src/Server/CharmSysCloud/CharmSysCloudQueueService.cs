@@ -42,18 +42,31 @@ namespace Galtefen.JSMS.Business.Server.CharmSysCloud
 
                 if (_connection == null)
                 {
-                    // If the connect attempt throws, the exception leaves this loop and ends the
-                    // worker, because nothing here catches it.
-                    Connect().Wait();
+                    // If the connect attempt throws, the error is logged and the next pass retries.
+                    try
+                    {
+                        Connect().Wait();
+                    }
+                    catch (Exception ex)
+                    {
+                        _logger.Error(ex, "Error connecting");
+                    }
                 }
 
                 // every 15 minutes, refresh the connection
                 if ((DateTime.Now.Subtract(lastReconnect).TotalMinutes > 15))
                 {
-                    Reconnect().Wait();
-                    // Set only after Reconnect returns, so a throwing reconnect does not reset the
-                    // 15 minute timer.
-                    lastReconnect = DateTime.Now;
+                    try
+                    {
+                        Reconnect().Wait();
+                        // Set only after Reconnect returns, so a throwing reconnect does not reset the
+                        // 15 minute timer.
+                        lastReconnect = DateTime.Now;
+                    }
+                    catch (Exception ex)
+                    {
+                        _logger.Error(ex, "Error reconnecting");
+                    }
                 }
             }
         }
@@ -187,7 +200,15 @@ namespace Galtefen.JSMS.Business.Server.CharmSysCloud
                            }
                        }
                    };
-            await conn.Start();
+            try
+            {
+                await conn.Start();
+            }
+            catch
+            {
+                conn.Dispose();
+                throw;
+            }
             _connection = conn;
         }
 
@@ -204,7 +225,7 @@ namespace Galtefen.JSMS.Business.Server.CharmSysCloud
                 {
                     try
                     {
-                        await _proxy.Invoke("SendClobalMessage", "Bye from " + _storeChannelName);
+                        await _proxy.Invoke("SendGlobalMessage", "Bye from " + _storeChannelName);
                     }
                     catch (Exception)
                     {
