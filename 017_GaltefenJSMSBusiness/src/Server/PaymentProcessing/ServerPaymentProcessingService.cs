@@ -118,16 +118,20 @@ namespace Galtefen.JSMS.Business.Server.PaymentProcessing {
 		}
 
 		public RequestStatusDTO GetRequestStatus(Guid gid) {
-			return new RequestStatusDTO() {
-				State = _requests[gid].Status.State,
-				StatusMessage = _requests[gid].Status.StatusMessage
-			};
+			lock (_myLock) {
+				return new RequestStatusDTO() {
+					State = _requests[gid].Status.State,
+					StatusMessage = _requests[gid].Status.StatusMessage
+				};
+			}
         }
 
 		public PaymentProcessRequestDTO GetCompletedRequest(Guid gid) {
-			var returnMe = _requests[gid];
-			_requests.Remove(gid);
-			return returnMe;
+			lock (_myLock) {
+				var returnMe = _requests[gid];
+				_requests.Remove(gid);
+				return returnMe;
+			}
 		}
 
 		#region Thread proc
