@@ -137,7 +137,8 @@ namespace Galtefen.JSMS.Business.Server
             // The application must be up first because every sub-service below takes the system
             // session created there.
             StartApplication();
-            StartSubServices();
+            if (_appSession != null && _appState != null)
+                StartSubServices();
             base.ServiceStarted();
         }
 
@@ -183,8 +184,8 @@ namespace Galtefen.JSMS.Business.Server
             }
             catch (Exception ex)
             {
-                // Any failure here is logged only; StartSubServices still runs and may receive a
-                // null session.
+                // Any failure here is logged only; StartSubServices is skipped when no session
+                // was created.
                 _logger.ErrorException(string.Format("Error when starting application: {0}", ex.Message), ex);
             }
         }
@@ -228,9 +229,8 @@ namespace Galtefen.JSMS.Business.Server
                 _scheduleRunner.Shutdown();
                 _scheduleRunner = null;
 
-                // Seconds is only the seconds component of the elapsed span, so a stop over a
-                // minute reports less than the real time.
-                _logger.Debug("Schedule Runner  Took {0} Seconds To Stop", DateTime.Now.Subtract(start).Seconds);
+                // TotalSeconds covers the whole elapsed span, including stops over a minute.
+                _logger.Debug("Schedule Runner  Took {0} Seconds To Stop", DateTime.Now.Subtract(start).TotalSeconds);
             }
 
             if (_paymentProcessing != null)
@@ -239,7 +239,7 @@ namespace Galtefen.JSMS.Business.Server
                 _paymentProcessing.Stop();
                 _paymentProcessing = null;
 
-                _logger.Debug("Payment Processing Took {0} Secods To Stop", DateTime.Now.Subtract(start).Seconds);
+                _logger.Debug("Payment Processing Took {0} Secods To Stop", DateTime.Now.Subtract(start).TotalSeconds);
             }
 
             if (_integrationServiceHostService != null)
@@ -248,7 +248,7 @@ namespace Galtefen.JSMS.Business.Server
                 _integrationServiceHostService.Stop();
                 _integrationServiceHostService = null;
 
-                _logger.Debug("Integration {0} Secods To Stop", DateTime.Now.Subtract(start).Seconds);
+                _logger.Debug("Integration {0} Secods To Stop", DateTime.Now.Subtract(start).TotalSeconds);
             }
 
             if (_cloudService != null)
@@ -257,7 +257,7 @@ namespace Galtefen.JSMS.Business.Server
                 _cloudService.Stop();
                 _cloudService = null;
 
-                _logger.Info("Cloud {0} Secods To Stop", DateTime.Now.Subtract(start).Seconds);
+                _logger.Info("Cloud {0} Secods To Stop", DateTime.Now.Subtract(start).TotalSeconds);
             }
 
             if (_charmSysCloudService != null)
@@ -266,7 +266,7 @@ namespace Galtefen.JSMS.Business.Server
                 _charmSysCloudService.Stop();
                 _charmSysCloudService = null;
 
-                _logger.Debug("CharmSys {0} Secods To Stop", DateTime.Now.Subtract(start).Seconds);
+                _logger.Debug("CharmSys {0} Secods To Stop", DateTime.Now.Subtract(start).TotalSeconds);
             }
             
             if (_couchService != null)
@@ -275,7 +275,7 @@ namespace Galtefen.JSMS.Business.Server
                 _couchService.Stop();
                 _couchService = null;
 
-                _logger.Debug("Couch {0} Secods To Stop", DateTime.Now.Subtract(start).Seconds);
+                _logger.Debug("Couch {0} Secods To Stop", DateTime.Now.Subtract(start).TotalSeconds);
             }
             
             if (_serviceDiscoveryHostService != null)
@@ -284,7 +284,7 @@ namespace Galtefen.JSMS.Business.Server
                 _serviceDiscoveryHostService.Stop();
                 _serviceDiscoveryHostService = null;
 
-                _logger.Debug("Couch {0} Secods To Stop", DateTime.Now.Subtract(start).Seconds);
+                _logger.Debug("Couch {0} Secods To Stop", DateTime.Now.Subtract(start).TotalSeconds);
             }
            
         }
