@@ -87,6 +87,7 @@ namespace Galtefen.JSMS.Business.Server.ServiceDiscovery {
 				}
 				Thread.Sleep(100);
 			}
+			udpClient.Close();
 		}
 	}
 }
