@@ -52,17 +52,17 @@ namespace Galtefen.JSMS.Business.Services
             set
             {
                 _searchText = value;
-                // Call getCategoryListSource first, because the source is created there. The text
+                // The source is created on demand if getCategoryListSource has not run yet. The text
                 // is wrapped in % on both ends, so "sil" matches any name containing it and an
                 // empty string matches every row. It goes in as a parameter, not as part of the
                 // criteria text.
-                _xpsCats.FixedFilterCriteria = CriteriaOperator.Parse("name LIKE ?", "%" + _searchText + "%");
+                getCategoryListSource().FixedFilterCriteria = CriteriaOperator.Parse("name LIKE ?", "%" + _searchText + "%");
             }
         }
 
         public void reload()
         {
-            _xpsCats.Reload();
+            getCategoryListSource().Reload();
         }
     }
 }
