@@ -44,7 +44,7 @@ namespace Galtefen.JSMS.Business.Services.ChangeNotification
                     {
                         // Read failures go to every observer and skip the sleep, so the next check
                         // runs at once. ToArray lets an observer unsubscribe while being notified.
-                        foreach (var observer in _observers.ToArray())
+                        foreach (var observer in SnapshotObservers())
                         {
                             observer.OnError(ex);
                         }
@@ -64,7 +64,7 @@ namespace Galtefen.JSMS.Business.Services.ChangeNotification
                             Changes = changes
                         };
 
-                        foreach (var observer in _observers.ToArray())
+                        foreach (var observer in SnapshotObservers())
                         {
                             // A throwing observer is logged and skipped, so the others still
                             // receive the batch.
@@ -88,6 +88,14 @@ namespace Galtefen.JSMS.Business.Services.ChangeNotification
             catch (TaskCanceledException ex)
             {
                 Console.WriteLine("Caught Cancelling Exception");
+            }
+        }
+
+        private IObserver<DatabaseChangeEvent>[] SnapshotObservers()
+        {
+            lock (_observers)
+            {
+                return _observers.ToArray();
             }
         }
 
@@ -115,18 +123,19 @@ namespace Galtefen.JSMS.Business.Services.ChangeNotification
                 if (_lastChange != change)
                 {
                     _logger.Debug("Running because change detected");
-                    // Only rows with a sequence above the last one seen are read. With 1,500 new
-                    // rows the query takes only the 1,000 highest, and _lastSequence then jumps
-                    // past the 500 lower ones, so they are never reported.
+                    // Only rows with a sequence above the last one seen are read, lowest first and
+                    // at most 1,000 per pass. A full batch keeps _lastChange, so the next pass
+                    // reads the remaining rows.
                     var changes = await uow.Query<RepV3EntityStatus>().Where(e => (long)e.Seq > _lastSequence)
-                        .OrderByDescending(e => e.Seq).Take(1000).Select(e => new EntityChangeEvent()
+                        .OrderBy(e => e.Seq).Take(1000).Select(e => new EntityChangeEvent()
                         {
                             Seq = e.Seq, 
                             Deleted = e.Deleted,
                             EntityType = e.EntityType, 
                             EntityId = e.EntityId
                         }).ToListAsync(token);
-                    _lastChange = change;
+                    if (changes.Count < 1000)
+                        _lastChange = change;
                     if (changes.Any())
                     {
                         // The high-water mark moves only when rows came back. An empty result
@@ -172,8 +181,11 @@ namespace Galtefen.JSMS.Business.Services.ChangeNotification
         {
             // An observer already in the list is not added twice, but it still gets an
             // unsubscriber that removes its single entry.
-            if (!_observers.Contains(observer))
-                _observers.Add(observer);
+            lock (_observers)
+            {
+                if (!_observers.Contains(observer))
+                    _observers.Add(observer);
+            }
             return new ChangeNotificationUnSubscriber(_observers, observer);
         }
 
@@ -217,7 +229,13 @@ namespace Galtefen.JSMS.Business.Services.ChangeNotification
         {
             // The list is shared with the provider, so disposing removes the observer for every
             // later batch.
-            if (_observer != null) _observers.Remove(_observer);
+            if (_observer != null)
+            {
+                lock (_observers)
+                {
+                    _observers.Remove(_observer);
+                }
+            }
         }
     }
 }
