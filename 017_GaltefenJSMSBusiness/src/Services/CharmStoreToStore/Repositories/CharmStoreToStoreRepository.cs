@@ -42,7 +42,7 @@ namespace Galtefen.JSMS.Business.Services.CharmStoreToStore.Repositories
             string dbName = _settings.system.getSettingAsString(SettingKeys.skSystemSToreToStoreRealmServerDatabase, "");
             _logger.Debug($"Connecting to {host}:{port} with username {username} and database {password.Length}");
 
-            _client = new CouchClient("s2s.storelink.example", 443, username, password, true, AuthenticationType.Basic);
+            _client = new CouchClient(host, port, username, password, true, AuthenticationType.Basic);
             _db = _client.GetDatabase(dbName);
         }
 
