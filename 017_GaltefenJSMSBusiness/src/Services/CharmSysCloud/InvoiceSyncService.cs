@@ -38,7 +38,7 @@ public class InvoiceSyncService
     {
         using UnitOfWork uow = _appSession.BeginUnitOfWork();
         
-        var test1 = uow.Query<Invoice>().Where(i => i.state == Invoice.InvoiceState.Fulfilled).Min(i => i.fulfilledDate);
+        var test1 = uow.Query<Invoice>().Where(i => i.state == Invoice.InvoiceState.Fulfilled).Min(i => (DateTime?)i.fulfilledDate);
     }
 
     public void ValidateEverything(bool force)
@@ -50,19 +50,23 @@ public class InvoiceSyncService
         var syncCheckStatus = SyncCheckStatus.GetOrCreateSyncCheckStatus(uow, CurrentSchemaVersion, force);
         while (syncCheckStatus.NeedToValidateInvoices())
         {
-            var min = uow.Query<Invoice>().Where(i => i.state == Invoice.InvoiceState.Fulfilled).Min(i => i.fulfilledDate);
+            var min = uow.Query<Invoice>().Where(i => i.state == Invoice.InvoiceState.Fulfilled).Min(i => (DateTime?)i.fulfilledDate);
             // Takes the day after the last one validated, but never a day before the earliest
             // fulfilled local sale. For example, if the last validated date is 1 March and the
             // earliest sale is 10 March, checking starts at 10 March.
             var nextDate = syncCheckStatus.LastInvoiceReportDateValidated.Date.AddDays(1).Date;
-            if (nextDate < min)
+            if (min.HasValue && nextDate < min.Value)
             {
-                nextDate = min.Date;
+                nextDate = min.Value.Date;
             }
 
             _logger.Info($"Validating Invoices For Date : {nextDate}");
 
             DoValidation(nextDate);
+            if (_appState.AppShuttingDownToken.IsCancellationRequested)
+            {
+                return;
+            }
             syncCheckStatus.LastInvoiceReportDateValidated = nextDate;
             uow.CommitChanges();
         }
@@ -327,8 +331,8 @@ public class InvoiceSyncService
                 invoice.Details.Add(new StoreInvoiceUpdateRequestDetails()
                 {
                     Descrip = detail.description,
-                    StyleNumber = detail.product.styleNumber,
-                    Ean = detail.product.ean,
+                    StyleNumber = detail.product?.styleNumber,
+                    Ean = detail.product?.ean,
                     ListPrice = detail.listPrice,
                     Price = detail.price,
                     Qty = detail.qty,
