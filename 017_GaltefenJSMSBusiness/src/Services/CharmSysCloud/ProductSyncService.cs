@@ -54,7 +54,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud
             {
                 _logger.Debug("Pulling Products");
 
-                await PullProducts(cancellationToken, false, null, false);
+                await PullProducts(cancellationToken, false, null, forceSlow);
                 _logger.Debug("Updating Server");
                 await _client.ProductData.UpdatePullStatus(_errors);
             }
@@ -189,8 +189,9 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud
                 catch (Exception ex)
                 {
                     // If fetching the status fails, allprods stays empty, so nothing is pulled and
-                    // the reported error count stays 0.
+                    // the failure is counted as an error.
                     _logger.Error(ex, "Error pulling product status");
+                    _errors++;
                 }
                 if (cancellationToken.IsCancellationRequested) { return; }
 
@@ -314,7 +315,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud
                     }
                     var prod = uow.Query<Product>().FirstOrDefault(p => p.Gid == gid);
 
-                    if (prod == null)
+                    if (prod == null && cprod != null)
                     {
                         // No product has this cloud Gid yet, so try matching an existing local
                         // product by style number and vendor code, and adopt the cloud Gid so
