@@ -182,8 +182,8 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v2.EndPoints
 
         /// <summary>
         /// Paging goes by id, not by position: startAt is an inclusive lower id bound and lastId an
-        /// optional inclusive upper bound. With no explicit ordering, Take picks whichever rows the
-        /// store returns first.
+        /// optional inclusive upper bound. Rows are ordered by id before Take, so a page holds the
+        /// lowest ids in the window.
         /// </summary>
         public ReplicationListResult List(int startAt, int take, int? lastId = null)
         {
@@ -192,7 +192,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v2.EndPoints
                 var dataSource = DataSource(uow);
                 var entityList = dataSource.Where(d => 
                         (d.id >= startAt) && (lastId == null || ((int?) d.id <= lastId)))
-                    .Take(take).ToList();
+                    .OrderBy(d => d.id).Take(take).ToList();
 
                 // Revisions are sorted by Gid, not by id, so their order does not follow FirstId
                 // to LastId.
@@ -240,7 +240,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v2.EndPoints
                 var dataSource = DataSource(uow);
                 var entityList = dataSource.Where(d => 
                         (d.id >= startAt) && (lastId == null || ((int?) d.id <= lastId)))
-                    .Take(take).ToList();
+                    .OrderBy(d => d.id).Take(take).ToList();
                 return new ReplicationGetRangeResult<TDtoType>()
                 {
                     FirstId = entityList.Any() ? entityList.Min(e => e.id) : 0,
