@@ -264,7 +264,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3.FullValid
             }
             catch (Exception e)
             {
-                
+                Logger.Error(e, "Error processing incoming validation requests");
             }
         }
     }
