@@ -95,8 +95,8 @@ public class ReplicationV3BulkFileGenerator
 			bool done = false;
 			bool success = false;
 			// Polls every 5 seconds and has no time limit. A status call that throws is logged and
-			// retried, so only a completed job, or cancellation through the shutdown token during
-			// the delay, ends the loop.
+			// retried unless shutdown is signalled, so only a completed job, or cancellation through
+			// the shutdown token, ends the loop.
 			while (!done)
 			{
 				try
@@ -109,11 +109,15 @@ public class ReplicationV3BulkFileGenerator
 						success = bulkTaskStatus.Success;
 					}
 				}
+				catch (OperationCanceledException) when (_appState.AppShuttingDownToken.IsCancellationRequested)
+				{
+					throw;
+				}
 				catch (Exception e)
 				{
 					_logger.Error(e);
 				}
-				await Task.Delay(5000);
+				await Task.Delay(5000, _appState.AppShuttingDownToken);
 			}
 			// Resumed is sent only when the job succeeded. Turning replication back on here is
 			// repeated by the finally block, which does it in every case.
