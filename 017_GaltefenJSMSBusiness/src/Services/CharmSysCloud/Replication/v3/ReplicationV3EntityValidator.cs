@@ -112,6 +112,7 @@ namespace Galtefen.JSMS.Business.Services.CharmSysCloud.Replication.v3
                 {
                     _job.State = ReplicationV3JobState.Finished;
                     _job.Comments = "Job failed due to consecutive errors being greater than 10.";
+                    _job.Finished = true;
                     _job.EndTime = DateTime.Now;
                 
                 }
