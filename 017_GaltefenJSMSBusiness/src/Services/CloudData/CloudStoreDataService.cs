@@ -131,6 +131,10 @@ namespace Galtefen.JSMS.Business.Services.CloudData
                     catch(System.Exception ex)
                     {
                         _logger.Error(ex);
+                        if (requiresReSync)
+                        {
+                            throw new System.InvalidOperationException("Store sync is required but could not be completed.", ex);
+                        }
                         return SyncResult.WarnSyncFailedButNotNeeded;
                     }
 
