@@ -181,11 +181,17 @@ namespace Galtefen.JSMS.Business.Services.Couch.PartitionedProductSync
 
                 _logger.Trace($"{numPages} pages to sync");
 
-                // Only pages below the current count are visited; a stored page with a higher
-                // number than the new count is not reached here.
-                for(int pg = 0; (decimal) pg < numPages;pg++)
+                // Pages below the current count are visited first; stored pages with a higher
+                // number than the new count are then visited, and so deleted, until none is found.
+                int pg = 0;
+                for(; (decimal) pg < numPages;pg++)
                 {
                     SyncProductsFor(vendorId, release, pg);
+                }
+                while (_couchInterface.GetDocument<ProductsDocument>(ProductsDocument.GetId(vendorId, release, pg)) != null)
+                {
+                    SyncProductsFor(vendorId, release, pg);
+                    pg++;
                 }
             }
         }
