@@ -50,7 +50,7 @@ namespace Galtefen.JSMS.Business.Services.Couch.ProductSync
             _logger.Trace("Starting Sync");
 
 
-            if (_settingCoordinator.system.getSettingAsBool(SettingKeys.skCharmSysCouchDeleteSingleProducts, true ))
+            if (_settingCoordinator.system.getSettingAsBool(SettingKeys.skCharmSysCouchDeleteSingleProducts, false ))
             {
                 var Gids = _couchInterface.GetModtimeMapView("Product").Keys;
                 foreach (var gid in Gids)
@@ -174,6 +174,7 @@ namespace Galtefen.JSMS.Business.Services.Couch.ProductSync
             {
                 _couchInterface.DelAttachment(prod_doc.Id, attachmentName);
             }
+            prod_doc = _couchInterface.GetDocument<ProductDocument>(p.Gid.ToString());
 
             // Should we include iPad small images?
             if(_settingCoordinator.system.getSettingAsBool(SettingKeys.skCharmSysCouchImagesIncludeIpadSmall, false))
