@@ -177,9 +177,11 @@ namespace Galtefen.JSMS.Business.Services.Couch.Repositories.Settings
                 _mainImageC = value;
                 OnPropertyChanged();
 
-                // Unlike A and B, clearing image C leaves the previous dimension text in place.
+                // As with A and B, clearing image C empties the dimension text.
                 if (value != null)
                     MainImageCDimensions = value != null ? $"{value.Width}x{value.Height}" : "";
+                else
+                    MainImageCDimensions = "";
 
             }
         }
