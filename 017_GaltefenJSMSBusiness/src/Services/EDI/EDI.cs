@@ -60,6 +60,7 @@ namespace Galtefen.JSMS.Business.Services.EDI
             var ret = new List<string>();
             var vFTP = new VendorFTPService();
             ret = vFTP.GetFileList(vendor);
+            var otherStoreFiles = new List<string>();
 
             foreach (var filePath in ret)
             {
@@ -87,6 +88,7 @@ namespace Galtefen.JSMS.Business.Services.EDI
                     var it1s = new List<IT1Segement>();
                     var pids = new List<PIDSegment>();
                     var ctt = new CTTSegment();
+                    bool otherStore = false;
                     foreach (var segment in firstTrans.Segments)
                     {
                         if (segment.SegmentId == "BIG")
@@ -106,7 +108,7 @@ namespace Galtefen.JSMS.Business.Services.EDI
                         // receives which value.
                         if (segment.SegmentId == "N1")
                         {
-                            if (!String.IsNullOrEmpty(name1Seg1.N102_Name))
+                            if (String.IsNullOrEmpty(name1Seg1.N102_Name))
                             {
                                 name1Seg1.N102_Name = segment.GetElement(2);
                             }
@@ -114,7 +116,7 @@ namespace Galtefen.JSMS.Business.Services.EDI
                             {
                                 name1Seg2.N102_Name = segment.GetElement(2);
                             }
-                            if (!String.IsNullOrEmpty(name1Seg1.N104_IdentificationCode))
+                            if (String.IsNullOrEmpty(name1Seg1.N104_IdentificationCode))
                             {
                                 name1Seg1.N104_IdentificationCode = segment.GetElement(4);
                             }
@@ -122,14 +124,14 @@ namespace Galtefen.JSMS.Business.Services.EDI
                             {
                                 name1Seg2.N104_IdentificationCode = segment.GetElement(4);
                             }
-                            // This return leaves ProcessINTFiles itself, not just this segment. No
-                            // ConvertToRO or commit happens for the current file, later files are
-                            // not processed, and the delete step below is skipped.
-                            if (name1Seg2.N104_IdentificationCode != null && name1Seg2.N104_IdentificationCode != identCode) return;
+                            // A code other than this store's stops reading this file's segments;
+                            // no received order is made from it and it is not deleted. Later files
+                            // are still processed.
+                            if (name1Seg2.N104_IdentificationCode != null && name1Seg2.N104_IdentificationCode != identCode) { otherStore = true; break; }
                         }
                         if (segment.SegmentId == "N3")
                         {
-                            if (!String.IsNullOrEmpty(name3Seg1.N301_Address1Information))
+                            if (String.IsNullOrEmpty(name3Seg1.N301_Address1Information))
                             {
                                 name3Seg1.N301_Address1Information = segment.GetElement(1);
                             }
@@ -140,7 +142,7 @@ namespace Galtefen.JSMS.Business.Services.EDI
                         }
                         if (segment.SegmentId == "N4")
                         {
-                            if (!String.IsNullOrEmpty(name4Seg1.N401_CityName))
+                            if (String.IsNullOrEmpty(name4Seg1.N401_CityName))
                             {
                                 name4Seg1.N401_CityName = segment.GetElement(1);
                             }
@@ -148,7 +150,7 @@ namespace Galtefen.JSMS.Business.Services.EDI
                             {
                                 name4Seg2.N401_CityName = segment.GetElement(1);
                             }
-                            if (!String.IsNullOrEmpty(name4Seg1.N402_State))
+                            if (String.IsNullOrEmpty(name4Seg1.N402_State))
                             {
                                 name4Seg1.N402_State = segment.GetElement(2);
                             }
@@ -156,7 +158,7 @@ namespace Galtefen.JSMS.Business.Services.EDI
                             {
                                 name4Seg2.N402_State = segment.GetElement(2);
                             }
-                            if (!String.IsNullOrEmpty(name4Seg1.N403_Zip))
+                            if (String.IsNullOrEmpty(name4Seg1.N403_Zip))
                             {
                                 name4Seg1.N403_Zip = segment.GetElement(3);
                             }
@@ -210,7 +212,8 @@ namespace Galtefen.JSMS.Business.Services.EDI
                     }
                     // The whole parsed transaction is handed over together with the local file
                     // path, so the raw file can be stored on the received order.
-                    ConvertToRO(bigSeg, nteSeg, name1Seg1, name3Seg1, name4Seg1, name1Seg2, name3Seg2, name4Seg2, itdSeg, it1s, pids, tds, ctt, vendor, localFile);
+                    if (otherStore) otherStoreFiles.Add(filePath);
+                    else ConvertToRO(bigSeg, nteSeg, name1Seg1, name3Seg1, name4Seg1, name1Seg2, name3Seg2, name4Seg2, itdSeg, it1s, pids, tds, ctt, vendor, localFile);
                 }
                 if (transactionType == "997")
                 {
@@ -267,11 +270,11 @@ namespace Galtefen.JSMS.Business.Services.EDI
             var setting = _uow.Query<SystemSetting>().FirstOrDefault(s => s.setting == "system.deleteEDIFiles");
             // Deletion needs the setting row. Its value must parse with Convert.ToBoolean, for
             // example "True" or "false", or this throws. Every listed file is deleted, including
-            // types that were not handled.
+            // types that were not handled, except an 810 addressed to another store.
             if (setting != null) { 
                 bool shouldDelete = Convert.ToBoolean(setting.value); 
                 if (shouldDelete){
-                    foreach(var filePath in ret)
+                    foreach(var filePath in ret.Except(otherStoreFiles))
                     {
                         vFTP.DeleteFileFromFTP(vendor, filePath);
                     }
@@ -675,8 +678,8 @@ namespace Galtefen.JSMS.Business.Services.EDI
                 po1.PO102_QuantityOrdered = detail.qtyordered.ToString();
                 po1.PO103_UnitOfMeasureCode = "EA";
                 // Price is the product's price rounded to two places and formatted with the
-                // current culture.
-                po1.PO104_UnitPrice = Math.Round(detail.product.price, 2).ToString();
+                // invariant culture.
+                po1.PO104_UnitPrice = Math.Round(detail.product.price, 2).ToString(CultureInfo.InvariantCulture);
                 po1.PO105_BasisOfUnitPriceCode = "";
                 po1.PO106_VendorItemNumber = "VN";
                 if (!string.IsNullOrEmpty(detail.product.vendorSku))
