@@ -28,13 +28,14 @@ namespace Galtefen.JSMS.Business.Services.EDI.Segments
 
         }
         /// <summary>
-        /// The separator that follows ISA15 sits in the ISA16 position, because the ISA16 value
-        /// itself is emitted as the separator. ISA fields are fixed width under X12, so callers
+        /// The ISA16 value, the component separator ">" (X12 requires it to differ from the element
+        /// separator) is written after the separator that follows ISA15, before the segment
+        /// terminator. ISA fields are fixed width under X12, so callers
         /// must pad values such as the sender and receiver ids to length.
         /// </summary>
         public string GenerateISAHeader()
         {
-            return "ISA" + ISA16_ElementSeperator + ISA01_AuthorizationQualifier + ISA16_ElementSeperator + ISA02_AuthorizationInformation + ISA16_ElementSeperator + ISA03_SecurityQualifer + ISA16_ElementSeperator + ISA04_SecurityInformation + ISA16_ElementSeperator + ISA05_IDQualifer + ISA16_ElementSeperator + ISA06_SenderId + ISA16_ElementSeperator + ISA07_IDQualifer + ISA16_ElementSeperator + ISA08_ReceiverId + ISA16_ElementSeperator + ISA09_Date + ISA16_ElementSeperator + ISA10_Time + ISA16_ElementSeperator + ISA11_ControlStandardsIdentifier + ISA16_ElementSeperator + ISA12_ControlVersionNumber + ISA16_ElementSeperator + ISA13_ControlNumber + ISA16_ElementSeperator + ISA14_ACKNumber + ISA16_ElementSeperator + ISA15_UsageIndication + ISA16_ElementSeperator + "~";
+            return "ISA" + ISA16_ElementSeperator + ISA01_AuthorizationQualifier + ISA16_ElementSeperator + ISA02_AuthorizationInformation + ISA16_ElementSeperator + ISA03_SecurityQualifer + ISA16_ElementSeperator + ISA04_SecurityInformation + ISA16_ElementSeperator + ISA05_IDQualifer + ISA16_ElementSeperator + ISA06_SenderId + ISA16_ElementSeperator + ISA07_IDQualifer + ISA16_ElementSeperator + ISA08_ReceiverId + ISA16_ElementSeperator + ISA09_Date + ISA16_ElementSeperator + ISA10_Time + ISA16_ElementSeperator + ISA11_ControlStandardsIdentifier + ISA16_ElementSeperator + ISA12_ControlVersionNumber + ISA16_ElementSeperator + ISA13_ControlNumber + ISA16_ElementSeperator + ISA14_ACKNumber + ISA16_ElementSeperator + ISA15_UsageIndication + ISA16_ElementSeperator + ">" + "~";
         }
 
         /// <summary>
