@@ -32,20 +32,30 @@ namespace Galtefen.JSMS.Business.Services.EDI
             request.Credentials = new NetworkCredential(vendor.ftpUsername, vendor.ftpPassword);
             request.Method = WebRequestMethods.Ftp.UploadFile;
 
-            Stream writeStream;
-            writeStream = request.GetRequestStream();
-            bytesRead = fStream.Read(buffer, 0, 2048);
-
-            // Read returns zero only at end of stream, so partial reads are written as they come
-            // and the loop ends exactly once the file is sent.
-            while (bytesRead != 0)
+            Stream writeStream = null;
+            try
             {
-                writeStream.Write(buffer, 0, bytesRead);
+                writeStream = request.GetRequestStream();
                 bytesRead = fStream.Read(buffer, 0, 2048);
+
+                // Read returns zero only at end of stream, so partial reads are written as they come
+                // and the loop ends exactly once the file is sent.
+                while (bytesRead != 0)
+                {
+                    writeStream.Write(buffer, 0, bytesRead);
+                    bytesRead = fStream.Read(buffer, 0, 2048);
+                }
+            }
+            finally
+            {
+                if (writeStream != null)
+                {
+                    writeStream.Close();
+                }
+                fStream.Close();
             }
 
-            writeStream.Close();
-            fStream.Close();
+            request.GetResponse().Close();
         }
 
         /// <summary>
@@ -97,6 +107,9 @@ namespace Galtefen.JSMS.Business.Services.EDI
               
             }
             catch (Exception)
+            {
+            }
+            finally
             {
                 if (ftpFileDetailsReader != null)
                 {
@@ -159,23 +172,31 @@ namespace Galtefen.JSMS.Business.Services.EDI
                 }
 
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
-                Stream responseStream = response.GetResponseStream();
-
-                // FileMode.Create overwrites an earlier download of the same name.
-                streamedFile = new FileStream(fileForSaving, FileMode.Create);
-                int Length = 2048;
-                Byte[] buffer = new Byte[Length];
-                int bytesRead = responseStream.Read(buffer, 0, Length);
-
-                while (bytesRead > 0)
+                try
                 {
-                    streamedFile.Write(buffer, 0, bytesRead);
-                    bytesRead = responseStream.Read(buffer, 0, Length);
-                }
+                    Stream responseStream = response.GetResponseStream();
 
-                response.Close();
-                streamedFile.Close();
-                streamedFile = null;
+                    // FileMode.Create overwrites an earlier download of the same name.
+                    streamedFile = new FileStream(fileForSaving, FileMode.Create);
+                    int Length = 2048;
+                    Byte[] buffer = new Byte[Length];
+                    int bytesRead = responseStream.Read(buffer, 0, Length);
+
+                    while (bytesRead > 0)
+                    {
+                        streamedFile.Write(buffer, 0, bytesRead);
+                        bytesRead = responseStream.Read(buffer, 0, Length);
+                    }
+                }
+                finally
+                {
+                    response.Close();
+                    if (streamedFile != null)
+                    {
+                        streamedFile.Close();
+                        streamedFile = null;
+                    }
+                }
 
                 response = null;
 
