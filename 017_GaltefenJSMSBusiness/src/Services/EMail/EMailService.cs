@@ -134,8 +134,8 @@ public class EMailService
             FileName = "Report.pdf"
         };
 
-        // The xlsx part uses "application/xlsx" as its content type.
-        var attachmentXlsx = new MimePart("application", "xlsx")
+        // The xlsx part uses the registered spreadsheetml content type.
+        var attachmentXlsx = new MimePart("application", "vnd.openxmlformats-officedocument.spreadsheetml.sheet")
         {
             Content = new MimeContent(reportXlsxStream),
             ContentDisposition = new ContentDisposition(ContentDisposition.Attachment),
