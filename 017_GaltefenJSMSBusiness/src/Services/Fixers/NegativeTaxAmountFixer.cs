@@ -47,7 +47,7 @@ public class NegativeTaxAmountFixer {
 
         _logger.Info($"Found {ids.Count()} Invoices with issue... ");
         
-        foreach (var invoiceDetailId in ids) {
+        foreach (var invoiceDetailId in ids.Distinct()) {
 
             // A separate unit of work per invoice means one failing invoice does not roll back the
             // others.
@@ -67,9 +67,9 @@ public class NegativeTaxAmountFixer {
                     
                     invoice.AddLogMessage(InvoiceLog.LogEntryType.letInfo, $"NTAFIXER BEFORE Detail {wrongDetail.id} - {wrongDetail.taxAmount} with qty {wrongDetail.qty}");
                     
-                    // Tax is scaled by quantity. For example, -1.50 tax on qty 2 adds -3.00 to
-                    // totalToFix.
-                    totalToFix += (wrongDetail.taxAmount * wrongDetail.qty);
+                    // taxAmount is the line's total tax, so it is moved as it stands. For example,
+                    // -3.00 tax on qty 2 adds -3.00 to totalToFix.
+                    totalToFix += wrongDetail.taxAmount;
                     // The old value is kept in comments so the change can be traced.
                     wrongDetail.comments = $"NTAFIXER - TF {wrongDetail.taxAmount}";
                     wrongDetail.taxAmount = 0;
@@ -113,7 +113,6 @@ public class NegativeTaxAmountFixer {
                 invoice.AddLogMessage(InvoiceLog.LogEntryType.letInfo, $"NTAFIXER DONE taxTotal - {wfix} / amount = {invoice.tax}");
                 
                 // Changes are left uncommitted when the detail sum differs from the invoice tax.
-                // The sum is not multiplied by quantity.
                 if (wfix != invoice.tax) {
                     _logger.Warn("  Can't fix");
                     continue;
