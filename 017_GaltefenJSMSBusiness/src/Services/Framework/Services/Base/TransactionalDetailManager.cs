@@ -208,7 +208,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Base
 
       onItemUnloaded();
 
-      _BOStack.Pop();
+      if (_BOStack.Count > 0) _BOStack.Pop();
     }
 
     /// <summary>
@@ -308,8 +308,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Base
     { }
 
     /// <summary>
-    /// Rolls back any open session, then clears every collection and the object. Note that the
-    /// xpcDetail setter throws when a detail collection is set.
+    /// Rolls back any open session, then clears every collection and the object.
     /// </summary>
     public void detach()
     {
@@ -321,8 +320,8 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Base
       _xpcToMange.ForEach(xpc => unloadManagedXPCollection(xpc));
       _xpcToMange.Clear();
 
-      xpcDetail = null;
-      bo = null;
+      _xpcDetail = null;
+      _BOStack.Clear();
     }
 
     /// <summary>
