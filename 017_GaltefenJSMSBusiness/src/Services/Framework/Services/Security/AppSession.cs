@@ -159,14 +159,25 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Security
         {
             var dl = XpoDefault.GetDataLayer(_connectionString, AutoCreateOption.SchemaAlreadyExists);
             
-            return new ExplicitUnitOfWork(dl);
+            var explicitUow = new ExplicitUnitOfWork(dl);
+            explicitUow.Disposed += (s, e) => DisposeDataLayer(dl);
+            return explicitUow;
         }
 
         public UnitOfWork BeginTransactionSafeUnitOfWork()
         {
     
             var dl = XpoDefault.GetDataLayer(_connectionString, AutoCreateOption.SchemaAlreadyExists);
-            return new CharmUnitOfWork(dl, this);
+            var safeUow = new CharmUnitOfWork(dl, this);
+            safeUow.Disposed += (s, e) => DisposeDataLayer(dl);
+            return safeUow;
+        }
+
+        private static void DisposeDataLayer(IDataLayer dl)
+        {
+            var disposable = dl as IDisposable;
+            if (disposable != null)
+                disposable.Dispose();
         }
 
       
@@ -242,6 +253,11 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Security
 
         protected void Dispose(bool Disposing)
         {
+            if (Disposing && _session != null)
+            {
+                _session.Dispose();
+                _session = null;
+            }
             if (_dataLayer != null)
             {
                 if (Disposing)
