@@ -122,8 +122,8 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Security.Groups
     }
 
     /// <summary>
-    /// Builds one node per function each time an item loads; the list is never cleared, so a reload
-    /// appends a second set.
+    /// Builds one node per function each time an item loads, replacing the nodes of any earlier
+    /// load.
     /// </summary>
     protected override void onItemLoaded()
     {
@@ -131,6 +131,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Security.Groups
 
       _data = new SecurityData(xpoSession);
 
+      _nodes.Clear();
       foreach (var f in _data.functionStorage)
       {
         _nodes.Add(new GroupFunctionAssignmentNode(f, bo, _nodes));
