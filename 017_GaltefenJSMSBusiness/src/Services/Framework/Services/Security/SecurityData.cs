@@ -44,7 +44,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Security
 
         public User getUser(string userName, string password)
         {
-            var resultSet = UserStorage.Where(user =>  user.UserName.ToLower() == userName && user.Password == password);
+            var resultSet = UserStorage.Where(user =>  user.UserName.ToLower() == userName.ToLower() && user.Password == password);
             if (resultSet.Count() == 1)
                 return resultSet.First();
             return null;
@@ -133,7 +133,8 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Security
 
         internal string getStoreName()
         {
-            return systemStorage.FirstOrDefault(ss => ss.setting == "system.storename").value.ToString();
+            var storeSetting = systemStorage.FirstOrDefault(ss => ss.setting == "system.storename");
+            return storeSetting == null ? null : storeSetting.value.ToString();
         }
     }
 }
