@@ -20,7 +20,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services
         public void copyList<T>(IList<T> source, IList<T> dest)
         {
 
-            var c1 = dest.Except(source);
+            var c1 = dest.Except(source).ToList();
             var c2 = source.Except(dest);
             foreach (T t in c1)
                 dest.Remove(t);
