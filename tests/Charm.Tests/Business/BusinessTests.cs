@@ -149,6 +149,23 @@ namespace Charm.Tests.Business
             writer.system.setSetting("test.system.value", "store 13");
             Assert.Equal("store 13", new SettingsCoordinator(session).system.getSettingAsString("test.system.value"));
         }
+
+        [Fact]
+        public void ADecimalSettingReadsBackAsWrittenOnACommaDecimalCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-AR");
+            try
+            {
+                var session = _fixture.AppState.systemSession;
+                new SettingsCoordinator(session).system.setSetting("test.system.limit", 1.5m);
+                Assert.Equal(1.5m, new SettingsCoordinator(session).system.getSettingAsDecimal("test.system.limit", 0m));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 
     /// <summary>017's migrations on a new SQLite file, applied in order until SQLite refuses one.</summary>

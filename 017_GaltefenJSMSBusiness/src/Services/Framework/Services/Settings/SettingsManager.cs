@@ -60,9 +60,9 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
             decimal num;
             if (setting == null)
                 return defaultValue;
-            // Current-culture parse while setSetting(decimal) writes invariant text, so on a
-            // comma-decimal locale a stored "1.5" may not read back as written.
-            return !decimal.TryParse(setting.value, out num) ? defaultValue : num;
+            // Invariant parse, matching the invariant text that setSetting(decimal) writes, so a
+            // stored "1.5" reads back as written on any locale.
+            return !decimal.TryParse(setting.value, NumberStyles.Number, CultureInfo.InvariantCulture, out num) ? defaultValue : num;
         }
 
         public Guid? getSettingAsGuid(string key, Guid? defaultValue)
@@ -205,7 +205,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
             }
             catch (Exception)
             {
-                Trace.WriteLine("Error Loading configuration for key: {0}, Resetting", key);
+                Trace.WriteLine(string.Format("Error Loading configuration for key: {0}, Resetting", key));
             }
             if (obj == null)
                 obj = new T();
