@@ -47,9 +47,8 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
                     if (station == null)
                     {
                         _logger.Warn("Set Setting Called For Invalid Station Id: {0}", _appSession.stationId);
-                        // This message has no placeholder, so the stack trace argument does not
-                        // appear in the log.
-                        _logger.Warn("Trace:", System.Environment.StackTrace);
+                        // The stack trace is written through the message placeholder.
+                        _logger.Warn("Trace: {0}", System.Environment.StackTrace);
                         return;
                     }
                     setting = new StationSetting(uow) { station = station, setting = key };
