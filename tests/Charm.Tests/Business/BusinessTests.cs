@@ -166,6 +166,14 @@ namespace Charm.Tests.Business
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void ASettingSetThroughAnInjectedRepositoryIsSaved()
+        {
+            var session = _fixture.AppState.systemSession;
+            new SystemSettingsRepository(session).SetSetting("test.system.repository", "kept");
+            Assert.Equal("kept", new SystemSettingsRepository(session).GetSettingAsString("test.system.repository"));
+        }
     }
 
     /// <summary>017's migrations on a new SQLite file, applied in order until SQLite refuses one.</summary>

@@ -13,12 +13,14 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
 {
     /// <summary>
     /// Reads and writes system-wide settings through one XPO session that it holds for its whole
-    /// life; the setters never commit, so changes persist only when the session's owner commits.
+    /// life; the setters commit only a session this repository created itself, so changes on a
+    /// passed-in session persist only when the session's owner commits.
     /// </summary>
     public class SystemSettingsRepository
     {
 
         private readonly Session _session;
+        private readonly bool _ownsSession;
 
         public SystemSettingsRepository(Session session)
         {
@@ -33,6 +35,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
         public SystemSettingsRepository(IAppSession appSession)
         {
             _session = appSession.BeginNewSession();
+            _ownsSession = true;
         }
 
         public SystemSetting GetSetting(string key)
@@ -56,6 +59,12 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
                 setting.IsCloudManaged = false;
             }
             setting.value = value;
+            if (_ownsSession)
+            {
+                setting.Save();
+                if (_session.InTransaction)
+                    _session.CommitTransaction();
+            }
         }
 
         public bool Exists(string settingKey)
@@ -80,9 +89,9 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
             decimal val;
             if (setting == null)
                 return defaultValue;
-            // Parses with the current culture, so a value like "1,5" reads differently by machine
-            // locale; unparsable text gives the default, not an error.
-            return !decimal.TryParse(setting.value, out val) ? defaultValue : val;
+            // Parses with the invariant culture that SetSetting(decimal) writes; unparsable text
+            // gives the default, not an error.
+            return !decimal.TryParse(setting.value, NumberStyles.Number, CultureInfo.InvariantCulture, out val) ? defaultValue : val;
         }
 
         public Guid? GetSettingAsGuid(string key, Guid? defaultValue)
@@ -205,6 +214,11 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
         /// </summary>
         public void SetSetting<T>(string key, T value)
         {
+            if (value is Guid)
+            {
+                SetSetting(key, Convert.ToString(value, CultureInfo.InvariantCulture));
+                return;
+            }
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             ns.Add("", "");
             XmlSerializer xmlSerializer = new XmlSerializer(typeof (T));
