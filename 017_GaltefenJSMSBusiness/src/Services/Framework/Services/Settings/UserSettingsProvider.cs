@@ -45,9 +45,8 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
                     if (user == null)
                     {
                         _logger.Warn("Set Setting Called For Invalid User Id: {0}", _appSession.user.id);
-                        // No placeholder in this message, so the stack trace argument is not
-                        // written.
-                        _logger.Warn("Trace:", System.Environment.StackTrace);
+                        // The stack trace is written through the placeholder in this message.
+                        _logger.Warn("Trace: {0}", System.Environment.StackTrace);
                         return;
                     }
                     setting = new UserSetting(uow) { user = user, setting = key };
