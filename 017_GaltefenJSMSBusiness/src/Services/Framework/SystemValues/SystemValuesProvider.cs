@@ -126,9 +126,9 @@ namespace Galtefen.JSMS.Business.Services.Framework.SystemValues {
         }
 
         public void SetValue(string key, DateTime? value) {
-            // Reads Value directly, so a null argument throws InvalidOperationException instead of
-            // clearing the setting.
-            SetValue(key, value.Value.ToString(CultureInfo.InvariantCulture));
+            // A null argument stores a null value, which clears the setting so the getters return
+            // their default.
+            SetValue(key, value?.ToString(CultureInfo.InvariantCulture));
         }
     }
 }
