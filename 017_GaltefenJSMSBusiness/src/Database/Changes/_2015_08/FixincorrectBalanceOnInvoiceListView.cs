@@ -38,7 +38,7 @@ ISNULL(i.Total - (select ISNULL(SUM(amount),0) from InvoicePayment ip
 									where pi.id = i.id and ip.posted = 1
 		),0) as balance, 
 
-um.Name as modifiedBy, um.Name as createdBy, isnull(us.name,'Split/None') as soldBy,
+um.Name as modifiedBy, uc.Name as createdBy, isnull(us.name,'Split/None') as soldBy,
 fulfilledDate, i.modifiedTime, i.createdTime, isa.name as shippingAddressName, isa.address1 as
  shippingAddress1,
  (select top 1 timeStamp from InvoiceFulfillment where InvoiceFulfillment.invoiceId = i.id) shipDate
