@@ -172,7 +172,7 @@ SELECT id as productId, styleNumber, cost, title, price as retail, vendor as ven
 	iif(isnull(qtyep.TOTAL_COST,0)<0,0,isnull(qtyep.TOTAL_COST,0)) - iif(isnull(qtybp.total_cost,0)<0,0,isnull(qtybp.total_cost,0))	as delta_val,
 	 
 	CASE 
-		WHEN (ISNULL(QTY_EP,0) + ISNULL(QTY_BP,0))/2 =0 THEN 0
+		WHEN (ISNULL(QTY_EP,0) + ISNULL(QTY_BP,0)) =0 THEN 0
 		ELSE CAST(ISNULL(abs(isnull(INVOICEOUT.QTY_OUT, 0) + isnull(RECVOUT.QTY_OUT ,0) + isnull(abs(INVENTORYOUT.qty_out),0)),0) as decimal(12,6)) / ((ISNULL(QTY_EP,0) + ISNULL(QTY_BP,0))/CAST(2 as decimal(12,6)))
 	END  AS Turn
 from product
