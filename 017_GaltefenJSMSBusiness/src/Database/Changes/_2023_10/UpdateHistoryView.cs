@@ -34,7 +34,7 @@ ALTER VIEW viewProductInventoryHistory
            pil.productId,    
            pil.createdTime,    
            101 AS [changeTypeId],    
-           Texts.textInventoryRun + CAST (it.title AS NVARCHAR (200)) AS [changeType],    
+           Texts.textInventoryRun + ' - ' + CAST (it.title AS NVARCHAR (200)) AS [changeType],    
            it.modifiedBy AS createdBy,    
            productLocationId,    
            qtyOnHand,    
