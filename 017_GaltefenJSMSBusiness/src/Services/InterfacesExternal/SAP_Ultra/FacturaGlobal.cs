@@ -277,10 +277,9 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                             byte[] invPDF = Convert.FromBase64String(resp.pdf);
                             XmlDocument invXML = new XmlDocument();
                             invXML.LoadXml(resp.xml);
-                            // The stored XML uses the machine's default code page, while the file
-                            // on disk is written by XmlDocument.Save with the document's own
-                            // declared encoding.
-                            byte[] invBYTXML = System.Text.Encoding.Default.GetBytes(invXML.OuterXml);
+                            // The stored XML is UTF-8, as the file on disk written by
+                            // XmlDocument.Save with the document's own declared encoding.
+                            byte[] invBYTXML = System.Text.Encoding.UTF8.GetBytes(invXML.OuterXml);
                             charmInvoiceDte.Xml = invBYTXML;
                             // The folio counter advances and changes are committed only after
                             // stamping succeeded; files are written after the commit, so a disk
@@ -493,7 +492,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                             byte[] invPDF = Convert.FromBase64String(resp.pdf);
                             XmlDocument invXML = new XmlDocument();
                             invXML.LoadXml(resp.xml);
-                            byte[] invBYTXML = System.Text.Encoding.Default.GetBytes(invXML.OuterXml);
+                            byte[] invBYTXML = System.Text.Encoding.UTF8.GetBytes(invXML.OuterXml);
                             charmInvoiceDte.Xml = invBYTXML;
                             var facturaPath = _appSession.settings.system.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRutaComprobantes);
                             // Unlike the sales document, files are written before the folio
@@ -691,7 +690,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                             byte[] invPDF = Convert.FromBase64String(resp.pdf);
                             XmlDocument invXML = new XmlDocument();
                             invXML.LoadXml(resp.xml);
-                            byte[] invBYTXML = System.Text.Encoding.Default.GetBytes(invXML.OuterXml);
+                            byte[] invBYTXML = System.Text.Encoding.UTF8.GetBytes(invXML.OuterXml);
                             charmInvoiceDte.Xml = invBYTXML;
                             var facturaPath = _appSession.settings.system.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRutaComprobantes);
                             File.WriteAllBytes(facturaPath + DateTime.Now.ToString("yyyyMMdd") + "-" + FolioFiscal.ToString() + ".pdf", invPDF);
