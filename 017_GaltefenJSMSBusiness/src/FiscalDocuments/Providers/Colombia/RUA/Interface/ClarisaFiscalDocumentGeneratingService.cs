@@ -526,8 +526,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
 
                 // A WebException caused by an HTTP error status carries the service's JSON body,
                 // which is read so its error list can be reported.
+                if (ex.Response == null) throw;
                 Stream erroResponseStream = ex.Response.GetResponseStream();
-                StreamReader errorReader = new StreamReader(erroResponseStream);
+                using StreamReader errorReader = new StreamReader(erroResponseStream);
                 string errorResult = errorReader.ReadToEnd();
 
                 return CRShares = JsonConvert.DeserializeObject<Objects.FacturaClarisa.Response>(errorResult);
@@ -582,8 +583,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
             catch (WebException ex)
             {
 
+                if (ex.Response == null) throw;
                 Stream erroResponseStream = ex.Response.GetResponseStream();
-                StreamReader errorReader = new StreamReader(erroResponseStream);
+                using StreamReader errorReader = new StreamReader(erroResponseStream);
                 string errorResult = errorReader.ReadToEnd();
 
                 return JsonConvert.DeserializeObject<Objects.NCClarisa.Response>(errorResult);
@@ -1196,8 +1198,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
             catch (WebException ex)
             {
 
+                if (ex.Response == null) throw;
                 Stream erroResponseStream = ex.Response.GetResponseStream();
-                StreamReader errorReader = new StreamReader(erroResponseStream);
+                using StreamReader errorReader = new StreamReader(erroResponseStream);
                 string errorResult = errorReader.ReadToEnd();
 
                 return JsonConvert.DeserializeObject<Objects.ConsultaEstadoClarisa.Response>(errorResult);
@@ -1260,8 +1263,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
             catch (WebException ex)
             {
 
+                if (ex.Response == null) throw;
                 Stream erroResponseStream = ex.Response.GetResponseStream();
-                StreamReader errorReader = new StreamReader(erroResponseStream);
+                using StreamReader errorReader = new StreamReader(erroResponseStream);
                 string errorResult = errorReader.ReadToEnd();
 
                 return JsonConvert.DeserializeObject<Objects.ConsultaEstadoClarisaV2.Response>(errorResult);
