@@ -280,7 +280,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.CostaRicaEInvoicing.G
             catch (WebException ex)
             {
                 /*Si hay un problema retornamos la pagina de error*/
-                respuestaServidor = new System.IO.StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
+                if (ex.Response == null) throw;
+                using var errorReader = new System.IO.StreamReader(ex.Response.GetResponseStream());
+                respuestaServidor = errorReader.ReadToEnd();
             }
             /*Enviamos la respuesta de nuestro servidor*/
             return respuestaServidor;
