@@ -368,7 +368,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
             }
             catch (WebException webEx)
             {
-                respuestaServidor = new StreamReader(webEx.Response.GetResponseStream()).ReadToEnd();
+                if (webEx.Response == null) throw;
+                using var errorReader = new StreamReader(webEx.Response.GetResponseStream());
+                respuestaServidor = errorReader.ReadToEnd();
             }
 
             return respuestaServidor;
