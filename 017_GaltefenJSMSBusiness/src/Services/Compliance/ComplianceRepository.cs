@@ -78,7 +78,7 @@ namespace Galtefen.JSMS.Business.Services.Compliance
                 {
                     Qty = id.qty,
                     UnitPrice = Math.Abs(id.price),
-                    UnitPriceWithTax = Math.Abs(id.price) + (id.qty != 0 ? Math.Abs(id.taxAmount)/ id.qty : 0) + (id.qty != 0 ? Math.Abs(id.SecondaryTaxAmount) / id.qty : 0)
+                    UnitPriceWithTax = Math.Abs(id.price) + (id.qty != 0 ? Math.Abs(id.taxAmount)/ Math.Abs(id.qty) : 0) + (id.qty != 0 ? Math.Abs(id.SecondaryTaxAmount) / Math.Abs(id.qty) : 0)
                 });
 
                 return complianceInvoice;
