@@ -59,7 +59,7 @@ namespace Galtefen.JSMS.Business.Model
 
         [Size(50)]
         [Indexed(Name = "IX_UQ_CITY", Unique = true)]
-        public string name { get { return _name; } set { _name = value; } }
+        public string name { get { return _name; } set { SetPropertyValue("name", ref _name, value); } }
 
         [NonPersistent]
         public string description { get { return name; } set { name = value; } }
@@ -85,7 +85,7 @@ namespace Galtefen.JSMS.Business.Model
 
         [Size(50)]
         [Indexed(Name = "IX_UQ_COUNTRY", Unique = true)]
-        public string name { get { return _name; } set { _name = value; } }
+        public string name { get { return _name; } set { SetPropertyValue("name", ref _name, value); } }
 
         [NonPersistent]
         public string description { get { return name; } set { name = value; } }
@@ -117,7 +117,7 @@ namespace Galtefen.JSMS.Business.Model
 
         [Size(50)]
         [Indexed(Name = "IX_UQ_COUNTY", Unique = true)]
-        public string name { get { return _name; } set { _name = value; } }
+        public string name { get { return _name; } set { SetPropertyValue("name", ref _name, value); } }
     }
 
     public class PhoneType : BaseDO, IRepV3RootEntityReplicatedToSlave<StorePhoneTypeDto>
@@ -129,7 +129,7 @@ namespace Galtefen.JSMS.Business.Model
         public System.Guid Gid { get { return _gid; } set { SetPropertyValue("Gid", ref _gid, value); } }
 
         [Size(50)]
-        public string description { get { return _description; } set { _description = value; } }
+        public string description { get { return _description; } set { SetPropertyValue("description", ref _description, value); } }
 
         object IRepV3EntityReplicatedToSlave.AsCharmObject() { return AsCharmObject(); }
 
@@ -148,7 +148,7 @@ namespace Galtefen.JSMS.Business.Model
         public Prefix(Session session) : base(session) { }
 
         [Size(50)]
-        public string description { get { return _description; } set { _description = value; } }
+        public string description { get { return _description; } set { SetPropertyValue("description", ref _description, value); } }
 
         public override string ToString()
         {
@@ -167,9 +167,9 @@ namespace Galtefen.JSMS.Business.Model
 
         [Size(50)]
         [Indexed(Name = "IX_UQ_STATE", Unique = true)]
-        public string name { get { return _name; } set { _name = value; } }
+        public string name { get { return _name; } set { SetPropertyValue("name", ref _name, value); } }
 
-        public string code { get { return _code; } set { _code = value; } }
+        public string code { get { return _code; } set { SetPropertyValue("code", ref _code, value); } }
 
         public override string ToString()
         {
@@ -193,7 +193,7 @@ namespace Galtefen.JSMS.Business.Model
         public Suffix(Session session) : base(session) { }
 
         [Size(50)]
-        public string description { get { return _description; } set { _description = value; } }
+        public string description { get { return _description; } set { SetPropertyValue("description", ref _description, value); } }
 
         public override string ToString()
         {
@@ -222,7 +222,7 @@ namespace Galtefen.JSMS.Business.Model
         public decimal percent { get { return _percent; } set {SetPropertyValue("percent", ref _percent, value); } }
 
         [Size(150)]
-        public string description { get { return _description; } set { _description = value; } }
+        public string description { get { return _description; } set { SetPropertyValue("description", ref _description, value); } }
 
         public override string ToString()
         {
