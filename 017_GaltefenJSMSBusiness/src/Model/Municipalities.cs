@@ -11,15 +11,11 @@ namespace Galtefen.JSMS.Business.Model
         private string _fiscalCode;
         public Municipalities(Session s) : base(s) { }
 
-        /// <summary>
-        /// The setter assigns the field directly, without SetPropertyValue, so changes raise no
-        /// property-changed notification.
-        /// </summary>
         [Size(510)]
         public string name
         {
             get { return _name; }
-            set { _name = value; }
+            set { SetPropertyValue("name", ref _name, value); }
         }
 
         /// <summary>
@@ -37,7 +33,7 @@ namespace Galtefen.JSMS.Business.Model
         public string FiscalCode
         {
             get { return _fiscalCode; }
-            set { _fiscalCode = value; }
+            set { SetPropertyValue("FiscalCode", ref _fiscalCode, value); }
         }
 
         [NonPersistent]
