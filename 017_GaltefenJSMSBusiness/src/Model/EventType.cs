@@ -14,7 +14,7 @@ namespace Galtefen.JSMS.Business.Model
         public String description
         {
             get { return _description; }
-            set { _description = value; }
+            set { SetPropertyValue("description", ref _description, value); }
         }
 
     }
