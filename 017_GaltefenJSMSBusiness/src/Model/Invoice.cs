@@ -638,7 +638,7 @@ using Galtefen.Charm.Objects.Specs.Store.Compliance;
         public decimal subTotal
         {
             get { return _subtotal; }
-            set { SetPropertyValue("subtotal", ref _subtotal, value); }
+            set { SetPropertyValue("subTotal", ref _subtotal, value); }
         }
 
         public decimal shippingAmount
