@@ -262,9 +262,7 @@ namespace Galtefen.JSMS.Business.Model
         public InvoiceDetailType invoiceDetailType
         {
             get { return _invoiceInvoiceDetailType; }
-            // This raises the change under the column name "detailType" rather than the property
-            // name, so change handlers see that name.
-            set { SetPropertyValue("detailType", ref _invoiceInvoiceDetailType, value); }
+            set { SetPropertyValue(nameof(invoiceDetailType), ref _invoiceInvoiceDetailType, value); }
         }
 
         InvoiceDetail _refKitProductDetail;
