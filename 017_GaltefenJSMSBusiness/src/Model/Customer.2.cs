@@ -22,7 +22,7 @@ namespace Galtefen.JSMS.Business.Model
         public CustomerAddress(Session session) : base(session) { }
 
         [NonPersistent]
-        public string FullAddressHTML { get { return "<b>"+_addressDescription+"</b><br>"+this.AddressHTML;  } }
+        public string FullAddressHTML { get { return "<b>"+System.Net.WebUtility.HtmlEncode(_addressDescription)+"</b><br>"+this.AddressHTML;  } }
 
         public Municipalities Municipality
         {
