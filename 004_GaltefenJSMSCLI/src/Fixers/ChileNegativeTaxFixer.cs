@@ -57,7 +57,7 @@ namespace Galtefen.JSMS.CLI.Fixers
                     {
                         Console.WriteLine("  Detail {0} tax {1} with qty {2}", wrongDetail.id, wrongDetail.taxAmount, wrongDetail.qty);
                         invoice.AddLogMessage(InvoiceLog.LogEntryType.letInfo, $"CLNTFIXER BEFORE Detail {wrongDetail.id} - {wrongDetail.taxAmount} with qty {wrongDetail.qty}");
-                        totalToFix += wrongDetail.taxAmount * wrongDetail.qty;
+                        totalToFix += wrongDetail.taxAmount;
                         wrongDetail.comments = $"CLNTFIXER - TF {wrongDetail.taxAmount}";
                         wrongDetail.taxAmount = 0;
                     }
