@@ -39,7 +39,7 @@ public class SecurityData
 
 	public User getUser(string userName, string password)
 	{
-		IQueryable<User> query = UserStorage.Where((User user) => user.userName.ToLower() == userName && user.password == password);
+		IQueryable<User> query = UserStorage.Where((User user) => user.userName.ToLower() == userName.ToLower() && user.password == password);
 		if (query.Count() == 1)
 		{
 			return query.First();
@@ -128,6 +128,7 @@ public class SecurityData
 
 	internal string getStoreName()
 	{
-		return systemStorage.FirstOrDefault((Galtefen.Framework.Business.Model.Settings.SystemSetting ss) => ss.setting == "system.storename").value.ToString();
+		var storeSetting = systemStorage.FirstOrDefault((Galtefen.Framework.Business.Model.Settings.SystemSetting ss) => ss.setting == "system.storename");
+		return storeSetting == null ? null : storeSetting.value.ToString();
 	}
 }
