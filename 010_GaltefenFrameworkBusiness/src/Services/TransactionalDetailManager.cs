@@ -317,7 +317,7 @@ namespace Galtefen.Framework.Business.Services
 
             base.rollbackChanges();
             onItemUnloaded();
-            _BOStack.Pop();
+            if (_BOStack.Count > 0) _BOStack.Pop();
         }
         /// <summary>
         /// The id is kept before committing because the commit pops the object off the stack.
@@ -462,7 +462,7 @@ namespace Galtefen.Framework.Business.Services
             _xpcToMange.Clear();
 
             _xpcDetail = null;
-            bo = null;
+            _BOStack.Clear();
         }
         #endregion
 
