@@ -22,6 +22,7 @@ namespace Galtefen.Framework.Business.Services
         {
             base.onItemLoaded();
             _data = new Security.SecurityData(xpoSession);
+            _nodes.Clear();
 
             foreach (Function f in _data.functionStorage)
             {
