@@ -247,9 +247,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
             }
             catch (Exception)
             {
-                // Trace.WriteLine's second argument is a category, so the key is not put into the
-                // message.
-                System.Diagnostics.Trace.WriteLine("Error Loading configuration for key: {0}, Resetting", key);
+                System.Diagnostics.Trace.WriteLine(string.Format("Error Loading configuration for key: {0}, Resetting", key));
             }
             return obj ?? new T();
         }
