@@ -176,10 +176,16 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
 
         /// <summary>
         /// Overloads with a concrete parameter type win over this generic one, so it serialises
-        /// only types without a dedicated overload.
+        /// only types without a dedicated overload. A Guid picks this one over the Guid? overload,
+        /// so it is stored as text here.
         /// </summary>
         public void setSetting<T>(string key, T value)
         {
+            if (value is Guid)
+            {
+                _setProv.setSetting(key, value.ToString());
+                return;
+            }
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             ns.Add("", "");
             XmlSerializer xmlSerializer = new XmlSerializer(typeof (T));
