@@ -111,9 +111,11 @@ namespace Galtefen.JSMS.Business.Helpers
             message.Bcc.Add(new System.Net.Mail.MailAddress("orders@shop.example"));
             message.Subject = "Your Example Boutique Order Shipping Notification";
 
-            SmtpClient client = EmailHelper.getSmtpClient(session.settings);
-
-            client.Send(message);
+            using (message)
+            using (SmtpClient client = EmailHelper.getSmtpClient(session.settings))
+            {
+                client.Send(message);
+            }
 
         }
 
@@ -287,9 +289,11 @@ namespace Galtefen.JSMS.Business.Helpers
             message.Bcc.Add(new System.Net.Mail.MailAddress("orders@shop.example"));
             message.Subject = "Your Example Boutique Order Preselect Trunk Show Notification";
 
-            SmtpClient client = EmailHelper.getSmtpClient(session.settings);
-
-            client.Send(message);
+            using (message)
+            using (SmtpClient client = EmailHelper.getSmtpClient(session.settings))
+            {
+                client.Send(message);
+            }
 
         }
 
@@ -328,9 +332,11 @@ namespace Galtefen.JSMS.Business.Helpers
             message.Bcc.Add(new System.Net.Mail.MailAddress("orders@shop.example"));
             message.Subject = "Your Example Boutique Order Pickup Notification";
 
-            SmtpClient client = EmailHelper.getSmtpClient(session.settings);
-
-            client.Send(message);
+            using (message)
+            using (SmtpClient client = EmailHelper.getSmtpClient(session.settings))
+            {
+                client.Send(message);
+            }
 
         }
     }
