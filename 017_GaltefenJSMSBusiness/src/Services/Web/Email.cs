@@ -103,8 +103,10 @@ namespace Galtefen.JSMS.Business.Services.Web
                 }
                 // With no arguments the host and port come from the application's mail settings in
                 // config.
-                SmtpClient smtp = new SmtpClient();
-                smtp.Send(message);
+                using (SmtpClient smtp = new SmtpClient())
+                {
+                    smtp.Send(message);
+                }
             }
         }
     }
