@@ -451,7 +451,7 @@
                       // match takes over the store number.
                       var customer = await uow.Query<Customer>()
                           .FirstOrDefaultAsync(c => c.number == dto.Customer.SiteCustomerNumber);
-                      if (customer == null)
+                      if (customer == null && !string.IsNullOrWhiteSpace(dto.Customer.EMail))
                       {
                           customer = await uow.Query<Customer>()
                               .FirstOrDefaultAsync(c => c.email == dto.Customer.EMail);
