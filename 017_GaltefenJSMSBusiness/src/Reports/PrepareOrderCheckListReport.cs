@@ -20,7 +20,10 @@ namespace Galtefen.JSMS.Business.Reports {
             _session = new Session(was.dataLayer);
             rpt.xpInvoice.LoadingEnabled = false;
             rpt.xpInvoice.Session = _session;
-            rpt.xpInvoice.Add(new XPQuery<Invoice>(_session).Where(inv => inv.invoiceNumber == invoiceNumber).FirstOrDefault());
+            Invoice invoice = new XPQuery<Invoice>(_session).Where(inv => inv.invoiceNumber == invoiceNumber).FirstOrDefault();
+            if (invoice != null) {
+                rpt.xpInvoice.Add(invoice);
+            }
         }
 
         public void showIt() {
