@@ -178,14 +178,7 @@ namespace Galtefen.JSMS.Data
 
         public ReportTemplate GetStoreReceiptTemplate()
         {
-            var TmpRptRel = receiptTemplateStorageData.Where(rec => rec.receiptType == ReceiptReportType.StoreReceipt).FirstOrDefault();
-            // If no layout exists for this receipt kind, TmpRptRel is null and null is returned,
-            // as the void receipt lookup does.
-            if(TmpRptRel == null)
-            {
-                return null;
-            }
-            return (from rpt in reportTemplateStorageData where rpt.id == TmpRptRel.rpt.id select rpt).FirstOrDefault();
+            return GetReceiptTemplate(ReceiptReportType.StoreReceipt);
         }
 
         internal Invoice getInvoiceByNumber(string InvoiceNumber)
@@ -195,27 +188,23 @@ namespace Galtefen.JSMS.Data
 
         internal ReportTemplate GetStoreGiftReceiptTemplate()
         {
-            var TmpRptRel = receiptTemplateStorageData.Where(rec => rec.receiptType == ReceiptReportType.StoreGiftReceipt).FirstOrDefault();
-            if(TmpRptRel == null)
-            {
-                return null;
-            }
-            return (from rpt in reportTemplateStorageData where rpt.id == TmpRptRel.rpt.id select rpt).FirstOrDefault();
+            return GetReceiptTemplate(ReceiptReportType.StoreGiftReceipt);
         }
 
         internal ReportTemplate GetGiftCardReceiptTemplate()
         {
-            var TmpRptRel = receiptTemplateStorageData.Where(rec => rec.receiptType == ReceiptReportType.GiftCardBalance).FirstOrDefault();
-            if(TmpRptRel == null)
-            {
-                return null;
-            }
-            return (from rpt in reportTemplateStorageData where rpt.id == TmpRptRel.rpt.id select rpt).FirstOrDefault();
+            return GetReceiptTemplate(ReceiptReportType.GiftCardBalance);
         }
 
         internal ReportTemplate GetVoidReceiptTemplate()
         {
-            var TmpRptRel = receiptTemplateStorageData.Where(rec => rec.receiptType == ReceiptReportType.VoidReceipt).FirstOrDefault();
+            return GetReceiptTemplate(ReceiptReportType.VoidReceipt);
+        }
+
+        private ReportTemplate GetReceiptTemplate(ReceiptReportType receiptType)
+        {
+            var TmpRptRel = receiptTemplateStorageData.Where(rec => rec.receiptType == receiptType).FirstOrDefault();
+            // No layout for this receipt kind gives null.
             if(TmpRptRel == null)
             {
                 return null;
