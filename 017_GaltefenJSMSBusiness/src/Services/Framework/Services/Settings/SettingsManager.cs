@@ -177,13 +177,13 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
         /// <summary>
         /// Overloads with a concrete parameter type win over this generic one, so it serialises
         /// only types without a dedicated overload. A Guid picks this one over the Guid? overload,
-        /// so it is stored as text here.
+        /// so it is handed on to that overload here.
         /// </summary>
         public void setSetting<T>(string key, T value)
         {
-            if (value is Guid)
+            if (value is Guid guid)
             {
-                _setProv.setSetting(key, value.ToString());
+                setSetting(key, (Guid?)guid);
                 return;
             }
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();

@@ -214,9 +214,9 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Settings
         /// </summary>
         public void SetSetting<T>(string key, T value)
         {
-            if (value is Guid)
+            if (value is Guid guid)
             {
-                SetSetting(key, Convert.ToString(value, CultureInfo.InvariantCulture));
+                SetSetting(key, (Guid?)guid);
                 return;
             }
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
