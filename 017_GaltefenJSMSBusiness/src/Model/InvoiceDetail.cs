@@ -743,7 +743,7 @@ namespace Galtefen.JSMS.Business.Model
                             if (!RefFeeInvoicePayment.posted)
                                 SetFromPaymentAsFee(RefFeeInvoicePayment, false);
                         }
-                        else if (product != null && !(product?.VariablePricing ?? false))
+                        else if (product != null && !product.VariablePricing)
                             SetFromProduct(product, false);
                         
                         break;
