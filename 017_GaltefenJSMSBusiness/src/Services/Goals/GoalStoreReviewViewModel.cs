@@ -40,7 +40,7 @@ namespace Galtefen.JSMS.Business.Services.Goals
             PercentOfGoal = Goal == 0 ? 0 : MTD / Goal;
 
             LYResults = lyResults;
-            GoalPercentOverLY = LYResults == 0 ? 0 : mtd / lyResults;
+            GoalPercentOverLY = LYResults == 0 ? 0 : Goal / lyResults;
 
             // Goal 500 with 0.2 stretch gives 600. A null goal or percentage leaves it null.
             StretchGoal = (Goal * StretchPercentage) + Goal;
