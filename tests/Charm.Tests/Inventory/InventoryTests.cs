@@ -176,6 +176,16 @@ namespace Charm.Tests.Inventory
         }
 
         [Fact]
+        public void PastingAPictureIntoTheStoreTransfersExcelImportGivesNoLines()
+        {
+            // the import dialog's Paste while the clipboard holds a copied picture, no text
+            System.Windows.Forms.Clipboard.SetImage(new System.Drawing.Bitmap(4, 4));
+            var importer = new Galtefen.JSMS.Business.Services.Import.ExcelClipboard.ExcelClipboardImporter();
+            importer.ImportData();
+            Assert.Empty(importer.Items);
+        }
+
+        [Fact]
         public void AnInventoryCountCompletesWhenTheCountsMatchAndWaitsWhenOneDiffers()
         {
             var ids = Seed("IC");
