@@ -26,7 +26,7 @@ public class ExcelExternalItemNumbersImporter {
         if (iData == null)
             return;
 
-        var text = iData.GetData(DataFormats.Text).ToString();
+        var text = iData.GetData(DataFormats.Text)?.ToString();
 
         if (string.IsNullOrEmpty(text))
             return;
