@@ -24,7 +24,7 @@ public class ExcelPriceLevelClipboardImporter : IExcelClipboardImporter {
         if (iData == null)
             return;
 
-        var text = iData.GetData(DataFormats.Text).ToString();
+        var text = iData.GetData(DataFormats.Text)?.ToString();
 
         if (string.IsNullOrEmpty(text))
             return;
