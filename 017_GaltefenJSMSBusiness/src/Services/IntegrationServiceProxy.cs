@@ -21,6 +21,7 @@ namespace Galtefen.JSMS.Business.Services
     {
         IIntegrationService _svc;
         CharmConnectionConfig _charmConnectionConfig;
+        WebChannelFactory<IIntegrationService> _factory;
         public IAppSession _appSession;
 
         IIntegrationService Service
@@ -80,6 +81,11 @@ namespace Galtefen.JSMS.Business.Services
 
         public void Connect(string url)
         {
+            if (_factory != null)
+            {
+                _factory.Abort();
+                _factory = null;
+            }
             WebHttpBinding binding = new WebHttpBinding();
             if (_appSession != null)
             {
@@ -94,6 +100,7 @@ namespace Galtefen.JSMS.Business.Services
                 factory.Credentials.UserName.Password = _appSession.user.Password;
             }
             var channel = factory.CreateChannel();
+            this._factory = factory;
             this._svc = channel;
         }
 
