@@ -548,6 +548,12 @@ namespace Galtefen.JSMS.Business.Services.InterStoreTransfers
                 {
                     var transferDto = await this._client.InterStoreTransfers.Get(incomingTransferId);
 
+                    if (transferDto == null)
+                    {
+                        _logger.Error("transfer not found?");
+                        continue;
+                    }
+
                     var ro = await uow.Query<ReceivedOrder>()
                         .Where(o => o.InterStoreTransferMasterId == transferDto.Id.Value && o.type == ReceivedOrderType.InterStoreTransfer)
                         .FirstOrDefaultAsync();
