@@ -6,6 +6,7 @@ using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.FiscalDocuments;
 using Galtefen.JSMS.Business.Model.Framework.Model.Settings;
+using Galtefen.JSMS.Business.Model.Interface.Big;
 using Galtefen.JSMS.Business.Model.Interface.Clutch;
 using Galtefen.JSMS.Business.Model.Store;
 using Xunit;
@@ -47,6 +48,25 @@ namespace Charm.Tests.Cli
             Assert.Contains(files, f => f.StartsWith("transaction-UY-TIENDA1-"));
             Assert.DoesNotContain("File not found", result.Output);
             Assert.Contains("Renci.SshNet", result.Output);
+        }
+
+        /// <summary>A supplier whose name holds a slash still gets its BIG sales and inventory files.</summary>
+        [Fact]
+        public void BigWritesTheFilesOfASupplierWhoseNameHoldsASlash()
+        {
+            using (var uow = _charmc.Open())
+            {
+                new BigInterfaceSettings(uow) { Enabled = true, RunFrequencyDays = 1, SftpSite = "127.0.0.1", SftpUser = "big", SftpPassword = "clave" };
+                new ProductVendor(uow) { name = "Smith/Jones", SendDataToBig = true };
+                uow.CommitChanges();
+            }
+            var folder = Path.Combine(_charmc.WorkFolder, "C:", "charm", "interfaces", "big");
+            Directory.CreateDirectory(folder);
+
+            var result = _charmc.Run(null, "big");
+
+            var files = Directory.GetFiles(folder).Select(Path.GetFileName).ToList();
+            Assert.True(files.Any(f => f.StartsWith("BIG-Sales-Smith-Jones-")) && files.Any(f => f.StartsWith("BIG-Inventory-Smith-Jones-")), result.ToString());
         }
 
         /// <summary>Two posted e-tickets declared to the mall stand-in: each gets its answer logged and the sale marked reported.</summary>

@@ -20,10 +20,9 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Big
         }
         public string GetFileNameForType(string type,string vendorName="")
         {
-            // "hh" is the 12-hour clock with no AM/PM marker, so a morning and an evening run at
-            // the same clock reading produce the same name and CreateText overwrites the earlier
-            // file.
-            var timeStamp = DateTime.Now.ToString("yyyyMMddhhmmss");
+            // "HH" is the 24-hour clock, so a morning and an evening run at the same clock reading
+            // produce different names.
+            var timeStamp = DateTime.Now.ToString("yyyyMMddHHmmss");
             return type + "-" + vendorName + "-" + timeStamp+".json";
         }
         public void ValidateFolderExists()
@@ -49,6 +48,14 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Big
             return File.CreateText(fileName);
         }
         private static Logger _logger = LogManager.GetCurrentClassLogger();
+        private static string SafeFileNamePart(string name)
+        {
+            var chars = name.Replace(' ', '-').ToCharArray();
+            var invalid = Path.GetInvalidFileNameChars();
+            for (int i = 0; i < chars.Length; i++)
+                if (invalid.Contains(chars[i]) || chars[i] == '\\') chars[i] = '-';
+            return new string(chars);
+        }
         /// <summary>
         /// Writes one sales file and one inventory file per flagged supplier, so NumberOfFiles is
         /// always twice the number of such suppliers.
@@ -85,10 +92,11 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Big
                 {
                     // Spaces in the supplier name become hyphens, so "Blue Star" gives a file name
                     // like BIG-Sales-Blue-Star-<timestamp>.json.
-                    var swSALE = GetStreamWriterOfType("BIG-Sales", vendor.name.Replace(' ', '-'), s => results.FileName = s);
+                    using (var swSALE = GetStreamWriterOfType("BIG-Sales", SafeFileNamePart(vendor.name), s => results.FileName = s))
                     // Both writers create their files before any query runs, so a supplier with no
                     // matching rows still gets two files holding an empty JSON array.
-                    var swINVENTORY = GetStreamWriterOfType("BIG-Inventory", vendor.name.Replace(' ', '-'), s => results.FileName = s);
+                    using (var swINVENTORY = GetStreamWriterOfType("BIG-Inventory", SafeFileNamePart(vendor.name), s => results.FileName = s))
+                    {
                     // Only invoice lines on fulfilled invoices are exported, for products whose
                     // vendor is this supplier.
                     var invoiceList = uow.Query<InvoiceDetail>()
@@ -123,7 +131,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Big
                         uow.Query<ViewCurrentProductInventorySummary>().Where(v => v.product.vendor.id == vendor.id);
                     var artifactList2 = inventoryList.Select(v => new
                     {
-                        StockNumber = v.product.styleNumber,
+                        StockNumber = v.product.vendorSku,
                         SerialNumber = "",
                         DatePurchased = "",
                         Vendor = vendor.name,
@@ -162,6 +170,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Big
                     results.Vendor = vendor.name;
                     swINVENTORY.Close();
                     nbFiles++;
+                    }
                 }
             }
             results.NumberOfFiles = nbFiles;
