@@ -80,7 +80,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
             DateTime rptEndDate = (endDate.HasValue ? endDate.GetValueOrDefault().Date : DateTime.Now.Date);
             _logger.Info($"Generating For startDate: {rptStartDate}, endDate: {rptEndDate}");
 
-            StreamWriter tw = GetStreamWriterOfType("user");
+            using (StreamWriter tw = GetStreamWriterOfType("user"))
+            {
 
             tw.WriteLine("cardNumber,pin,forcePinValidation,customerCardNumber,firstName,lastName,address1,address2,city,state,postal,country,phone,email,gender,birthday,anniversary,emailOptIn,phoneOptIn,modifiedDate,signupStore,signupDate,signupTime,enrollment,childCardNumber,childCustomCardNumber");
 
@@ -206,9 +207,10 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
 
             }
 
-            // The writer is closed only on success. If anything throws before this line, the file
-            // is left open and partly written.
+            // The writer is closed here on success. If anything throws before this line, the writer
+            // is still closed, but the file is left partly written.
             tw.Close();
+            }
         }
         #endregion
 
@@ -220,7 +222,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
             DateTime rptEndDate = (endDate.HasValue ? endDate.GetValueOrDefault().Date : DateTime.Now.Date);
             _logger.Info($"Generating For startDate: {rptStartDate}, endDate: {rptEndDate}");
 
-            StreamWriter tw = GetStreamWriterOfType("transaction");
+            using (StreamWriter tw = GetStreamWriterOfType("transaction"))
+            {
 
             tw.WriteLine("orderId,transactionType,locationId,terminalId,cardId,terminalTime,orderRefId,total,orderItems,discountTotal,taxTotal,shippingTotal,country,customerCardNumber,childCardNumber,childCustomCardNumber,useParentBalancesOnly,paymentMethod,redeemBalance");
 
@@ -313,6 +316,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
             }
 
             tw.Close();
+            }
         }
 
         public string GetOrderRefId(Invoice invoice)
