@@ -56,13 +56,12 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
             var fromReportDate = schedule.FromReportDate.Date;
             var toReportDate = schedule.ToReportDate.Date;
 
-            // Dates before 1990 are clamped; the upper bound is set to 1900 rather than 1990,
-            // which leaves to before from.
+            // Dates before 1990 are clamped to 1990.
             if (fromReportDate.Year<1990)
                 fromReportDate = new DateTime(1990, 1, 1);
 
             if (toReportDate.Year<1990)
-                toReportDate = new DateTime(1900, 1, 1);
+                toReportDate = new DateTime(1990, 1, 1);
 
             _logger.Info($"Adjusted Report Date {fromReportDate} to {toReportDate}");
 
