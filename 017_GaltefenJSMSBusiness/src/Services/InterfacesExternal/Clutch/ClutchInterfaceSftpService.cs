@@ -32,22 +32,24 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
             }
 
             _logger.Debug("Connecting to "+config.SftpSite);
-            var o = new SftpClient(config.SftpSite, config.SftpUser, config.SftpPassword);
-            // Connects using a password alone, and the client is neither disconnected nor disposed
-            // here.
-            o.Connect();
-            if (!string.IsNullOrWhiteSpace(config.SftpFolder))
+            using (var o = new SftpClient(config.SftpSite, config.SftpUser, config.SftpPassword))
             {
-                _logger.Debug("Changing to folder "+config.SftpFolder);
-                o.ChangeDirectory(config.SftpFolder);
-            }
+                // Connects using a password alone, and the client is disconnected and disposed
+                // when this block ends.
+                o.Connect();
+                if (!string.IsNullOrWhiteSpace(config.SftpFolder))
+                {
+                    _logger.Debug("Changing to folder "+config.SftpFolder);
+                    o.ChangeDirectory(config.SftpFolder);
+                }
 
-            _logger.Info("Uploading "+filenameAndPath);
-            using (var fileStream = File.OpenRead(filenameAndPath))
-            {
-                // Uploads under the bare file name into the current remote folder, which is the
-                // configured folder if one is set.
-                o.UploadFile(fileStream, Path.GetFileName(filenameAndPath));
+                _logger.Info("Uploading "+filenameAndPath);
+                using (var fileStream = File.OpenRead(filenameAndPath))
+                {
+                    // Uploads under the bare file name into the current remote folder, which is the
+                    // configured folder if one is set.
+                    o.UploadFile(fileStream, Path.GetFileName(filenameAndPath));
+                }
             }
             _logger.Info("Done");
         }
