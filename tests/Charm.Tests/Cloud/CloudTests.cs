@@ -314,6 +314,35 @@ namespace Charm.Tests.Cloud
                 Assert.True(uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.Gid == docGid).IsReportedToMall);
         }
 
+        [Fact]
+        public void TheIrsaMallInterfaceWritesToAFileNamedWithoutAFolder()
+        {
+            var invoice = PaidSale();
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var saved = uow.GetObjectByKey<Invoice>(invoice.id);
+                saved.Class = new Galtefen.JSMS.Business.Model.Store.InvoiceClass(uow) { Code = "FacB" };
+                saved.FiscalDocumentNumber = "4-126";
+                new CharmInvoiceFiscalDocument(uow) { InvoiceGid = saved.gid, IsPosted = true, FiscalNumber = "4-126", IsReportedToMall = false };
+                uow.CommitChanges();
+            }
+            var file = "irsa-" + Guid.NewGuid().ToString("N") + ".txt";
+            var settings = new SettingsCoordinator(Session);
+            settings.system.setSetting(SettingKeys.skSystemMallInterfaceIrsaEnabled, true);
+            settings.system.setSetting(SettingKeys.skSystemMallInterfaceIrsaNumeroLocal, "L77");
+            settings.system.setSetting(SettingKeys.skSystemMallInterfaceIrsaNumeroDePos, "4");
+            settings.system.setSetting(SettingKeys.skSystemMallInterfaceIrsaNumeroContrato, "991");
+            settings.system.setSetting(SettingKeys.skSystemMallInterfaceIrsaNombreDeArchivo, file);
+
+            // a bare file name is written in the current folder
+            var current = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = _fixture.Dir;
+            try { ServiceLocator.Resolve<IRSAInterface>().RunInterface(); }
+            finally { Environment.CurrentDirectory = current; }
+
+            Assert.Contains(File.ReadAllLines(Path.Combine(_fixture.Dir, file)), l => l.Contains("000400000126"));
+        }
+
         /// <summary>
         /// npm's pouchdb-server in memory as the CouchDB host (installed under /tmp/couch, or the folder
         /// CHARM_POUCHDB_DIR names): the store's product documents synced into it, then compacted.

@@ -286,7 +286,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.IRSA_Arg
 
             textLine += júrisdicción + importeNetoAplicado + importePercepciónIVA + importePercepciónOtros;
 
-            saveFile(textLine, irsaNombreDeArchivo);
+            var allLines = textLine;
 
             foreach (var payment in invoice.payments)
             {
@@ -377,18 +377,20 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.IRSA_Arg
 
                 tLine = tLine + fPaymentMethod + cardAuthorization + cardAccount + amount;
 
-                saveFile(tLine, irsaNombreDeArchivo);
+                allLines += Environment.NewLine + tLine;
             }
+
+            saveFile(allLines, irsaNombreDeArchivo);
         }
 
         /// <summary>
-        /// Appends one line per call and creates the folder and file if they are missing, so every
-        /// run adds to the same file.
+        /// Appends the given lines in one call and creates the folder (when the name has one) and
+        /// the file if they are missing, so every run adds to the same file.
         /// </summary>
         private void saveFile(string textLine, string irsaNombreDeArchivo)
         {
             var dir = Path.GetDirectoryName(irsaNombreDeArchivo);
-            if (!Directory.Exists(dir))
+            if (!String.IsNullOrEmpty(dir) && !Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
