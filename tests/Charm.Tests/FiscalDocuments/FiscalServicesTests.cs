@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.FiscalDocuments;
@@ -387,6 +388,44 @@ namespace Charm.Tests.FiscalDocuments
                 Assert.Equal(invoice.invoiceNumber.Split('-')[1].PadLeft(10, '0'), invoice.FiscalDocumentNumber);
                 Assert.StartsWith(folder + "201000666030001" + invoice.FiscalDocumentNumber, invoice.FiscalDocumentObjectId);
                 Assert.Contains("45678912", System.IO.File.ReadAllText(invoice.FiscalDocumentObjectId));
+            }
+        }
+
+        /// <summary>The JDM mall job (charmc jdm, the server's schedule) writes each posted document not yet reported.</summary>
+        [Fact]
+        public void PeruJdmMallJobWritesTheBoletaPastADocumentItCannotWrite()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-jdm-" + Guid.NewGuid().ToString("N")) + "/";
+            var s = Settings.system;
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMRUCEmisor, "20100066603");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMSucEmisor, "0001");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT, "2");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMDirFile, folder);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var boleta = uow.Query<InvoiceClass>().FirstOrDefault(c => c.Code == "B") ?? new InvoiceClass(uow) { Code = "B", Name = "Boleta" };
+                if (!uow.Query<InvoiceNumber>().Any(n => n.InvoiceClass == boleta))
+                    new InvoiceNumber(uow) { InvoiceClass = boleta, UseNumbering = true, Prefix = "B001-", NextNumberToUse = 1, MaxNumber = 99999999 };
+                uow.CommitChanges();
+            }
+            // first a sale of a class JDM has no document type for, then a boleta
+            var other = PaidSale("T", 50m);
+            var sale = PaidSale("B", 100m, "45678912");
+            CompleteSale(sale, "1", "");
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                foreach (var gid in new[] { other, sale })
+                    new CharmInvoiceFiscalDocument(uow) { InvoiceGid = gid, IsPosted = true, IsReportedToMall = false };
+                uow.CommitChanges();
+            }
+
+            ServiceLocator.Resolve<Galtefen.JSMS.Business.Services.InterfacesExternal.JDM_Peru.JDMInterface>().RunInterface();
+
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                Assert.NotNull(uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.InvoiceGid == other).ErrorMessage);
+                Assert.True(uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.InvoiceGid == sale).IsReportedToMall);
+                Assert.Contains("45678912", System.IO.File.ReadAllText(Load(uow, sale).FiscalDocumentObjectId));
             }
         }
     }

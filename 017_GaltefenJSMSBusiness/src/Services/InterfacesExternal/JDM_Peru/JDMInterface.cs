@@ -66,7 +66,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.JDM_Peru
 
         public void RunInterface()
         {
-            string fecha = DateTime.UtcNow.ToString("ddMMyyyy");
+            string fecha = DateTime.Now.ToString("ddMMyyyy");
 
             _logger.Info("Running Interface");
             _logger.Info("   FecEnvio = " + fecha);
@@ -150,12 +150,10 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.JDM_Peru
                                 // MapToJDMInvoice built a few lines up. The path saved in
                                 // FiscalDocumentObjectId is used later as the output file path.
                                 // Because FecEnvio is part of that name, an invoice handled on a
-                                // different UTC day gets a different file name.
-                                invoice.FiscalDocumentGenerated = true;
+                                // different local day gets a different file name.
                                 invoice.FiscalDocumentNumber = factura.IdDocumento;
                                 invoice.FiscalDocumentGenerationDate = DateTime.Now;
                                 invoice.FiscalDocumentObjectId = jdmNombreDeArchivo + factura.RUCEmisor + factura.SucEmisor + factura.Correlativo + factura.FecEnvio + factura.TipoDoc + factura.VersionTXT + ".txt";
-                                invoice.CheckAndPostInvoice(false);
 
                                 fiscalDoc.IsPosted = true;
                                 fiscalDoc.FiscalNumber = factura.IdDocumento;
@@ -164,10 +162,12 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.JDM_Peru
                                 // FiscalDocumentNumber to fill IdDocumento and NumDocEmitir, and
                                 // it writes to the path held in FiscalDocumentObjectId.
                                 CreateFileForInvoice(invoice, TipoDoc);
-                                // The invoice is marked as reported only after the file has been
+                                invoice.FiscalDocumentGenerated = true;
+                                invoice.CheckAndPostInvoice(false);
+                                // The invoice is flagged, posted and reported only after the file has been
                                 // written. If the write throws, the catch block records the
-                                // message and rethrows, so this changed document is not committed
-                                // by this run.
+                                // message and the document stays unreported, so a later run
+                                // picks it up again.
                                 fiscalDoc.IsReportedToMall = true;
 
                             }
@@ -197,16 +197,15 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.JDM_Peru
                         }
                         catch (Exception ex)
                         {
-                            // The message is stored on the entity before the rethrow. Because the
-                            // commit is skipped, it is kept only if something else commits this
-                            // unit of work later.
+                            // The message is stored on the entity and committed below, and the
+                            // loop goes on with the next document.
                             fiscalDoc.ErrorMessage = ex.Message;
-                            throw;
+                            _logger.Error(ex, String.Format("Error processing {0}", fiscalDoc.InvoiceGid));
                         }
                     }
                     // The commit runs once per document. Documents that finished before a failure
-                    // stay committed. When an exception is rethrown, this commit is skipped for
-                    // the failing document and the loop stops.
+                    // stay committed. A failing document is committed with its error message and
+                    // the loop continues.
                     uow.CommitChanges();
                 }
             }
@@ -225,9 +224,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.JDM_Peru
             // throws IndexOutOfRangeException.
             set_Correlativo = CompleteSpaces(textSplit[1], 10, "L", "0");
 
-            // The date is taken in UTC with the format ddMMyyyy. Close to midnight, local time in
-            // Peru (UTC-5) can already be on a different date.
-            string fecha = DateTime.UtcNow.ToString("ddMMyyyy");
+            // The date is taken in local time with the format ddMMyyyy.
+            string fecha = DateTime.Now.ToString("ddMMyyyy");
             string VersionTXT = _settings.system.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT);
 
             JDMFactura f = new JDMFactura()
