@@ -89,9 +89,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.LAP_Peru
                     }
                     catch (Exception e) {
                         _logger.Error(e, "     Error when creating file");
-                        // The last error message is kept, but a later success overwrites it with
-                        // the success text, so the returned message reflects only the last invoice
-                        // processed.
+                        // The last error message is kept, and a later success does not overwrite
+                        // it, so the returned message reports that some invoice failed.
                         Message = e.Message;
                         continue;
                     }
@@ -100,7 +99,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.LAP_Peru
                     // the loop, makes each invoice durable even if a later one fails.
                     invoice.IsReportedToMall = true; // Luego de guardar en completed, cambiamos este campo a true
                     uow.CommitChanges();
-                    Message = "Ventas procesadas correctamente.";
+                    if (Message == "")
+                        Message = "Ventas procesadas correctamente.";
                 }
             }
 
@@ -133,7 +133,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.LAP_Peru
                 // TIPDOC, FECDOC, MONEDA, ESTADO, FLGAPLIC and FECHAFISCAL have no length settings
                 // and are written exactly as produced, so their width depends on these format
                 // strings and constants.
-                iLAP.FECDOC = invoice.fulfilledDate.ToString("dd/MM/yyyy hh:mm"); // Se agrega hora
+                iLAP.FECDOC = invoice.fulfilledDate.ToString("dd/MM/yyyy HH:mm"); // Se agrega hora
 
 
                 iLAP.FAMPROD = ""; // Opcional
@@ -186,7 +186,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.LAP_Peru
                 iLAP.DSCFAMILIA = "";// Opcional
                 iLAP.DSCSUBFAMILIA = "";// Opcional
 
-                iLAP.FECHAFISCAL = invoice.FiscalDocumentGenerationDate?.ToString("dd/MM/yyyy hh:mm");
+                iLAP.FECHAFISCAL = invoice.FiscalDocumentGenerationDate?.ToString("dd/MM/yyyy HH:mm");
                 iLAP.DSCNACIONALIDAD = invoice.CustomField1 ?? "";
                 iLAP.DSCDESTINO = invoice.CustomField2 ?? "";
 
@@ -219,7 +219,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.LAP_Peru
             iLAP.IGV = CompleteSpaces(iLAP.IGV, iLAP.IGV_LEN, iLAP.IGV_SIDE, iLAP.IGV_CHAR);
             iLAP.TOTAL = CompleteSpaces(iLAP.TOTAL, iLAP.TOTAL_LEN, iLAP.TOTAL_SIDE, iLAP.TOTAL_CHAR);
             iLAP.TIPDOCREL = CompleteSpaces(iLAP.TIPDOCREL, iLAP.TIPDOCREL_LEN, iLAP.TIPDOCREL_SIDE, iLAP.TIPDOCREL_CHAR);
-            iLAP.NRODOCREL = CompleteSpaces(iLAP.NRODOCREL, iLAP.NRODOCREL_LEN, iLAP.NRODOCREL_SIDE, iLAP.NRODOCREL_CHAR);
+            iLAP.NRODOCREL = CompleteSpaces(iLAP.NRODOCREL ?? "", iLAP.NRODOCREL_LEN, iLAP.NRODOCREL_SIDE, iLAP.NRODOCREL_CHAR);
             iLAP.ADICIONALES = CompleteSpaces(iLAP.ADICIONALES, iLAP.ADICIONALES_LEN, iLAP.ADICIONALES_SIDE, iLAP.ADICIONALES_CHAR);
             iLAP.DSCFAMILIA = CompleteSpaces(iLAP.DSCFAMILIA, iLAP.DSCFAMILIA_LEN, iLAP.DSCFAMILIA_SIDE, iLAP.DSCFAMILIA_CHAR);
             iLAP.DSCSUBFAMILIA = CompleteSpaces(iLAP.DSCSUBFAMILIA, iLAP.DSCSUBFAMILIA_LEN, iLAP.DSCSUBFAMILIA_SIDE, iLAP.DSCSUBFAMILIA_CHAR);
