@@ -333,7 +333,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.MagicBox_CH
                 AA = invoice.createdTime.ToString("yy"),
                 MM = invoice.createdTime.ToString("MM"),
                 DD = invoice.createdTime.ToString("dd"),
-                HH = invoice.createdTime.ToString("hh"),
+                HH = invoice.createdTime.ToString("HH"),
                 NN = invoice.createdTime.ToString("mm"),
                 NUM = right,
 
@@ -342,7 +342,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.MagicBox_CH
                 ZARRI = "",
                 WAERS = "CLP",
                 BLDAT = invoice.createdTime.ToString("dd.MM.yyyy"),
-                ZHORA = invoice.createdTime.ToString("hh:mm:ss"),
+                ZHORA = invoice.createdTime.ToString("HH:mm:ss"),
                 BUDAT = invoice.createdTime.ToString("dd.MM.yyyy"),
                 BUPLA = "333",
                 TVORG = "",
@@ -366,7 +366,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.MagicBox_CH
                 MNTNETO = (Math.Round(Convert.ToDouble(Convert.ToDecimal(Math.Abs(invoice.subTotal).ToString("F2"))), 0, MidpointRounding.ToEven)).ToString(),
                 TASAIVA = "19",
                 IVA = (Math.Round(Convert.ToDouble(Convert.ToDecimal(Math.Abs(invoice.tax).ToString("F2"))), 0, MidpointRounding.ToEven)).ToString(),
-                MNTTOTAL = (Math.Round(Convert.ToDouble(invoice.total), 0, MidpointRounding.ToEven)).ToString(),
+                MNTTOTAL = (Math.Round(Convert.ToDouble(Math.Abs(invoice.total)), 0, MidpointRounding.ToEven)).ToString(),
               
                 NROLINDR="1",
                 TPOMOV="D",
