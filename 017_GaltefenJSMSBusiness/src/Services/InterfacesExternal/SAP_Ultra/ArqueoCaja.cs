@@ -732,10 +732,16 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     };
 
                     // The reply's return value is kept on corteCaja for the caller to read.
-                    var respuestaEndPoint = servicio.SI_CAJA_CREACION_OS(requestOutside);
-                    servicio.Dispose();
+                    try
+                    {
+                        var respuestaEndPoint = servicio.SI_CAJA_CREACION_OS(requestOutside);
 
-                    corteCaja.RESPONSE = respuestaEndPoint.@return;
+                        corteCaja.RESPONSE = respuestaEndPoint.@return;
+                    }
+                    finally
+                    {
+                        servicio.Dispose();
+                    }
                 }
                 else if (ambiente == "SAPUFP")
                 {
@@ -807,10 +813,16 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                                     IDOC = wPUFIB01
                                 };
 
-                                var respuestaEndPoint = servicio.SI_CAJA_CREACION_OS(requestOutside);
-                                servicio.Dispose();
+                                try
+                                {
+                                    var respuestaEndPoint = servicio.SI_CAJA_CREACION_OS(requestOutside);
 
-                                corteCaja.RESPONSE = respuestaEndPoint.@return;
+                                    corteCaja.RESPONSE = respuestaEndPoint.@return;
+                                }
+                                finally
+                                {
+                                    servicio.Dispose();
+                                }
                             }
                         }
                     }
