@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Business.Model.Store;
 using Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra;
 using Xunit;
 
@@ -79,6 +80,58 @@ namespace Charm.Tests.FiscalDocuments
                     // The database is shared: the other sale screens' tests run without the mall interface.
                     s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraEnabled, "false");
                 }
+            }
+        }
+
+        /// <summary>
+        /// The closing screen's global invoice: a layaway fulfilled that day, paid with a payment
+        /// the global invoice of its day already stamped, is stamped once on a credit note.
+        /// </summary>
+        [Fact]
+        public void MexicoGlobalInvoiceStampsTheDaysCreditNoteOnlyOnce()
+        {
+            using (var genesis = FiscalServices())
+            {
+                GenesisTestAddress("http://127.0.0.1:" + genesis.Port + "/genesis/");
+                var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-cfdi-" + Guid.NewGuid().ToString("N")) + "/";
+                System.IO.Directory.CreateDirectory(folder);
+                var s = Settings.system;
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisAmbiente, "pruebas");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisUsuario, User);
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisContrasena, Password);
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRazon, "Tienda SA de CV");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRFC, "TIE010101AB1");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRegimen, "601");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisCP, "06600");
+                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRutaComprobantes, folder);
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    InvoiceNumbering(uow, "A-");
+                    if (!uow.Query<InvoiceClass>().Any(c => c.Code == "A16"))
+                        new InvoiceClass(uow) { Code = "A16", Name = "Apartado", TaxTable = new TaxTable(uow) { Description = "IVA 16", rate = 0.16m, Active = true } };
+                    uow.CommitChanges();
+                }
+                var layaway = PaidSale("A16", 100m);
+                // a day of its own, so that the other tests' sales in the shared database are not in its closing
+                var day = new DateTime(2019, 3, 5);
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = Load(uow, layaway);
+                    invoice.invoiceType = Invoice.InvoiceType.Layaway;
+                    invoice.fulfilledDate = day.AddHours(12);
+                    foreach (var p in invoice.payments)
+                    {
+                        p.TenderType.SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.Cash;
+                        p.FiscalIdLayaway = Guid.NewGuid().ToString().ToUpperInvariant();
+                        p.FiscalDocumentNumberLayaway = "A-0";
+                        p.FiscalIdLayawayGenDate = day.AddDays(-7);
+                    }
+                    uow.CommitChanges();
+                }
+                var global = new FacturaGlobal(Session);
+
+                Assert.Contains("Factura de Notas de Crédito generada correctamente.", global.RunInterface(day.ToString()));
+                Assert.Contains("No hay Notas de Crédito por procesar.", global.RunInterface(day.ToString()));
             }
         }
     }

@@ -245,8 +245,9 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                                 invoiceIN.FiscalDocumentObjectId = UUID;
                                 invoiceIN.CheckAndPostInvoice(false);
                             }
-                            // Every unstamped payment posted that day is stamped with this UUID,
-                            // matching the payments that were invoiced.
+                            // For each layaway with an unstamped payment posted that day, every
+                            // unstamped payment is stamped with this UUID, matching the payments
+                            // that were invoiced.
                             foreach (var invoiceLW in invoicesLW)
                             {
                                 var payment = invoiceLW.payments;
@@ -258,13 +259,20 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                                         {
                                             if (inv.FiscalIdLayaway == "" || inv.FiscalIdLayaway == null)
                                             {
-                                                inv.FiscalIdLayaway = UUID;
-                                                inv.FiscalIdLayawayGenDate = DateTime.Now;
-                                                inv.FiscalDocumentNumberLayaway = FolioFiscal;
-                                                // CheckAndPostInvoice runs once per matching
-                                                // payment, so a layaway with two such payments is
-                                                // posted twice.
-                                                invoiceLW.CheckAndPostInvoice(false);
+                                                foreach (var pay in payment)
+                                                {
+                                                    if (pay.FiscalIdLayaway == "" || pay.FiscalIdLayaway == null)
+                                                    {
+                                                        pay.FiscalIdLayaway = UUID;
+                                                        pay.FiscalIdLayawayGenDate = DateTime.Now;
+                                                        pay.FiscalDocumentNumberLayaway = FolioFiscal;
+                                                        // CheckAndPostInvoice runs once per matching
+                                                        // payment, so a layaway with two such payments is
+                                                        // posted twice.
+                                                        invoiceLW.CheckAndPostInvoice(false);
+                                                    }
+                                                }
+                                                break;
                                             }
                                         }
                                     }                                    
@@ -495,15 +503,14 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                             byte[] invBYTXML = System.Text.Encoding.UTF8.GetBytes(invXML.OuterXml);
                             charmInvoiceDte.Xml = invBYTXML;
                             var facturaPath = _appSession.settings.system.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRutaComprobantes);
-                            // Unlike the sales document, files are written before the folio
-                            // advances and the commit, so a write failure rolls back the data but
-                            // leaves the document stamped remotely.
-                            File.WriteAllBytes(facturaPath + DateTime.Now.ToString("yyyyMMdd") + "-" + FolioFiscal.ToString() + ".pdf", invPDF);
-                            invXML.Save(facturaPath + DateTime.Now.ToString("yyyyMMdd") + "-" + FolioFiscal.ToString() + ".xml");
-
+                            // As in the sales document, the folio advances and changes are
+                            // committed before files are written, so a disk failure leaves
+                            // committed data without files.
                             fiscalDocumentNumberingService.GetNextInvoiceNumber("INV");
                             uow.CommitChanges();
                             returnMsg = "Factura de Devoluciones generada correctamente.";
+                            File.WriteAllBytes(facturaPath + DateTime.Now.ToString("yyyyMMdd") + "-" + FolioFiscal.ToString() + ".pdf", invPDF);
+                            invXML.Save(facturaPath + DateTime.Now.ToString("yyyyMMdd") + "-" + FolioFiscal.ToString() + ".xml");
 
                         }
 
@@ -523,6 +530,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                 {
                     var resp = new Respuesta();
                     resp.mensaje = ex.Message;
+                    return ex.Message;
                 }
                 return returnMsg;
             }
@@ -677,10 +685,13 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                         {
                             var msg = resp.mensaje;
                             var UUID = getUUID(resp.xml);
-                            // Credit notes get no FiscalDocumentObjectId here, so the query at the
-                            // top still selects them on a later run for the same day.
+                            // Credit notes get the FiscalDocumentObjectId here, so the query at the
+                            // top no longer selects them on a later run for the same day.
                             foreach (var invoice in invoices)
                             {
+                                invoice.FiscalDocumentNumber = FolioFiscal;
+                                invoice.FiscalDocumentGenerationDate = DateTime.Now;
+                                invoice.FiscalDocumentObjectId = UUID;
                                 invoice.CheckAndPostInvoice(false);
                             }
                             charmInvoiceDte.IsPosted = true;
@@ -693,12 +704,11 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                             byte[] invBYTXML = System.Text.Encoding.UTF8.GetBytes(invXML.OuterXml);
                             charmInvoiceDte.Xml = invBYTXML;
                             var facturaPath = _appSession.settings.system.getSettingAsString(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRutaComprobantes);
-                            File.WriteAllBytes(facturaPath + DateTime.Now.ToString("yyyyMMdd") + "-" + FolioFiscal.ToString() + ".pdf", invPDF);
-                            invXML.Save(facturaPath + DateTime.Now.ToString("yyyyMMdd") + "-" + FolioFiscal.ToString() + ".xml");
-
                             fiscalDocumentNumberingService.GetNextInvoiceNumber("INV");
                             uow.CommitChanges();
                             returnMsg = "Factura de Notas de Crédito generada correctamente.";
+                            File.WriteAllBytes(facturaPath + DateTime.Now.ToString("yyyyMMdd") + "-" + FolioFiscal.ToString() + ".pdf", invPDF);
+                            invXML.Save(facturaPath + DateTime.Now.ToString("yyyyMMdd") + "-" + FolioFiscal.ToString() + ".xml");
 
                         }
 
@@ -718,6 +728,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                 {
                     var resp = new Respuesta();
                     resp.mensaje = ex.Message;
+                    _logger.Error(ex, "     Error when building document");
+                    return ex.Message;
                 }
                 return returnMsg;
             }
@@ -725,7 +737,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
         /// <summary>
         /// Adds one concept per invoice (quantity 1, unit ACT) that sums all its detail lines, plus
         /// a matching per-concept tax and a tax total. It updates the running totales in place,
-        /// always returns null, and swallows any exception, which leaves the lists partly filled.
+        /// always returns null, and rethrows any exception, so the caller drops the whole document.
         /// </summary>
         public GenesisFactura PrepareInvoiceDetail(Invoice invoice, List<Concepto> conceptos,
             List<ImpuestosTrasladadosConcepto> traslConc, List<TotalImpuestosTrasladados> totalTrasl, 
@@ -750,8 +762,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     if (!String.IsNullOrWhiteSpace(detail.GiftCertificateNumber))
                     {
                         // Gift certificate lines are treated as tax-included: 116.00 / 1.16 =
-                        // 100.00 per unit. They add no discount, and their tax base is one unit's
-                        // net price, not multiplied by qty.
+                        // 100.00 per unit. They add no discount, and their tax base is the net
+                        // price multiplied by qty.
                         desConc += Convert.ToDecimal(((Math.Abs((detail.listPrice / 1.16m)) * Math.Abs(detail.qty)).ToString("F2")));
                         impConc += Convert.ToDecimal(((Math.Abs((detail.listPrice / 1.16m)) * Math.Abs(detail.qty)).ToString("F2")));
                         totalDetalle += 0.0m;
@@ -771,7 +783,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     if (totlP > 0.00m)
                     {
                         if(!String.IsNullOrWhiteSpace(detail.GiftCertificateNumber))
-                            basetras += Convert.ToDecimal(Math.Abs(detail.listPrice/1.16m).ToString("F2"));
+                            basetras += Convert.ToDecimal((Math.Abs(detail.listPrice/1.16m) * Math.Abs(detail.qty)).ToString("F2"));
                         else
                             basetras += Convert.ToDecimal(Math.Abs(detail.total).ToString("F2"));
                     }
@@ -828,7 +840,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
             {
                 var resp = new Respuesta();
                 resp.mensaje = ex.Message;
-                return Conceptos;
+                throw;
             }
         }
         /// <summary>
@@ -892,7 +904,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                 totalTrasl.Add(totalTraslados);
 
                 totales.Subtotal = (Convert.ToDecimal(totales.Subtotal) + Math.Abs(Convert.ToDecimal(concepto.Importe))).ToString("F2");
-                totales.Descuento = (Convert.ToDecimal(totales.Descuento) + invoice.GetTotalDiscount()).ToString("F2");
+                totales.Descuento = (Convert.ToDecimal(totales.Descuento) + totalDetalle).ToString("F2");
                 totales.TotalImpuestosTrasladados = (Convert.ToDecimal(totales.TotalImpuestosTrasladados) + Math.Abs(imptras)).ToString("F2");
                 totales.Total = (Convert.ToDecimal(totales.Subtotal) - Convert.ToDecimal(totales.Descuento) + Convert.ToDecimal(totales.TotalImpuestosTrasladados)).ToString("F2");
 
@@ -902,7 +914,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
             {
                 var resp = new Respuesta();
                 resp.mensaje = ex.Message;
-                return Conceptos;
+                throw;
             }
         }
         /// <summary>
@@ -988,7 +1000,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
             {
                 var resp = new Respuesta();
                 resp.mensaje = ex.Message;
-                return Conceptos;
+                throw;
             }
         }
         /// <summary>
@@ -1300,8 +1312,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
             {
                 _logger.Info("Job Triggered");
                 // RunInterface is given an empty date, so Convert.ToDateTime("") throws inside
-                // each method's query. The sales path returns that message, and the other two
-                // return "".
+                // each method's query.
                 RunInterface("");
                 _logger.Info("Job Done");
             }
