@@ -40,7 +40,7 @@ namespace Galtefen.JSMS.Business.Services.InventoryTasks
                             {
                                 count++;
                                 // First throws when a listed detail is missing from the task, and
-                                // the empty catch then ends the loop for all remaining tasks.
+                                // the catch then logs it and ends the loop for all remaining tasks.
                                 var invDetail = task.TaskDetails.First(td => td.id == toFixDetail.Id); // should not be null
                                 _logger.Info($"Fixing Detail {invDetail.id}");
                                 // A detail is marked recent only when its Rn value is 1, and every
@@ -53,9 +53,9 @@ namespace Galtefen.JSMS.Business.Services.InventoryTasks
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    _logger.Error(ex, $"Task adjustment stopped after {count} details");
                 }
             }
             using (var uow = _appSession.BeginUnitOfWork())
