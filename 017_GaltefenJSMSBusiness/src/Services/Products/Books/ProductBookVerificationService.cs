@@ -28,6 +28,8 @@ namespace Galtefen.JSMS.Business.Services.Products.Books
             using (UnitOfWork uow = _appSession.BeginUnitOfWork())
             {
                 var book = uow.Query<Book>().FirstOrDefault(b => b.id == bookId);
+                if (book == null)
+                    yield break;
 
 
                 // An item may yield several errors; each message starts with its [row,col]
