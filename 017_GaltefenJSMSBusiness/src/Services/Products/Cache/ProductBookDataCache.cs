@@ -11,7 +11,7 @@ namespace Galtefen.JSMS.Business.Services.Products.Cache
     /// Caches style numbers per product Gid for book rendering, using one unit of work kept open
     /// for the cache's lifetime.
     /// </summary>
-    public class ProductBookDataCache
+    public class ProductBookDataCache : IDisposable
     {
         private Framework.Services.Security.IAppSession _appSession;
         private UnitOfWork _uow;
@@ -86,6 +86,15 @@ namespace Galtefen.JSMS.Business.Services.Products.Cache
             // Always queries the store; images are not taken from the cache.
             return ProductImage.ImageDataToImage(_uow.Query<ProductImage>().Where(pi => gid == pi.product.Gid).Where(pi => pi.type.id == 3).Select(pi => pi.imageData).FirstOrDefault());
 
+        }
+
+        public void Dispose()
+        {
+            if (_uow != null)
+            {
+                _uow.Dispose();
+                _uow = null;
+            }
         }
     }
 
