@@ -72,7 +72,8 @@ namespace Galtefen.JSMS.Business.Services.PuntaCarretas
             // Takes the last fiscal document for the invoice that has no error message.
             return session.Query<CharmInvoiceFiscalDocument>()
                 .Where(i => i.Invoice.id == invoiceid && string.IsNullOrEmpty(i.ErrorMessage))
-                .LastOrDefault();
+                .OrderByDescending(i => i.id)
+                .FirstOrDefault();
         }
 
         /// <summary>
