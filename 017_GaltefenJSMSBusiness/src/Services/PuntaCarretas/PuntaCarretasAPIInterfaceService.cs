@@ -57,7 +57,7 @@ namespace Galtefen.JSMS.Business.Services.PuntaCarretas
         /// <param name="timefin"></param>
         public void ScheduleInvoices(DateTime timeini, DateTime timefin)
         {
-            SendInvoices(GetInvoicesByDate(timeini, timefin));
+            ManageInvoices(GetInvoicesByDate(timeini, timefin));
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace Galtefen.JSMS.Business.Services.PuntaCarretas
         {
             (DateTime _ini, DateTime _fin) = GetTimeEnds(timeini);
             Logger.Trace("wsPC Ini: {0} Ends: {1}", _ini, _fin);
-            SendInvoices(GetInvoicesByDate(_ini, _fin));
+            ManageInvoices(GetInvoicesByDate(_ini, _fin));
         }
 
         /// <summary>
@@ -169,6 +169,29 @@ namespace Galtefen.JSMS.Business.Services.PuntaCarretas
                 {
                     Logger.Error("wsPC Error: {0}",ex.Message);
                 }
+                finally
+                {
+                    CloseClient(srv);
+                }
+            }
+        }
+
+        private static void CloseClient(wsDeclaVtasPortTypeClient srv)
+        {
+            try
+            {
+                if (srv.State == CommunicationState.Faulted)
+                {
+                    srv.Abort();
+                }
+                else
+                {
+                    srv.Close();
+                }
+            }
+            catch (Exception)
+            {
+                srv.Abort();
             }
         }
 
