@@ -69,7 +69,7 @@ namespace Galtefen.JSMS.Business.Services.Replication
     /// </summary>
     public Customer importCustomer(CustomerDTO cus)
     {
-      addErrorMessage("Processing Customer Import for {0}, {1} | {2} | {3}", cus.lastName, cus.firstName, cus.gid, cus.email);
+      addInfoMessage("Processing Customer Import for {0}, {1} | {2} | {3}", cus.lastName, cus.firstName, cus.gid, cus.email);
       
       if(this.doesCustomerExist(cus.gid))
       {
