@@ -64,7 +64,7 @@ namespace Galtefen.JSMS.Business.Services.Replication
     public List<Guid> itemsToDelete() {
       using (var uow = new UnitOfWork(_session.dataLayer)) {
         var item_guids = uow.Query<ITEMTYPE>().Select(c => c.gid);
-        var repl_guids = uow.Query<ReplicatedItemStatus>().Where(r => r.partner.id == _partner.id && r.isDeleted == false && !item_guids.Contains(r.itemGuid)).Select(r => r.itemGuid);
+        var repl_guids = uow.Query<ReplicatedItemStatus>().Where(r => r.partner.id == _partner.id && r.itemType == myObjectType && r.isDeleted == false && !item_guids.Contains(r.itemGuid)).Select(r => r.itemGuid);
         return repl_guids.ToList();
       }
     }
