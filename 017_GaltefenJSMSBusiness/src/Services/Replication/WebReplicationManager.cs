@@ -21,6 +21,7 @@ namespace Galtefen.JSMS.Business.Services.Replication
         static Logger _logger = LogManager.GetCurrentClassLogger();
         string _ticket;
         IWebInterfaceService _svc;
+        ChannelFactory<IWebInterfaceService> _factory;
 
         public WebReplicationManager(AppSession sess):base(sess)
         {
@@ -42,28 +43,32 @@ namespace Galtefen.JSMS.Business.Services.Replication
             if (!initiateSvcSession())
                 return false;
 
-            return _svc.UpdateWebOrderToShippedByWebOrderId(_ticket, webOrderGuid);
+            try { return _svc.UpdateWebOrderToShippedByWebOrderId(_ticket, webOrderGuid); }
+            finally { closeSvc(); }
         }
 
         public bool setWebOrderCancelled(Guid webOrderGuid)
         {
             if (!initiateSvcSession())
                 return false;
-            return _svc.UpdateWebOrderToCancelledByWebOrderId(_ticket, webOrderGuid);
+            try { return _svc.UpdateWebOrderToCancelledByWebOrderId(_ticket, webOrderGuid); }
+            finally { closeSvc(); }
         }
         
         public bool setWebOrderCharged(Guid webOrderGuid)
         {
             if (!initiateSvcSession())
                 return false;
-            return _svc.UpdateWebOrderToChargedByWebOrderId(_ticket, webOrderGuid);
+            try { return _svc.UpdateWebOrderToChargedByWebOrderId(_ticket, webOrderGuid); }
+            finally { closeSvc(); }
         }
 
         public bool setWebOrderImported(Guid webOrderGuid)
         {
             if (!initiateSvcSession())
                 return false;
-            return _svc.UpdateWebOrderToImportedByWebOrderId(_ticket, webOrderGuid);
+            try { return _svc.UpdateWebOrderToImportedByWebOrderId(_ticket, webOrderGuid); }
+            finally { closeSvc(); }
         }
 
         /// <summary>
@@ -78,9 +83,19 @@ namespace Galtefen.JSMS.Business.Services.Replication
             }
             catch (Exception )
             {
+                closeSvc();
                 return false;
             }
             return true;
+        }
+
+        private void closeSvc()
+        {
+            if (_factory == null)
+                return;
+            try { _factory.Close(); }
+            catch (Exception) { _factory.Abort(); }
+            _factory = null;
         }
 
         void initReplication(string repPartnerCode)
@@ -130,6 +145,7 @@ namespace Galtefen.JSMS.Business.Services.Replication
             BasicHttpBinding binding = new BasicHttpBinding();
             EndpointAddress address = new EndpointAddress(appSession.settings.system["system.website.service.url"]);
             ChannelFactory<IWebInterfaceService> c = new ChannelFactory<IWebInterfaceService>(binding, address);
+            _factory = c;
             // Raises the reply size limit from the binding default so large service responses are
             // not rejected.
             binding.MaxReceivedMessageSize = System.Int32.MaxValue - 1;
