@@ -154,30 +154,35 @@ namespace Galtefen.JSMS.Business.Services.ShopperTrak
 					private_url += '/';
 				}
 
-				HttpClient client = new HttpClient();
-				urlConfigured = private_url;
-
-				client.BaseAddress = new Uri(private_url);
-				client.DefaultRequestHeaders.Accept.Clear();
-
-				client.DefaultRequestHeaders.Add("Authorization", "Basic " + ToAuthorization());
-
-				HttpResponseMessage response = null;
-				string responseBody = "";
-
-				urlConfigured += string.Format("{0}?start_time={1}&end_time={2}", storeId, InitialDate, EndDate);
-				this.Url = urlConfigured;
-
-				// Blocks on the request; a failed status is silently ignored.
-				response = client.GetAsync(string.Format("{0}?start_time={1}&end_time={2}", storeId, InitialDate, EndDate)).Result;
-
-				if (response.IsSuccessStatusCode)
+				using (HttpClient client = new HttpClient())
 				{
-					responseBody = response.Content.ReadAsStringAsync().Result;
+					urlConfigured = private_url;
 
-					if (!string.IsNullOrEmpty(responseBody))
+					client.BaseAddress = new Uri(private_url);
+					client.DefaultRequestHeaders.Accept.Clear();
+
+					client.DefaultRequestHeaders.Add("Authorization", "Basic " + ToAuthorization());
+
+					HttpResponseMessage response = null;
+					string responseBody = "";
+
+					urlConfigured += string.Format("{0}?start_time={1}&end_time={2}", storeId, InitialDate, EndDate);
+					this.Url = urlConfigured;
+
+					// Blocks on the request; a failed status is silently ignored.
+					response = client.GetAsync(string.Format("{0}?start_time={1}&end_time={2}", storeId, InitialDate, EndDate)).Result;
+
+					using (response)
 					{
-						this.RegisterXml(this.ProcessXml(responseBody, storeId), EndDate);
+						if (response.IsSuccessStatusCode)
+						{
+							responseBody = response.Content.ReadAsStringAsync().Result;
+
+							if (!string.IsNullOrEmpty(responseBody))
+							{
+								this.RegisterXml(this.ProcessXml(responseBody, storeId), EndDate);
+							}
+						}
 					}
 				}
 			}
@@ -211,10 +216,10 @@ namespace Galtefen.JSMS.Business.Services.ShopperTrak
 					if (detailEntry.NeedsLocalImportForApi(i)) {
 						var totals = new TrafficTotals();
 						var datefind = date.Date;
-						datefind = datefind.AddHours(i);
+						datefind = datefind.AddHours(i).ToUniversalTime();
 
-						// Data is keyed by UTC hours but matched against local hour numbers, with
-						// no offset applied.
+						// Data is keyed by UTC hours, so the local hour is converted to UTC
+						// before matching.
 						var find = data.Where(x => x.Date.Year == datefind.Year && x.Date.Month == datefind.Month && x.Date.Day == datefind.Day && x.Date.Hour == datefind.Hour);
 
 						if (find != null && find.Count() > 0)
