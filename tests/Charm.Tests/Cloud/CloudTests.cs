@@ -204,6 +204,24 @@ namespace Charm.Tests.Cloud
         }
 
         [Fact]
+        public void AFileImportKeepsTheHoursItCannotReadAndEndsOnABlankLine()
+        {
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                new StoreDailyTrafficEntry(uow) { ReportDate = new DateTime(2026, 12, 2) }.UpdateDataFromDevice(11, 30, 30, DateTime.Now);
+                uow.CommitChanges();
+            }
+            // store, hour, traffic: 11:00 has no count in the file, and the file ends with a blank line
+            var file = Path.Combine(_fixture.Dir, "shoppertrak-file.txt");
+            File.WriteAllLines(file, new[] { "ST-1\t2026-12-02 10:00\t120", "ST-1\t2026-12-02 11:00\t", "" });
+
+            ServiceLocator.Resolve<ShopperTrakFileImportService>().ImportFromFile(file, 1, 2, true);
+
+            using (var uow = Session.BeginUnitOfWork())
+                Assert.Equal(150, uow.Query<StoreDailyTrafficEntry>().Single(e => e.ReportDate == new DateTime(2026, 12, 2)).TotalExits);
+        }
+
+        [Fact]
         public void ABookSharedToTheBucketIsListedAndImportedBack()
         {
             var port = FreePort();

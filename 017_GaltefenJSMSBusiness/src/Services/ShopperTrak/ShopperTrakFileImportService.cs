@@ -31,6 +31,10 @@ public class ShopperTrakFileImportService {
                 while((line = brivinex.ReadLine()) != null)
                 {
                     var parts = line.Split('\t');
+                    if (parts.Length <= Math.Max(dateColNum, trafficColNum))
+                    {
+                        continue;
+                    }
                     if (!DateTime.TryParse(parts[dateColNum], out var date))
                     {
                         Console.WriteLine("Error with line: " + line);
@@ -42,6 +46,7 @@ public class ShopperTrakFileImportService {
                     {
                         Console.WriteLine("Error with line: " + line);
                         Console.WriteLine("Can't parse traffic");
+                        continue;
                     }
 
                     var sd = _repository.GetOrCreateTrafficEntryForDate(uow, date);
