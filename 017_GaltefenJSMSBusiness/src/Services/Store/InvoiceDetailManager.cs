@@ -362,8 +362,9 @@ namespace Galtefen.JSMS.Business.Services.Store {
 			// for returns make sure price is negative
 			if(_id.invoiceDetailType == InvoiceDetail.InvoiceDetailType.Return) {
 				// For returns, the price is forced negative after the total is computed. The total
-				// is therefore based on the earlier price sign.
+				// is then recomputed from the negative price.
 				_id.price = System.Math.Abs(_id.price) * -1;
+				_id.total = (Math.Abs(_id.qty)) * _id.price;
 			}
 
 		}
