@@ -84,6 +84,17 @@ namespace Charm.Tests.StoreServices
             }
         }
 
+        /// <summary>The store's return bin (made once), where returned lines go.</summary>
+        private void ReturnBin()
+        {
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                if (uow.Query<ProductLocation>().Any(l => l.returnBin)) return;
+                new ProductLocation(uow) { description = "Returns", returnBin = true };
+                uow.CommitChanges();
+            }
+        }
+
         /// <summary>A new sale of one of each product, as the retail screen builds it.</summary>
         private InvoiceManager NewSale(int? customer, params int[] products)
         {
@@ -180,6 +191,29 @@ namespace Charm.Tests.StoreServices
                 Assert.All(log, l => { Assert.Equal(scarf, l.product.id); Assert.Equal(returnBin, l.productLocation.id); });
                 Assert.Equal(1, log.Sum(l => l.qtyOnHand));
             }
+        }
+
+        [Fact]
+        public void ASecondUnitOfASoldLineIsReturnedOntoItsExistingReturnLine()
+        {
+            var sale = NewSale(null, NewProduct("Vest", 25m));
+            sale.invoice.details.Single().qty = 2;
+            sale.updateTotals();
+            PayCash(sale);
+            ReturnBin();
+
+            var im = new InvoiceManager(Session);
+            im.createNew();
+            var rm = im.getNewReturnManager();
+            Assert.True(rm.setPreviousInvoice(sale.invoice.id));
+            rm.itemsToReturn.Single().qtyReturning = 1;
+            Assert.True(rm.AddItemsBeingReturned().ItemsAdded);
+            // the second vest comes back too, onto the same return line
+            rm.itemsToReturn.Single().qtyReturning = 1;
+            Assert.True(rm.AddItemsBeingReturned().ItemsAdded);
+
+            Assert.Equal(-2, im.invoice.details.Single().qty);
+            Assert.Equal(-55m, im.invoice.total);
         }
 
         [Fact]

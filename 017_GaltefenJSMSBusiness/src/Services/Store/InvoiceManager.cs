@@ -237,6 +237,7 @@ namespace Galtefen.JSMS.Business.Services.Store
             if (this.invoice.importErrorLock && !appSession.secCheck(SecDefs.JSMS_STORE_WEBORDER_IMPORTERROR)) return false;
             if (this.invoice.state == Invoice.InvoiceState.Fulfilled) return false;
             if (this.invoice.state == Invoice.InvoiceState.Cancelled) return false;
+            if (this.invoice.state == Invoice.InvoiceState.Voided) return false;
             // A zero balance still allows a payment on non-shipping invoices that have lines, but
             // never on shipping invoices.
             if (this.invoice.balance == 0m && this.invoice.isShipping)
@@ -251,7 +252,6 @@ namespace Galtefen.JSMS.Business.Services.Store
                 }
                 return true;
             }
-            if (this.invoice.state == Invoice.InvoiceState.Voided) return false;
             return true;
         }
 
@@ -388,6 +388,10 @@ namespace Galtefen.JSMS.Business.Services.Store
                 if (id == null)
                 {
                     detailManager.createNewReturn(item.product, item.refInvoiceDetail);
+                }
+                else
+                {
+                    detailManager.load(id);
                 }
                 //Add the new qty to the total qty of returned items
                 if (!detailManager.addQty(item.qtyReturning * -1))
@@ -633,7 +637,12 @@ namespace Galtefen.JSMS.Business.Services.Store
                     // whole mapping.
                     try
                     {
-                        modelDetail.creditCardType = (CreditCardHelper.CreditCardType)dtoDetail.creditCardType;
+                        var cardType = (CreditCardHelper.CreditCardType)dtoDetail.creditCardType;
+                        if (!Enum.IsDefined(typeof(CreditCardHelper.CreditCardType), cardType))
+                        {
+                            cardType = CreditCardHelper.CreditCardType.unknown;
+                        }
+                        modelDetail.creditCardType = cardType;
                     }
                     catch (Exception e)
                     {
