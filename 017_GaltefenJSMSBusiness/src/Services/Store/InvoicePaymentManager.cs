@@ -359,7 +359,7 @@ namespace Galtefen.JSMS.Business.Services.Store
         }
 
         /// <summary>
-        /// The DTO built here is not returned; the result is whatever paymentRequest already holds.
+        /// Returns a card request for this payment, which is also kept in paymentRequest.
         /// </summary>
         public TerminalPaymentProcessRequest prepareTerminalDebitCredit(String terminalCode = null)
         {
@@ -367,7 +367,7 @@ namespace Galtefen.JSMS.Business.Services.Store
             pprd.TerminalCode = terminalCode;
             pprd.ProcessRequestType = PaymentProcessRequestDTO.PaymentProcessRequestType.TerminalCardPayment;
             pprd.PaymentGid = _invoicePayment.gid;
-            return paymentRequest;
+            return prepareTerminalRequestForPayment(terminalCode);
         }
 
         public void setAsCashPayment()
