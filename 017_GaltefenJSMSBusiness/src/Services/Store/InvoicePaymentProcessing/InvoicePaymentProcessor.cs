@@ -103,7 +103,7 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
         /// <summary>
         /// Opens one unit of work for the whole request and commits it once after the request
         /// type's work, then a second time if the invoice can post gift cards. A gift card
-        /// activation swipe has no case in the switch, so it ends in the InvalidOperationException.
+        /// activation swipe only reads the card serial, so the switch does no further work for it.
         /// </summary>
         public void ProcessPayment()
         {
@@ -155,6 +155,9 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
 
                     case PaymentProcessRequestDTO.PaymentProcessRequestType.TerminalPaymentSign:
                         ProcessTerminalSignPaymentRequest();
+                        break;
+
+                    case PaymentProcessRequestDTO.PaymentProcessRequestType.TerminalGiftCardActivationSwipe:
                         break;
 
                     default:
