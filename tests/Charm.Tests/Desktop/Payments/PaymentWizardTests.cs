@@ -110,6 +110,29 @@ namespace Charm.Tests.Desktop.Payments
         }
 
         /// <summary>
+        /// The terminal chosen first (none free), then a gift card: the gift card is sent without a terminal.
+        /// </summary>
+        [Fact]
+        public async Task ATypeChosenAfterTheTerminalIsSentWithoutATerminal()
+        {
+            var invoiceId = NewSale();
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var invoice = uow.GetObjectByKey<Invoice>(invoiceId);
+                var validator = ServiceLocator.Resolve<InvoicePaymentRequestValidator>();
+                validator.BeginPaymentSelection(invoice);
+                var wizard = new Wizard { Invoice = invoice, Request = validator.Request };
+                var selection = new PaymentTypeSelectionViewModel(wizard, validator, ServiceLocator.Resolve<ISettingsCoordinator>(),
+                    ServiceLocator.Resolve<ICurrencyExchangeRatesRepository>(), ServiceLocator.Resolve<ICharmCultureInfo>());
+
+                Assert.True(await selection.SelectionTypeChosen(PaymentSelectionType.SaleTerminal, () => false, errors => false));
+                Assert.NotNull(validator.ValidateReadyToBeSent());
+                Assert.True(await selection.SelectionTypeChosen(PaymentSelectionType.GiftCard, () => false, errors => false));
+                Assert.Null(validator.ValidateReadyToBeSent());
+            }
+        }
+
+        /// <summary>
         /// Cash in a foreign currency whose rate has more than two decimals: the change is shown in the local
         /// currency at the request's own rate, not at the rate as rounded for display.
         /// </summary>

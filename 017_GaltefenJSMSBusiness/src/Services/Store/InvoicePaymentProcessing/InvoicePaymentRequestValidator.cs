@@ -224,6 +224,7 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
             var errors = new ValidationErrors();
 
             Request.ProcessMethodType = ProcessMethodTypeEnum.Internal;
+            Request.CaptureSignature = false;
 
             switch (selectionType)
             {
