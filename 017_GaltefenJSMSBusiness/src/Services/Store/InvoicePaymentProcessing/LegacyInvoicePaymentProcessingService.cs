@@ -193,10 +193,14 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
             {
                 using (_appSession.BeginUnitOfWork())
                 {
-                    // Returns null when the request is unknown or still running; the following
-                    // dereference then throws and the catch yields null, so callers cannot tell
-                    // not-ready from failure.
+                    // Returns null when the request is unknown or still running; that null is
+                    // passed through, while failures come back as an errored result.
                     var modernRequest = _paymentProcessingService.GetCompletedRequest(gid);
+
+                    if (modernRequest == null)
+                    {
+                        return null;
+                    }
 
                     // The payment is read after processing to return its current Gid and invoice,
                     // inside the unit of work opened above.
@@ -212,9 +216,13 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
 
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                return null;
+                return new PaymentProcessRequestDTO()
+                {
+                    Errored = true,
+                    ErrorMessage = e.Message
+                };
             }
         }
     }
