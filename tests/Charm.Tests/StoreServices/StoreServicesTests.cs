@@ -217,6 +217,21 @@ namespace Charm.Tests.StoreServices
         }
 
         [Fact]
+        public void AReturnBegunForOneCustomerFindsTheLinesOfAnotherCustomersSale()
+        {
+            var mittens = NewProduct("Mittens", 18m);
+            var sale = NewSale(NewCustomer("Irene"), mittens);
+            PayCash(sale);
+            ReturnBin();
+
+            var im = NewSale(NewCustomer("Pablo"));
+            var rm = im.getNewReturnManager();
+            // the receipt's number, scanned on the return's first step
+            Assert.True(rm.checkInvoiceNumber(sale.invoice.invoiceNumber));
+            Assert.Equal(mittens, rm.itemsToReturn.Single().product.id);
+        }
+
+        [Fact]
         public void APromotionDiscountsTheSaleThatReachesItsAmountAndNotAnother()
         {
             using (var uow = Session.BeginUnitOfWork())

@@ -104,6 +104,7 @@ namespace Galtefen.JSMS.Business.Services.Store
                 if (res.customer != null)
                 {
                     _invoiceManager.assignCustomerToInvoice(res.customer.id);
+                    _prevCustomerId = res.customer.id;
                 }
                 getItemsToReturn();      
                   
@@ -122,6 +123,7 @@ namespace Galtefen.JSMS.Business.Services.Store
                 if (res.customer != null)
                 {
                     _invoiceManager.assignCustomerToInvoice(res.customer.id);
+                    _prevCustomerId = res.customer.id;
                 }
                 getItemsToReturn();
                 return true;
