@@ -94,6 +94,12 @@ namespace Galtefen.JSMS.Business.Services.SystemServices.DatabaseBackup
 
 		public bool IsTransactionLogDue()
 		{
+			if (_settings.TransactionLogEvery == TimeSpan.Zero)
+			{
+				// a zero interval means transaction log backups are not wanted
+				return false;
+			}
+
 			if (_stats.LastTransactionalBackup.Subtract(DateTime.Now).TotalHours > 1)
 			{
 				_logger.Warn("The last transaction backup was done in the future: ");
