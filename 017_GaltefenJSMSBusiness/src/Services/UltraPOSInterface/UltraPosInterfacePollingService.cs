@@ -107,14 +107,14 @@ namespace Galtefen.JSMS.Business.Services.UltraPOSInterface
         {
 
             // DiscProd is the percent off list price, rounded to 2 places; list 200 and price 150
-            // give 25.00. A detail with listPrice 0 throws DivideByZeroException here.
+            // give 25.00. A detail with listPrice 0 sends a discount of 0.
             var details = invoice.details.Select(det => new SaleDetail
             {
 
                 Amount = det.total,
                 CodePOS = det.product.ExternalItemNumber ?? det.product.styleNumber,
                 DiscClient = 0m,
-                DiscProd = Math.Round((det.listPrice - det.price) / det.listPrice * 100m, 2),
+                DiscProd = det.listPrice == 0m ? 0m : Math.Round((det.listPrice - det.price) / det.listPrice * 100m, 2),
                 IdProdType = "",
                 Quan = det.qty, 
                 UnitPrice = det.listPrice,
