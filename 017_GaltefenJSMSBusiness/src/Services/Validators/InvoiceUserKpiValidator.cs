@@ -33,8 +33,8 @@ namespace Galtefen.JSMS.Business.Services.Validators
                     _logger.Info("Nothing to resume, let's see if we should start a new one");
                     // Max over nullable completion times; null when no run has ever finished,
                     // which skips the 8 hour wait below.
-                    var lastRun = session.Query<ValidatorCheckpoint>().Max(vc => vc.TimeCompleted);
-                    if (lastRun != null)
+                    var lastRun = session.Query<ValidatorCheckpoint>().Where(vc => vc.Validator == "InvoiceUserKpiValidator").Max(vc => vc.TimeCompleted);
+                    if (!force && lastRun != null)
                     {
                         // Example: last completed at 06:00 and now 11:00 gives 5 hours, under the
                         // 8 hour window, so nothing starts.
