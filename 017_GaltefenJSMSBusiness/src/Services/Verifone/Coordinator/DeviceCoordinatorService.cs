@@ -38,13 +38,13 @@ namespace Galtefen.JSMS.Business.Services.Verifone.Coordinator
                     orderby vpd.DeviceName
                     select vpd;
                 // The list is materialised before the unit of work is disposed; the projection
-                // itself runs lazily after the lock is released.
+                // itself also runs while the lock is held.
                 return terms.ToList().Select(d => new DeviceStatusInfo
                 {
                     TerminalId = d.id,
                     Name = d.DeviceName,
                     IsBusy = _status.ContainsKey(d.id)
-                });
+                }).ToList();
             }
         }
 
