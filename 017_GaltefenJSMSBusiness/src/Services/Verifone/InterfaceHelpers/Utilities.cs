@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using NLog;
 using Galtefen.Framework.Business;
 using IAppSession = Galtefen.JSMS.Business.Services.Framework.Services.Security.IAppSession;
@@ -32,8 +33,8 @@ namespace Galtefen.JSMS.Business.Services.Verifone.InterfaceHelpers
             if(deviceConfig.Id == null) // no device id available to record, just use the shared counter
             {
                 // The shared counter is static and starts at zero, is not persisted and is
-                // incremented without synchronisation.
-                return _sharedCounter++;
+                // incremented atomically.
+                return Interlocked.Increment(ref _sharedCounter) - 1;
             }
 
             using (var uow = _appSession.BeginUnitOfWork())
@@ -48,7 +49,7 @@ namespace Galtefen.JSMS.Business.Services.Verifone.InterfaceHelpers
                     if (device == null)
                     {
                         Logger.Warn(string.Format("GetNextCounter called for device id {0} but device was not found", deviceConfig.Id));
-                        return _sharedCounter++;
+                        return Interlocked.Increment(ref _sharedCounter) - 1;
                     }
 
                     // A new device's counter starts at 100, so its first value returned is 100 and
