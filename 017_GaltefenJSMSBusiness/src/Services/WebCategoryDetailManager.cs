@@ -28,6 +28,7 @@ namespace Galtefen.JSMS.Business.Services
             _appSession = s;
             _webData = new WebData(xpoSession);
             _productData = new ProductData(xpoSession);
+            _webCategory = xpoSession.GetObjectByKey<WebCategory>(id);
         }
 
         public WebCategory webCategory { get { return _webCategory; } }
