@@ -34,9 +34,12 @@ namespace Galtefen.JSMS.Server.Controllers
         [Route("{gid}")]
         public Charm.Objects.DTO.Customer.StoreCustomerDto Get(Guid gid)
         {
-            return _appSession.BeginUnitOfWork().Query<Customer>()
-                                                .FirstOrDefault(c => c.Gid == gid)?
-                                                .AsCharmObject();
+            using (var unitOfWork = _appSession.BeginUnitOfWork())
+            {
+                return unitOfWork.Query<Customer>()
+                                 .FirstOrDefault(c => c.Gid == gid)?
+                                 .AsCharmObject();
+            }
         }
 
         /// <summary>
@@ -94,6 +97,7 @@ namespace Galtefen.JSMS.Server.Controllers
                                                       || c.fullName.StartsWith(searchRequest.Query)
                                                       || c.fullName.Contains(searchRequest.Query)
                                                       || c.fullName.EndsWith(searchRequest.Query))
+                                             .OrderBy(c => c.id)
                                              .Select(c => CustomerSearchItemFromCustomerList(c));
 
                 // Total counts every match before Skip/Take, so it can exceed Items.Length. For
