@@ -138,6 +138,10 @@ namespace Galtefen.JSMS.Server.Controllers
 
                         result.Content = new ByteArrayContent(stream.ToArray());
 
+                        stream.Dispose();
+
+                        img.Dispose();
+
                         result.Content.Headers.ContentType = new MediaTypeHeaderValue("image/jpeg");
 
                     }
