@@ -147,7 +147,7 @@ namespace Galtefen.JSMS.Server.Controllers.Ultra
                                     {
                                         throw new Exception("La devolución: " + invoice.invoiceNumber + " no cuenta con referencia, es necesario asignar la venta original.");
                                     }
-                                    txtRefePartida = invoiceDetail.refInvoiceDetail.id.ToString();
+                                    txtRefePartida = invoiceDetail.refInvoiceDetail != null ? invoiceDetail.refInvoiceDetail.id.ToString() : null;
 
                                 } else if (invoice.refOtherStoreInvoiceNumber != null)
                                 {

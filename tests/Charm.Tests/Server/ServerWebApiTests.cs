@@ -253,6 +253,34 @@ namespace Charm.Tests.Server
         }
 
         [Fact]
+        public void UltraBiExportsAReturnWithALineThatHasNoReference()
+        {
+            var day = new DateTime(2020, 1, 15, 10, 0, 0);
+            string soldId;
+            using (var uow = _server.SystemSession.BeginUnitOfWork())
+            {
+                var product = new Product(uow) { styleNumber = "SRV-BI-RET", title = "Ring", ExternalItemNumber = "EXT-78" };
+                var location = new ProductLocation(uow) { description = "Floor" };
+                var sale = new Invoice(uow) { invoiceType = Invoice.InvoiceType.Sale, invoiceNumber = "BI-200" };
+                var sold = new InvoiceDetail(uow) { Invoice = sale, product = product, location = location, qty = 2, listPrice = 50m, price = 50m, total = 100m };
+                var ret = new Invoice(uow) { invoiceType = Invoice.InvoiceType.Return, state = Invoice.InvoiceState.Fulfilled, invoiceNumber = "BI-201" };
+                new InvoiceDetail(uow) { Invoice = ret, product = product, location = location, qty = -1, listPrice = 50m, price = 50m, total = -50m, refInvoiceDetail = sold };
+                new InvoiceDetail(uow) { Invoice = ret, product = product, location = location, qty = -1, listPrice = 50m, price = 50m, total = -50m };
+                uow.CommitChanges();
+                // A day of its own, so the export of the other test's period does not hold it (saving a new object stamps the time).
+                ret.createdTime = day;
+                uow.CommitChanges();
+                soldId = sold.id.ToString();
+            }
+
+            var export = GetJson("ultra/bi/transactions?startDate=" + Uri.EscapeDataString(day.AddMinutes(-1).ToString("s")) + "&endDate=" + Uri.EscapeDataString(day.AddMinutes(1).ToString("s")), null);
+
+            Assert.False((bool)export["error"], export.ToString());
+            var refs = export["response"].Single()["Details"].Select(d => (string)d["PartidaRefe"]).OrderBy(r => r);
+            Assert.Equal(new[] { null, soldId }, refs);
+        }
+
+        [Fact]
         public void PromotionListAnswersTheStorePromotionsAsDefinitions()
         {
             using (var uow = _server.SystemSession.BeginUnitOfWork())
