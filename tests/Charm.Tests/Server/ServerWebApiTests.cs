@@ -175,6 +175,26 @@ namespace Charm.Tests.Server
         }
 
         [Fact]
+        public void MobileDatabaseDeltaSendsTheChangedTenderType()
+        {
+            int id, seq;
+            using (var uow = _server.SystemSession.BeginUnitOfWork())
+            {
+                var tender = new TenderType(uow) { Title = "Vale", Code = "VA", Active = true };
+                uow.CommitChanges();
+                id = tender.id;
+                // The SQL Server triggers that record changes are not on the SQLite stand-in: the change is recorded here.
+                seq = uow.Query<Galtefen.JSMS.Business.Model.Replication.v3.RepV3EntityStatus>().Max(s => (int?)s.Seq) ?? 0;
+                new Galtefen.JSMS.Business.Model.Replication.v3.RepV3EntityStatus(uow) { Seq = seq + 1, EntityType = Galtefen.Charm.Objects.Specs.System.ReplicatedEntityType.TenderType, EntityId = id };
+                uow.CommitChanges();
+            }
+
+            var delta = GetJson("v2/mobileDatabase/deltaSnapshot/" + seq);
+
+            Assert.Equal(id, (int)delta["tenderTypes"].Single()["id"]);
+        }
+
+        [Fact]
         public void FiscalDocumentConfigComesFromTheGeneratingService()
         {
             var config = GetJson("fiscalDocumentConfig");
