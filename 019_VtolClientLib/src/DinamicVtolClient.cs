@@ -76,7 +76,7 @@ namespace VtolClientLib
 
             while (m_availableNodes.Count == 0)
             {
-                System.Threading.Thread.Sleep(100);
+                System.Threading.Monitor.Wait(this, 100);
                 long iTickActual = System.Environment.TickCount;
 
                 if (iTickActual - iTickTimeOutCount > m_timeoutObtainNode)
@@ -189,6 +189,7 @@ namespace VtolClientLib
 	     * @param vtolNode
 	     *            El nodo a marcar como "No disponible".
 	     **/
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void ClearNode(VtolNode vtolNode)
         {
             VtolNode newNode = CreateNode(vtolNode.NodeId);

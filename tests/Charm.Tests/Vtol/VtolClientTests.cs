@@ -81,6 +81,35 @@ namespace Charm.Tests.Vtol
             Assert.Throws<VtolClientException>(() => node.AddField(FieldId.AmountFieldId, "1"));
         }
 
+        [Fact]
+        public void NodeFreedWhileAnotherWaitsIsHandedToIt()
+        {
+            var vtol = new DinamicVtolClient();
+            vtol.SetParameter(VtolParam.StoreId, "S01");
+            vtol.SetParameter(VtolParam.HostIp, "127.0.0.1");
+            vtol.SetParameter(VtolParam.UseVtolClientFinder, false);
+            vtol.SetParameter(VtolParam.UseEncryptedData, false);
+            vtol.SetParameter(VtolParam.TotalNodeNumber, 1);
+            vtol.SetParameter(VtolParam.TimeOutObtainNode, 5000);
+            vtol.Init();
+            try
+            {
+                var node = vtol.GetNode();
+                var freeing = Task.Run(() =>
+                {
+                    System.Threading.Thread.Sleep(300);
+                    vtol.FreeNode(node);
+                });
+
+                Assert.Same(node, vtol.GetNode());
+                Assert.True(freeing.Wait(5000));
+            }
+            finally
+            {
+                vtol.End();
+            }
+        }
+
         private static byte[] ReadExactly(NetworkStream stream, int count)
         {
             var buffer = new byte[count];
