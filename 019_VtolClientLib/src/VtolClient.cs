@@ -240,7 +240,7 @@ namespace VtolClientLib
         /// could be any object including a <code>String</code> instance.</param>
 		public void  SetParameter(VtolParam parameter, System.Object valueobj)
 		{
-			m_parameterHashtable.Add(parameter, valueobj);
+			m_parameterHashtable[parameter] = valueobj;
 		}
 		
 		/// <summary> This method is used to get a registered parameter.
