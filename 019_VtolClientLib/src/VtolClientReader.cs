@@ -49,7 +49,10 @@ namespace VtolClientLib
             {
                 if (m_bContinueReading == false)
                     break;
-                iTotalRead += inputStream.Read(aiByte, iTotalRead, _iLength - iTotalRead);
+                int iRead = inputStream.Read(aiByte, iTotalRead, _iLength - iTotalRead);
+                if (iRead <= 0)
+                    throw new EndOfStreamException();
+                iTotalRead += iRead;
             }
             return aiByte;
         }
@@ -73,7 +76,7 @@ namespace VtolClientLib
 
                 aiResponseMessage = ReadBytes(m_inputStream, iTotalLength);
             }
-            catch (Exception) { }
+            catch (Exception) { m_bContinueReading = false; }
         }
 
         public void setContinueReading(bool newContinueReading)

@@ -128,6 +128,10 @@ namespace VtolClientLib
                 while (aiResponseMessage == null)
                 {
                     aiResponseMessage = reader.GetResponseMessage();
+                    if (aiResponseMessage == null && !reader.IsContinueReading())
+                    {
+                        throw new VtolClientException("Error reading response from Host");
+                    }
                     long lTicks1 = System.Environment.TickCount;
                     if ((lTicks1 - lTicks) > m_iTimeout)
                     {

@@ -110,6 +110,44 @@ namespace Charm.Tests.Vtol
             }
         }
 
+        [Fact]
+        public void SendFailsAtOnceWhenTheServerClosesWithoutAReply()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            var server = Task.Run(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var stream = client.GetStream();
+                    ReadExactly(stream, BitConverter.ToInt32(ReadExactly(stream, 6), 0));
+                }
+            });
+
+            try
+            {
+                var vtol = new StaticVtolClient();
+                vtol.SetParameter(VtolParam.StoreId, "S01");
+                vtol.SetParameter(VtolParam.HostIp, "127.0.0.1");
+                vtol.SetParameter(VtolParam.HostPort, port);
+                vtol.SetParameter(VtolParam.ResponseTimeout, 20000);
+                vtol.SetParameter(VtolParam.UseVtolClientFinder, false);
+                vtol.SetParameter(VtolParam.UseEncryptedData, false);
+                vtol.Init();
+                var node = vtol.CreateNode("POS1");
+                node.CreateTransaction();
+
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                var error = Assert.Throws<VtolClientException>(() => node.SendTransaction());
+                Assert.True(watch.ElapsedMilliseconds < 10000, error.Message + " after " + watch.ElapsedMilliseconds + " ms");
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
         private static byte[] ReadExactly(NetworkStream stream, int count)
         {
             var buffer = new byte[count];
