@@ -120,6 +120,10 @@ namespace VtolClientLib
             }
 
             // Finish with a '}' to comply with the protocol.
+            if (formattedMsg.Length == 0)
+            {
+                formattedMsg.Append('{');
+            }
             formattedMsg.Append('}');
             return Encoding.ASCII.GetBytes(formattedMsg.ToString());
         }
@@ -178,7 +182,7 @@ namespace VtolClientLib
                     stValue = new StringBuilder();
                     bIsFieldNumber = true;
                 }
-                else if (value == ':')
+                else if (value == ':' && bIsFieldNumber)
                 {
                     bIsFieldNumber = false;
                 }

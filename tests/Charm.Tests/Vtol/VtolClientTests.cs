@@ -148,6 +148,15 @@ namespace Charm.Tests.Vtol
             }
         }
 
+        [Fact]
+        public void ReplyValueKeepsItsColons()
+        {
+            var reply = new VtolClientTransactionFormat().Parse(Encoding.ASCII.GetBytes("{25:2024-05-01 12:30:05;27:00}"));
+
+            Assert.Equal("2024-05-01 12:30:05", reply.GetField(FieldId.DateTimeFieldId).Val);
+            Assert.Equal("00", reply.GetField(FieldId.ISOResponseCodeFieldId).Val);
+        }
+
         private static byte[] ReadExactly(NetworkStream stream, int count)
         {
             var buffer = new byte[count];
