@@ -58,7 +58,10 @@ namespace VtolClientLib
             {
                 if (m_bContinueReading == false)
                     break;
-                iTotalRead += _inputStream.Read(aiByte, iTotalRead, _iLength - iTotalRead);
+                int iRead = _inputStream.Read(aiByte, iTotalRead, _iLength - iTotalRead);
+                if (iRead == 0)
+                    throw new EndOfStreamException();
+                iTotalRead += iRead;
             }
             return aiByte;
         }
@@ -96,6 +99,7 @@ namespace VtolClientLib
             }
             catch (SocketException e_Socket)
             {
+                socket.Close();
                 throw new VtolClientException(e_Socket.Message);
             }
 
