@@ -70,7 +70,8 @@ namespace Galtefen.JSMS.Business.Services.Web
             // strings still pass this check.
             if (From != null && To != null && Subject != null && Body != null)
             {
-                MailMessage message = new MailMessage();
+                using (MailMessage message = new MailMessage())
+                {
                 //If no From is declared, Default sales email is set
                 if (From == null || From == "")
                 {
@@ -106,6 +107,7 @@ namespace Galtefen.JSMS.Business.Services.Web
                 using (SmtpClient smtp = new SmtpClient())
                 {
                     smtp.Send(message);
+                }
                 }
             }
         }
