@@ -56,7 +56,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Big
             // Dates before 1990 are clamped so that unset or default dates do not produce
             // unbounded report ranges.
             if (start.Year < 1990) start = new DateTime(1990, 1, 1);
-            if (end.Year < 1990) end = new DateTime(1900, 1, 1);
+            if (end.Year < 1990) end = new DateTime(1990, 1, 1);
 
             _logger.Info($"Adjusted Report Date {start} to {end}");
 
