@@ -145,9 +145,7 @@ public class ReplicationV3BulkFileGenerator
 
 	public async Task<string> GenBulkFile(int sequence = 0, string entityToSend = null)
 	{
-		// "hh" is the 12-hour clock, so two runs twelve hours apart on the same day get the same
-		// name. File.OpenWrite would then write over the older file without truncating it.
-		string filename = "bfv3-" + _config.ApiKey + "-" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".zip";
+		string filename = "bfv3-" + _config.ApiKey + "-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip";
 		string bulkFileFolder = "C:\\charm\\repv3\\bulkfilegen";
 		if (!Directory.Exists(bulkFileFolder))
 		{
