@@ -73,7 +73,7 @@ public class ShopperTrakSFTPInterfaceService {
             return;
         }
         
-        var client = new SftpClient(_settingsCoordinator.system[SettingKeys.skSystemShopperTrakSFTPServerAddress], _settingsCoordinator.system[SettingKeys.skSystemShopperTrakSFTPServerUser], _settingsCoordinator.system[SettingKeys.skSystemShopperTrakSFTPServerPassword]);
+        using var client = new SftpClient(_settingsCoordinator.system[SettingKeys.skSystemShopperTrakSFTPServerAddress], _settingsCoordinator.system[SettingKeys.skSystemShopperTrakSFTPServerUser], _settingsCoordinator.system[SettingKeys.skSystemShopperTrakSFTPServerPassword]);
         client.HostKeyReceived += (sender, e) =>
         {
             e.CanTrust = true;
