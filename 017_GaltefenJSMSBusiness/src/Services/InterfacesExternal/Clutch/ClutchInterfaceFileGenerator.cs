@@ -102,9 +102,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
 
 
 
-            // The file is created before the query runs; an exception inside the unit of work
-            // leaves the writer unclosed.
-            var sw = GetStreamWriterOfType("user", s => results.FileName = s);
+            // The file is created before the query runs.
+            using var sw = GetStreamWriterOfType("user", s => results.FileName = s);
             //Write Header
             sw.WriteLine(
 "cardNumber" + _colSeperator
@@ -278,7 +277,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
 
             _logger.Info($"Generating For startDate: {rptStartDate}, endDate: {rptEndDate}");
 
-            var sw = GetStreamWriterOfType("transaction", s => results.FileName = s);
+            using var sw = GetStreamWriterOfType("transaction", s => results.FileName = s);
             //Write Header
             sw.WriteLine(
 "orderId" + _colSeperator
