@@ -237,7 +237,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.LAP_Peru
 
             var directory = Path.GetDirectoryName(NombreDeArchivo);
 
-            if (!Directory.Exists(directory)) {
+            if (!String.IsNullOrEmpty(directory) && !Directory.Exists(directory)) {
                 Directory.CreateDirectory(directory);
             }
 
