@@ -770,7 +770,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.JDM_Peru
         {
             string directoryPath = System.IO.Path.GetDirectoryName(jdmNombreDeArchivo);
 
-            if (!System.IO.Directory.Exists(directoryPath))
+            if (!String.IsNullOrEmpty(directoryPath) && !System.IO.Directory.Exists(directoryPath))
             {
                 // El directorio no existe, créalo
                 System.IO.Directory.CreateDirectory(directoryPath);
