@@ -941,7 +941,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruJDM
         private void saveFile(string textLine, string? jdmNombreDeArchivo)
         {
             var directoryName = Path.GetDirectoryName(jdmNombreDeArchivo);
-            if (!Directory.Exists(directoryName))
+            if (!String.IsNullOrEmpty(directoryName) && !Directory.Exists(directoryName))
             {
                 Directory.CreateDirectory(directoryName);
             }
