@@ -802,9 +802,15 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     ins.IDOC = wpufbi;
                     // The returned @return is stored as RESPONSE, and processTrasactions copies it
                     // onto the invoices and payments.
-                    CorteCaja.DT_RESPUESTA resp = sap.SI_CAJA_CREACION_OS(ins);
-                    sap.Dispose();
-                    corteCaja.RESPONSE = resp.@return;
+                    try
+                    {
+                        CorteCaja.DT_RESPUESTA resp = sap.SI_CAJA_CREACION_OS(ins);
+                        corteCaja.RESPONSE = resp.@return;
+                    }
+                    finally
+                    {
+                        sap.Dispose();
+                    }
                 }
             }
             catch (Exception ex)
