@@ -656,12 +656,16 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                         IDOC = ZWPUIC01
                     };
 
-                    var response = serviceSAPDev.SI_VENTA_CREACION_OS(ZWJUIC);
-                    // Dispose is skipped when the call throws, since the exception jumps straight
-                    // to the catch.
-                    serviceSAPDev.Dispose();
+                    try
+                    {
+                        var response = serviceSAPDev.SI_VENTA_CREACION_OS(ZWJUIC);
 
-                    venta.RESPONSE = response.@return;
+                        venta.RESPONSE = response.@return;
+                    }
+                    finally
+                    {
+                        serviceSAPDev.Dispose();
+                    }
                 }
 
                 else if (ambiente == "SAPUFP")
@@ -755,10 +759,16 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                         IDOC = ZWPUIC01
                     };
 
-                    var response = serviceSAPPRO.SI_VENTA_CREACION_OS(ZWJUIC);
-                    serviceSAPPRO.Dispose();
+                    try
+                    {
+                        var response = serviceSAPPRO.SI_VENTA_CREACION_OS(ZWJUIC);
 
-                    venta.RESPONSE = response.@return;
+                        venta.RESPONSE = response.@return;
+                    }
+                    finally
+                    {
+                        serviceSAPPRO.Dispose();
+                    }
                 }
 
             }
