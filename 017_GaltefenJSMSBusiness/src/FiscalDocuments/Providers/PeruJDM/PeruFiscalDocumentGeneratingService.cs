@@ -263,7 +263,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruJDM
             set_Correlativo = CompleteSpaces(estidennum[1], 10, "L", "0");
 
             // Fecha en ddMMyyyy
-            var FecEnvio = DateTime.UtcNow.ToString("ddMMyyyy");
+            var FecEnvio = DateTime.Now.ToString("ddMMyyyy");
 
             var VersionTXT = _settingsCoordinator.system.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT);
 
@@ -296,7 +296,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruJDM
             set_Correlativo = CompleteSpaces(estidennum[1], 10, "L", "0");
 
             // Fecha en ddMMyyyy
-            var FecEnvio = DateTime.UtcNow.ToString("ddMMyyyy");
+            var FecEnvio = DateTime.Now.ToString("ddMMyyyy");
 
             var VersionTXT = _settingsCoordinator.system.getSettingAsString(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT).ToString();
 
