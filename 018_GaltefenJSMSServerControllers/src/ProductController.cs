@@ -64,7 +64,7 @@ namespace Galtefen.JSMS.Server.Controllers
                         p.title.Contains(searchRequest.Query) ||
                         p.title.StartsWith(searchRequest.Query) ||
                         p.title.EndsWith(searchRequest.Query)
-                    ).Select(p => new ProductSearchResultItem()
+                    ).OrderBy(p => p.id).Select(p => new ProductSearchResultItem()
                     {
                         Gid = p.gid,
                         Bin = p.bin,
