@@ -60,7 +60,7 @@ namespace Galtefen.JSMS.Server.Controllers
                         i.customerName.Contains(searchRequest.Query) ||
                         i.customerName.StartsWith(searchRequest.Query) ||
                         i.invoiceNumber.Contains(searchRequest.Query)
-                    ).Select(i => new InvoiceSearchResultItem()
+                    ).OrderBy(i => i.id).Select(i => new InvoiceSearchResultItem()
                     {
                         Gid = i.gid.ToString() ?? "",
                         CustomerFullName = i.customerName,
