@@ -81,12 +81,7 @@ namespace Galtefen.JSMS.Application.Controls {
       }
 
       if(_datePeriodCalculator.period == DatePeriodCalculator.Period.DateRange) {
-        _versus = false;
-        sbPrev.Enabled = false;
-        sbNext.Enabled = false;
-        deStartDate.Enabled = datesEnabled;
-        deEndDate.Enabled = datesEnabled;
-        lblPeriodDescription.Text = _datePeriodCalculator.description;
+        showDateRange(datesEnabled);
         onRefreshRequested();
       } else {
         // This reads the period back from lookUpEdit1, so EditValue has to be set before this call.
@@ -184,16 +179,22 @@ namespace Galtefen.JSMS.Application.Controls {
           _datePeriodCalculator.offset = 0;
           updateFromCalculator();
         } else {
-          _versus = false;
-          sbNext.Enabled = false;
-          sbPrev.Enabled = false;
-          deStartDate.Enabled = true;
-          deEndDate.Enabled = true;
-
-
-          lblPeriodDescription.Text = _datePeriodCalculator.description;
+          showDateRange(true);
         }
       }
+    }
+
+    /// <summary>
+    /// A custom range: no comparison period, no stepping, the date editors open when editable.
+    /// </summary>
+    private void showDateRange(bool editable) {
+      _versus = false;
+      sbNext.Enabled = false;
+      sbPrev.Enabled = false;
+      deStartDate.Enabled = editable;
+      deEndDate.Enabled = editable;
+
+      lblPeriodDescription.Text = _datePeriodCalculator.description;
     }
 
     /// <summary>
