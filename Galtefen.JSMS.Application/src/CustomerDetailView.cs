@@ -309,7 +309,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 			_uow = currentSession.BeginUnitOfWork();
 			InitializeComponent();
 			InitializeControls();
-			if (!ow.secCheck(SecDefs.JSMS_CUSTOMER_GROUP_DETAILS_UPDATE))
+			if (!currentSession.secCheck(SecDefs.JSMS_CUSTOMER_GROUP_DETAILS_UPDATE))
 				SetFormReadOnly();
 
 			// Both the first load and every later activation return the tab control to its first
@@ -366,7 +366,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 			// missing setting keeps the phone mask. For example, "False" allows free-form numbers
 			// while "True" keeps the formatted mask. Text that is not a boolean makes
 			// Convert.ToBoolean throw.
-			if (!string.IsNullOrEmpty(ow.settings.system[SettingKeys.skFormatUSPhone]) && !Convert.ToBoolean(ow.settings.system[SettingKeys.skFormatUSPhone])) {
+			if (!string.IsNullOrEmpty(currentSession.settings.system[SettingKeys.skFormatUSPhone]) && !Convert.ToBoolean(currentSession.settings.system[SettingKeys.skFormatUSPhone])) {
 				repositoryItemTextEdit1.Mask.UseMaskAsDisplayFormat = false;
 				repositoryItemTextEdit1.Mask.EditMask = "";
 				repositoryItemTextEdit1.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
@@ -524,7 +524,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 
 			// The house-account tab is shown only to users holding the house-account security
 			// right.
-			if (ow.secCheck(SecDefs.JSMS_CUSTOMER_GROUP_DETAILS_HOUSEACCOUNT_VISIBLE))
+			if (currentSession.secCheck(SecDefs.JSMS_CUSTOMER_GROUP_DETAILS_HOUSEACCOUNT_VISIBLE))
 				tabHouseAccount.Visible = true;
 			else tabHouseAccount.Visible = false;
 
@@ -545,9 +545,6 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 
 
 		#region Handlers
-		/// <summary>The screen's session, as the customer code reads it.</summary>
-		private AppSession ow => currentSession;
-		private AppSession aay => currentSession;
 
 		/// <summary>Hides previous and next, for a customer opened on its own (from a sale).</summary>
 		public void HideNextAndBack() {
@@ -613,7 +610,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 
 		/// <summary>Picks another customer and merges it into the shown one (MergeCustomerForm commits).</summary>
 		private void btnMergeCustomer_ItemClick(object sender, ItemClickEventArgs e) {
-			int mergeId = CustomerSearch.showSelector(aay, this, true);
+			int mergeId = CustomerSearch.showSelector(currentSession, this, true);
 			if (mergeId <= 0 || mergeId == _customer.id)
 				return;
 			int keepId = _customer.id;
@@ -638,7 +635,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 		/// <summary>A new address is kept only when its dialog returns OK; the first becomes primary.</summary>
 		private void sbAddressAdd_Click(object sender, EventArgs e) {
 			var address = new CustomerAddress(_uow);
-			using (var detailForm = new AddressDetailEditForm(_uow, address, aay)) {
+			using (var detailForm = new AddressDetailEditForm(_uow, address, currentSession)) {
 				if (detailForm.ShowDialog(this) == DialogResult.OK) {
 					address.customer = _customer;
 					if (_customer.primaryAddress == null)
@@ -667,7 +664,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 			var address = getFocusedAddress();
 			if (address == null)
 				return;
-			using (var detailForm = new AddressDetailEditForm(_uow, address, aay)) {
+			using (var detailForm = new AddressDetailEditForm(_uow, address, currentSession)) {
 				detailForm.ShowDialog(this);
 			}
 			reloadCustomerAddresses();
@@ -680,7 +677,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView {
 				sbAddressAdd_Click(sender, e);
 				return;
 			}
-			using (var detailForm = new AddressDetailEditForm(_uow, address, aay)) {
+			using (var detailForm = new AddressDetailEditForm(_uow, address, currentSession)) {
 				detailForm.ShowDialog(this);
 			}
 			reloadCustomerAddresses();

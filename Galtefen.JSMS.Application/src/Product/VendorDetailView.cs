@@ -27,8 +27,6 @@ namespace Galtefen.JSMS.Application.Product
         /// </summary>
         private UnitOfWork _uow;
         private AppSession _was;
-        /// <summary>The session the screen was opened on, under the name its settings and dialogs read.</summary>
-        private AppSession aay => _was;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.TextEdit textEdit1;
         private DevExpress.XtraLayout.LayoutControl ProductDetailViewConvertedLayout;
@@ -272,7 +270,7 @@ namespace Galtefen.JSMS.Application.Product
             // example, "False" clears the mask, while "" or "True" keep the designer mask. Text
             // that is not a boolean makes Convert.ToBoolean throw. Once cleared, the mask stays
             // off for later vendors shown in this form.
-            if (!string.IsNullOrEmpty(aay.settings.system[SettingKeys.skFormatUSPhone]) && !Convert.ToBoolean(aay.settings.system[SettingKeys.skFormatUSPhone]))
+            if (!string.IsNullOrEmpty(_was.settings.system[SettingKeys.skFormatUSPhone]) && !Convert.ToBoolean(_was.settings.system[SettingKeys.skFormatUSPhone]))
             {
                 this.repositoryItemTextEdit1.Mask.UseMaskAsDisplayFormat = false;
                 this.repositoryItemTextEdit1.Mask.EditMask = "";
@@ -433,7 +431,7 @@ namespace Galtefen.JSMS.Application.Product
         {
             // The phone argument is null and the vendor is passed in. Whatever the dialog result,
             // the grids are rebound afterwards.
-            using (PhoneNumberEditForm detailForm = new PhoneNumberEditForm(_uow, null, aay, _vendor))
+            using (PhoneNumberEditForm detailForm = new PhoneNumberEditForm(_uow, null, _was, _vendor))
             {
                 detailForm.ShowDialog();
                 this.reloadAddresses();
@@ -458,7 +456,7 @@ namespace Galtefen.JSMS.Application.Product
             // share it.
             if (_uow == null)
             {
-                _uow = aay.BeginUnitOfWork();
+                _uow = _was.BeginUnitOfWork();
             }
             e.Session = _uow;
         }

@@ -31,7 +31,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
 
                 customerIn_nestedUow.wishList.Add(customerWishlistItem);
 
-                using (WishListView wishlistFrm = new WishListView(this.aay, customerWishlistItem))
+                using (WishListView wishlistFrm = new WishListView(this.currentSession, customerWishlistItem))
                 {
                     if (wishlistFrm.ShowDialog() == DialogResult.OK)
                     {
@@ -54,7 +54,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
         private void btnPrintWishList_Click(object sender, EventArgs e)
         {
             var report = new CustomerWishListReport();
-            report.lbStoreName.Text = aay.settings.system.getSettingAsString(SettingKeys.skSystemStoreName);
+            report.lbStoreName.Text = currentSession.settings.system.getSettingAsString(SettingKeys.skSystemStoreName);
             report.lbTitle.Text = CustomerDetailResource.CustomerDetail_WishListAndLiftEventsTitle;
             // The report's data source has to share the customer's session, otherwise adding
             // _customer would load it into a different session.
@@ -83,7 +83,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
 
                 customerIn_nestedUow.milestones.Add(customerMilestone);
 
-                using (LifeEventsView lifeEventsFrm = new LifeEventsView(this.aay, customerMilestone))
+                using (LifeEventsView lifeEventsFrm = new LifeEventsView(this.currentSession, customerMilestone))
                 {
                     if (lifeEventsFrm.ShowDialog() == DialogResult.OK)
                     {
@@ -113,7 +113,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
             // bound source resolved here shares one unit of work.
             if (_uow == null)
             {
-                _uow = this.aay.BeginUnitOfWork();
+                _uow = this.currentSession.BeginUnitOfWork();
             }
             e.Session = _uow;
         }
@@ -122,7 +122,7 @@ namespace Galtefen.JSMS.Application.Customer.DetailView
 
         private void BtnLifeEventsPrint_Click(object sender, EventArgs e)
         {
-            this.gcLifeEvents.ShowJSMSPrintPreview(CustomerDetailResource.CustomerDetail_LifeEventsTitle, aay.settings.system.getSettingAsString(SettingKeys.skSystemStoreName), false);
+            this.gcLifeEvents.ShowJSMSPrintPreview(CustomerDetailResource.CustomerDetail_LifeEventsTitle, currentSession.settings.system.getSettingAsString(SettingKeys.skSystemStoreName), false);
         }
 
         private void labelControl18_Click(object sender, EventArgs e)
