@@ -1,11 +1,11 @@
 namespace Galtefen.JSMS.Application.Admin.SystemSettings {
     public partial class SystemSettingsAdminScreen : DevExpress.XtraEditors.XtraForm {
         private void InitializeComponentPart4() {
-            System.ComponentModel.ComponentResourceManager a = new System.ComponentModel.ComponentResourceManager(typeof(SystemSettingsAdminScreen));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SystemSettingsAdminScreen));
             this.layoutControlGroup2.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup2.Name = "layoutControlGroup2";
             this.layoutControlGroup2.Size = new System.Drawing.Size(1036, 753);
-            a.ApplyResources(this.layoutControlGroup10, "layoutControlGroup10");
+            resources.ApplyResources(this.layoutControlGroup10, "layoutControlGroup10");
             this.layoutControlGroup10.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.emptySpaceItem3,
             this.layoutControlItem1,
@@ -17,51 +17,51 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings {
             this.layoutControlGroup10.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup10.Name = "layoutControlGroup10";
             this.layoutControlGroup10.Size = new System.Drawing.Size(1036, 143);
-            a.ApplyResources(this.emptySpaceItem3, "emptySpaceItem3");
+            resources.ApplyResources(this.emptySpaceItem3, "emptySpaceItem3");
             this.emptySpaceItem3.AllowHotTrack = false;
             this.emptySpaceItem3.Location = new System.Drawing.Point(0, 72);
             this.emptySpaceItem3.Name = "emptySpaceItem3";
             this.emptySpaceItem3.Size = new System.Drawing.Size(812, 26);
             this.emptySpaceItem3.TextSize = new System.Drawing.Size(0, 0);
-            a.ApplyResources(this.layoutControlItem1, "layoutControlItem1");
+            resources.ApplyResources(this.layoutControlItem1, "layoutControlItem1");
             this.layoutControlItem1.Control = this.txtSMTPPassword;
             this.layoutControlItem1.Location = new System.Drawing.Point(449, 48);
             this.layoutControlItem1.Name = "layoutControlItem1";
             this.layoutControlItem1.Size = new System.Drawing.Size(563, 24);
             this.layoutControlItem1.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem10, "layoutControlItem10");
+            resources.ApplyResources(this.layoutControlItem10, "layoutControlItem10");
             this.layoutControlItem10.Control = this.ckSmtpSSL;
             this.layoutControlItem10.Location = new System.Drawing.Point(449, 24);
             this.layoutControlItem10.Name = "layoutControlItem10";
             this.layoutControlItem10.Size = new System.Drawing.Size(563, 24);
             this.layoutControlItem10.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem10.TextVisible = false;
-            a.ApplyResources(this.layoutControlItem2, "layoutControlItem2");
+            resources.ApplyResources(this.layoutControlItem2, "layoutControlItem2");
             this.layoutControlItem2.Control = this.txtSMTPServer;
             this.layoutControlItem2.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem2.Name = "layoutControlItem2";
             this.layoutControlItem2.Size = new System.Drawing.Size(1012, 24);
             this.layoutControlItem2.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem9, "layoutControlItem9");
+            resources.ApplyResources(this.layoutControlItem9, "layoutControlItem9");
             this.layoutControlItem9.Control = this.txtSMTPPort;
             this.layoutControlItem9.Location = new System.Drawing.Point(0, 24);
             this.layoutControlItem9.Name = "layoutControlItem9";
             this.layoutControlItem9.Size = new System.Drawing.Size(449, 24);
             this.layoutControlItem9.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem4, "layoutControlItem4");
+            resources.ApplyResources(this.layoutControlItem4, "layoutControlItem4");
             this.layoutControlItem4.Control = this.txtSMTPUser;
             this.layoutControlItem4.Location = new System.Drawing.Point(0, 48);
             this.layoutControlItem4.Name = "layoutControlItem4";
             this.layoutControlItem4.Size = new System.Drawing.Size(449, 24);
             this.layoutControlItem4.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem12, "layoutControlItem12");
+            resources.ApplyResources(this.layoutControlItem12, "layoutControlItem12");
             this.layoutControlItem12.Control = this.sbTest;
             this.layoutControlItem12.Location = new System.Drawing.Point(812, 72);
             this.layoutControlItem12.Name = "layoutControlItem12";
             this.layoutControlItem12.Size = new System.Drawing.Size(200, 26);
             this.layoutControlItem12.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem12.TextVisible = false;
-            a.ApplyResources(this.layoutControlGroup4, "layoutControlGroup4");
+            resources.ApplyResources(this.layoutControlGroup4, "layoutControlGroup4");
             this.layoutControlGroup4.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem6,
             this.layoutControlItem5,
@@ -71,39 +71,39 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings {
             this.layoutControlGroup4.Location = new System.Drawing.Point(0, 143);
             this.layoutControlGroup4.Name = "layoutControlGroup4";
             this.layoutControlGroup4.Size = new System.Drawing.Size(1036, 610);
-            a.ApplyResources(this.layoutControlItem6, "layoutControlItem6");
+            resources.ApplyResources(this.layoutControlItem6, "layoutControlItem6");
             this.layoutControlItem6.Control = this.ckStoreREceiptEmail;
             this.layoutControlItem6.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem6.Name = "layoutControlItem6";
             this.layoutControlItem6.Size = new System.Drawing.Size(1012, 24);
             this.layoutControlItem6.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem6.TextVisible = false;
-            a.ApplyResources(this.layoutControlItem5, "layoutControlItem5");
+            resources.ApplyResources(this.layoutControlItem5, "layoutControlItem5");
             this.layoutControlItem5.Control = this.txtStoreReceiptSubject;
             this.layoutControlItem5.Location = new System.Drawing.Point(0, 48);
             this.layoutControlItem5.Name = "layoutControlItem5";
             this.layoutControlItem5.Size = new System.Drawing.Size(1012, 24);
             this.layoutControlItem5.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem3, "layoutControlItem3");
+            resources.ApplyResources(this.layoutControlItem3, "layoutControlItem3");
             this.layoutControlItem3.Control = this.txtRECEIPTFromAddress;
             this.layoutControlItem3.Location = new System.Drawing.Point(0, 24);
             this.layoutControlItem3.Name = "layoutControlItem3";
             this.layoutControlItem3.Size = new System.Drawing.Size(1012, 24);
             this.layoutControlItem3.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem11, "layoutControlItem11");
+            resources.ApplyResources(this.layoutControlItem11, "layoutControlItem11");
             this.layoutControlItem11.Control = this.recReceiptEmail;
             this.layoutControlItem11.Location = new System.Drawing.Point(0, 72);
             this.layoutControlItem11.Name = "layoutControlItem11";
             this.layoutControlItem11.Size = new System.Drawing.Size(1012, 469);
             this.layoutControlItem11.TextLocation = DevExpress.Utils.Locations.Top;
             this.layoutControlItem11.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem13, "layoutControlItem13");
+            resources.ApplyResources(this.layoutControlItem13, "layoutControlItem13");
             this.layoutControlItem13.Control = this.txtAttachmentFileName;
             this.layoutControlItem13.Location = new System.Drawing.Point(0, 541);
             this.layoutControlItem13.Name = "layoutControlItem13";
             this.layoutControlItem13.Size = new System.Drawing.Size(1012, 24);
             this.layoutControlItem13.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlGroup5, "layoutControlGroup5");
+            resources.ApplyResources(this.layoutControlGroup5, "layoutControlGroup5");
             this.layoutControlGroup5.CaptionImageOptions.Image = global::Galtefen.JSMS.Application.Properties.Resources.Station_16;
             this.layoutControlGroup5.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlGroup8,
@@ -112,7 +112,7 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings {
             this.layoutControlGroup5.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup5.Name = "layoutControlGroup5";
             this.layoutControlGroup5.Size = new System.Drawing.Size(1036, 753);
-            a.ApplyResources(this.layoutControlGroup8, "layoutControlGroup8");
+            resources.ApplyResources(this.layoutControlGroup8, "layoutControlGroup8");
             this.layoutControlGroup8.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem14,
             this.layoutControlItem15,
@@ -122,38 +122,38 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings {
             this.layoutControlGroup8.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup8.Name = "layoutControlGroup8";
             this.layoutControlGroup8.Size = new System.Drawing.Size(1036, 93);
-            a.ApplyResources(this.layoutControlItem14, "layoutControlItem14");
+            resources.ApplyResources(this.layoutControlItem14, "layoutControlItem14");
             this.layoutControlItem14.Control = this.txtUsername;
             this.layoutControlItem14.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem14.Name = "layoutControlItem14";
             this.layoutControlItem14.Size = new System.Drawing.Size(410, 24);
             this.layoutControlItem14.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem15, "layoutControlItem15");
+            resources.ApplyResources(this.layoutControlItem15, "layoutControlItem15");
             this.layoutControlItem15.Control = this.txtPassword;
             this.layoutControlItem15.Location = new System.Drawing.Point(0, 24);
             this.layoutControlItem15.Name = "layoutControlItem15";
             this.layoutControlItem15.Size = new System.Drawing.Size(410, 24);
             this.layoutControlItem15.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.emptySpaceItem7, "emptySpaceItem7");
+            resources.ApplyResources(this.emptySpaceItem7, "emptySpaceItem7");
             this.emptySpaceItem7.AllowHotTrack = false;
             this.emptySpaceItem7.Location = new System.Drawing.Point(410, 24);
             this.emptySpaceItem7.Name = "emptySpaceItem7";
             this.emptySpaceItem7.Size = new System.Drawing.Size(602, 24);
             this.emptySpaceItem7.TextSize = new System.Drawing.Size(0, 0);
-            a.ApplyResources(this.emptySpaceItem8, "emptySpaceItem8");
+            resources.ApplyResources(this.emptySpaceItem8, "emptySpaceItem8");
             this.emptySpaceItem8.AllowHotTrack = false;
             this.emptySpaceItem8.Location = new System.Drawing.Point(410, 0);
             this.emptySpaceItem8.Name = "emptySpaceItem8";
             this.emptySpaceItem8.Size = new System.Drawing.Size(365, 24);
             this.emptySpaceItem8.TextSize = new System.Drawing.Size(0, 0);
-            a.ApplyResources(this.layoutControlItem36, "layoutControlItem36");
+            resources.ApplyResources(this.layoutControlItem36, "layoutControlItem36");
             this.layoutControlItem36.Control = this.chkDisableAutoLogout;
             this.layoutControlItem36.Location = new System.Drawing.Point(775, 0);
             this.layoutControlItem36.Name = "layoutControlItem36";
             this.layoutControlItem36.Size = new System.Drawing.Size(237, 24);
             this.layoutControlItem36.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem36.TextVisible = false;
-            a.ApplyResources(this.layoutControlGroup9, "layoutControlGroup9");
+            resources.ApplyResources(this.layoutControlGroup9, "layoutControlGroup9");
             this.layoutControlGroup9.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem16,
             this.emptySpaceItem4,
@@ -164,50 +164,50 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings {
             this.layoutControlGroup9.Location = new System.Drawing.Point(0, 93);
             this.layoutControlGroup9.Name = "layoutControlGroup9";
             this.layoutControlGroup9.Size = new System.Drawing.Size(1036, 93);
-            a.ApplyResources(this.layoutControlItem16, "layoutControlItem16");
+            resources.ApplyResources(this.layoutControlItem16, "layoutControlItem16");
             this.layoutControlItem16.Control = this.leReceiptPrinter;
             this.layoutControlItem16.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem16.Name = "layoutControlItem16";
             this.layoutControlItem16.Size = new System.Drawing.Size(405, 24);
             this.layoutControlItem16.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.emptySpaceItem4, "emptySpaceItem4");
+            resources.ApplyResources(this.emptySpaceItem4, "emptySpaceItem4");
             this.emptySpaceItem4.AllowHotTrack = false;
             this.emptySpaceItem4.Location = new System.Drawing.Point(677, 24);
             this.emptySpaceItem4.Name = "emptySpaceItem4";
             this.emptySpaceItem4.Size = new System.Drawing.Size(335, 24);
             this.emptySpaceItem4.TextSize = new System.Drawing.Size(0, 0);
-            a.ApplyResources(this.emptySpaceItem6, "emptySpaceItem6");
+            resources.ApplyResources(this.emptySpaceItem6, "emptySpaceItem6");
             this.emptySpaceItem6.AllowHotTrack = false;
             this.emptySpaceItem6.Location = new System.Drawing.Point(817, 0);
             this.emptySpaceItem6.Name = "emptySpaceItem6";
             this.emptySpaceItem6.Size = new System.Drawing.Size(195, 24);
             this.emptySpaceItem6.TextSize = new System.Drawing.Size(0, 0);
-            a.ApplyResources(this.layoutControlItem17, "layoutControlItem17");
+            resources.ApplyResources(this.layoutControlItem17, "layoutControlItem17");
             this.layoutControlItem17.Control = this.comboBoxEdit1;
             this.layoutControlItem17.Location = new System.Drawing.Point(405, 0);
             this.layoutControlItem17.Name = "layoutControlItem17";
             this.layoutControlItem17.Size = new System.Drawing.Size(412, 24);
             this.layoutControlItem17.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem37, "layoutControlItem37");
+            resources.ApplyResources(this.layoutControlItem37, "layoutControlItem37");
             this.layoutControlItem37.Control = this.lkLocations;
             this.layoutControlItem37.Location = new System.Drawing.Point(0, 24);
             this.layoutControlItem37.Name = "layoutControlItem37";
             this.layoutControlItem37.Size = new System.Drawing.Size(405, 24);
             this.layoutControlItem37.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem39, "layoutControlItem39");
+            resources.ApplyResources(this.layoutControlItem39, "layoutControlItem39");
             this.layoutControlItem39.Control = this.chkLocationPopup;
             this.layoutControlItem39.Location = new System.Drawing.Point(405, 24);
             this.layoutControlItem39.Name = "layoutControlItem39";
             this.layoutControlItem39.Size = new System.Drawing.Size(272, 24);
             this.layoutControlItem39.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem39.TextVisible = false;
-            a.ApplyResources(this.emptySpaceItem5, "emptySpaceItem5");
+            resources.ApplyResources(this.emptySpaceItem5, "emptySpaceItem5");
             this.emptySpaceItem5.AllowHotTrack = false;
             this.emptySpaceItem5.Location = new System.Drawing.Point(0, 186);
             this.emptySpaceItem5.Name = "emptySpaceItem5";
             this.emptySpaceItem5.Size = new System.Drawing.Size(1036, 567);
             this.emptySpaceItem5.TextSize = new System.Drawing.Size(0, 0);
-            a.ApplyResources(this.layoutControlGroup6, "layoutControlGroup6");
+            resources.ApplyResources(this.layoutControlGroup6, "layoutControlGroup6");
             this.layoutControlGroup6.CaptionImageOptions.Image = global::Galtefen.JSMS.Application.Properties.Resources.PinPad_16;
             this.layoutControlGroup6.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlGroup12,
@@ -217,7 +217,7 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings {
             this.layoutControlGroup6.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup6.Name = "layoutControlGroup6";
             this.layoutControlGroup6.Size = new System.Drawing.Size(1036, 753);
-            a.ApplyResources(this.layoutControlGroup12, "layoutControlGroup12");
+            resources.ApplyResources(this.layoutControlGroup12, "layoutControlGroup12");
             this.layoutControlGroup12.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem21,
             this.layoutControlItem22,
@@ -227,50 +227,50 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings {
             this.layoutControlGroup12.Location = new System.Drawing.Point(0, 69);
             this.layoutControlGroup12.Name = "layoutControlGroup12";
             this.layoutControlGroup12.Size = new System.Drawing.Size(707, 141);
-            a.ApplyResources(this.layoutControlItem21, "layoutControlItem21");
+            resources.ApplyResources(this.layoutControlItem21, "layoutControlItem21");
             this.layoutControlItem21.Control = this.txtClientId;
             this.layoutControlItem21.Location = new System.Drawing.Point(0, 24);
             this.layoutControlItem21.Name = "layoutControlItem21";
             this.layoutControlItem21.Size = new System.Drawing.Size(683, 24);
             this.layoutControlItem21.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem22, "layoutControlItem22");
+            resources.ApplyResources(this.layoutControlItem22, "layoutControlItem22");
             this.layoutControlItem22.Control = this.txtUserName2;
             this.layoutControlItem22.Location = new System.Drawing.Point(0, 48);
             this.layoutControlItem22.Name = "layoutControlItem22";
             this.layoutControlItem22.Size = new System.Drawing.Size(683, 24);
             this.layoutControlItem22.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem23, "layoutControlItem23");
+            resources.ApplyResources(this.layoutControlItem23, "layoutControlItem23");
             this.layoutControlItem23.Control = this.txtPassword2;
             this.layoutControlItem23.Location = new System.Drawing.Point(0, 72);
             this.layoutControlItem23.Name = "layoutControlItem23";
             this.layoutControlItem23.Size = new System.Drawing.Size(683, 24);
             this.layoutControlItem23.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem18, "layoutControlItem18");
+            resources.ApplyResources(this.layoutControlItem18, "layoutControlItem18");
             this.layoutControlItem18.Control = this.txtIPAddress;
             this.layoutControlItem18.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem18.Name = "layoutControlItem18";
             this.layoutControlItem18.Size = new System.Drawing.Size(342, 24);
             this.layoutControlItem18.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlItem19, "layoutControlItem19");
+            resources.ApplyResources(this.layoutControlItem19, "layoutControlItem19");
             this.layoutControlItem19.Control = this.txtPort;
             this.layoutControlItem19.Location = new System.Drawing.Point(342, 0);
             this.layoutControlItem19.Name = "layoutControlItem19";
             this.layoutControlItem19.Size = new System.Drawing.Size(341, 24);
             this.layoutControlItem19.TextSize = new System.Drawing.Size(151, 13);
-            a.ApplyResources(this.layoutControlGroup13, "layoutControlGroup13");
+            resources.ApplyResources(this.layoutControlGroup13, "layoutControlGroup13");
             this.layoutControlGroup13.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.lciPaywareGrid});
             this.layoutControlGroup13.Location = new System.Drawing.Point(0, 210);
             this.layoutControlGroup13.Name = "layoutControlGroup13";
             this.layoutControlGroup13.Size = new System.Drawing.Size(1036, 543);
-            a.ApplyResources(this.lciPaywareGrid, "lciPaywareGrid");
+            resources.ApplyResources(this.lciPaywareGrid, "lciPaywareGrid");
             this.lciPaywareGrid.Control = this.gcTerminals;
             this.lciPaywareGrid.Location = new System.Drawing.Point(0, 0);
             this.lciPaywareGrid.Name = "lciPaywareGrid";
             this.lciPaywareGrid.Size = new System.Drawing.Size(1012, 498);
             this.lciPaywareGrid.TextSize = new System.Drawing.Size(0, 0);
             this.lciPaywareGrid.TextVisible = false;
-            a.ApplyResources(this.layoutControlGroup11, "layoutControlGroup11");
+            resources.ApplyResources(this.layoutControlGroup11, "layoutControlGroup11");
             this.layoutControlGroup11.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem20,
             this.layoutControlItem48,
@@ -279,48 +279,48 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings {
             this.layoutControlGroup11.Location = new System.Drawing.Point(707, 69);
             this.layoutControlGroup11.Name = "layoutControlGroup11";
             this.layoutControlGroup11.Size = new System.Drawing.Size(329, 141);
-            a.ApplyResources(this.layoutControlItem20, "layoutControlItem20");
+            resources.ApplyResources(this.layoutControlItem20, "layoutControlItem20");
             this.layoutControlItem20.Control = this.ckTestMode;
             this.layoutControlItem20.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem20.Name = "layoutControlItem20";
             this.layoutControlItem20.Size = new System.Drawing.Size(305, 24);
             this.layoutControlItem20.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem20.TextVisible = false;
-            a.ApplyResources(this.layoutControlItem48, "layoutControlItem48");
+            resources.ApplyResources(this.layoutControlItem48, "layoutControlItem48");
             this.layoutControlItem48.Control = this.ckPaywareCreditOnly;
             this.layoutControlItem48.Location = new System.Drawing.Point(0, 24);
             this.layoutControlItem48.Name = "layoutControlItem48";
             this.layoutControlItem48.Size = new System.Drawing.Size(305, 24);
             this.layoutControlItem48.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem48.TextVisible = false;
-            a.ApplyResources(this.layoutControlItem52, "layoutControlItem52");
+            resources.ApplyResources(this.layoutControlItem52, "layoutControlItem52");
             this.layoutControlItem52.Control = this.ckEnablePaywareInterface;
             this.layoutControlItem52.Location = new System.Drawing.Point(0, 48);
             this.layoutControlItem52.Name = "layoutControlItem52";
             this.layoutControlItem52.Size = new System.Drawing.Size(305, 24);
             this.layoutControlItem52.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem52.TextVisible = false;
-            a.ApplyResources(this.layoutControlItem53, "layoutControlItem53");
+            resources.ApplyResources(this.layoutControlItem53, "layoutControlItem53");
             this.layoutControlItem53.Control = this.ckEnablePaywareTerminals;
             this.layoutControlItem53.Location = new System.Drawing.Point(0, 72);
             this.layoutControlItem53.Name = "layoutControlItem53";
             this.layoutControlItem53.Size = new System.Drawing.Size(305, 24);
             this.layoutControlItem53.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem53.TextVisible = false;
-            a.ApplyResources(this.layoutControlGroup25, "layoutControlGroup25");
+            resources.ApplyResources(this.layoutControlGroup25, "layoutControlGroup25");
             this.layoutControlGroup25.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem60});
             this.layoutControlGroup25.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup25.Name = "layoutControlGroup25";
             this.layoutControlGroup25.Size = new System.Drawing.Size(1036, 69);
-            a.ApplyResources(this.layoutControlItem60, "layoutControlItem60");
+            resources.ApplyResources(this.layoutControlItem60, "layoutControlItem60");
             this.layoutControlItem60.Control = this.chkExternalCreditCardProcessing;
             this.layoutControlItem60.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem60.Name = "layoutControlItem60";
             this.layoutControlItem60.Size = new System.Drawing.Size(1012, 24);
             this.layoutControlItem60.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem60.TextVisible = false;
-            a.ApplyResources(this.layoutControlGroup7, "layoutControlGroup7");
+            resources.ApplyResources(this.layoutControlGroup7, "layoutControlGroup7");
             this.layoutControlGroup7.CaptionImageOptions.Image = global::Galtefen.JSMS.Application.Properties.Resources.iPad_16;
             this.layoutControlGroup7.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlGroup14,
@@ -328,7 +328,7 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings {
             this.layoutControlGroup7.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup7.Name = "layoutControlGroup7";
             this.layoutControlGroup7.Size = new System.Drawing.Size(1036, 753);
-            a.ApplyResources(this.layoutControlGroup14, "layoutControlGroup14");
+            resources.ApplyResources(this.layoutControlGroup14, "layoutControlGroup14");
             this.layoutControlGroup14.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem24,
             this.layoutControlItem25,
@@ -337,61 +337,61 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings {
             this.layoutControlGroup14.Location = new System.Drawing.Point(0, 69);
             this.layoutControlGroup14.Name = "layoutControlGroup14";
             this.layoutControlGroup14.Size = new System.Drawing.Size(1036, 684);
-            a.ApplyResources(this.layoutControlItem24, "layoutControlItem24");
+            resources.ApplyResources(this.layoutControlItem24, "layoutControlItem24");
             this.layoutControlItem24.Control = this.gcPrinters;
             this.layoutControlItem24.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem24.Name = "layoutControlItem24";
             this.layoutControlItem24.Size = new System.Drawing.Size(1012, 607);
             this.layoutControlItem24.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem24.TextVisible = false;
-            a.ApplyResources(this.layoutControlItem25, "layoutControlItem25");
+            resources.ApplyResources(this.layoutControlItem25, "layoutControlItem25");
             this.layoutControlItem25.Control = this.btnDeleteiPadPrinter;
             this.layoutControlItem25.Location = new System.Drawing.Point(922, 607);
             this.layoutControlItem25.Name = "layoutControlItem25";
             this.layoutControlItem25.Size = new System.Drawing.Size(45, 32);
             this.layoutControlItem25.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem25.TextVisible = false;
-            a.ApplyResources(this.emptySpaceItem9, "emptySpaceItem9");
+            resources.ApplyResources(this.emptySpaceItem9, "emptySpaceItem9");
             this.emptySpaceItem9.AllowHotTrack = false;
             this.emptySpaceItem9.Location = new System.Drawing.Point(0, 607);
             this.emptySpaceItem9.Name = "emptySpaceItem9";
             this.emptySpaceItem9.Size = new System.Drawing.Size(922, 32);
             this.emptySpaceItem9.TextSize = new System.Drawing.Size(0, 0);
-            a.ApplyResources(this.layoutControlItem26, "layoutControlItem26");
+            resources.ApplyResources(this.layoutControlItem26, "layoutControlItem26");
             this.layoutControlItem26.Control = this.btnAddiPadPrinter;
             this.layoutControlItem26.Location = new System.Drawing.Point(967, 607);
             this.layoutControlItem26.Name = "layoutControlItem26";
             this.layoutControlItem26.Size = new System.Drawing.Size(45, 32);
             this.layoutControlItem26.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem26.TextVisible = false;
-            a.ApplyResources(this.layoutControlGroup24, "layoutControlGroup24");
+            resources.ApplyResources(this.layoutControlGroup24, "layoutControlGroup24");
             this.layoutControlGroup24.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.emptySpaceItem21,
             this.layoutControlItem58});
             this.layoutControlGroup24.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup24.Name = "layoutControlGroup24";
             this.layoutControlGroup24.Size = new System.Drawing.Size(1036, 69);
-            a.ApplyResources(this.emptySpaceItem21, "emptySpaceItem21");
+            resources.ApplyResources(this.emptySpaceItem21, "emptySpaceItem21");
             this.emptySpaceItem21.AllowHotTrack = false;
             this.emptySpaceItem21.Location = new System.Drawing.Point(506, 0);
             this.emptySpaceItem21.Name = "emptySpaceItem21";
             this.emptySpaceItem21.Size = new System.Drawing.Size(506, 24);
             this.emptySpaceItem21.TextSize = new System.Drawing.Size(0, 0);
-            a.ApplyResources(this.layoutControlItem58, "layoutControlItem58");
+            resources.ApplyResources(this.layoutControlItem58, "layoutControlItem58");
             this.layoutControlItem58.Control = this.ckBookSheetViewShowTaxInclusivePricing;
             this.layoutControlItem58.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem58.Name = "layoutControlItem58";
             this.layoutControlItem58.Size = new System.Drawing.Size(506, 24);
             this.layoutControlItem58.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem58.TextVisible = false;
-            a.ApplyResources(this, "$this");
+            resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.layoutControl1);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlTop);
-            this.IconOptions.Icon = ((System.Drawing.Icon)(a.GetObject("SystemSettingsAdminScreen.IconOptions.Icon")));
+            this.IconOptions.Icon = ((System.Drawing.Icon)(resources.GetObject("SystemSettingsAdminScreen.IconOptions.Icon")));
             this.Name = "SystemSettingsAdminScreen";
             this.barManager1.SetPopupContextMenu(this, this.popupMenuSkins);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();

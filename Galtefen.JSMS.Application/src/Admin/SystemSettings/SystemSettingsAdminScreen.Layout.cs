@@ -12,7 +12,7 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(SystemSettingsAdminScreen));
             repositoryItemTextEdit3.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            repositoryItemTextEdit3.Mask.EditMask = (string)resources.GetString("repositoryItemTextEdit3.Mask.EditMask");
+            repositoryItemTextEdit3.Mask.EditMask = resources.GetString("repositoryItemTextEdit3.Mask.EditMask");
             repositoryItemTextEdit3.Mask.MaskType = (DevExpress.XtraEditors.Mask.MaskType)resources.GetObject("repositoryItemTextEdit3.Mask.MaskType");
             repositoryItemTextEdit3.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject("repositoryItemTextEdit3.Mask.UseMaskAsDisplayFormat");
             repositoryItemTextEdit3.Name = "repositoryItemTextEdit3";
@@ -22,7 +22,7 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings
             colScreenDelay.Name = "colScreenDelay";
             colScreenDelay.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem() });
             resources.ApplyResources(repositoryItemTextEdit1, "repositoryItemTextEdit1");
-            repositoryItemTextEdit1.Mask.EditMask = (string)resources.GetString("repositoryItemTextEdit1.Mask.EditMask");
+            repositoryItemTextEdit1.Mask.EditMask = resources.GetString("repositoryItemTextEdit1.Mask.EditMask");
             repositoryItemTextEdit1.Mask.MaskType = (DevExpress.XtraEditors.Mask.MaskType)resources.GetObject("repositoryItemTextEdit1.Mask.MaskType");
             repositoryItemTextEdit1.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject("repositoryItemTextEdit1.Mask.UseMaskAsDisplayFormat");
             repositoryItemTextEdit1.Name = "repositoryItemTextEdit1";
@@ -64,16 +64,16 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings
             txtClientId.StyleController = layoutControl1;
             resources.ApplyResources(ckTestMode, "ckTestMode");
             ckTestMode.Name = "ckTestMode";
-            ckTestMode.Properties.Caption = (string)resources.GetString("ckTestMode.Properties.Caption");
-            ckTestMode.Properties.DisplayValueChecked = (string)resources.GetString("ckTestMode.Properties.DisplayValueChecked");
-            ckTestMode.Properties.DisplayValueGrayed = (string)resources.GetString("ckTestMode.Properties.DisplayValueGrayed");
-            ckTestMode.Properties.DisplayValueUnchecked = (string)resources.GetString("ckTestMode.Properties.DisplayValueUnchecked");
+            ckTestMode.Properties.Caption = resources.GetString("ckTestMode.Properties.Caption");
+            ckTestMode.Properties.DisplayValueChecked = resources.GetString("ckTestMode.Properties.DisplayValueChecked");
+            ckTestMode.Properties.DisplayValueGrayed = resources.GetString("ckTestMode.Properties.DisplayValueGrayed");
+            ckTestMode.Properties.DisplayValueUnchecked = resources.GetString("ckTestMode.Properties.DisplayValueUnchecked");
             ckTestMode.Properties.GlyphVerticalAlignment = (DevExpress.Utils.VertAlignment)resources.GetObject("ckTestMode.Properties.GlyphVerticalAlignment");
             ckTestMode.StyleController = layoutControl1;
             ckTestMode.CheckedChanged += new System.EventHandler(ckTestMode_CheckedChanged);
             resources.ApplyResources(txtPort, "txtPort");
             txtPort.Name = "txtPort";
-            txtPort.Properties.Mask.EditMask = (string)resources.GetString("txtPort.Properties.Mask.EditMask");
+            txtPort.Properties.Mask.EditMask = resources.GetString("txtPort.Properties.Mask.EditMask");
             txtPort.Properties.Mask.MaskType = (DevExpress.XtraEditors.Mask.MaskType)resources.GetObject("txtPort.Properties.Mask.MaskType");
             txtPort.Properties.ShowNullValuePrompt = DevExpress.XtraEditors.ShowNullValuePromptOptions.EmptyValue | DevExpress.XtraEditors.ShowNullValuePromptOptions.EditorFocused;
             txtPort.StyleController = layoutControl1;
@@ -91,7 +91,7 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings
             leReceiptPrinter.Name = "leReceiptPrinter";
             leReceiptPrinter.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             leReceiptPrinter.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton((DevExpress.XtraEditors.Controls.ButtonPredefines)resources.GetObject("leReceiptPrinter.Properties.Buttons")) });
-            leReceiptPrinter.Properties.NullText = (string)resources.GetString("leReceiptPrinter.Properties.NullText");
+            leReceiptPrinter.Properties.NullText = resources.GetString("leReceiptPrinter.Properties.NullText");
             leReceiptPrinter.Properties.PopupSizeable = true;
             leReceiptPrinter.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             leReceiptPrinter.StyleController = layoutControl1;
@@ -109,10 +109,10 @@ namespace Galtefen.JSMS.Application.Admin.SystemSettings
             txtAttachmentFileName.StyleController = layoutControl1;
             resources.ApplyResources(ckSmtpSSL, "ckSmtpSSL");
             ckSmtpSSL.Name = "ckSmtpSSL";
-            ckSmtpSSL.Properties.Caption = (string)resources.GetString("ckSmtpSSL.Properties.Caption");
-            ckSmtpSSL.Properties.DisplayValueChecked = (string)resources.GetString("ckSmtpSSL.Properties.DisplayValueChecked");
-            ckSmtpSSL.Properties.DisplayValueGrayed = (string)resources.GetString("ckSmtpSSL.Properties.DisplayValueGrayed");
-            ckSmtpSSL.Properties.DisplayValueUnchecked = (string)resources.GetString("ckSmtpSSL.Properties.DisplayValueUnchecked");
+            ckSmtpSSL.Properties.Caption = resources.GetString("ckSmtpSSL.Properties.Caption");
+            ckSmtpSSL.Properties.DisplayValueChecked = resources.GetString("ckSmtpSSL.Properties.DisplayValueChecked");
+            ckSmtpSSL.Properties.DisplayValueGrayed = resources.GetString("ckSmtpSSL.Properties.DisplayValueGrayed");
+            ckSmtpSSL.Properties.DisplayValueUnchecked = resources.GetString("ckSmtpSSL.Properties.DisplayValueUnchecked");
             ckSmtpSSL.Properties.GlyphVerticalAlignment = (DevExpress.Utils.VertAlignment)resources.GetObject("ckSmtpSSL.Properties.GlyphVerticalAlignment");
             ckSmtpSSL.StyleController = layoutControl1;
             resources.ApplyResources(txtSMTPPort, "txtSMTPPort");
