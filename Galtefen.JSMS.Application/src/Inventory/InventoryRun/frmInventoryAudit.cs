@@ -96,19 +96,19 @@ namespace Galtefen.JSMS.Application.Inventory.InventoryRun
       // showing one message.
       if (this._model.NumberofRunsperLocation < 1 || this._model.NumberofRunsperLocation > 4)
       {
-        int num1 = (int) XtraMessageBox.Show(InventoryRunResources.InvenotryAuditNumberOfRunsPerLocation);
+        XtraMessageBox.Show(InventoryRunResources.InvenotryAuditNumberOfRunsPerLocation);
       }
       else if (string.IsNullOrEmpty(this._model.AuditName))
       {
-        int num2 = (int) XtraMessageBox.Show(InventoryRunResources.InventoryAuditName);
+        XtraMessageBox.Show(InventoryRunResources.InventoryAuditName);
       }
       else if (this._model.AuditManager == null)
       {
-        int num3 = (int) XtraMessageBox.Show(InventoryRunResources.InventoryAuditAuditManager);
+        XtraMessageBox.Show(InventoryRunResources.InventoryAuditAuditManager);
       }
       else if (this._model.DiscrepancyLocation == null)
       {
-        int num4 = (int) XtraMessageBox.Show(InventoryRunResources.InventoryAuditDiscrepancyLocation);
+        XtraMessageBox.Show(InventoryRunResources.InventoryAuditDiscrepancyLocation);
       }
       else
       {
