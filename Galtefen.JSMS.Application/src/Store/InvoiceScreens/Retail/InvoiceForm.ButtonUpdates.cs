@@ -80,7 +80,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
                 btnCompleteShip.Caption = "Ready To Ship";
                 btnCompleteShip.Enabled = _mgr.invoice.CanShip();
                 btnCompleteShip.Visibility = BarItemVisibility.Always;
-                if (_language == "es") {
+                if (m_Language == "es") {
                     btnCompleteShip.Caption = "Listo Para Enviar";
                 } else {
                     btnCompleteShip.Caption = "Ready To Ship";
@@ -122,11 +122,11 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
             // the English formats.
             string formattedString = "Logged In As: {0}\n{1}\n";
             string formatLocationString = "Location: {0}";
-            if (_language == "es") {
+            if (m_Language == "es") {
                 formattedString = "Conectado como: {0}\n{1}\n";
                 formatLocationString = "Ubicación: {0}";
             }
-            if (_language == "pt") {
+            if (m_Language == "pt") {
                 formattedString = "Conectado como: {0}\n{1}\n";
                 formatLocationString = "Localização: {0}";
             }
@@ -137,9 +137,9 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
             if (_mgr.isLocationAware()) {
                 if (_mgr.currentLocation != null) {
                     barTextInfo.Caption += string.Format(formatLocationString, _mgr.currentLocation.description);
-                } else if (_language == "es") {
+                } else if (m_Language == "es") {
                     barTextInfo.Caption += string.Format("Ubicación: Desconocido");
-                } else if (_language == "pt") {
+                } else if (m_Language == "pt") {
                     barTextInfo.Caption += string.Format("Localização:  Desconhecido");
                 } else
                     barTextInfo.Caption += string.Format("Location: unknown");
@@ -327,24 +327,24 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
                 }
                 if (_mgr.invoice.taxTable != null) {
                     txtInvoiceTaxRate.EditValue = _mgr.invoice.taxTable.AsString;
-                } else if (_language == "es")
+                } else if (m_Language == "es")
                     txtInvoiceTaxRate.EditValue = "Nada Conjunto";
-                else if (_language == "pt")
+                else if (m_Language == "pt")
                     txtInvoiceTaxRate.EditValue = "Nada em conjunto";
                 else
                     txtInvoiceTaxRate.EditValue = "None Set";
                 invoiceDetailListGrid1.lblQty.Text = _mgr.invoice.totalQuantity().ToString();
                 if (_mgr.invoice.soldBy != null) {
-                    if (_language == "es")
+                    if (m_Language == "es")
                         lblSoldBy.Caption = "Vendido Por: " + _mgr.invoice.soldBy.Name;
-                    else if (_language == "pt")
+                    else if (m_Language == "pt")
                         lblSoldBy.Caption = "Vendido Por: " + _mgr.invoice.soldBy.Name;
                     else
                         lblSoldBy.Caption = "Sold By: " + _mgr.invoice.soldBy.Name;
                 } else
-                if (_language == "es")
+                if (m_Language == "es")
                     lblSoldBy.Caption = "Vendido Por: nada/dividido";
-                else if (_language == "pt")
+                else if (m_Language == "pt")
                     lblSoldBy.Caption = "Vendido Por: nada/dividido";
                 else {
                     lblSoldBy.Caption = "Sold By: none/split";

@@ -118,7 +118,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
 
                 if (_mgr.invoice.customer.phoneNumbers.Count > 0)
                 {
-                    if (_language == "es")
+                    if (m_Language == "es")
                     {
                         foreach (var pn in _mgr.invoice.customer.phoneNumbers)
                         {
@@ -273,7 +273,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             }
             else
             {
-                if (_language == "es")
+                if (m_Language == "es")
                 {
                     XtraMessageBox.Show("Producto no existe en el sistema.", "Producto no existe.");
                 }
@@ -481,7 +481,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             {
                 if (pAmount > _mgr.invoice.customer.CreditBalance)
                 {
-                    if (_language == "es")
+                    if (m_Language == "es")
                     {
                         XtraMessageBox.Show("El monto del pago es por más de un hilo, por favor ajuste.", "Condiciones de mayor cantidad de equilibrio.");
                     }
@@ -503,7 +503,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             }
             else
             {
-                if (_language == "es")
+                if (m_Language == "es")
                 {
                     XtraMessageBox.Show("Por favor, Introduzca Monto del pago válido", "Condiciones no Válido");
                 }
@@ -538,7 +538,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             string messageText = "Save this invoice as a layaway?";
             string messageTitle = "Layaway";
             string validationFailedTitle = "Unable To Convert To A Layaway";
-            if (_language == "es")
+            if (m_Language == "es")
             {
                 messageText = "Guardar esta factura como pago a plazos?";
                 messageTitle = "Pago a Plazos";
@@ -716,7 +716,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
         {
             string messageText = "Are you sure you wish to CANCEL this Invoice?";
             string messageTitle = "Cancel Invoice";
-            if (_language == "es")
+            if (m_Language == "es")
             {
                 messageText = "¿Seguro que quieres CANCELLAR esta factura?";
                 messageTitle = "Cancelar Factura?";

@@ -102,7 +102,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
         {
             var message = "Are you sure you wish to VOID this Invoice?";
             var caption = "Voiding Invoice";
-            if (_language == "es") {
+            if (m_Language == "es") {
                 message = "¿Seguro que quieres ANULAR esta factura?";
                 caption = "Anular Factura?";
             }
@@ -116,8 +116,8 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                 var voidUnavailableMessage = "This invoice can not be voided";
                 // The fiscal suffix is appended once: in Spanish inside this block, or in English
                 // below for any other language.
-                var voidUnavailableCaption = _language == "es" ? "No se puede anular" : "Void not available";
-                if (_language == "es")
+                var voidUnavailableCaption = m_Language == "es" ? "No se puede anular" : "Void not available";
+                if (m_Language == "es")
                 {
                     voidUnavailableMessage = "Esta factura no se puede anular";
                     if (_fiscalDocumentGenerated) {
@@ -125,7 +125,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                     }
                 }
 
-                if (_language != "es" && _fiscalDocumentGenerated)
+                if (m_Language != "es" && _fiscalDocumentGenerated)
                 {
                     voidUnavailableMessage += " because a fiscal document has been generated.";
                 }
@@ -353,7 +353,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
         {
             var msg = "Cannot Park an Invoice without Customer or Products Assigned to it." + Environment.NewLine + "Please Close the Invoice or Add a Customer or Product";
             var capMsg = "Cannot Park Invoice";
-            if (_language == "es")
+            if (m_Language == "es")
             {
                 msg = "No se puede aparcar sin una factura al cliente o productos asignados a la misma." + Environment.NewLine + "Por favor, cierre la factura o agregar un cliente o producto.";
                 capMsg = "No se puede aparcar Factura";
@@ -489,7 +489,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             }
 
              var messageBoxTitle = "Validation Failed";
-            if (_language == "es")
+            if (m_Language == "es")
             {
                 messageBoxTitle = "Error de Validación";
             }

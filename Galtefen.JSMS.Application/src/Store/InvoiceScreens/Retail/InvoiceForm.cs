@@ -44,8 +44,6 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
         private InvoiceManager _mgr;
         protected AppSession _was;
         string m_Language = "en";
-        // The pieces of this form read the language under this name too.
-        string _language => m_Language;
 
         private ILocalizationHelper _localizationHelper;
 
