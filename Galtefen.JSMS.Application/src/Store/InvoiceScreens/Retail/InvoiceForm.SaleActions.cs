@@ -504,7 +504,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                 return;
             }
 
-            var ivoice = _mgr.invoice;
+            var invoice = _mgr.invoice;
             // A resumed payment is re-pointed at the current balance before commit, so it settles
             // what is owed now rather than the amount it was created with. New payments (null) go
             // through the wizard instead.
@@ -518,10 +518,10 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             _mgr.commitChanges();
             if (paymentToResume == null)
             {
-                PaymentWizard.TakeAPaymentForInvoice(_was, ivoice.id, this);
+                PaymentWizard.TakeAPaymentForInvoice(_was, invoice.id, this);
             }
             // After this line _mgr refers to a new manager, so every later check reads the
-            // reloaded invoice, not the object held in ivoice.
+            // reloaded invoice, not the object held in invoice.
             this.ReloadInvoice();
 
             // Closing the form does not return from this method; the fiscal checks below still run
