@@ -512,11 +512,11 @@ namespace Galtefen.JSMS.Application.Import
 
         private void progressBarControl1_EditValueChanged(object sender, EventArgs e)
         {
-            var elspsed = DateTime.Now - _startTime;
+            var elapsed = DateTime.Now - _startTime;
             // Remaining time = seconds per finished step times the rows still pending. For
             // example, 120 s over 40 steps with 200 rows left gives 120 / 40 * 200 = 600 s, shown
             // as 0:10:00. Elapsed time is truncated to whole seconds first.
-            int togo = (int)(((decimal)(int)elspsed.TotalSeconds / decimal.Parse(this.progressBarControl1.EditValue.ToString())) * (decimal)this.products.Count(p => p.import && !p.imported && !p.hasErrored));
+            int togo = (int)(((decimal)(int)elapsed.TotalSeconds / decimal.Parse(this.progressBarControl1.EditValue.ToString())) * (decimal)this.products.Count(p => p.import && !p.imported && !p.hasErrored));
             var t = new TimeSpan(0, 0, togo);
             txtStatus.Text = string.Format("{0} Products Imported, {1}:{2:D2}:{3:D2} left", this.progressBarControl1.EditValue, t.Hours, t.Minutes, t.Seconds);
         }
