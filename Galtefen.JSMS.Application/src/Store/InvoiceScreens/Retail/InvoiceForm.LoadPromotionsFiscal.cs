@@ -377,11 +377,11 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
             if (!(this.ActiveControl is DevExpress.XtraEditors.TextBoxMaskBox))
             {
                 // Focus moves to the first bar item, and the key is replayed as a press and then a
-                // release (0x2 is the key-up flag). The bar then receives the keystroke as if it
+                // release (KEYEVENTF_KEYUP). The bar then receives the keystroke as if it
                 // had been typed there.
                 bar1.ItemLinks[0].Focus();
                 keybd_event(((byte)(e.KeyValue)), 0, 0, 0);
-                keybd_event(((byte)(e.KeyValue)), 0, 0x2, 0);
+                keybd_event(((byte)(e.KeyValue)), 0, KEYEVENTF_KEYUP, 0);
             }
         }
 
