@@ -81,7 +81,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices.Testing
                 invoice.FiscalDocumentGenerated = true;
                 invoice.FiscalDocumentGenerationDate = DateTime.Now;  //assumes client time = server time, okay for now, but should implement long running multplie steos as in ARca  
                 
-                var fdfn = CharmInvoiceFiscalDocument.NewFiscalDocumentFromInvoice(invoice);
+                var fiscalDocument = CharmInvoiceFiscalDocument.NewFiscalDocumentFromInvoice(invoice);
 
                 var doc = new XDocument(
                 new XElement("FiscalDoc",
@@ -109,7 +109,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices.Testing
                         // Flush before ToArray so buffered output is in the stream.
                         xmlWriter.Flush();
 
-                        fdfn.Xml = ms.ToArray();
+                        fiscalDocument.Xml = ms.ToArray();
                         }
                     }
 
@@ -135,7 +135,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices.Testing
                     {
                     
                     report.ExportToPdf(ms, pdfExportOptions);
-                    fdfn.Pdf = ms.ToArray();
+                    fiscalDocument.Pdf = ms.ToArray();
                     }
                 report.Dispose();
 

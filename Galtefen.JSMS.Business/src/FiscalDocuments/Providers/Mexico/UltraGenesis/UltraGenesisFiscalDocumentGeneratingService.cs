@@ -169,11 +169,11 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                             // GetNextInvoiceNumber after a successful stamp, just before the
                             // commit. A failed stamp throws before that point, so the same folio
                             // is offered again next time.
-                            var folioOExitsejhlfksd = _numberingService.PeekNextInvoiceNumber("INV");
+                            var folio = _numberingService.PeekNextInvoiceNumber("INV");
 
                             if (invoice.invoiceType.ToString() == "Return")
                             {
-                                var txtInvoice = CreateTXTInvoice(invoice, folioOExitsejhlfksd);
+                                var txtInvoice = CreateTXTInvoice(invoice, folio);
                                 if (txtInvoice.RES == null)
                                 {
                                     var txt = FormatTXTInvoice(txtInvoice);
@@ -191,7 +191,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                             {
                                 if (reFacturar == true)
                                 {
-                                    var txtInvoice = CreateTXTInvoiceRefact(invoice, folioOExitsejhlfksd, rfc, nombre);
+                                    var txtInvoice = CreateTXTInvoiceRefact(invoice, folio, rfc, nombre);
                                     if (txtInvoice.RES == null)
                                     {
                                         var txt = FormatTXTInvoice(txtInvoice);
@@ -211,7 +211,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                                 }
                                 else
                                 {
-                                    var txtInvoice = CreateTXTInvoice(invoice, folioOExitsejhlfksd);
+                                    var txtInvoice = CreateTXTInvoice(invoice, folio);
                                     if (txtInvoice.RES == null)
                                     {
                                         var txt = FormatTXTInvoice(txtInvoice);
@@ -234,7 +234,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                             // keeps its previous fiscal fields, and the folio is not consumed.
                             if (result.codigo == "200")
                             {
-                                invoice.FiscalDocumentNumber = folioOExitsejhlfksd;
+                                invoice.FiscalDocumentNumber = folio;
                                 invoice.FiscalDocumentGenerationDate = DateTime.Now;
                                 // The UUID is read from the stamped XML. A later run uses this
                                 // value to detect an already stamped invoice, and returns use it
@@ -242,7 +242,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                                 invoice.FiscalDocumentObjectId = getUUID(result.xml);
                                 invoice.CheckAndPostInvoice(false);
                                 fiscalDocument.IsPosted = true;
-                                fiscalDocument.FiscalNumber = folioOExitsejhlfksd;
+                                fiscalDocument.FiscalNumber = folio;
                                 fiscalDocument.DataReceived = result.codigo.ToString() + "|" + result.mensaje;
 
                                 Byte[] stream = Convert.FromBase64String(result.pdf);
@@ -261,9 +261,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                                 // it must end with a directory separator. The name is the local
                                 // date plus the folio, for example "20240131-A-123.pdf". Stamping
                                 // the same folio twice on one day overwrites the files.
-                                System.IO.File.WriteAllBytes(path + DateTime.Now.ToString("yyyyMMdd") + "-" + folioOExitsejhlfksd.ToString() + ".pdf", stream2);
+                                System.IO.File.WriteAllBytes(path + DateTime.Now.ToString("yyyyMMdd") + "-" + folio.ToString() + ".pdf", stream2);
 
-                                doc.Save(path + DateTime.Now.ToString("yyyyMMdd") + "-" + folioOExitsejhlfksd.ToString() + ".xml");
+                                doc.Save(path + DateTime.Now.ToString("yyyyMMdd") + "-" + folio.ToString() + ".xml");
 
                                 Stream memPDF = new MemoryStream(stream2);
                                 Stream memXML = new MemoryStream(bytes);
@@ -275,7 +275,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
                                 {
                                     if (enviar == true)
                                     {
-                                        sendMail(memPDF, memXML, invoice.customer.email, folioOExitsejhlfksd.ToString());
+                                        sendMail(memPDF, memXML, invoice.customer.email, folio.ToString());
                                     }
                                     else
                                     {
