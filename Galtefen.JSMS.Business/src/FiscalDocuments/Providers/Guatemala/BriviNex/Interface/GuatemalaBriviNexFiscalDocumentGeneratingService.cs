@@ -720,8 +720,8 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.In
             DateTime utcNow = DateTime.UtcNow;
             // The time zone is looked up by its Windows id. On a system without that id,
             // FindSystemTimeZoneById throws.
-            TimeZoneInfo xp2 = TimeZoneInfo.FindSystemTimeZoneById("Central America Standard Time");
-            return System.TimeZoneInfo.ConvertTime(utcNow, TimeZoneInfo.Utc, xp2);
+            TimeZoneInfo guatemalaTimeZone = TimeZoneInfo.FindSystemTimeZoneById("Central America Standard Time");
+            return System.TimeZoneInfo.ConvertTime(utcNow, TimeZoneInfo.Utc, guatemalaTimeZone);
         }
 
         //funcion necesaria para crear archivos de ayuda para ver el contenido que se envia y se recibe.
