@@ -107,19 +107,19 @@ namespace Galtefen.JSMS.Server.Controllers
                 {
                     // Only the bytes of the first matching row are used. With several rows of the
                     // same type, no ordering decides which one that is.
-                    var cek = unitOfWork.Query<ProductImage>().
+                    var imageData = unitOfWork.Query<ProductImage>().
                         Where(pi => pi.product.Gid == productGid).
                         Where(pi => pi.type.id == imageType).
                         Select(i => i.imageData).
                         FirstOrDefault();
 
-                    if (cek != null)
+                    if (imageData != null)
                     {
 
                         var conv = new ImageConverter();
 
                         // The "as" cast yields null when the converter's result is not an Image.
-                        var img = conv.ConvertFrom(cek) as Image;
+                        var img = conv.ConvertFrom(imageData) as Image;
 
                         if (img == null)
                         {

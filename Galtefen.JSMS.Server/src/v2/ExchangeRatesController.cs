@@ -20,15 +20,15 @@ namespace Galtefen.JSMS.Server.Controllers.v2
         [HttpGet]
         public IHttpActionResult Get(int take = 10000, int skip = 0)
         {
-            using (var textMuw = _appSession.BeginUnitOfWork())
+            using (var uow = _appSession.BeginUnitOfWork())
             {
-                var tenderTypes = textMuw.Query<TenderType>()
+                var tenderTypes = uow.Query<TenderType>()
                         .ProjectAsMobileDto().OrderBy(mdto => mdto.Id)
                         .Skip(skip)
                         .Take(take)
                         .ToArray();
 
-                var total = textMuw.Query<TenderType>().Count();
+                var total = uow.Query<TenderType>().Count();
 
                 var result = new GetAllResultMDto<TenderTypeMDto>
                 {
