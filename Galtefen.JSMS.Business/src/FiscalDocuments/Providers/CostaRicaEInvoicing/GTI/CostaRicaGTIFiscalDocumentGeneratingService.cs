@@ -254,9 +254,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.CostaRicaEInvoicing.G
 
             var convertedJson = JsonConvert.SerializeObject(response, Formatting.Indented);
 
-            var dictionary = JsonConvert.DeserializeObject<Remar.RespuestaFinal>(convertedJson);
-
-            return dictionary;
+            return JsonConvert.DeserializeObject<Remar.RespuestaFinal>(convertedJson);
         }
 
         /// <summary>

@@ -111,8 +111,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Chile.AlreVan.Interfa
             // attribute and ID are attributes and are kept even when empty.
             xmlDTE.Descendants().Where(e => string.IsNullOrEmpty(e.Value)).Remove();
 
-            var doc = new XDocument(xmlDTE);
-            return doc;
+            return new XDocument(xmlDTE);
         }
     }
 }

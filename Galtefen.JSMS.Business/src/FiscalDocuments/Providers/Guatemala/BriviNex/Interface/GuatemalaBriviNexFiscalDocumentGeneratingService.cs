@@ -743,9 +743,8 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Guatemala.BriviNex.In
 
             /*entro su ruta var sa todos los archivos que se generen*/
             string myPath = "/briviNex_LogDeApoyo/";
-            bool isExists = Directory.Exists(myPath);
 
-            if (!isExists)
+            if (!Directory.Exists(myPath))
             {
                 System.IO.Directory.CreateDirectory(myPath);
             }

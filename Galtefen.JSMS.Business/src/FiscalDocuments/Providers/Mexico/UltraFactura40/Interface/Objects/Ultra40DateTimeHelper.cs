@@ -16,8 +16,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraFactura40
         {
             DateTime utcNow = DateTime.UtcNow;
             TimeZoneInfo mexicoTimeZone = TimeZoneInfo.FindSystemTimeZoneById("Pacific Standard Time (Mexico)");
-            DateTime mexicoCityTime = TimeZoneInfo.ConvertTime(utcNow, TimeZoneInfo.Utc, mexicoTimeZone);
-            return mexicoCityTime;
+            return TimeZoneInfo.ConvertTime(utcNow, TimeZoneInfo.Utc, mexicoTimeZone);
         }
 
         /// <summary>
