@@ -59,7 +59,7 @@ namespace Galtefen.JSMS.Server.Controllers.Ultra
                     List<Transaction> transactions = new List<Transaction>();
 
                
-                    foreach (Business.Model.Invoice invoice in session.Query<Business.Model.Invoice>().Where(c => c.createdTime >= startDate && c.createdTime < endDate && Convert.ToInt32(c.state) == 30).ToList())
+                    foreach (Business.Model.Invoice invoice in session.Query<Business.Model.Invoice>().Where(c => c.createdTime >= startDate && c.createdTime < endDate && Convert.ToInt32(c.state) == (int)Business.Model.Invoice.InvoiceState.Fulfilled).ToList())
                     {
                         string IdTienda = "";
                         
@@ -132,7 +132,7 @@ namespace Galtefen.JSMS.Server.Controllers.Ultra
 
                             
                                
-                            if (invoice.invoiceTypeAsInt == 2)
+                            if (invoice.invoiceTypeAsInt == (int)Business.Model.Invoice.InvoiceType.Return)
                             {
 
 
