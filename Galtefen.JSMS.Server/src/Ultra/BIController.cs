@@ -390,7 +390,7 @@ namespace Galtefen.JSMS.Server.Controllers.Ultra
                     foreach (Business.Model.TenderType type in session.Query<Business.Model.TenderType>().Where(c => c.Active == true))
                     {
 
-                            var type2 = new Payments
+                            var payment = new Payments
                             {
                                 IdFormaPago = type.FiscalCode + "-" + type.Code,
                                 FormaPago = type.Title,
@@ -401,7 +401,7 @@ namespace Galtefen.JSMS.Server.Controllers.Ultra
                     var wasInList = false;
                     foreach (Payments payments_ in payments)
                     {
-                        if(payments_.IdFormaPago == type2.IdFormaPago)
+                        if(payments_.IdFormaPago == payment.IdFormaPago)
                         {
                             wasInList = true;
                             break;
@@ -409,7 +409,7 @@ namespace Galtefen.JSMS.Server.Controllers.Ultra
                     }
 
                     if(!wasInList)
-                            payments.Add(type2);
+                            payments.Add(payment);
                         
                     }
 
@@ -437,24 +437,24 @@ namespace Galtefen.JSMS.Server.Controllers.Ultra
                 try
                 {
                     List<Users> users = new List<Users>();
-                    foreach (Business.Model.Admin.Security.User type in session.Query<Business.Model.Admin.Security.User>().ToList())
+                    foreach (Business.Model.Admin.Security.User user in session.Query<Business.Model.Admin.Security.User>().ToList())
                     {
-                        if(type.IsHidden == false)
+                        if(user.IsHidden == false)
                         {
                             var groupName = "";
-                            foreach (var group in type.Groups.ToList())
+                            foreach (var group in user.Groups.ToList())
                             {
                                 groupName = group.Name;
                             }
-                        var type2 = new Users
+                        var ultraUser = new Users
                         {
-                            IdUsuario = type.id.ToString(),
-                            IdUsuarioPOS = type.UserName,
-                            Usuario = type.Name,
+                            IdUsuario = user.id.ToString(),
+                            IdUsuarioPOS = user.UserName,
+                            Usuario = user.Name,
                             IdTipoUsuario = groupName
                         };
 
-                            users.Add(type2);
+                            users.Add(ultraUser);
                         }
                     }
             
