@@ -1021,13 +1021,13 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Panama
             String dCorElectRec = null;
             String dDV = null;
 
-            if (invoice.customer.CustomerTypeAsInt == 1)
+            if (invoice.customer.CustomerTypeAsInt == (int)Galtefen.Charm.Objects.Customers.CustomerType.PERSON)
             {
                 iTipoContRec = "1"; // X Natural
                 dNombRec = invoice.customer.fullName;
 
             }
-            else if (invoice.customer.CustomerTypeAsInt == 2)
+            else if (invoice.customer.CustomerTypeAsInt == (int)Galtefen.Charm.Objects.Customers.CustomerType.COMPANY)
             {
                 iTipoContRec = "2"; // X Jurídico
                 dNombRec = invoice.customer.company;

@@ -756,11 +756,11 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
             {
                 // Type 1 uses the person's full name and type 2 the company name. Any other type
                 // leaves nombre unset.
-                if (invoice.customer.CustomerTypeAsInt == 1)
+                if (invoice.customer.CustomerTypeAsInt == (int)Galtefen.Charm.Objects.Customers.CustomerType.PERSON)
                 {
                     adquiriente.nombre = invoice.customer.fullName;
                 }
-                else if (invoice.customer.CustomerTypeAsInt == 2)
+                else if (invoice.customer.CustomerTypeAsInt == (int)Galtefen.Charm.Objects.Customers.CustomerType.COMPANY)
                 {
                     adquiriente.nombre = invoice.customer.company;
                 }
