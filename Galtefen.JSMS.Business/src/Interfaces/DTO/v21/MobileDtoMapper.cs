@@ -177,7 +177,7 @@ public static class MobileDtoMapper
              Id = o.id,
              Active = o.Active,
              ForeignCurrencyCode = o.ForeignCurrency.Code ?? "",
-             Rate = (long)((decimal)o.Rate * 1000000)
+             Rate = (long)(o.Rate * 1000000)
          });
     
     /// <summary>
