@@ -680,12 +680,12 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
             string responsabilidadesFiscales = "";
             // CustomerTypeAsInt 1 sends the person's full name, 2 the company name; any other
             // value leaves both name and nature empty.
-            if (invoice.customer.CustomerTypeAsInt == 1)
+            if (invoice.customer.CustomerTypeAsInt == (int)Galtefen.Charm.Objects.Customers.CustomerType.PERSON)
             {
                 personCustomer = "NATURALES";
                 fullNameCustomer = invoice.customer.fullName;
             }
-            else if (invoice.customer.CustomerTypeAsInt == 2)
+            else if (invoice.customer.CustomerTypeAsInt == (int)Galtefen.Charm.Objects.Customers.CustomerType.COMPANY)
             {
                 personCustomer = "JURIDICAS";
                 fullNameCustomer = invoice.customer.company;
@@ -925,12 +925,12 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
             string emailCustomer = "";
             string personCustomer = "";
             string fullNameCustomer = "";
-            if (invoice.customer.CustomerTypeAsInt == 1)
+            if (invoice.customer.CustomerTypeAsInt == (int)Galtefen.Charm.Objects.Customers.CustomerType.PERSON)
             {
                 personCustomer = "NATURALES";
                 fullNameCustomer = invoice.customer.fullName;
             }
-            else if (invoice.customer.CustomerTypeAsInt == 2)
+            else if (invoice.customer.CustomerTypeAsInt == (int)Galtefen.Charm.Objects.Customers.CustomerType.COMPANY)
             {
                 personCustomer = "JURIDICAS";
                 fullNameCustomer = invoice.customer.company;
