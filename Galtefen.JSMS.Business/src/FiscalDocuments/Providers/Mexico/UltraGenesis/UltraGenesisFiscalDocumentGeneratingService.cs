@@ -342,9 +342,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Mexico.UltraGenesis
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(xml);
 
-            foreach (var test in ((XmlElement)((XmlElement)xmlDoc.GetElementsByTagName("cfdi:Comprobante")[0]).GetElementsByTagName("cfdi:Complemento")[0]).GetElementsByTagName("tfd:TimbreFiscalDigital"))
+            foreach (var stamp in ((XmlElement)((XmlElement)xmlDoc.GetElementsByTagName("cfdi:Comprobante")[0]).GetElementsByTagName("cfdi:Complemento")[0]).GetElementsByTagName("tfd:TimbreFiscalDigital"))
             {
-                uuid = ((XmlElement)test).GetAttribute("UUID");
+                uuid = ((XmlElement)stamp).GetAttribute("UUID");
             }
 
             return uuid;
