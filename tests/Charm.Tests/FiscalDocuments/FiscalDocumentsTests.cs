@@ -20,7 +20,7 @@ using Xunit;
 namespace Charm.Tests.FiscalDocuments
 {
     /// <summary>
-    /// Fiscal documents (017's FiscalDocuments, issue 13) on the business layer as its programs
+    /// Fiscal documents (017's FiscalDocuments) on the business layer as its programs
     /// start it (the core tests' fixture: a new SQLite file, the system session). Each provider is
     /// chosen by the generator setting, as the settings screen stores it, and each job goes through
     /// the queue the sale screen and the server use.

@@ -19,7 +19,7 @@ using Xunit;
 namespace Charm.Tests.ServerServices
 {
     /// <summary>
-    /// The server's services, reports and data access (017 issue 15) on the business layer as its
+    /// The server's services, reports and data access (017's Server, Reports and DataAccess) on the business layer as its
     /// programs start it: the core tests' fixture (a new SQLite file, the system session).
     /// </summary>
     [Collection("Business")]

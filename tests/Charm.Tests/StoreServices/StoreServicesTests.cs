@@ -9,7 +9,7 @@ using Xunit;
 namespace Charm.Tests.StoreServices
 {
     /// <summary>
-    /// The store services (017's Services/Store and the rest of issue 12's folders) on the
+    /// The store services (017's Services/Store and the services it calls) on the
     /// business layer as its programs start it: the core tests' fixture (a new SQLite file, the
     /// system session).
     /// </summary>
