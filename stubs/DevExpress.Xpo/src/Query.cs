@@ -76,10 +76,8 @@ namespace DevExpress.Xpo
             var rewritten = new InMemoryRewriter().Visit(expression);
             if (typeof(IQueryable).IsAssignableFrom(rewritten.Type) || (rewritten.Type.IsGenericType && rewritten.Type.GetGenericTypeDefinition() == typeof(IEnumerable<>)))
             {
-                var seqType = rewritten.Type;
                 var lambda = Expression.Lambda(rewritten).Compile();
-                var result = (IEnumerable)lambda.DynamicInvoke();
-                return result;
+                return (IEnumerable)lambda.DynamicInvoke();
             }
             try
             {

@@ -207,8 +207,7 @@ namespace DevExpress.XtraEditors
         {
             object old = EditValue;
             object value = text;
-            bool numeric = Properties.IsNumericMask || IsNumber(old);
-            if (numeric)
+            if (Properties.IsNumericMask || IsNumber(old))
             {
                 string t = text.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "").Replace("%", "").Trim();
                 if (t.Length == 0) value = null;

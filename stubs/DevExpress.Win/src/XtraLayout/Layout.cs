@@ -223,8 +223,7 @@ namespace DevExpress.XtraLayout
                 {
                     var c = ci.Control;
                     Label label = null;
-                    bool showText = ci.TextVisible && !string.IsNullOrEmpty(ci.Text);
-                    if (showText)
+                    if (ci.TextVisible && !string.IsNullOrEmpty(ci.Text))
                     {
                         label = Decoration(ci, () => new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft }) as Label;
                         label.Text = ci.Text;
