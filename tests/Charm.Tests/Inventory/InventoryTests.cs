@@ -70,7 +70,7 @@ namespace Charm.Tests.Inventory
             }
 
             // as the receive wizard hands the order to the receive form, which posts it
-            var vm = new ReceiveOrderFormViewModel(_session, new SystemSettingsRepository((IAppSession)_session));
+            var vm = new ReceiveOrderFormViewModel(_session, new SystemSettingsRepository(_session));
             vm.CreateNewReceiveOrder(poId, ids.vendor, ids.location);
             Assert.Equal(new[] { 6, 4 }, vm.ReceivedOrder.receivedOrderDetails.OrderBy(d => d.product.id).Select(d => d.qtyordered));
             vm.ReceivedOrder.receiveAllProducts();
