@@ -433,7 +433,7 @@ namespace solrorix.argentina
         public int ObtenerRevision()
         {
             // Also fixed in the code; it does not talk to the device.
-            return 174;
+            return Revision.SOLRORIX_REVISION;
         }
         public void abortar()
         {
