@@ -7,7 +7,7 @@ namespace Galtefen.Charm.Common.TaxCalculation
     {
         public static TaxCalculator CalculatorWithConfig(TaxCalculationConfig config)
         {
-            return new TaxCalculator(config as ITaxCalculationConfig); 
+            return new TaxCalculator(config); 
         }
 
         /// <summary>
