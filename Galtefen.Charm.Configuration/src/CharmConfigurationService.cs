@@ -183,8 +183,8 @@ namespace Galtefen.Charm.Configuration
             // empty or missing file makes Parse throw, and a path that matches nothing makes
             // ToString throw on null.
             var parsed = _provider.GetConfigData();
-            var jobjj = JObject.Parse(parsed);
-            var selected = jobjj.SelectToken(jsonPath);
+            var configJson = JObject.Parse(parsed);
+            var selected = configJson.SelectToken(jsonPath);
             return selected.ToString();
         }
 
@@ -196,9 +196,9 @@ namespace Galtefen.Charm.Configuration
             // This edits the stored text without updating Config. A later Save overwrites the
             // change unless Reload runs first.
             var parsed = _provider.GetConfigData();
-            var jobjj = JObject.Parse(parsed);
-            jobjj.ReplacePath<string>(jsonPath, value);
-            _provider.SaveConfigData(jobjj.ToString());
+            var configJson = JObject.Parse(parsed);
+            configJson.ReplacePath<string>(jsonPath, value);
+            _provider.SaveConfigData(configJson.ToString());
         }
     }
 }
