@@ -49,10 +49,10 @@ namespace Galtefen.JSMS.CLI.Modules
 
                             Console.WriteLine("Wiping out location " + location.description);
                             Console.Write("Are you sure you want to do this (type YES): ");
-                            string whatever = Console.ReadLine();
+                            string answer = Console.ReadLine();
                             // Any casing of "yes" confirms; all other input, including an empty
                             // line, aborts.
-                            if (whatever != null && whatever.ToLower() == "yes")
+                            if (answer != null && answer.ToLower() == "yes")
                             {
                                 Console.WriteLine("WIPING!");
                                 // The wipe runs through the service with the location id, not
