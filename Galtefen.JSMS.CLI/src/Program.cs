@@ -599,18 +599,18 @@ Options:
 
                 if (parameters["genbulkfile"].IsTrue)
                 {
-                    var runner2 = ServiceLocator.Resolve<ReplicationV3BulkFileGenerator>();
-                    var entity2 = string.Empty;
-                    entity2 = parameters["--entity"]?.ToString();
-                    runner2.GenBulkFile(0,entity2).Wait();
+                    var bulkFileGenerator = ServiceLocator.Resolve<ReplicationV3BulkFileGenerator>();
+                    var entity = string.Empty;
+                    entity = parameters["--entity"]?.ToString();
+                    bulkFileGenerator.GenBulkFile(0,entity).Wait();
                 }
 
                 if (parameters["sendbulkfile"].IsTrue)
                 {
-                    var runner2 = ServiceLocator.Resolve<ReplicationV3BulkFileGenerator>();
+                    var bulkFileGenerator = ServiceLocator.Resolve<ReplicationV3BulkFileGenerator>();
                     var entity = string.Empty;
                     entity = parameters["--entity"]?.ToString();
-                    runner2.SendBulkFile(entity).Wait();
+                    bulkFileGenerator.SendBulkFile(entity).Wait();
                 }
             }
 
