@@ -1,7 +1,7 @@
 // The proxy of SAP's day-closing (corte de caja) service, written from its callers in
 // Services/InterfacesExternal/SAP_Ultra (CorteCajaInterface, ArqueoCaja): the IDoc WPUFIB01 posted as a SOAP
 // document to the address of the setting Galtefen_JSMS_Business_CorteCaja_SI_CAJA_CREACION_OSService; the
-// answer's @return is the control number. EDI_DC40, E1WPF02 and DT_RESPUESTA are in Galtefen/CYDETIA/Business/CorteCaja.
+// answer's @return is the control number. EDI_DC40, E1WPF02 and DT_RESPUESTA are in CreacionCajaHandler.cs and E1WXX01.cs beside it.
 namespace Galtefen.JSMS.Business.CorteCaja {
     using System.Web.Services;
     using System.Web.Services.Protocols;
