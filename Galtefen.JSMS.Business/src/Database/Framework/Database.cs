@@ -64,7 +64,7 @@ namespace Galtefen.JSMS.Business.Database.Framework
             if (string.IsNullOrEmpty(connectionString))
                 throw new Exception("No Connection String");
 
-            Trace.Write(string.Format("Create Schema {0}", (bool)createSchema));
+            Trace.Write(string.Format("Create Schema {0}", createSchema));
 
             if (createSchema)
                 checkSchema = true;

@@ -199,7 +199,7 @@ namespace Galtefen.JSMS.Business.Helpers.DatePeriod
                         // Example: a start 21 days after the anchor week is 3 weeks away, which is
                         // odd, so it moves back to 14 days. Math.Abs keeps the parity test valid
                         // for dates before the anchor.
-                        if (Math.Abs((int)((start - DateTimeHelper.BeginningOfWeek(BiWeekStartWeek).Date).Days / 7)) % 2 == 1)
+                        if (Math.Abs((start - DateTimeHelper.BeginningOfWeek(BiWeekStartWeek).Date).Days / 7) % 2 == 1)
                             start = start.AddDays(-7);
                         return start;
                     case Period.biWeekB:
@@ -207,7 +207,7 @@ namespace Galtefen.JSMS.Business.Helpers.DatePeriod
                         start = start.AddDays(offset * 14);
                         // B anchors one week before A, so A and B fortnights are offset from each
                         // other by one week.
-                        if (Math.Abs((int)((start - DateTimeHelper.BeginningOfWeek(BiWeekStartWeek).AddDays(-7).Date).Days / 7)) % 2 == 1)
+                        if (Math.Abs((start - DateTimeHelper.BeginningOfWeek(BiWeekStartWeek).AddDays(-7).Date).Days / 7) % 2 == 1)
                             start = start.AddDays(-7);
                         return start;
                     case Period.semiMonth:

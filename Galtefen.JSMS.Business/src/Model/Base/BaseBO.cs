@@ -198,7 +198,7 @@ namespace Galtefen.JSMS.Business.Model.Base
         {
             get
             {
-                return (int)this._id;
+                return this._id;
             }
 
             // Id is read-only; any set throws, so binding code must not write to it.

@@ -67,7 +67,7 @@ namespace Galtefen.JSMS.Business.Model.Store
         {
             int fulfilled = 0;
             foreach (InvoiceFulfillmentDetail existing in invoiceDetail.fulfillmentDetails)
-                fulfilled += (int)existing.qty;
+                fulfilled += existing.qty;
             int dif = invoiceDetail.qty - fulfilled;
             if (dif > 0)
             {

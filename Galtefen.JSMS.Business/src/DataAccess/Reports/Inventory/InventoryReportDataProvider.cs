@@ -762,7 +762,7 @@ select
                     .Where(p => p.productType == ProductType.Product)
                     .Sum(p => p.qtyTimesCostIgnoringNegative);
 
-                netInventory = (decimal)(costOfGoods - merchandiseDiscrepancies - merchandiseDamaged);
+                netInventory = costOfGoods - merchandiseDiscrepancies - merchandiseDamaged;
             }
             return netInventory;
         }

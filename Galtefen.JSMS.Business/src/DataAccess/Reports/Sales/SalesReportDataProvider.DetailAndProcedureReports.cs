@@ -57,7 +57,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                                             title = grpd.Key.title,
                                             commissionTotal = grpd.Key.commissionTotal,
                                             vendorName = grpd.Key.vendorName,
-                                            profit = grpd.Sum(g => ((g.invoiceDetail.total /*total*/ - (g.invoiceDetail.cost/*cost minus */ * (int)g.invoiceDetail.qty/*(unit cost * qty)))*/))  * g.percentage /*commission percentage*/))
+                                            profit = grpd.Sum(g => ((g.invoiceDetail.total /*total*/ - (g.invoiceDetail.cost/*cost minus */ * g.invoiceDetail.qty/*(unit cost * qty)))*/))  * g.percentage /*commission percentage*/))
                                         };
 
                 // The query is materialized before the unit of work is disposed. Deferring

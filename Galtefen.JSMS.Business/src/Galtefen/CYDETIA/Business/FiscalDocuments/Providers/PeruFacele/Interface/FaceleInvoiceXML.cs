@@ -156,7 +156,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.PeruFacele.Interfa
             // empty. An element carrying attributes but no text, such as a bare formaPago with
             // tipo, is kept with its attributes. The result is materialized before
             // removal, so removing nested matches is safe.
-            xmlusuario.Descendants().Where(e => string.IsNullOrEmpty((string)e.Value) && !e.HasAttributes).Remove();
+            xmlusuario.Descendants().Where(e => string.IsNullOrEmpty(e.Value) && !e.HasAttributes).Remove();
            
             return new XDocument(xmlusuario);
         }
