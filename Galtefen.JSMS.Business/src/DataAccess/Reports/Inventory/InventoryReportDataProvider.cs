@@ -615,11 +615,11 @@ select
                                          cost = item.product.cost,
                                          piecesOnDisplay = 0,
                                          isDisplay = item.productLocation.IsDisplay,
-                                         isDamaged = locationDefault.Where(x => x.location.id == item.productLocation.id && (int)x.type == 7).Count() != 0 ? true : false,
-                                         isReserved = locationDefault.Where(x => x.location.id == item.productLocation.id && (int)x.type == 3).Count() != 0 ? true : false,
+                                         isDamaged = locationDefault.Where(x => x.location.id == item.productLocation.id && (int)x.type == (int)DefaultLocationType.DamagedPieces).Count() != 0 ? true : false,
+                                         isReserved = locationDefault.Where(x => x.location.id == item.productLocation.id && (int)x.type == (int)DefaultLocationType.ReservedForLayaway).Count() != 0 ? true : false,
                                          piecesInStock = !item.productLocation.IsDisplay && !item.productLocation.IsDiscrepancies && !item.productLocation.returnBin
-                                         && locationDefault.Where(x => x.location.id == item.productLocation.id && (int)x.type == 7).Count() == 0
-                                         && locationDefault.Where(x => x.location.id == item.productLocation.id && (int)x.type == 3).Count() == 0 ? item.qtyOnHand : 0,
+                                         && locationDefault.Where(x => x.location.id == item.productLocation.id && (int)x.type == (int)DefaultLocationType.DamagedPieces).Count() == 0
+                                         && locationDefault.Where(x => x.location.id == item.productLocation.id && (int)x.type == (int)DefaultLocationType.ReservedForLayaway).Count() == 0 ? item.qtyOnHand : 0,
                                          damagedPieces = 0,
                                          createdTime = item.createdTime,
                                          totalStock = item.qtyOnHand

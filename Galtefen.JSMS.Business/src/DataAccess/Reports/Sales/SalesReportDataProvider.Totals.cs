@@ -146,7 +146,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                 // totals may not line up with the sales totals for the same range.
                 return (from det in new XPQuery<InvoicePayment>(uow)
                         where det.posted 
-                        && (det.method == InvoicePayment.InvoicePaymentMethodType.cash || det.method == InvoicePayment.InvoicePaymentMethodType.check || det.method == InvoicePayment.InvoicePaymentMethodType.creditCard && (int)det.creditCardType != 5 || det.method == InvoicePayment.InvoicePaymentMethodType.debitCard && (int)det.creditCardType != 5) 
+                        && (det.method == InvoicePayment.InvoicePaymentMethodType.cash || det.method == InvoicePayment.InvoicePaymentMethodType.check || det.method == InvoicePayment.InvoicePaymentMethodType.creditCard && (int)det.creditCardType != (int)Helpers.Framework.CreditCardHelper.CreditCardType.dinersClub || det.method == InvoicePayment.InvoicePaymentMethodType.debitCard && (int)det.creditCardType != (int)Helpers.Framework.CreditCardHelper.CreditCardType.dinersClub) 
                         && det.postedDate.Date >= startDate.Date && det.postedDate.Date <= endDate.Date
                         select det.amount).ToList().Sum(z => z);
             }
@@ -163,7 +163,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
             {
                 return (from det in new XPQuery<InvoicePayment>(uow)
                         where det.posted 
-                        && (((det.method == InvoicePayment.InvoicePaymentMethodType.creditCard || det.method == InvoicePayment.InvoicePaymentMethodType.debitCard) && (int)det.creditCardType == 5))
+                        && (((det.method == InvoicePayment.InvoicePaymentMethodType.creditCard || det.method == InvoicePayment.InvoicePaymentMethodType.debitCard) && (int)det.creditCardType == (int)Helpers.Framework.CreditCardHelper.CreditCardType.dinersClub))
                         && det.postedDate.Date >= startDate.Date && det.postedDate.Date <= endDate.Date
                         select det.amount).ToList().Sum(z => z);
             }
