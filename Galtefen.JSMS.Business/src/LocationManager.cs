@@ -86,9 +86,7 @@ namespace Galtefen.JSMS.Business
 
         public ValidationErrors Validate(ProductLocation d)
         {
-            ValidationErrors errors = new ValidationErrors();
-
-            return errors;
+            return new ValidationErrors();
         }
         
 

@@ -122,8 +122,7 @@ namespace Galtefen.JSMS.Business.Data
 
             // The category with the highest level wins, e.g. levels 1 and 3 give the level 3
             // category; no rows gives null.
-            var cat = webCategories?.OrderByDescending( e => e.level).FirstOrDefault();
-            return cat;
+            return webCategories?.OrderByDescending( e => e.level).FirstOrDefault();
 
         }
 

@@ -1506,8 +1506,7 @@ using Galtefen.Charm.Objects.Specs.Store.Compliance;
             // Shipping is always included here. The total, by contrast, adds shipping only when
             // isShipping is set, so the two can differ on a non-shipping ticket that has a
             // shipping amount.
-            var retVal = subTotal + shippingAmount + tax + SecondaryTaxTotal - getPaymentTotal();
-            return retVal;
+            return subTotal + shippingAmount + tax + SecondaryTaxTotal - getPaymentTotal();
         }
 
         public decimal getProductTotal()
@@ -2895,7 +2894,7 @@ using Galtefen.Charm.Objects.Specs.Store.Compliance;
                 }
             }
 
-            var retVal = new StoreTransactionDto()
+            return new StoreTransactionDto()
             {
                 Gid = this.gid,
                 Rev = Rev,
@@ -2996,7 +2995,6 @@ using Galtefen.Charm.Objects.Specs.Store.Compliance;
 
 
             };
-            return retVal;
         }
         #endregion Replication
         #region Invoice Number Assignment

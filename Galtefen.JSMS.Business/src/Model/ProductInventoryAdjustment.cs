@@ -584,10 +584,8 @@ namespace Galtefen.JSMS.Business.Model
 
             // The proposed records are computed from the current impact together with the log
             // entries already attached to this adjustment.
-            var proposedInvRecords =
+            return
                 invLogCreator.GetProposedLogRecords(GetCurrentImpact(), this.inventoryLogs);
-
-            return proposedInvRecords;
         }
 
         public void CreateProposedInventoryRecords()

@@ -515,9 +515,7 @@ namespace Galtefen.JSMS.Business.Model
         {
             var prd = new XPQuery<Product>(Session).FirstOrDefault(p => p.id == prdId);
 
-            var detail = receivedOrderDetails.FirstOrDefault(p => p.product == prd);
-
-            return detail;
+            return receivedOrderDetails.FirstOrDefault(p => p.product == prd);
         }
 
         public decimal getTotalAmount()

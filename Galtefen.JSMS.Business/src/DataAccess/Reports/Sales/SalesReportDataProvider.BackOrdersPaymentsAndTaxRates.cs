@@ -64,10 +64,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
             }
             // Both bounds are cut to their dates, so the range runs inclusively from the start
             // date to the end date.
-            var entries = await session.Query<InvoiceUserKpiEntry>().Where(k => k.ReportDate >= startDate.Date && k.ReportDate <= endDate.Date).ToListAsync();
-
-
-            return entries;
+            return await session.Query<InvoiceUserKpiEntry>().Where(k => k.ReportDate >= startDate.Date && k.ReportDate <= endDate.Date).ToListAsync();
         }
 
         public IEnumerable<PaymentsByType> getPaymentsByType(DateTime startDate, DateTime endDate)
@@ -270,7 +267,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                                         rate = invoiceDetail.Invoice.taxTable.rate
                                     };
 
-            var testt = groupedQuery
+            return groupedQuery
                 .Select(grouped => new TaxTableSummaryReportModel
                 {
                     TaxTableId = grouped.Key.taxTableId,
@@ -280,8 +277,6 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                     NonTaxableSubTotal = grouped.Sum(i => i.taxable ? 0 : i.total),
                     TaxCollected = grouped.Sum(i => i.taxAmount)
                 });
-
-            return testt;
         }
         public IEnumerable<RUAInvoiceDetailReportModel> GetRUAInvoiceDetailReport(DateTime startDate, DateTime endDate)
         {

@@ -53,9 +53,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                                && invoice.fulfilledDate.Date <= toDate.Date
                             select invoice;
 
-                var result = query.Count();
-
-                return result;
+                return query.Count();
             }
         } //GetTotalInvoices
 
@@ -68,7 +66,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
 
             // The session is not disposed here because the query runs only when the caller
             // enumerates it, so the session has to stay open until then.
-            var result = (from det in new DevExpress.Xpo.Session(dataLayer).Query<InvoiceDetail>()
+            return (from det in new DevExpress.Xpo.Session(dataLayer).Query<InvoiceDetail>()
                                   where det.Invoice.state == Invoice.InvoiceState.Fulfilled
                                   && det.widgetType == InvoiceDetail.WidgetType.Product
                                   && det.product.id == productId
@@ -85,8 +83,6 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                                      CustomerName = det.Invoice.customer != null ? det.Invoice.customer.fullName : "",
                                      SoldBy = det.Invoice.soldBy != null ? det.Invoice.soldBy.UserName : "split"
                                   });
-
-            return result;
         }  //getSalesForProduct
 
         /// <summary>
@@ -96,7 +92,7 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
         public IQueryable<ProductSalesHistoryModel> getSalesForProduct(DateTime startDate, DateTime endDate, int productId)
         {
            
-                var result = (from det in new XPQuery<InvoiceDetail>(new DevExpress.Xpo.Session(dataLayer))
+                return (from det in new XPQuery<InvoiceDetail>(new DevExpress.Xpo.Session(dataLayer))
                               where det.Invoice.state == Invoice.InvoiceState.Fulfilled
                               && det.widgetType == InvoiceDetail.WidgetType.Product
                               && det.Invoice.fulfilledDate.Date >= startDate.Date
@@ -116,8 +112,6 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
                                   CustomerName = det.Invoice.customer != null ? det.Invoice.customer.fullName : "",
                                   SoldBy = det.Invoice.soldBy != null ? det.Invoice.soldBy.UserName : "split"
                               });
-
-                return result;
           
         } //getSalesForProduct
 
@@ -129,27 +123,23 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
         {
             // The query is deferred and needs its session open until the caller enumerates it;
             // callers can add further filters, which run in the database.
-            var result = new XPQuery<InvoiceDetail>(new DevExpress.Xpo.Session(dataLayer))
+            return new XPQuery<InvoiceDetail>(new DevExpress.Xpo.Session(dataLayer))
                             .Where(det => det.Invoice.state == Invoice.InvoiceState.Fulfilled
                                && det.Invoice.state == Invoice.InvoiceState.Fulfilled
                                && det.widgetType == InvoiceDetail.WidgetType.GiftCertificate                           
                                && det.Invoice.fulfilledDate.Date >= startDate.Date
                                && det.Invoice.fulfilledDate.Date <= endDate.Date);
-
-            return result;
         } //getGiftCardSalesDetails
 
         public IQueryable<InvoiceDetail> getSalesDetails(DateTime startDate, DateTime endDate)
         {
             // Returns product lines whole, without projection, so callers can group or sum on any
             // field.
-            var result = new XPQuery<InvoiceDetail>(new DevExpress.Xpo.Session(dataLayer))
+            return new XPQuery<InvoiceDetail>(new DevExpress.Xpo.Session(dataLayer))
                             .Where(det => det.Invoice.state == Invoice.InvoiceState.Fulfilled           
                                && det.widgetType == InvoiceDetail.WidgetType.Product
                                && det.Invoice.fulfilledDate.Date >= startDate.Date
                                && det.Invoice.fulfilledDate.Date <= endDate.Date);
-
-            return result;
         } //getSalesDetails
         
 
@@ -157,13 +147,11 @@ namespace Galtefen.JSMS.Business.DataAccess.Reports.Sales
         {
             // Custom line items are lines not tied to a product or gift certificate; the same
             // day-based date range rules apply.
-            var result = new XPQuery<InvoiceDetail>(new DevExpress.Xpo.Session(dataLayer))
+            return new XPQuery<InvoiceDetail>(new DevExpress.Xpo.Session(dataLayer))
                             .Where(det => det.Invoice.state == Invoice.InvoiceState.Fulfilled
                                && det.widgetType == InvoiceDetail.WidgetType.CustomLineItem
                                && det.Invoice.fulfilledDate.Date >= startDate.Date
                                && det.Invoice.fulfilledDate.Date <= endDate.Date);
-
-            return result;
         } //getManualLines
 
 

@@ -106,9 +106,7 @@ namespace Galtefen.JSMS.Data
 
         internal Customer findByCustomerEmail(string p)
         {
-            Customer c = customerStorage.FirstOrDefault(cus => cus.email.ToLower() == p.ToLower());
-            
-            return c;
+            return customerStorage.FirstOrDefault(cus => cus.email.ToLower() == p.ToLower());
         }
 
         /// <summary>

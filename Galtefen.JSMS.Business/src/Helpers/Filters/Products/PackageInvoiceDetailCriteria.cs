@@ -65,9 +65,7 @@ namespace Galtefen.JSMS.Business.Helpers.Filters.Products
             var settings = new Newtonsoft.Json.JsonSerializerSettings {TypeNameHandling = Newtonsoft.Json.TypeNameHandling.None,
                 Culture = System.Globalization.CultureInfo.InvariantCulture
             };
-            var rv = Newtonsoft.Json.JsonConvert.DeserializeObject<PackageInvoiceDetailCriteria>(json, settings);
-
-            return rv;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<PackageInvoiceDetailCriteria>(json, settings);
         }
 
         /// <summary>

@@ -13,8 +13,7 @@ namespace Galtefen.JSMS.Business.Helpers.Filters.Products
             var settings = new Newtonsoft.Json.JsonSerializerSettings {TypeNameHandling = Newtonsoft.Json.TypeNameHandling.None,
                 Culture = System.Globalization.CultureInfo.InvariantCulture
             };
-            var rv = Newtonsoft.Json.JsonConvert.SerializeObject(pc, settings);
-            return rv;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(pc, settings);
         }
 
         public override object ConvertFromStorageType(object value) {
@@ -23,8 +22,7 @@ namespace Galtefen.JSMS.Business.Helpers.Filters.Products
 
                 // A null value throws here, and so does malformed JSON; both are caught and give
                 // back empty default criteria.
-                var rv = PackageInvoiceDetailCriteria.FromJson(value.ToString());
-                return rv;
+                return PackageInvoiceDetailCriteria.FromJson(value.ToString());
             }
             catch (Exception)
             {

@@ -15,8 +15,7 @@ namespace Galtefen.JSMS.Business.Helpers.Filters.Products
 	            TypeNameHandling = Newtonsoft.Json.TypeNameHandling.None,
 	            Culture          = System.Globalization.CultureInfo.InvariantCulture
             };
-            var rv = Newtonsoft.Json.JsonConvert.SerializeObject(pc, settings);
-            return rv;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(pc, settings);
         }
 
         public override object ConvertFromStorageType(object value) {
@@ -25,8 +24,7 @@ namespace Galtefen.JSMS.Business.Helpers.Filters.Products
 
                 // A null value or bad JSON is caught below and gives a default
                 // ProductFilterCriteria.
-                var rv = ProductFilterCriteria.FromJson(value.ToString());
-                return rv;
+                return ProductFilterCriteria.FromJson(value.ToString());
             }
             catch (Exception)
             {

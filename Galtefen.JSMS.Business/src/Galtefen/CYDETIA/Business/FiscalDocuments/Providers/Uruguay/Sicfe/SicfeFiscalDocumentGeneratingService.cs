@@ -802,8 +802,7 @@ namespace Galtefen.CYDETIA.Business.FiscalDocuments.Providers.Uruguay.Sicfe
         {
             DateTime utcTimeNow = DateTime.UtcNow;
             TimeZoneInfo montevideoZone = TimeZoneInfo.FindSystemTimeZoneById("Montevideo Standard Time");
-            DateTime UruguayCurrentTime = TimeZoneInfo.ConvertTime(utcTimeNow, TimeZoneInfo.Utc, montevideoZone);
-            return UruguayCurrentTime;
+            return TimeZoneInfo.ConvertTime(utcTimeNow, TimeZoneInfo.Utc, montevideoZone);
         }
 
     }
