@@ -767,12 +767,12 @@ namespace Galtefen.JSMS.Business.Model {
             // System totals are re-read only when the task enters a new phase, giving one snapshot
             // per phase rather than one per save.
             if (status != InventoryValuesUpdateTime) {
-                GetQuantityInSystem();
+                UpdateTotalsInSystem();
                 InventoryValuesUpdateTime = status;
             }
         }
 
-        private void GetQuantityInSystem() {
+        private void UpdateTotalsInSystem() {
 
             // Unlike detail system quantities, these totals use on-hand stock only; reserved stock
             // is excluded. Value is quantity times cost, for example 3 units at 4.50 give 13.50.
