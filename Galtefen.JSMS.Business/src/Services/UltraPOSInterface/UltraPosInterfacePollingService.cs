@@ -466,7 +466,7 @@ namespace Galtefen.JSMS.Business.Services.UltraPOSInterface
             _logger.Trace(String.Format("Found {0} records(s)",  sales.Length));
             // The count is of ticket groups, skipped ones included, not of rows; the log above
             // reports the row count.
-            return (int)recordsPulled;
+            return recordsPulled;
         }
     }
 }

@@ -49,7 +49,7 @@ namespace Galtefen.JSMS.Business.Services.Couch.ProductLocationSync
                 using (var unit = _appSession.BeginUnitOfWork())
                 {
                     var location = unit.Query<ProductLocation>()
-                                .FirstOrDefault(p => (Guid)p.Gid == gid_to_replicate);
+                                .FirstOrDefault(p => p.Gid == gid_to_replicate);
 
                     // A location deleted after the to-do list was built is skipped.
                     if (location != null)

@@ -75,7 +75,7 @@ namespace Galtefen.JSMS.Business.Services.Couch.ProductSync
                 using (var unit = _appSession.BeginUnitOfWork())
                 {
                     var product = unit.Query<Product>()
-                                .FirstOrDefault(p => (Guid)p.Gid == gid_to_replicate);
+                                .FirstOrDefault(p => p.Gid == gid_to_replicate);
                     // The record may have been removed after the to-do list was built, so a
                     // missing product is skipped.
                     if (product != null)
