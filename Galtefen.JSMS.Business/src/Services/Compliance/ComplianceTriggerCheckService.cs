@@ -31,8 +31,7 @@ using Galtefen.Charm.Objects.Specs.Store.Compliance;
             using (var uow = _appSession.BeginUnitOfWork())
             {
                 // FirstAsync throws when no event has this id.
-                ComplianceEvent cev = await uow.Query<ComplianceEvent>().Where(c => c.id == eventId).FirstAsync();
-                var ev = cev;
+                ComplianceEvent ev = await uow.Query<ComplianceEvent>().Where(c => c.id == eventId).FirstAsync();
                 var usr = await uow.Query<User>().Where(u => u.id == _appSession.user.id).FirstAsync();
                 ev.SetResolved(usr);
                 ev.ResolutionNotes = resolutionNotes;

@@ -239,7 +239,6 @@ namespace Galtefen.JSMS.Business.Services.Store
         public bool processCashPayment()
         {
 
-            var req = paymentRequest;
             setAsCashPayment();
 
       
