@@ -4,6 +4,7 @@ using System.Linq;
 using DevExpress.Xpo;
 using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Model;
+using static Galtefen.Charm.Objects.Invoices.InvoicePayment;
 
 namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
 {
@@ -42,22 +43,22 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
             // Only "creditcard" and "debitcard", in any case, are recognised; parent payment type
             // 4 is credit and 3 is debit. Anything else gives null.
             if (CardType.ToLower() == "creditcard")
-                return uow.Query<TenderType>().FirstOrDefault(x => (int)x.CardType == (int)type && x.Parent != null && (int)x.Parent.SystemPaymentType == 4);
+                return uow.Query<TenderType>().FirstOrDefault(x => (int)x.CardType == (int)type && x.Parent != null && (int)x.Parent.SystemPaymentType == (int)InvoicePaymentMethodType.CreditCard);
             else if (CardType.ToLower() == "debitcard")
-                return uow.Query<TenderType>().FirstOrDefault(x => (int)x.CardType == (int)type && x.Parent != null && (int)x.Parent.SystemPaymentType == 3);
+                return uow.Query<TenderType>().FirstOrDefault(x => (int)x.CardType == (int)type && x.Parent != null && (int)x.Parent.SystemPaymentType == (int)InvoicePaymentMethodType.DebitCard);
             return null;
         }
 
         public bool HasCuotasDefined(UnitOfWork uow, CreditCardHelper.CreditCardType type)
         {
-            var ttlist = (from x in uow.Query<TenderType>() where (int?)x.CardType == (int)type && x.Parent != null && (int)x.Parent.SystemPaymentType == 4 select x).ToList();
+            var ttlist = (from x in uow.Query<TenderType>() where (int?)x.CardType == (int)type && x.Parent != null && (int)x.Parent.SystemPaymentType == (int)InvoicePaymentMethodType.CreditCard select x).ToList();
             // True when any credit tender type of this card has at least one child plan.
             return ttlist.Any(x => x.Children.Any());
         }
 
         public bool HasCuotasDefinedForDebit(UnitOfWork uow, CreditCardHelper.CreditCardType type)
         {
-            var ttlist = (from x in uow.Query<TenderType>() where (int?)x.CardType == (int)type && x.Parent != null && (int)x.Parent.SystemPaymentType == 3 select x).ToList();
+            var ttlist = (from x in uow.Query<TenderType>() where (int?)x.CardType == (int)type && x.Parent != null && (int)x.Parent.SystemPaymentType == (int)InvoicePaymentMethodType.DebitCard select x).ToList();
             return ttlist.Any(x => x.Children.Any());
         }
 
@@ -65,7 +66,7 @@ namespace Galtefen.JSMS.Business.Services.Store.InvoicePaymentProcessing
         {
             // Compared without regard to case; the first cash tender with parent payment type 1 is
             // returned.
-            return uow.Query<TenderType>().FirstOrDefault(x => x.AcceptedCurrency.ToLower() == (Currency.ToLower() )  && x.Parent != null && (int)x.Parent.SystemPaymentType == 1);
+            return uow.Query<TenderType>().FirstOrDefault(x => x.AcceptedCurrency.ToLower() == (Currency.ToLower() )  && x.Parent != null && (int)x.Parent.SystemPaymentType == (int)InvoicePaymentMethodType.Cash);
         }
 
         public TenderType GetTenderTypeActive(UnitOfWork uow, string CardType)
