@@ -684,7 +684,7 @@ namespace Galtefen.JSMS.Business.Services.Store
             {
                 // A register may only create the raw detail types 10 and 20, and any other type is
                 // rejected before anything is created.
-                if (dtoDetail.invoiceDetailType != 10 && dtoDetail.invoiceDetailType != 20) // types that cash registers are allowed to create
+                if (dtoDetail.invoiceDetailType != (int)InvoiceDetail.InvoiceDetailType.Sale && dtoDetail.invoiceDetailType != (int)InvoiceDetail.InvoiceDetailType.Return) // types that cash registers are allowed to create
                 {
                     ValidationFailedException.throwSingle("VF", "Invalid invoice taskDetails type");
                 }

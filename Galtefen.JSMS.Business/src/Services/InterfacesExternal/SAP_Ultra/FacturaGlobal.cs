@@ -61,8 +61,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                 // layaways (type 3) are in state 20 and selected by modification date. Both must
                 // not yet carry a fiscal UUID. The day is the half-open range [FechaCierre,
                 // FechaCierre+1).
-                var invoicesIN = (from c in uow.Query<Invoice>() where (c.FiscalDocumentObjectId == null && c.fulfilledDate >= Convert.ToDateTime(FechaCierre) && c.fulfilledDate < Convert.ToDateTime(FechaCierre).AddDays(1) && (int)c.state == 30 && (int)c.invoiceType == 1) select c);
-                var invoicesLW = (from c in uow.Query<Invoice>() where (c.FiscalDocumentObjectId == null && c.modifiedTime >= Convert.ToDateTime(FechaCierre) && c.modifiedTime < Convert.ToDateTime(FechaCierre).AddDays(1) && (int)c.state == 20 && (int)c.invoiceType == 3) select c);
+                var invoicesIN = (from c in uow.Query<Invoice>() where (c.FiscalDocumentObjectId == null && c.fulfilledDate >= Convert.ToDateTime(FechaCierre) && c.fulfilledDate < Convert.ToDateTime(FechaCierre).AddDays(1) && (int)c.state == (int)Invoice.InvoiceState.Fulfilled && (int)c.invoiceType == (int)Invoice.InvoiceType.Sale) select c);
+                var invoicesLW = (from c in uow.Query<Invoice>() where (c.FiscalDocumentObjectId == null && c.modifiedTime >= Convert.ToDateTime(FechaCierre) && c.modifiedTime < Convert.ToDateTime(FechaCierre).AddDays(1) && (int)c.state == (int)Invoice.InvoiceState.InProgress && (int)c.invoiceType == (int)Invoice.InvoiceType.Layaway) select c);
                 if ((invoicesIN.ToList().Count < 1 && invoicesLW.ToList().Count < 1))
                 {
                     return "No hay ventas por procesar.";
@@ -331,7 +331,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
 
             using (var uow = _appSession.BeginUnitOfWork())
             {
-                var invoices = (from c in uow.Query<Invoice>() where (c.FiscalDocumentObjectId == null && c.fulfilledDate >= Convert.ToDateTime(FechaCierre) && c.fulfilledDate < Convert.ToDateTime(FechaCierre).AddDays(1) && (int)c.state == 30 && (int)c.invoiceType == 2) select c);
+                var invoices = (from c in uow.Query<Invoice>() where (c.FiscalDocumentObjectId == null && c.fulfilledDate >= Convert.ToDateTime(FechaCierre) && c.fulfilledDate < Convert.ToDateTime(FechaCierre).AddDays(1) && (int)c.state == (int)Invoice.InvoiceState.Fulfilled && (int)c.invoiceType == (int)Invoice.InvoiceType.Return) select c);
                 if (invoices.ToList().Count < 1)
                 {
                     return "No hay devoluciones por procesar.";
@@ -544,7 +544,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
 
             using (var uow = _appSession.BeginUnitOfWork())
             {
-                var invoices = (from c in uow.Query<Invoice>() where (c.FiscalDocumentObjectId == null && c.fulfilledDate >= Convert.ToDateTime(FechaCierre) && c.fulfilledDate < Convert.ToDateTime(FechaCierre).AddDays(1) && (int)c.state == 30 && (int)c.invoiceType == 3) select c);
+                var invoices = (from c in uow.Query<Invoice>() where (c.FiscalDocumentObjectId == null && c.fulfilledDate >= Convert.ToDateTime(FechaCierre) && c.fulfilledDate < Convert.ToDateTime(FechaCierre).AddDays(1) && (int)c.state == (int)Invoice.InvoiceState.Fulfilled && (int)c.invoiceType == (int)Invoice.InvoiceType.Layaway) select c);
                 if (invoices.ToList().Count < 1)
                 {
                     return "No hay Notas de Crédito por procesar.";

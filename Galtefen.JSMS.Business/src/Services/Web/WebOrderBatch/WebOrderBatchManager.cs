@@ -69,7 +69,7 @@ namespace Galtefen.JSMS.Business.Services.Web.WebOrderBatch
         public List<WebOrderBatchDetail> getPendingWebOrders()
         {
             // States 10 and 20 count as pending here.
-            var webOrders = from i in storage<RptWebOrderListView>() where i.state == 10 || i.state == 20 select i;
+            var webOrders = from i in storage<RptWebOrderListView>() where i.state == (int)Invoice.InvoiceState.Open || i.state == (int)Invoice.InvoiceState.InProgress select i;
             List<WebOrderBatchDetail > l = new List<WebOrderBatchDetail>();
             foreach (var wo in webOrders)
             {
