@@ -71,7 +71,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.LAP_Peru
                 var invoices = from c in uow.Query<Invoice>()
                                where c.IsReportedToMall == false
                                && c.fulfilledDate >= transDate && c.fulfilledDate < transDate.AddDays(1)
-                               && Convert.ToInt32(c.state) == 30
+                               && Convert.ToInt32(c.state) == (int)Invoice.InvoiceState.Fulfilled
                                orderby c.invoiceNumber
                                select c;
 
@@ -154,11 +154,11 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.LAP_Peru
                 iLAP.TOTAL = detail.total.ToString("F2");
                 iLAP.MONEDA = "S";
 
-                if (Convert.ToInt32(invoice.state) == 30) {
+                if (Convert.ToInt32(invoice.state) == (int)Invoice.InvoiceState.Fulfilled) {
                     iLAP.ESTADO = "A";// Activo
                 }
 
-                if (Convert.ToInt32(invoice.state) == 40) {
+                if (Convert.ToInt32(invoice.state) == (int)Invoice.InvoiceState.Voided) {
                     iLAP.ESTADO = "N";  // Devuelto
                 }
 

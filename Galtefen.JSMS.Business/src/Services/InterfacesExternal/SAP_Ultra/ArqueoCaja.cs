@@ -109,7 +109,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
                     //comparación
                     var invs = uowWrite.Query<Invoice>()
                         .Where(i => i.fulfilledDate >= daytoProcess && i.fulfilledDate < daytoProcess.AddDays(1)
-                            && Convert.ToInt32(i.state) == 30);
+                            && Convert.ToInt32(i.state) == (int)Invoice.InvoiceState.Fulfilled);
                     // Only invoices whose fulfilledDate lies in [daytoProcess, daytoProcess + 1
                     // day) and whose state converts to 30 count. ToList runs the query once for
                     // this check, and the foreach below enumerates it again.
