@@ -105,7 +105,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
             {
                 try
                 {
-                    ///Observacion: La BUG 2196 indica que la validación del día debe ser en FulfilledDate, sin considerar horas, minutos o segundos, por ello se hará este tipo de 
+                    ///Observacion: La validación del día debe ser en FulfilledDate, sin considerar horas, minutos o segundos, por ello se hará este tipo de 
                     //comparación
                     var invs = uowWrite.Query<Invoice>()
                         .Where(i => i.fulfilledDate >= daytoProcess && i.fulfilledDate < daytoProcess.AddDays(1)
