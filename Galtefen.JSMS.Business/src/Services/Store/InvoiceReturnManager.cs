@@ -38,7 +38,7 @@ namespace Galtefen.JSMS.Business.Services.Store
             {
                 // We can get from associated.
                 _prevCustomerId = _invoiceManager.invoice.customer.id;
-                getItemsToReturn();   
+                loadItemsToReturn();   
                     
             }
 
@@ -106,7 +106,7 @@ namespace Galtefen.JSMS.Business.Services.Store
                     _invoiceManager.assignCustomerToInvoice(res.customer.id);
                     _prevCustomerId = res.customer.id;
                 }
-                getItemsToReturn();      
+                loadItemsToReturn();      
                   
                 return true;
             }
@@ -125,7 +125,7 @@ namespace Galtefen.JSMS.Business.Services.Store
                     _invoiceManager.assignCustomerToInvoice(res.customer.id);
                     _prevCustomerId = res.customer.id;
                 }
-                getItemsToReturn();
+                loadItemsToReturn();
                 return true;
             }
             _prevInvoice = null;
@@ -136,7 +136,7 @@ namespace Galtefen.JSMS.Business.Services.Store
         {
             _invoiceManager.assignCustomerToInvoice(cId);
             _prevCustomerId = cId;
-            getItemsToReturn();
+            loadItemsToReturn();
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace Galtefen.JSMS.Business.Services.Store
         {
             Customer cust = storage<Customer>().Where(c => c.Gid == custGid).First();
             _prevCustomerId = cust.id;
-            getItemsToReturn();
+            loadItemsToReturn();
             return _itemsToReturn;
         }
 
@@ -154,7 +154,7 @@ namespace Galtefen.JSMS.Business.Services.Store
         /// Finds product lines from fulfilled sales, limited to the chosen customer and invoice
         /// when set. A customer id of 0 or a null previous invoice means no limit on that field.
         /// </summary>
-        private void getItemsToReturn()
+        private void loadItemsToReturn()
         {
             var query = storage<InvoiceDetail>().Where(o => o.Invoice.state ==
                 Invoice.InvoiceState.Fulfilled
