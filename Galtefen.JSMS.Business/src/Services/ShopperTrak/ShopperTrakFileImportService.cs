@@ -25,10 +25,10 @@ public class ShopperTrakFileImportService {
     {
         using (var uow = _appSession.BeginUnitOfWork())
         {
-            using (var brivinex = File.OpenText(fileName))
+            using (var reader = File.OpenText(fileName))
             {
                 string line;
-                while((line = brivinex.ReadLine()) != null)
+                while((line = reader.ReadLine()) != null)
                 {
                     var parts = line.Split('\t');
                     if (parts.Length <= Math.Max(dateColNum, trafficColNum))
