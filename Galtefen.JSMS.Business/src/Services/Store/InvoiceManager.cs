@@ -547,9 +547,9 @@ namespace Galtefen.JSMS.Business.Services.Store
 
             // Details are mapped twice, once through mapDtoToTransaction and once directly, and
             // the second pass finds every gid already present, so it only updates fields.
-            this.mapDtoToTransaction((InvoiceTransactionDTO)(dto.transactions[0]));
-            this.mapDtoToTransactionPayments((InvoiceTransactionDTO)(dto.transactions[0]), this.invoice);
-            this.mapDtoToTransactionDetails((InvoiceTransactionDTO)(dto.transactions[0]), this.invoice);
+            this.mapDtoToTransaction(dto.transactions[0]);
+            this.mapDtoToTransactionPayments(dto.transactions[0], this.invoice);
+            this.mapDtoToTransactionDetails(dto.transactions[0], this.invoice);
             // Totals are recalculated from the mapped lines and compared with the totals the
             // register sent, and any mismatch in subtotal or total rejects the whole mapping.
             this.updateTotals();
@@ -581,7 +581,7 @@ namespace Galtefen.JSMS.Business.Services.Store
         {
             // Payments that exist on the invoice but are missing from the register's payment list
             // are deleted, and a posted payment can never be dropped this way.
-            foreach (var modelDetail in ((IEnumerable<InvoicePayment>)invoice.payments).Where(modelDetail => !dto.payments.Exists(dtoDetail => dtoDetail.gid == modelDetail.gid)).ToList())
+            foreach (var modelDetail in invoice.payments.Where(modelDetail => !dto.payments.Exists(dtoDetail => dtoDetail.gid == modelDetail.gid)).ToList())
             {
                 if (modelDetail.posted)
                 {
@@ -597,7 +597,7 @@ namespace Galtefen.JSMS.Business.Services.Store
             // into the DTO so the update loop below can match it.
             foreach (var dtoDetail in dto.payments.Where(dtoDetail => !this.invoice.payments.ToList().Exists(modelDetail => modelDetail.gid == dtoDetail.gid)).ToList())
             {
-                var modelDetail = new InvoicePayment(((PersistentBase)this.invoice).Session);
+                var modelDetail = new InvoicePayment(this.invoice.Session);
                 if (dtoDetail.gid != Guid.Empty)
                 {
                     modelDetail.gid = dtoDetail.gid;
@@ -672,7 +672,7 @@ namespace Galtefen.JSMS.Business.Services.Store
         {
             // Details not in the register's list are deleted, and the trace line reads product
             // fields, so a removed detail has to have a product.
-            foreach (var modelDetail in ((IEnumerable<InvoiceDetail>)invoice.details).Where(modelDetail => !dto.details.Exists(dtoDetail => dtoDetail.gid == modelDetail.gid)).ToList())
+            foreach (var modelDetail in invoice.details.Where(modelDetail => !dto.details.Exists(dtoDetail => dtoDetail.gid == modelDetail.gid)).ToList())
             {
                 _logger.Trace("Removing taskDetails record: {0} / {1} / {2}", modelDetail.gid, modelDetail.product.styleNumber, modelDetail.product.title);
                 this.invoice.details.Remove(modelDetail);

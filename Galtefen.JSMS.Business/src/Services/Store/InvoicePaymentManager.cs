@@ -38,7 +38,7 @@ namespace Galtefen.JSMS.Business.Services.Store
         /// session.
         /// </summary>
         public InvoicePaymentManager(InvoiceManager m, int paymentId)
-            : base(m.appSession,(Session)m.xpoSession,true)
+            : base(m.appSession,m.xpoSession,true)
         {
             _invoiceManager = m;
             if (paymentId == 0)
@@ -59,7 +59,7 @@ namespace Galtefen.JSMS.Business.Services.Store
         /// invoice, or First throws.
         /// </summary>
         public InvoicePaymentManager(InvoiceManager m, Guid paymentGid)
-            : base(m.appSession, (Session)m.xpoSession, true)
+            : base(m.appSession, m.xpoSession, true)
         {
             _invoiceManager = m;
             

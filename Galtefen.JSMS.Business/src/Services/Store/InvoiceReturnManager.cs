@@ -29,7 +29,7 @@ namespace Galtefen.JSMS.Business.Services.Store
         /// If the current invoice already has a customer, that customer's fulfilled sales are
         /// loaded at once.
         /// </summary>
-        public InvoiceReturnManager(InvoiceManager m) : base(m.appSession, (Session)m.xpoSession, false)
+        public InvoiceReturnManager(InvoiceManager m) : base(m.appSession, m.xpoSession, false)
         {
             _invoiceManager = m;
             _returnBin = LocationHelper.getReturnBin(xpoSession);
