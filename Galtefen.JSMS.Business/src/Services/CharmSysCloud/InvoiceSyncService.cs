@@ -38,7 +38,7 @@ public class InvoiceSyncService
     {
         using UnitOfWork uow = _appSession.BeginUnitOfWork();
         
-        var test1 = uow.Query<Invoice>().Where(i => i.state == Invoice.InvoiceState.Fulfilled).Min(i => (DateTime?)i.fulfilledDate);
+        var earliestFulfilledDate = uow.Query<Invoice>().Where(i => i.state == Invoice.InvoiceState.Fulfilled).Min(i => (DateTime?)i.fulfilledDate);
     }
 
     public void ValidateEverything(bool force)
