@@ -203,10 +203,8 @@ namespace Galtefen.JSMS.Business.Services.Store
             if (this.invoice.state == Invoice.InvoiceState.Cancelled) return false;
             // A customer cannot change once store-credit payment lines or store-credit payments
             // exist, because those are tied to the current customer's credit account.
-            List<InvoiceDetail> list = this.invoice.details.Where((InvoiceDetail d) => d.widgetType == InvoiceDetail.WidgetType.StorePayment).ToList<InvoiceDetail>();
-            if (list.Any<InvoiceDetail>()) return false;
-            List<InvoicePayment> list2 = this.invoice.payments.Where((InvoicePayment p) => p.method.HasValue && p.method.Value == InvoicePayment.InvoicePaymentMethodType.storeCredit).ToList<InvoicePayment>();
-            if (list2.Any<InvoicePayment>()) return false;
+            if (this.invoice.details.Where((InvoiceDetail d) => d.widgetType == InvoiceDetail.WidgetType.StorePayment).Any<InvoiceDetail>()) return false;
+            if (this.invoice.payments.Where((InvoicePayment p) => p.method.HasValue && p.method.Value == InvoicePayment.InvoicePaymentMethodType.storeCredit).Any<InvoicePayment>()) return false;
             // The change-customer right overrides the state checks that follow, but not the void,
             // cancel and store-credit checks above.
             if(appSession.secCheck(SecDefs.JSMS_STORE_SALES_CHANGECUSTOMER)) return true;
@@ -228,8 +226,7 @@ namespace Galtefen.JSMS.Business.Services.Store
             }
             // A store-credit payment is only allowed when every line is a store-payment line or
             // there are no lines at all.
-            int num = this.invoice.details.Where((InvoiceDetail id) => id.widgetType != InvoiceDetail.WidgetType.StorePayment).Count<InvoiceDetail>();
-            return num <= 0;
+            return this.invoice.details.Where((InvoiceDetail id) => id.widgetType != InvoiceDetail.WidgetType.StorePayment).Count<InvoiceDetail>() <= 0;
         }
 
         public bool canAddPayment()
