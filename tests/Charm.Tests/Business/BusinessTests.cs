@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Xml;
 using Galtefen.Charm.Objects.Stats;
 using Ninject;
 using DevExpress.Xpo;
@@ -12,6 +13,9 @@ using Galtefen.Charm.Configuration;
 using Galtefen.Charm.Configuration.ConfigDataProviders;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Application;
+using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Contracts;
+using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payware;
+using Galtefen.JSMS.Business.CreditCardProcessing.PayWare;
 using Galtefen.JSMS.Business.Database.MigrationService;
 using Galtefen.JSMS.Business.Infrastructure;
 using Galtefen.JSMS.Business.Model.Admin.Security;
@@ -210,6 +214,27 @@ namespace Charm.Tests.Business
                 Assert.Equal(1, Convert.ToInt32(session.ExecuteScalar("select count(*) from SchemaInfo")));
                 Assert.Equal("201112101730", Convert.ToString(session.ExecuteScalar("select Version from SchemaInfo")));
             }
+        }
+    }
+
+    /// <summary>The Payware requests as they leave the processor, taken by a client that keeps them and answers nothing.</summary>
+    public class PaywareProcessorInterfaceTests
+    {
+        private class RecordingClient : ISimpleXMLTCPClient
+        {
+            public XmlDocument Sent;
+            public string serverAddress { get; set; }
+            public int serverPort { get; set; }
+            public XmlDocument sendData(XmlDocument xml, int delay = 0) { Sent = xml; return null; }
+        }
+
+        [Fact]
+        public void ACardReturnSendsACreditForTheTransactionItRefunds()
+        {
+            var client = new RecordingClient();
+            new PaywareProcessorInterface(new paywareInterfaceConfig(), client).ProcessCreditCardReturn("4711");
+            Assert.Equal("CREDIT", client.Sent.SelectSingleNode("/TRANSACTION/COMMAND").InnerText);
+            Assert.Equal("4711", client.Sent.SelectSingleNode("/TRANSACTION/TROUTD").InnerText);
         }
     }
 }

@@ -287,7 +287,7 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payw
         }
 
         /// <summary>
-        /// This builds the same COMPLETION request as ProcessCreditCardPreAuthorizationCompletion.
+        /// Refunds the earlier transaction with a CREDIT request that names it by its TROUTD.
         /// </summary>
         public PaywareTransactionResult ProcessCreditCardReturn(string Troutd)
         {
@@ -296,7 +296,7 @@ namespace Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payw
                             <USER_ID>{1}</USER_ID>
                             <USER_PW>{2}</USER_PW>
                             <FUNCTION_TYPE>PAYMENT</FUNCTION_TYPE>
-                            <COMMAND>COMPLETION</COMMAND>
+                            <COMMAND>CREDIT</COMMAND>
                             <PAYMENT_TYPE>CREDIT</PAYMENT_TYPE>
                             <TROUTD>{3}</TROUTD>
                             </TRANSACTION>";
