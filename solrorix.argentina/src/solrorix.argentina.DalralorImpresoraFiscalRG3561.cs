@@ -143,64 +143,63 @@ namespace solrorix.argentina
                     resp.RegDF.setNumeroInicial (int.Parse (CommandData.getAnswerTagValue ("NumeroInicial")));
                     resp.RegDF.setNumeroFinal (int.Parse (CommandData.getAnswerTagValue ("NumeroFinal")));
                     resp.RegDF.setCantidadCancelados (int.Parse (CommandData.getAnswerTagValue ("CantidadCancelados")));
-                    // double.Parse uses the current thread culture. The decimal separator in the
-                    // answer has to match that culture for a value such as "121.50" to be read as
-                    // 121.5.
-                    resp.RegDF.setTotal (double.Parse (CommandData.getAnswerTagValue ("Total")));
-                    resp.RegDF.setTotalExento (double.Parse (CommandData.getAnswerTagValue ("TotalExento")));
-                    resp.RegDF.setTotalNoGravado (double.Parse (CommandData.getAnswerTagValue ("TotalNoGravado")));
-                    resp.RegDF.setTotalGravado (double.Parse (CommandData.getAnswerTagValue ("TotalGravado")));
-                    resp.RegDF.setTotalIVA (double.Parse (CommandData.getAnswerTagValue ("TotalIVA")));
-                    resp.RegDF.setTotalTributos (double.Parse (CommandData.getAnswerTagValue ("TotalTributos")));
-                    resp.RegDF.setAlicuotaIVA_1 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_1")));
-                    resp.RegDF.setMontoIVA_1 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_1")));
-                    resp.RegDF.setAlicuotaIVA_2 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_2")));
-                    resp.RegDF.setMontoIVA_2 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_2")));
-                    resp.RegDF.setAlicuotaIVA_3 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_3")));
-                    resp.RegDF.setMontoIVA_3 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_3")));
-                    resp.RegDF.setAlicuotaIVA_4 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_4")));
-                    resp.RegDF.setMontoIVA_4 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_4")));
-                    resp.RegDF.setAlicuotaIVA_5 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_5")));
-                    resp.RegDF.setMontoIVA_5 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_5")));
-                    resp.RegDF.setAlicuotaIVA_6 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_6")));
-                    resp.RegDF.setMontoIVA_6 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_6")));
-                    resp.RegDF.setAlicuotaIVA_7 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_7")));
-                    resp.RegDF.setMontoIVA_7 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_7")));
-                    resp.RegDF.setAlicuotaIVA_8 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_8")));
-                    resp.RegDF.setMontoIVA_8 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_8")));
-                    resp.RegDF.setAlicuotaIVA_9 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_9")));
-                    resp.RegDF.setMontoIVA_9 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_9")));
-                    resp.RegDF.setAlicuotaIVA_10 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_10")));
-                    resp.RegDF.setMontoIVA_10 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_10")));
+                    // The printer answers amounts with a dot, so they are read with the invariant
+                    // culture: "121.50" is 121.5 whatever the thread culture.
+                    resp.RegDF.setTotal (double.Parse (CommandData.getAnswerTagValue ("Total"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setTotalExento (double.Parse (CommandData.getAnswerTagValue ("TotalExento"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setTotalNoGravado (double.Parse (CommandData.getAnswerTagValue ("TotalNoGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setTotalGravado (double.Parse (CommandData.getAnswerTagValue ("TotalGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setTotalIVA (double.Parse (CommandData.getAnswerTagValue ("TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setTotalTributos (double.Parse (CommandData.getAnswerTagValue ("TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_1 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_1"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_1 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_1"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_2 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_2"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_2 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_2"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_3 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_3"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_3 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_3"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_4 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_4"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_4 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_4"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_5 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_5"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_5 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_5"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_6 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_6"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_6 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_6"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_7 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_7"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_7 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_7"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_8 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_8"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_8 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_8"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_9 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_9"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_9 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_9"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_10 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_10"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_10 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_10"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo1 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo1")));
-                    resp.RegDF.setImporteTributo1 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo1")));
+                    resp.RegDF.setImporteTributo1 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo1"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo2 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo2")));
-                    resp.RegDF.setImporteTributo2 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo2")));
+                    resp.RegDF.setImporteTributo2 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo2"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo3 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo3")));
-                    resp.RegDF.setImporteTributo3 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo3")));
+                    resp.RegDF.setImporteTributo3 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo3"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo4 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo4")));
-                    resp.RegDF.setImporteTributo4 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo4")));
+                    resp.RegDF.setImporteTributo4 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo4"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo5 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo5")));
-                    resp.RegDF.setImporteTributo5 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo5")));
+                    resp.RegDF.setImporteTributo5 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo5"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo6 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo6")));
-                    resp.RegDF.setImporteTributo6 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo6")));
+                    resp.RegDF.setImporteTributo6 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo6"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo7 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo7")));
-                    resp.RegDF.setImporteTributo7 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo7")));
+                    resp.RegDF.setImporteTributo7 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo7"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo8 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo8")));
-                    resp.RegDF.setImporteTributo8 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo8")));
+                    resp.RegDF.setImporteTributo8 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo8"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo9 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo9")));
-                    resp.RegDF.setImporteTributo9 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo9")));
+                    resp.RegDF.setImporteTributo9 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo9"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo10 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo10")));
-                    resp.RegDF.setImporteTributo10 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo10")));
+                    resp.RegDF.setImporteTributo10 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo10"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo11 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo11")));
-                    resp.RegDF.setImporteTributo11 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo11")));
+                    resp.RegDF.setImporteTributo11 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo11"), System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else if (resp.getRegistro () == TiposDeRegistroInforme.REGISTRO_DETALLADO_DNFH)
                 {
                     resp.RegDNFH.setCodigoComprobante (fromStringToTiposComprobante (CommandData.getAnswerTagValue ("CodigoComprobante")));
                     resp.RegDNFH.setNumeroInicial (int.Parse (CommandData.getAnswerTagValue ("NumeroInicial")));
                     resp.RegDNFH.setNumeroFinal (int.Parse (CommandData.getAnswerTagValue ("NumeroFinal")));
-                    resp.RegDNFH.setTotal (double.Parse (CommandData.getAnswerTagValue ("Total")));
+                    resp.RegDNFH.setTotal (double.Parse (CommandData.getAnswerTagValue ("Total"), System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else if (resp.getRegistro () == TiposDeRegistroInforme.REGISTRO_DETALLADO_DNFH_NO_ACUM)
                 {
@@ -212,13 +211,13 @@ namespace solrorix.argentina
                 {
                     resp.RegGlobal.setDF_CantidadCancelados (int.Parse (CommandData.getAnswerTagValue ("DF_CantidadCancelados")));
                     resp.RegGlobal.setDF_CantidadEmitidos (int.Parse (CommandData.getAnswerTagValue ("DF_CantidadEmitidos")));
-                    resp.RegGlobal.setDF_Total (double.Parse (CommandData.getAnswerTagValue ("DF_Total")));
-                    resp.RegGlobal.setDF_TotalExento (double.Parse (CommandData.getAnswerTagValue ("DF_TotalExento")));
-                    resp.RegGlobal.setDF_TotalNoGravado (double.Parse (CommandData.getAnswerTagValue ("DF_TotalNoGravado")));
-                    resp.RegGlobal.setDF_TotalGravado (double.Parse (CommandData.getAnswerTagValue ("DF_TotalGravado")));
-                    resp.RegGlobal.setDF_TotalIVA (double.Parse (CommandData.getAnswerTagValue ("DF_TotalIVA")));
-                    resp.RegGlobal.setDF_TotalTributos (double.Parse (CommandData.getAnswerTagValue ("DF_TotalTributos")));
-                    resp.RegGlobal.setDNFH_Total (double.Parse (CommandData.getAnswerTagValue ("DNFH_Total")));
+                    resp.RegGlobal.setDF_Total (double.Parse (CommandData.getAnswerTagValue ("DF_Total"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDF_TotalExento (double.Parse (CommandData.getAnswerTagValue ("DF_TotalExento"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDF_TotalNoGravado (double.Parse (CommandData.getAnswerTagValue ("DF_TotalNoGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDF_TotalGravado (double.Parse (CommandData.getAnswerTagValue ("DF_TotalGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDF_TotalIVA (double.Parse (CommandData.getAnswerTagValue ("DF_TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDF_TotalTributos (double.Parse (CommandData.getAnswerTagValue ("DF_TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDNFH_Total (double.Parse (CommandData.getAnswerTagValue ("DNFH_Total"), System.Globalization.CultureInfo.InvariantCulture));
                 }
             }
             catch (DalralorException e)
@@ -257,61 +256,61 @@ namespace solrorix.argentina
                     resp.RegDF.setNumeroInicial (int.Parse (CommandData.getAnswerTagValue ("NumeroInicial")));
                     resp.RegDF.setNumeroFinal (int.Parse (CommandData.getAnswerTagValue ("NumeroFinal")));
                     resp.RegDF.setCantidadCancelados (int.Parse (CommandData.getAnswerTagValue ("CantidadCancelados")));
-                    resp.RegDF.setTotal (double.Parse (CommandData.getAnswerTagValue ("Total")));
-                    resp.RegDF.setTotalExento (double.Parse (CommandData.getAnswerTagValue ("TotalExento")));
-                    resp.RegDF.setTotalNoGravado (double.Parse (CommandData.getAnswerTagValue ("TotalNoGravado")));
-                    resp.RegDF.setTotalGravado (double.Parse (CommandData.getAnswerTagValue ("TotalGravado")));
-                    resp.RegDF.setTotalIVA (double.Parse (CommandData.getAnswerTagValue ("TotalIVA")));
-                    resp.RegDF.setTotalTributos (double.Parse (CommandData.getAnswerTagValue ("TotalTributos")));
-                    resp.RegDF.setAlicuotaIVA_1 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_1")));
-                    resp.RegDF.setMontoIVA_1 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_1")));
-                    resp.RegDF.setAlicuotaIVA_2 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_2")));
-                    resp.RegDF.setMontoIVA_2 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_2")));
-                    resp.RegDF.setAlicuotaIVA_3 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_3")));
-                    resp.RegDF.setMontoIVA_3 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_3")));
-                    resp.RegDF.setAlicuotaIVA_4 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_4")));
-                    resp.RegDF.setMontoIVA_4 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_4")));
-                    resp.RegDF.setAlicuotaIVA_5 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_5")));
-                    resp.RegDF.setMontoIVA_5 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_5")));
-                    resp.RegDF.setAlicuotaIVA_6 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_6")));
-                    resp.RegDF.setMontoIVA_6 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_6")));
-                    resp.RegDF.setAlicuotaIVA_7 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_7")));
-                    resp.RegDF.setMontoIVA_7 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_7")));
-                    resp.RegDF.setAlicuotaIVA_8 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_8")));
-                    resp.RegDF.setMontoIVA_8 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_8")));
-                    resp.RegDF.setAlicuotaIVA_9 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_9")));
-                    resp.RegDF.setMontoIVA_9 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_9")));
-                    resp.RegDF.setAlicuotaIVA_10 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_10")));
-                    resp.RegDF.setMontoIVA_10 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_10")));
+                    resp.RegDF.setTotal (double.Parse (CommandData.getAnswerTagValue ("Total"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setTotalExento (double.Parse (CommandData.getAnswerTagValue ("TotalExento"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setTotalNoGravado (double.Parse (CommandData.getAnswerTagValue ("TotalNoGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setTotalGravado (double.Parse (CommandData.getAnswerTagValue ("TotalGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setTotalIVA (double.Parse (CommandData.getAnswerTagValue ("TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setTotalTributos (double.Parse (CommandData.getAnswerTagValue ("TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_1 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_1"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_1 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_1"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_2 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_2"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_2 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_2"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_3 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_3"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_3 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_3"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_4 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_4"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_4 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_4"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_5 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_5"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_5 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_5"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_6 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_6"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_6 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_6"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_7 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_7"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_7 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_7"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_8 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_8"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_8 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_8"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_9 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_9"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_9 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_9"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setAlicuotaIVA_10 (double.Parse (CommandData.getAnswerTagValue ("AlicuotaIVA_10"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegDF.setMontoIVA_10 (double.Parse (CommandData.getAnswerTagValue ("MontoIVA_10"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo1 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo1")));
-                    resp.RegDF.setImporteTributo1 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo1")));
+                    resp.RegDF.setImporteTributo1 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo1"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo2 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo2")));
-                    resp.RegDF.setImporteTributo2 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo2")));
+                    resp.RegDF.setImporteTributo2 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo2"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo3 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo3")));
-                    resp.RegDF.setImporteTributo3 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo3")));
+                    resp.RegDF.setImporteTributo3 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo3"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo4 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo4")));
-                    resp.RegDF.setImporteTributo4 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo4")));
+                    resp.RegDF.setImporteTributo4 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo4"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo5 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo5")));
-                    resp.RegDF.setImporteTributo5 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo5")));
+                    resp.RegDF.setImporteTributo5 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo5"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo6 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo6")));
-                    resp.RegDF.setImporteTributo6 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo6")));
+                    resp.RegDF.setImporteTributo6 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo6"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo7 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo7")));
-                    resp.RegDF.setImporteTributo7 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo7")));
+                    resp.RegDF.setImporteTributo7 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo7"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo8 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo8")));
-                    resp.RegDF.setImporteTributo8 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo8")));
+                    resp.RegDF.setImporteTributo8 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo8"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo9 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo9")));
-                    resp.RegDF.setImporteTributo9 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo9")));
+                    resp.RegDF.setImporteTributo9 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo9"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo10 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo10")));
-                    resp.RegDF.setImporteTributo10 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo10")));
+                    resp.RegDF.setImporteTributo10 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo10"), System.Globalization.CultureInfo.InvariantCulture));
                     resp.RegDF.setCodigoTributo11 (fromStringToTiposTributos (CommandData.getAnswerTagValue ("CodigoTributo11")));
-                    resp.RegDF.setImporteTributo11 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo11")));
+                    resp.RegDF.setImporteTributo11 (double.Parse (CommandData.getAnswerTagValue ("ImporteTributo11"), System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else if (resp.getRegistro () == TiposDeRegistroInforme.REGISTRO_DETALLADO_DNFH)
                 {
                     resp.RegDNFH.setCodigoComprobante (fromStringToTiposComprobante (CommandData.getAnswerTagValue ("CodigoComprobante")));
                     resp.RegDNFH.setNumeroInicial (int.Parse (CommandData.getAnswerTagValue ("NumeroInicial")));
                     resp.RegDNFH.setNumeroFinal (int.Parse (CommandData.getAnswerTagValue ("NumeroFinal")));
-                    resp.RegDNFH.setTotal (double.Parse (CommandData.getAnswerTagValue ("Total")));
+                    resp.RegDNFH.setTotal (double.Parse (CommandData.getAnswerTagValue ("Total"), System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else if (resp.getRegistro () == TiposDeRegistroInforme.REGISTRO_DETALLADO_DNFH_NO_ACUM)
                 {
@@ -323,13 +322,13 @@ namespace solrorix.argentina
                 {
                     resp.RegGlobal.setDF_CantidadCancelados (int.Parse (CommandData.getAnswerTagValue ("DF_CantidadCancelados")));
                     resp.RegGlobal.setDF_CantidadEmitidos (int.Parse (CommandData.getAnswerTagValue ("DF_CantidadEmitidos")));
-                    resp.RegGlobal.setDF_Total (double.Parse (CommandData.getAnswerTagValue ("DF_Total")));
-                    resp.RegGlobal.setDF_TotalExento (double.Parse (CommandData.getAnswerTagValue ("DF_TotalExento")));
-                    resp.RegGlobal.setDF_TotalNoGravado (double.Parse (CommandData.getAnswerTagValue ("DF_TotalNoGravado")));
-                    resp.RegGlobal.setDF_TotalGravado (double.Parse (CommandData.getAnswerTagValue ("DF_TotalGravado")));
-                    resp.RegGlobal.setDF_TotalIVA (double.Parse (CommandData.getAnswerTagValue ("DF_TotalIVA")));
-                    resp.RegGlobal.setDF_TotalTributos (double.Parse (CommandData.getAnswerTagValue ("DF_TotalTributos")));
-                    resp.RegGlobal.setDNFH_Total (double.Parse (CommandData.getAnswerTagValue ("DNFH_Total")));
+                    resp.RegGlobal.setDF_Total (double.Parse (CommandData.getAnswerTagValue ("DF_Total"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDF_TotalExento (double.Parse (CommandData.getAnswerTagValue ("DF_TotalExento"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDF_TotalNoGravado (double.Parse (CommandData.getAnswerTagValue ("DF_TotalNoGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDF_TotalGravado (double.Parse (CommandData.getAnswerTagValue ("DF_TotalGravado"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDF_TotalIVA (double.Parse (CommandData.getAnswerTagValue ("DF_TotalIVA"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDF_TotalTributos (double.Parse (CommandData.getAnswerTagValue ("DF_TotalTributos"), System.Globalization.CultureInfo.InvariantCulture));
+                    resp.RegGlobal.setDNFH_Total (double.Parse (CommandData.getAnswerTagValue ("DNFH_Total"), System.Globalization.CultureInfo.InvariantCulture));
                 }
             }
             catch (DalralorException e)

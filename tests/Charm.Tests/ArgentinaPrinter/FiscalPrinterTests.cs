@@ -115,6 +115,25 @@ namespace Charm.Tests.ArgentinaPrinter
         }
 
         [Fact]
+        public void Working_memory_totals_are_read_the_same_under_a_comma_decimal_culture()
+        {
+            PrintTicket(out _);
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("es-AR");
+            try
+            {
+                // the printer answers the IVA of the ticket as "86.78"
+                var totals = printer.ConsultarAcumuladosMemoriaDeTrabajo();
+                Assert.Equal(P.TiposDeRegistroInforme.REGISTRO_DETALLADO_DF, totals.getRegistro());
+                Assert.Equal(500 - 500 / 1.21, totals.RegDF.getTotalIVA(), 2);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void Command_out_of_order_ends_in_DalralorException()
         {
             var e = Assert.Throws<DalralorException>(() => Item("SIN DOCUMENTO", 1, 10));
