@@ -517,7 +517,7 @@ public partial class Alrevan
     }
 
     /// <summary>
-    /// Chilean check digit by modulo 11. Exactly eight digits are read right to left with weights 2
+    /// Chilean check digit by modulo 11. All the number's digits are read right to left with weights 2
     /// to 7 repeating. For 12345678: 8*2+7*3+6*4+5*5+4*6+3*7+2*2+1*3 = 138, 138 mod 11 = 6, and
     /// 11-6 gives 5, so the result is "12345678-5".
     /// </summary>
@@ -529,7 +529,7 @@ public partial class Alrevan
         int num3 = 0;
         try
         {
-            int num4 = 8;
+            int num4 = ElNumero.Length;
             while (num4 >= 1)
             {
                 // A position that is not a digit makes the conversion throw, and the method then

@@ -47,21 +47,21 @@ namespace Charm.Tests.GarneTix
             Directory.Delete(root, true);
         }
 
-        private void WriteCaf(string tipo) => WriteCaf(root, key, tipo);
+        private void WriteCaf(string tipo, string rut = Rut) => WriteCaf(root, key, tipo, rut);
 
-        /// <summary>A folio file of the issuer 76123456-0 for folios 1 to 50 of the type, signed with the key.</summary>
-        internal static void WriteCaf(string root, RSACryptoServiceProvider key, string tipo)
+        /// <summary>A folio file of the issuer (76123456-0 unless given) for folios 1 to 50 of the type, signed with the key.</summary>
+        internal static void WriteCaf(string root, RSACryptoServiceProvider key, string tipo, string rut = Rut)
         {
             RSAParameters p = key.ExportParameters(true);
             string pem = "-----BEGIN RSA PRIVATE KEY-----\n"
                 + Convert.ToBase64String(Der(0x30, Concat(DerInt(new byte[] { 0 }), DerInt(p.Modulus), DerInt(p.Exponent), DerInt(p.D),
                     DerInt(p.P), DerInt(p.Q), DerInt(p.DP), DerInt(p.DQ), DerInt(p.InverseQ))), Base64FormattingOptions.InsertLineBreaks)
                 + "\n-----END RSA PRIVATE KEY-----";
-            string da = "<DA><RE>" + Rut + "</RE><RS>COMERCIAL DE PRUEBA SPA</RS><TD>" + tipo + "</TD><RNG><D>1</D><H>50</H></RNG>"
+            string da = "<DA><RE>" + rut + "</RE><RS>COMERCIAL DE PRUEBA SPA</RS><TD>" + tipo + "</TD><RNG><D>1</D><H>50</H></RNG>"
                 + "<FA>" + DateTime.Now.ToString("yyyy-MM-dd") + "</FA><RSAPK><M>" + Convert.ToBase64String(p.Modulus) + "</M><E>"
                 + Convert.ToBase64String(p.Exponent) + "</E></RSAPK><IDK>300</IDK></DA>";
             string frma = Convert.ToBase64String(key.SignData(Encoding.GetEncoding("ISO-8859-1").GetBytes(da), "SHA1"));
-            File.WriteAllText(Path.Combine(root, "pv", "caf", "FoliosSII76123456" + tipo + "1" + DateTime.Now.ToString("yyyyMMddHHmm") + ".xml"),
+            File.WriteAllText(Path.Combine(root, "pv", "caf", "FoliosSII" + rut.Split('-')[0] + tipo + "1" + DateTime.Now.ToString("yyyyMMddHHmm") + ".xml"),
                 "<?xml version=\"1.0\"?>\n<AUTORIZACION>\n<CAF version=\"1.0\">\n" + da + "\n<FRMA algoritmo=\"SHA1withRSA\">" + frma
                 + "</FRMA>\n</CAF>\n<RSASK>" + pem + "</RSASK>\n</AUTORIZACION>\n", Encoding.GetEncoding("ISO-8859-1"));
         }
@@ -156,6 +156,18 @@ namespace Charm.Tests.GarneTix
             Assert.Equal("1", reply.SelectSingleNode("/ProcesaXML/Codigo").InnerText);
             Assert.Equal("RUT Emisor inválido", reply.SelectSingleNode("/ProcesaXML/Glosa").InnerText);
             Assert.Empty(Directory.GetFiles(Path.Combine(root, "pdf")));
+        }
+
+        [Fact]
+        public void StampsTheDocumentOfAnIssuerWithASevenDigitRut()
+        {
+            // 7654321: 1*2+2*3+3*4+4*5+5*6+6*7+7*2 = 126, 126 mod 11 = 5, and 11-5 gives 6.
+            WriteCaf("33", "7654321-6");
+
+            XmlDocument reply = Reply(new Alrevan(root).procesaXML("7654321-6", "33", Dte("33", 5, "7654321-6")));
+
+            Assert.Equal("0", reply.SelectSingleNode("/ProcesaXML/Codigo").InnerText);
+            Assert.EndsWith("dte-7654321-6-33-5.pdf", reply.SelectSingleNode("/ProcesaXML/PDF").InnerText);
         }
 
         [Fact]
