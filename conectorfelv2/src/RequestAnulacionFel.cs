@@ -261,6 +261,7 @@ namespace conectorfelv2
             "}";
             
             ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(TrustCertificate);
+            ServicePointManager.SecurityProtocol = RequestCertificacionFel.Tls12;
 
             WebRequest request = WebRequest.Create(RequestCertificacionFel.UrlFirma);
             

@@ -806,6 +806,7 @@ namespace conectorfelv2
             "}";
             ServicePointManager.ServerCertificateValidationCallback = new
                     System.Net.Security.RemoteCertificateValidationCallback(TrustCertificate);
+            ServicePointManager.SecurityProtocol = Tls12;
             WebRequest request =
                     WebRequest.Create(UrlFirma);
             request.Method = "POST";
