@@ -93,13 +93,21 @@ namespace Galtefen.Charm.Configuration
         {
             _logger.Info("Detected change in config file");
             // Change events raised while Save is writing are ignored so a save does not trigger
-            // its own reload.
+            // its own reload. A file that cannot be read or parsed yet (still open or half
+            // written) is logged and the current config kept.
             if (_isUpdating)
             {
                 _logger.Info("I'm updating, so i'm ignoring this");
                 return;
             }
-            this.Reload();
+            try
+            {
+                this.Reload();
+            }
+            catch (Exception ex)
+            {
+                _logger.Warn(ex, "Exception when reloading changed configuration");
+            }
         }
 
         private JsonSerializerSettings GetSerializerSettings()

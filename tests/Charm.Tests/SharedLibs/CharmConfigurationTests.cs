@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using Galtefen.Charm.Configuration;
 using Galtefen.Charm.Configuration.Config;
 using Galtefen.Charm.Configuration.ConfigDataProviders;
@@ -86,6 +87,33 @@ namespace Charm.Tests.SharedLibs
             Assert.True(service.Config.ComputerGuid.HasValue);
             Assert.Equal(service.Config.ComputerGuid.ToString(), service.Query("computerGuid"));
             Assert.Equal(service.Config.ComputerGuid, OpenService().Config.ComputerGuid);
+        }
+
+        [Fact]
+        public void HalfWrittenConfigFileKeepsThePreviousConfig()
+        {
+            var computerGuid = Guid.NewGuid();
+            File.WriteAllText(_provider.FilePath, "{ \"apiKey\": \"key-1\", \"computerGuid\": \"" + computerGuid + "\" }");
+            var service = OpenService();
+
+            // The service watches the machine's charm.config; here its change handler watches this folder's,
+            // and a second handler records that the service's one returned.
+            var handled = new ManualResetEventSlim();
+            using (var watcher = new FileSystemWatcher(_folder, "charm.config") { NotifyFilter = NotifyFilters.LastWrite })
+            {
+                var changed = typeof(CharmConfigurationService).GetMethod("Watcher_Changed", BindingFlags.NonPublic | BindingFlags.Instance);
+                watcher.Changed += (FileSystemEventHandler)Delegate.CreateDelegate(typeof(FileSystemEventHandler), service, changed);
+                watcher.Changed += (sender, e) => handled.Set();
+                watcher.EnableRaisingEvents = true;
+
+                // The file is left half written, as by an editor still saving it.
+                using (var file = new FileStream(_provider.FilePath, FileMode.Open))
+                    file.SetLength(file.Length / 2);
+
+                Assert.True(handled.Wait(TimeSpan.FromSeconds(10)));
+            }
+            Assert.Equal("key-1", service.Config.ApiKey);
+            Assert.Equal(computerGuid, service.Config.ComputerGuid);
         }
 
         [Fact]
