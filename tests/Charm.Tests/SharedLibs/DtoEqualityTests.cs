@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Galtefen.Charm.Objects.DTO.Customer;
+using Galtefen.Charm.Objects.DTO.Promotions;
 using Xunit;
 
 namespace Charm.Tests.SharedLibs
@@ -13,6 +14,12 @@ namespace Charm.Tests.SharedLibs
             foreach (var number in phoneNumbers)
                 phones.Add(new StoreCustomerPhoneNumberDto { MasterId = number.Length, Number = number });
             return new StoreCustomerDto { MasterId = 7, Gid = new Guid("2b1f0c3e-41a6-4f53-9d7e-0c2f5a8e9b10"), FirstName = "Ana", LastName = lastName, PhoneNumbers = phones };
+        }
+
+        private static ProductFilterCriteriaDto VendorCriteria(string vendor)
+        {
+            var filter = new ProductFilterDefinitionDto { VendorFilter = new StringFilterDefinitionDto { FilterString = vendor } };
+            return new ProductFilterCriteriaDto { IncludeFilters = new List<ProductFilterDefinitionDto> { filter } };
         }
 
         [Fact]
@@ -34,6 +41,13 @@ namespace Charm.Tests.SharedLibs
         public void ListsHoldingTheSameItemsRepeatedDifferentlyDiffer()
         {
             Assert.True(Customer("Ruiz", "555-1", "555-1", "555-22") != Customer("Ruiz", "555-1", "555-22", "555-22"));
+        }
+
+        [Fact]
+        public void EqualFilterCriteriaInSeparateListsHashAlike()
+        {
+            Assert.True(VendorCriteria("ACME").Equals(VendorCriteria("ACME")));
+            Assert.Contains(VendorCriteria("ACME"), new HashSet<ProductFilterCriteriaDto> { VendorCriteria("ACME") });
         }
     }
 }

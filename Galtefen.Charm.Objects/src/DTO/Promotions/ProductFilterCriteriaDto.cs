@@ -52,12 +52,12 @@ namespace Galtefen.Charm.Objects.DTO.Promotions
 
         public override int GetHashCode()
         {
-            // This hashes the list references rather than their items, so equal criteria with
-            // different list instances can hash differently.
+            // This hashes the list counts, not the references, so criteria that Equals finds equal
+            // hash alike even with different list instances.
             return new {
                 AllMustMatch,
-                IncludeFilters,
-                ExcludeFilters,
+                IncludeFilters = IncludeFilters?.Count,
+                ExcludeFilters = ExcludeFilters?.Count,
             }.GetHashCode();
         }
 
