@@ -18,7 +18,7 @@ namespace Galtefen.Charm.Objects.Specs.Store.Inventory
         Guid CreatedBy { get; }
         DateTime CreatedTime { get; }
         Guid ModifiedBy { get; }
-        Guid ModifiedTime { get; }
+        DateTime ModifiedTime { get; }
 
         string Comments { get; }
     }
