@@ -1,9 +1,14 @@
 using System;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Charm.Tests.Business;
 using DevExpress.Xpo;
 using Galtefen.Charm.Objects.DTO.Inventory;
 using Galtefen.Charm.Objects.Specs.Store.Inventory;
+using Galtefen.JSMS.Application.Inventory.BookDesigner;
+using Galtefen.JSMS.Application.Inventory.BookDesigner.ViewModel;
 using Galtefen.JSMS.Application.Inventory.ReceiveOrder;
 using Galtefen.JSMS.Application.Inventory.StoreTransfer;
 using Galtefen.JSMS.Business;
@@ -144,6 +149,30 @@ namespace Charm.Tests.Inventory
                 Assert.Equal(new[] { 4, 5 }, new[] { copiedSheet.Rows, copiedSheet.Cols });
                 Assert.Equal(new[] { 1, 2, 2, 3 }, new[] { tile.RowNumber, tile.ColNumber, tile.Height, tile.Width });
                 Assert.Equal(product, tile.ProductGid);
+            }
+        }
+
+        [Fact]
+        public void ATileDraggedOneCellUpAndLeftKeepsItsSize()
+        {
+            // a 4 x 4 sheet of 100-pixel cells in the book designer, with a 2 x 2 tile at (1, 1)
+            using (var form = new Form { ClientSize = new Size(400, 400) })
+            {
+                var panel = new SheetViewPanel { Dock = DockStyle.Fill };
+                form.Controls.Add(panel);
+                var sheet = new SheetVm(new BookVm()) { Rows = 4, Cols = 4 };
+                var tile = new SheetItemVm(sheet) { Coordinates = new Rectangle(1, 1, 2, 2) };
+                sheet.SheetItems.Add(tile);
+                panel.SheetVm = sheet;
+                form.Show();
+
+                // dropped on the empty cell (0, 0), so its new place overlaps its old one only
+                var drop = panel.PointToScreen(new Point(50, 50));
+                var args = new DragEventArgs(new DataObject($"sheetItem:{tile.Id}"), 0, drop.X, drop.Y,
+                    DragDropEffects.Move, DragDropEffects.Move);
+                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { args });
+                Assert.Equal(new Rectangle(0, 0, 2, 2), tile.Coordinates);
+                form.Close();
             }
         }
 

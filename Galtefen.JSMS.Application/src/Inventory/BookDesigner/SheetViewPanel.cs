@@ -338,9 +338,9 @@ namespace Galtefen.JSMS.Application.Inventory.BookDesigner
                         new Rectangle(sheetPoint.X, sheetPoint.Y, siFromData.Width, siFromData.Height);
 
                     // If the full-size item would overlap another item, it is shrunk to a single
-                    // cell. The overlap check also counts the dragged item at its old place, so a
-                    // large item moved onto itself ends up as one cell.
-                    if (SheetVm.SheetItems.Any(si => si.Coordinates.IntersectsWith(newCoordinates)) ||
+                    // cell. The dragged item is skipped, so it does not collide with its own old
+                    // place.
+                    if (SheetVm.SheetItems.Any(si => si != siFromData && si.Coordinates.IntersectsWith(newCoordinates)) ||
                         newCoordinates.Right > _sheetVm.Size.Width || newCoordinates.Bottom > _sheetVm.Size.Height)
                     {
                         newCoordinates.Width = 1;
