@@ -1,8 +1,12 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using Charm.Tests.Business;
+using DevExpress.XtraEditors;
 using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail;
 using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Business.Services.Framework.Services.Security;
+using Galtefen.JSMS.Business.Services.Store;
 using Xunit;
 
 namespace Charm.Tests.Desktop.Sales
@@ -10,9 +14,20 @@ namespace Charm.Tests.Desktop.Sales
     /// <summary>
     /// The sale line detail's discount type list, as its InitializeComponent reads it from the view's resources:
     /// each entry's value is the DiscountType the view compares and stores (Backout Tax opens the back-out dialog).
+    /// And the view's form2obj, as its Update button runs it, on a line of the business test database.
     /// </summary>
+    [Collection("Business")]
     public class LineDetailDiscountTypeTests
     {
+        private readonly BusinessFixture _fixture;
+
+        public LineDetailDiscountTypeTests(BusinessFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        private AppSession Session => _fixture.AppState.systemSession;
+
         [Fact]
         public void TheDiscountTypeListOffersEachDiscountTypeUnderItsValue()
         {
@@ -21,6 +36,34 @@ namespace Charm.Tests.Desktop.Sales
                 .Select(key => (int)resources.GetObject("imageComboBoxEdit1.Properties." + key));
             Assert.Equal(Enum.GetValues(typeof(InvoiceDetail.DiscountType)).Cast<int>(), values);
             Assert.Equal("Backout Tax", resources.GetString("imageComboBoxEdit1.Properties.Items9"));
+        }
+
+        [Fact]
+        public void ALineWithNoLocationOnAnOrderReadyForPickupTakesTheLocationChosen()
+        {
+            // the view's discount editors recalculate the line's totals, which read the tax rate
+            Session.settings.system.setSetting("system.tax.percent", "0.10");
+            int locationId, productId;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var location = new ProductLocation(uow) { description = "Pickup shelf" };
+                var product = new Product(uow) { styleNumber = "PICKUP-HAT", title = "Hat", price = 15m, cost = 5m, Taxable = false };
+                uow.CommitChanges();
+                locationId = location.id;
+                productId = product.id;
+            }
+
+            var im = new InvoiceManager(Session);
+            im.createNew();
+            var line = im.invoice.AddSale(im.getProdById(productId));
+            line.location = null;
+            im.invoice.state = Invoice.InvoiceState.ReadyForPickup;
+            using (var view = new InvoiceLineItemDetailView { was = Session, manager = im.getInvoiceDetailManager(line) })
+            {
+                ((LookUpEdit)view.Controls.Find("lkLocation", true).Single()).EditValue = locationId;
+                view.form2obj();
+            }
+            Assert.Equal(locationId, line.location.id);
         }
     }
 }

@@ -194,7 +194,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
             _idm.invoiceDetail.qty = Convert.ToInt32(Math.Truncate(seQTY.Value));
             // This compares against the old location, so it must run before the location is
             // replaced below.
-            if (_idm.invoiceDetail.Invoice.state == Invoice.InvoiceState.ReadyForPickup && _idm.invoiceDetail.location.id != Convert.ToInt32(lkLocation.EditValue))
+            if (_idm.invoiceDetail.Invoice.state == Invoice.InvoiceState.ReadyForPickup && _idm.invoiceDetail.location?.id != Convert.ToInt32(lkLocation.EditValue))
             {
                 _idm.updateLocationForProductLog(Convert.ToInt32(lkLocation.EditValue), _idm.invoiceDetail.product.id);
             }
