@@ -1,6 +1,9 @@
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Charm.Tests.Business;
+using DevExpress.XtraEditors;
+using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail;
 using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.Payments;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.DataAccess.Repositories;
@@ -19,6 +22,7 @@ namespace Charm.Tests.Desktop.Payments
     /// The payments wizard's cash job through its steps' view models, as PaymentWizard joins them
     /// (the wizard itself is a form): the type step writes amount and type onto the validator's
     /// request, the cash step the cash received and change, and the processing service posts it.
+    /// And the receipt's print or e-mail form that the sale offers once it is paid.
     /// </summary>
     [Collection("Business")]
     public class PaymentWizardTests
@@ -192,6 +196,47 @@ namespace Charm.Tests.Desktop.Payments
                 Assert.Equal(saleLocation, feeLine.location);
                 Assert.True(feeLine.validate());
             }
+        }
+
+        /// <summary>
+        /// E-mail clicked on the receipt form of a sale with no customer, so with no address typed: the form
+        /// says why nothing was sent.
+        /// </summary>
+        [Fact]
+        public void EMailingAReceiptToNoAddressSaysItCouldNotBeSent()
+        {
+            Session.settings.system.setSetting("system.receipt.email.from", "receipts@store.test");
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                if (!uow.Query<ReceiptReportTemplate>().Any(t => t.receiptType == ReceiptReportType.StoreReceipt))
+                {
+                    var layout = new ReportTemplate(uow) { name = "Store receipt", report = new byte[0] };
+                    new ReceiptReportTemplate(uow) { rpt = layout, receiptType = ReceiptReportType.StoreReceipt };
+                    uow.CommitChanges();
+                }
+            }
+            var invoiceId = NewSale();
+            string shown = null;
+            using (var uow = Session.BeginUnitOfWork())
+            using (var form = new ReceiptPrintEmail(Session, new InvoiceTransaction(uow) { invoice = uow.GetObjectByKey<Invoice>(invoiceId) }))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // the message box is modal, so the timer closes it from inside its loop
+                timer.Tick += (sender, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
+                    if (box == null)
+                        return;
+                    shown = box.Text;
+                    box.Close();
+                };
+                form.Show();
+                timer.Start();
+                ((SimpleButton)form.Controls.Find("sbEmailReceipt", true).Single()).PerformClick();
+                timer.Stop();
+                form.Close();
+            }
+            Assert.Equal("Cannot Send Email", shown);
         }
     }
 }

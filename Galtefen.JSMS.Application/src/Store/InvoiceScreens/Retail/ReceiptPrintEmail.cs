@@ -28,23 +28,29 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail {
         }
 
         private void sbEmailReceipt_Click(object sender, EventArgs e)	{
-            System.Net.Mail.Attachment attachment;
-            attachment = new System.Net.Mail.Attachment(new ReportManager(_was).getReportAsPdfMemoryStream(_trans.invoice), "ExampleStoreInvoice.pdf", "application/pdf");
+            try {
+                System.Net.Mail.Attachment attachment;
+                attachment = new System.Net.Mail.Attachment(new ReportManager(_was).getReportAsPdfMemoryStream(_trans.invoice), "ExampleStoreInvoice.pdf", "application/pdf");
 
-            System.Net.Mail.MailMessage email = new System.Net.Mail.MailMessage();
-            email.Attachments.Add(attachment);
-            // The configured sender must also be a valid address, or MailAddress throws a
-            // FormatException.
-            email.From = new System.Net.Mail.MailAddress(_was.settings.system["system.receipt.email.from"]);
-            // MailAddress throws a FormatException when the typed text is empty or malformed,
-            // before anything is sent.
-            email.To.Add(new System.Net.Mail.MailAddress(txtEMail.Text));
-            email.Subject = _was.settings.system["system.receipt.email.subject"];
-            email.Body = _was.settings.system["system.receipt.email.text"];
+                System.Net.Mail.MailMessage email = new System.Net.Mail.MailMessage();
+                email.Attachments.Add(attachment);
+                // The configured sender must also be a valid address, or MailAddress throws a
+                // FormatException.
+                email.From = new System.Net.Mail.MailAddress(_was.settings.system["system.receipt.email.from"]);
+                // MailAddress throws when the typed text is empty or malformed, before anything
+                // is sent.
+                email.To.Add(new System.Net.Mail.MailAddress(txtEMail.Text));
+                email.Subject = _was.settings.system["system.receipt.email.subject"];
+                email.Body = _was.settings.system["system.receipt.email.text"];
 
-            // Send blocks the form until the SMTP server answers, and SMTP errors surface from
-            // this handler.
-            EmailHelperObsolete.getSmtpClient(_was.settings).Send(email);
+                // Send blocks the form until the SMTP server answers.
+                EmailHelperObsolete.getSmtpClient(_was.settings).Send(email);
+            }
+            catch (Exception err) {
+                // A bad address or a refusing SMTP server is shown, and the form stays open to try
+                // again.
+                XtraMessageBox.Show("Email could not be sent, please check the email address." + Environment.NewLine + err.Message, "Cannot Send Email");
+            }
         }
 
 
