@@ -262,9 +262,9 @@ namespace Galtefen.JSMS.Application.Inventory.StoreTransfer
                             // Rebuilds per-line display values from the posted adjustment.
                             // Each line takes the next unused adjustment line for its product, in
                             // order, so a product listed twice is not counted twice.
-                            var matched = remainingDetails.Where(p => p.Product == det.product).Take(1).ToList();
-                            remainingDetails.RemoveAll(matched.Contains);
-                            det.QtyAdjusted = matched.Sum(p => p.QtyOnHandAdjustment);
+                            var matched = remainingDetails.FirstOrDefault(p => p.Product == det.product);
+                            remainingDetails.Remove(matched);
+                            det.QtyAdjusted = matched?.QtyOnHandAdjustment ?? 0;
                             // ActuallyReceived adds the adjustment back onto qtyreceived. With 10
                             // ordered and 8 received, submit stored qtyreceived as 10 and adjusted
                             // -2, so this shows 8 again.
