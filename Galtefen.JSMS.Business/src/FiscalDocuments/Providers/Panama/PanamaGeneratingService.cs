@@ -464,7 +464,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Panama
             var nroDF = comprobante.rFE.gDGen.dNroDF;
             if (response.codigo_mf_numero != "0")
             {
-                nroDF = ReadNroDF(Convert.FromBase64String(response.xml)) ?? nroDF;
+                nroDF = ReadNroDF(charmFactura.Xml) ?? nroDF;
             }
             invoice.FiscalDocumentNumber = nroDF;
             invoice.FiscalDocumentNumberConcatenated = response.QR;
