@@ -297,12 +297,11 @@ namespace Galtefen.JSMS.Data
         public City getOrCreateCityByName(string cityname)
         {
             // A city created here is new in this session and is not saved by this method. The
-            // lookup matches on name, so both name and description are set on the new object.
+            // lookup matches on name, which description sets on the new object.
             City city = this.GetCityByName(cityname);
             if (city == null)
             {
                 city = new City(this._session);
-                city.name = cityname;
                 city.description = cityname;
             }
             return city;
