@@ -47,6 +47,47 @@ namespace Charm.Tests.FiscalDocuments
             numbering.Prefix = prefix;
         }
 
+        /// <summary>Ultra Genesis's test account, a new folder for its documents (returned) and the A- numbering.</summary>
+        private string UltraGenesisSettings()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-cfdi-" + Guid.NewGuid().ToString("N")) + "/";
+            System.IO.Directory.CreateDirectory(folder);
+            var s = Settings.system;
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisAmbiente, "pruebas");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisUsuario, User);
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisContrasena, Password);
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRazon, "Tienda SA de CV");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRFC, "TIE010101AB1");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRegimen, "601");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisCP, "06600");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRutaComprobantes, folder);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                InvoiceNumbering(uow, "A-");
+                uow.CommitChanges();
+            }
+            return folder;
+        }
+
+        /// <summary>JDM's issuer, a folder for its files (returned) and the B001- numbering of the boleta class B.</summary>
+        private string PeruJdmSettings()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-jdm-" + Guid.NewGuid().ToString("N")) + "/";
+            var s = Settings.system;
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMRUCEmisor, "20100066603");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMSucEmisor, "0001");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT, "2");
+            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMDirFile, folder);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var boleta = uow.Query<InvoiceClass>().FirstOrDefault(c => c.Code == "B") ?? new InvoiceClass(uow) { Code = "B", Name = "Boleta" };
+                if (!uow.Query<InvoiceNumber>().Any(n => n.InvoiceClass == boleta))
+                    new InvoiceNumber(uow) { InvoiceClass = boleta, UseNumbering = true, Prefix = "B001-", NextNumberToUse = 1, MaxNumber = 99999999 };
+                uow.CommitChanges();
+            }
+            return folder;
+        }
+
         private void CostaRicaGtiSettings(string url, string password)
         {
             var s = Settings.system;
@@ -325,23 +366,8 @@ namespace Charm.Tests.FiscalDocuments
             using (WindowsTimeZones())
             {
                 GenesisTestAddress("http://127.0.0.1:" + genesis.Port + "/genesis/");
-                var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-cfdi-" + Guid.NewGuid().ToString("N")) + "/";
-                System.IO.Directory.CreateDirectory(folder);
-                var s = Settings.system;
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "UltraGenesisFiscalDocumentGeneratingService");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisAmbiente, "pruebas");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisUsuario, User);
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisContrasena, Password);
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRazon, "Tienda SA de CV");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRFC, "TIE010101AB1");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRegimen, "601");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisCP, "06600");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRutaComprobantes, folder);
-                using (var uow = Session.BeginUnitOfWork())
-                {
-                    InvoiceNumbering(uow, "A-");
-                    uow.CommitChanges();
-                }
+                Settings.system.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "UltraGenesisFiscalDocumentGeneratingService");
+                var folder = UltraGenesisSettings();
                 var sale = PaidSale("T", 100m, "XAXX010101000");
                 CompleteSale(sale, "PG", "");
 
@@ -363,20 +389,8 @@ namespace Charm.Tests.FiscalDocuments
         [Fact]
         public void PeruJdmWritesTheBoletaFileAndStoresItsNumberFromTheInvoiceNumber()
         {
-            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-jdm-" + Guid.NewGuid().ToString("N")) + "/";
-            var s = Settings.system;
-            s.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "PeruFiscalDocumentGeneratingService");
-            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMRUCEmisor, "20100066603");
-            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMSucEmisor, "0001");
-            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT, "2");
-            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMDirFile, folder);
-            using (var uow = Session.BeginUnitOfWork())
-            {
-                var boleta = uow.Query<InvoiceClass>().FirstOrDefault(c => c.Code == "B") ?? new InvoiceClass(uow) { Code = "B", Name = "Boleta" };
-                if (!uow.Query<InvoiceNumber>().Any(n => n.InvoiceClass == boleta))
-                    new InvoiceNumber(uow) { InvoiceClass = boleta, UseNumbering = true, Prefix = "B001-", NextNumberToUse = 1, MaxNumber = 99999999 };
-                uow.CommitChanges();
-            }
+            Settings.system.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "PeruFiscalDocumentGeneratingService");
+            var folder = PeruJdmSettings();
             var sale = PaidSale("B", 100m, "45678912");
             CompleteSale(sale, "1", "");
 
@@ -395,19 +409,7 @@ namespace Charm.Tests.FiscalDocuments
         [Fact]
         public void PeruJdmMallJobWritesTheBoletaPastADocumentItCannotWrite()
         {
-            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-jdm-" + Guid.NewGuid().ToString("N")) + "/";
-            var s = Settings.system;
-            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMRUCEmisor, "20100066603");
-            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMSucEmisor, "0001");
-            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMVersionTXT, "2");
-            s.setSetting(SettingKeys.skSystemFiscalInterfacePeruJDMDirFile, folder);
-            using (var uow = Session.BeginUnitOfWork())
-            {
-                var boleta = uow.Query<InvoiceClass>().FirstOrDefault(c => c.Code == "B") ?? new InvoiceClass(uow) { Code = "B", Name = "Boleta" };
-                if (!uow.Query<InvoiceNumber>().Any(n => n.InvoiceClass == boleta))
-                    new InvoiceNumber(uow) { InvoiceClass = boleta, UseNumbering = true, Prefix = "B001-", NextNumberToUse = 1, MaxNumber = 99999999 };
-                uow.CommitChanges();
-            }
+            PeruJdmSettings();
             // first a sale of a class JDM has no document type for, then a boleta
             var other = PaidSale("T", 50m);
             var sale = PaidSale("B", 100m, "45678912");

@@ -93,20 +93,9 @@ namespace Charm.Tests.FiscalDocuments
             using (var genesis = FiscalServices())
             {
                 GenesisTestAddress("http://127.0.0.1:" + genesis.Port + "/genesis/");
-                var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "charm-cfdi-" + Guid.NewGuid().ToString("N")) + "/";
-                System.IO.Directory.CreateDirectory(folder);
-                var s = Settings.system;
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisAmbiente, "pruebas");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisUsuario, User);
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisContrasena, Password);
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRazon, "Tienda SA de CV");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRFC, "TIE010101AB1");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRegimen, "601");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisCP, "06600");
-                s.setSetting(SettingKeys.skSystemFiscalInterfaceMexicoUltraGenesisRutaComprobantes, folder);
+                UltraGenesisSettings();
                 using (var uow = Session.BeginUnitOfWork())
                 {
-                    InvoiceNumbering(uow, "A-");
                     if (!uow.Query<InvoiceClass>().Any(c => c.Code == "A16"))
                         new InvoiceClass(uow) { Code = "A16", Name = "Apartado", TaxTable = new TaxTable(uow) { Description = "IVA 16", rate = 0.16m, Active = true } };
                     uow.CommitChanges();
