@@ -1,5 +1,6 @@
 using Galtefen.JSMS.Business.Services.ChangeNotification;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,10 +18,14 @@ using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Contract
 using Galtefen.JSMS.Business.CreditCardProcessing.CardProcessorManagers.Payware;
 using Galtefen.JSMS.Business.CreditCardProcessing.PayWare;
 using Galtefen.JSMS.Business.Database.MigrationService;
+using Galtefen.JSMS.Business.DataAccess.Repositories;
+using Galtefen.JSMS.Business.DataAccess.Repositories.Reporting.Financial;
 using Galtefen.JSMS.Business.Infrastructure;
 using Galtefen.JSMS.Business.Model.Admin.Security;
+using Galtefen.JSMS.Business.Reports.EndOfDay;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
+using Galtefen.JSMS.Business.Services.Localization;
 using Xunit;
 
 namespace Charm.Tests.Business
@@ -214,6 +219,32 @@ namespace Charm.Tests.Business
                 Assert.Equal(1, Convert.ToInt32(session.ExecuteScalar("select count(*) from SchemaInfo")));
                 Assert.Equal("201112101730", Convert.ToString(session.ExecuteScalar("select Version from SchemaInfo")));
             }
+        }
+    }
+
+    /// <summary>The payment summary (end of day) built from the breakdown rows its procedure returns, one per method, description, card type and currency.</summary>
+    [Collection("Business")]
+    public class PaymentSummaryReportControllerTests
+    {
+        private class Breakdown : IFinancialDataReportRepository
+        {
+            public PaymentBreakdownByMethodModel[] Rows;
+            public IEnumerable<PaymentBreakdownByMethodModel> GetPaymentBreakdownByMethod(DateTime startDate, DateTime endDate) => Rows;
+        }
+
+        [Fact]
+        public void AnOtherPaymentTakenInTwoCurrenciesIsOneRowInTheOverallBreakdown()
+        {
+            var rows = new[]
+            {
+                new PaymentBreakdownByMethodModel { Method = 6, Description = "Voucher", Amount = 30m, Cnt = 1 },
+                new PaymentBreakdownByMethodModel { Method = 6, Description = "Voucher", ForeignCurrencyCode = "EUR", Amount = 20m, ForeignCurrencyAmount = 18m, Cnt = 1 },
+            };
+            var controller = new PaymentSummaryReportController(null, ServiceLocator.Resolve<ISystemSettingsManager>(), new Breakdown { Rows = rows },
+                ServiceLocator.Resolve<ICurrencyExchangeRatesRepository>(), new CharmCultureInfo { CurrencyCode = "USD" });
+
+            var other = controller.GenerateModel(DateTime.Today, DateTime.Today).PaymentBreakdownByMethod.Where(r => r.MethodName == "Other: Voucher");
+            Assert.Equal(50m, other.Single().Total);
         }
     }
 

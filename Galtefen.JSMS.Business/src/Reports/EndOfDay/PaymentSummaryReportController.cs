@@ -135,7 +135,7 @@ namespace Galtefen.JSMS.Business.Reports.EndOfDay
             // Method 6 rows get ids 601, 602 and so on in description order. For descriptions "A"
             // and "B" this gives 601 "Other: A" and 602 "Other: B". Each row's count and total
             // cover every method 6 record with that description.
-            foreach (var det in breakdown.Where(pb => pb.Method == 6).OrderBy(o => o.Description))
+            foreach (var det in breakdown.Where(pb => pb.Method == 6).GroupBy(pb => pb.Description).Select(g => g.First()).OrderBy(o => o.Description))
             {
                 c++;
 
