@@ -20,6 +20,7 @@ using Galtefen.JSMS.Business.CreditCardProcessing.PayWare;
 using Galtefen.JSMS.Business.Database.MigrationService;
 using Galtefen.JSMS.Business.DataAccess.Repositories;
 using Galtefen.JSMS.Business.DataAccess.Repositories.Reporting.Financial;
+using Galtefen.JSMS.Business.Helpers.Framework;
 using Galtefen.JSMS.Business.Infrastructure;
 using Galtefen.JSMS.Business.Model.Admin.Security;
 using Galtefen.JSMS.Business.Reports.EndOfDay;
@@ -245,6 +246,18 @@ namespace Charm.Tests.Business
 
             var other = controller.GenerateModel(DateTime.Today, DateTime.Today).PaymentBreakdownByMethod.Where(r => r.MethodName == "Other: Voucher");
             Assert.Equal(50m, other.Single().Total);
+        }
+    }
+
+    /// <summary>The report date ranges a lookup offers, keyed by number.</summary>
+    public class DateRangeHelperTests
+    {
+        [Fact]
+        public void TheDateRangeChoicesListThisYearBesideThePayPeriods()
+        {
+            var choices = DateRangeHelper.DateRangeSelectionTypes;
+            Assert.Equal("This Year", choices[(int)DateRangeHelper.DateRangeSelectionType.thisYear]);
+            Assert.Equal("This pay period", choices[5]);
         }
     }
 

@@ -147,8 +147,8 @@ namespace Galtefen.JSMS.Business.Helpers.Framework
       yesterday = 2,
       thisWeek = 3,
       lastWeek = 4,
-      thisYear = 5,
-      lastYear = 6,
+      thisYear = 11,
+      lastYear = 12,
       thisMonth = 7,
       lastMonth = 8
     }
