@@ -28,11 +28,11 @@ namespace Galtefen.JSMS.Business
             _grp = _data.getGroupById(id);
         }
 
-        public GroupDetail(AppSession s, User p)
+        public GroupDetail(AppSession s, Group p)
         {
             _appSession = s;
             xpoSession = new Session(s.dataLayer);
-            // The group key is taken from the user's id.
+            // The group is fetched again by key, in this instance's session.
             _grp = xpoSession.GetObjectByKey<Group>(p.id);
             _data = new GroupData(xpoSession);
         }
