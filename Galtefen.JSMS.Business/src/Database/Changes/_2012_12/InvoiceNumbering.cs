@@ -21,9 +21,10 @@ CREATE TABLE INVOICENUMBERING(
 
 ");
             // The update both increments the counter and reads prefix, suffix and padding in one
-            // locked statement, so two invoices cannot take the same number. RIGHT pads or cuts to
-            // LEADINGZERO digits: with 4, number 7 gives 0007. Without a settings row, the number
-            // is a source letter plus yyyymmdd plus a six-digit id, for example S20240105000042.
+            // locked statement, so two invoices cannot take the same number. RIGHT pads to
+            // LEADINGZERO digits and cuts none: with 4, number 7 gives 0007 and 12345 stays
+            // 12345. Without a settings row, the number is a source letter plus yyyymmdd plus a
+            // six-digit id, for example S20240105000042.
             this.Database.ExecuteNonQuery(@"
 
 CREATE PROC spSetInvoiceNumber(
@@ -49,7 +50,7 @@ CREATE PROC spSetInvoiceNumber(
 					@SUFFIX = SUFFIX = SUFFIX,
 					@LEADINGZERO = LEADINGZERO = LEADINGZERO
 					
-			SET @INUM = @PREFIX + RIGHT(REPLICATE('0' ,@LEADINGZERO) + CAST(@NEXTNUMBER AS NVARCHAR(100)), @LEADINGZERO)  + @SUFFIX
+			SET @INUM = @PREFIX + RIGHT(REPLICATE('0' ,@LEADINGZERO) + CAST(@NEXTNUMBER AS NVARCHAR(100)), CASE WHEN LEN(@NEXTNUMBER) > @LEADINGZERO THEN LEN(@NEXTNUMBER) ELSE @LEADINGZERO END)  + @SUFFIX
 			 
 		END	
 		ELSE
