@@ -17,6 +17,7 @@ namespace Galtefen.JSMS.Business.Database.StoredProcedures
         /// 3 days over a 5-day range gives 30 / 5 = 6. Turn is cost divided by average cost, and 0
         /// when average cost is not positive. Margin is 0 when sales are 0 or less. Only buckets
         /// present in both temp tables are returned, because of the inner join.
+        /// A bucket's share of sales or units is 0 when the period's total is 0.
         /// </summary>
         private string createScript = @"
 
@@ -56,8 +57,8 @@ group by pcv.productClassificationOptionId
 insert into #TEMP(pcoId, optName, cost, sales, pctSales, units, pctUNits, margin)
 
 SELECT pco_id, isnull((select value from productCLassificationOption where id = pco_id),'Unknown') as optname,cost,
- sales, CAST ( sales /SUM(sales) OVER() as DECIMAL(10,2)) pctSales,
- units, CAST( units * 1.0 / SUM(units) OVER() as DECIMAL(10,2))  pctUnits, 
+ sales, CAST ( isnull(sales /NULLIF(SUM(sales) OVER(),0),0) as DECIMAL(10,2)) pctSales,
+ units, CAST( isnull(units * 1.0 / NULLIF(SUM(units) OVER(),0),0) as DECIMAL(10,2))  pctUnits, 
   case when sales > 0 then (sales-cost)/sales else 0 end as margin
 from  SALES
 order by iif(pco_id is null,999,0), optName;
