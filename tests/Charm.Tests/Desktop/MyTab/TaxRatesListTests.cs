@@ -1,6 +1,12 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Charm.Tests.Business;
 using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Galtefen.JSMS.Application.Main.Management.TaxRates;
 using Galtefen.JSMS.Business.Model.Store;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Xunit;
@@ -48,6 +54,54 @@ namespace Charm.Tests.Desktop.MyTab
                 list.Reload();
                 Assert.Equal(0.15m, list.Cast<TaxTable>().Single(r => r.id == id).rate);
             }
+        }
+
+        [Fact]
+        public void ARateChangedElsewhereThenDeletedFromTheListSaysWhyAndStays()
+        {
+            int id;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var rate = new TaxTable(uow) { Description = "LIST-OLD", rate = 0.05m, Active = true };
+                uow.CommitChanges();
+                id = rate.id;
+            }
+
+            var shown = new List<string>();
+            using (var form = new Form())
+            using (var list = new TaxRatesGridView(Session) { Dock = DockStyle.Fill })
+            using (var timer = new Timer { Interval = 100 })
+            {
+                form.Controls.Add(list);
+                form.Show();
+                var view = (GridView)((GridControl)list.Controls.Find("gcTaxRates", true).Single()).MainView;
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(h => ((TaxTable)view.GetRow(h)).id == id);
+
+                // another station changes the rate while the list shows it
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    uow.GetObjectByKey<TaxTable>(id).rate = 0.06m;
+                    uow.CommitChanges();
+                }
+
+                // the message boxes are modal, so the timer answers Yes (or OK) from inside their loop
+                timer.Tick += (sender, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
+                    if (box == null)
+                        return;
+                    shown.Add(box.Text);
+                    box.DialogResult = DialogResult.Yes;
+                };
+                timer.Start();
+                ((SimpleButton)list.Controls.Find("sbDeleteTax", true).Single()).PerformClick();
+                timer.Stop();
+                form.Close();
+            }
+
+            Assert.Equal(new[] { "Delete Rate", "Unexpected Error" }, shown);
+            using (var uow = Session.BeginUnitOfWork())
+                Assert.NotNull(uow.GetObjectByKey<TaxTable>(id));
         }
     }
 }

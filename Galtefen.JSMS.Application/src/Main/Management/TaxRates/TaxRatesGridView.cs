@@ -107,9 +107,22 @@ namespace Galtefen.JSMS.Application.Main.Management.TaxRates
                 if (DevExpress.XtraEditors.XtraMessageBox.Show(String.Format("Delete Rate {0} ({1:p2})", rate.Description, rate.rate), "Delete Rate", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
                     rate.Delete();
-                    // Deletion is committed right away, with no validation handling here. A failed
-                    // commit throws straight out of the click handler.
-                    _uow.CommitChanges();
+                    try
+                    {
+                        _uow.CommitChanges();
+                    }
+                    catch (ValidationFailedException vex)
+                    {
+                        ValidationExceptionView.show(vex);
+                        _uow.ReloadChangedObjects();
+                        return;
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message, "Unexpected Error");
+                        _uow.ReloadChangedObjects();
+                        return;
+                    }
                     // Reload so the grid stops showing the deleted object.
                     xpcTaxRates.Reload();
                 }
