@@ -17,6 +17,7 @@ namespace Galtefen.JSMS.Application.Framework.AppSecurity
         public SecurityGroupsControl()
         {
             InitializeComponent();
+            this.gvSecurityGroups.FocusedRowChanged += this.gvSecurityGroups_FocusedRowChanged;
             // session is still unset at this point, so nothing is bound here. The host must call
             // initControls with a session before Add, Delete or double-click are used.
             initControls(session);
@@ -42,7 +43,7 @@ namespace Galtefen.JSMS.Application.Framework.AppSecurity
 
         private void checkDeleteVisibility()
         {
-            if (this.gvSecurityGroups.FocusedRowHandle > 0)
+            if (this.gvSecurityGroups.FocusedRowHandle >= 0)
             {
                 this.sbDelete.Enabled = true;
             }
