@@ -475,9 +475,9 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
         {
             var pAmount = 0.00M;
             // The amount cannot be more than the customer's store-credit balance. Negative amounts
-            // and zero pass this check. An unparsable entry shows a message and leaves the popup
-            // closed. EditValue must not be null, because ToString is called on it.
-            if (decimal.TryParse(txtPaymentAmount.EditValue.ToString(), out pAmount))
+            // and zero pass this check. An unparsable or empty entry shows a message and leaves the
+            // popup closed.
+            if (decimal.TryParse(txtPaymentAmount.EditValue?.ToString(), out pAmount))
             {
                 if (pAmount > _mgr.invoice.customer.CreditBalance)
                 {
