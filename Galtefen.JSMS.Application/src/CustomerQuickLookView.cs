@@ -108,6 +108,10 @@ namespace Galtefen.JSMS.Application
             {
                 txtFullName.Text = "";
                 txtPrimaryAddress.Text = "";
+                txtCellPhone.Text = "";
+                txtHomePhone.Text = "";
+                txtWorkPhone.Text = "";
+                txtEMail.Text = "";
             }
         }
 

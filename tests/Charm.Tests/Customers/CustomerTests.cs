@@ -99,6 +99,21 @@ namespace Charm.Tests.Customers
         }
 
         [Fact]
+        public void TheQuickLookShowsNoEMailOnceTheSelectionIsNoLongerACustomer()
+        {
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            using (var view = new Galtefen.JSMS.Application.CustomerQuickLookView())
+            {
+                var email = view.Controls.Find("txtEMail", true).Single();
+                view.selectionChanged(new Customer(uow) { firstName = "Inés", lastName = "Vega", email = "ines@shop.test" });
+                Assert.NotEqual("", email.Text);
+
+                view.selectionChanged(null);
+                Assert.Equal("", email.Text);
+            }
+        }
+
+        [Fact]
         public void AnAddressWithoutAStateKeepsItsCityApartFromItsZipCode()
         {
             using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
