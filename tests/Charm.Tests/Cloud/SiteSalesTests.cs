@@ -83,6 +83,36 @@ namespace Charm.Tests.Cloud
         }
 
         [Fact]
+        public void AnOrderWithNoCustomerIsLoggedOnTheJobAndTheCursorMovesPastIt()
+        {
+            using (var cloud = new CloudStandIn())
+            {
+                var tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+                int sequence;
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var location = new ProductLocation(uow) { description = "Web " + tag, isSellable = true };
+                    var shipping = new Product(uow) { styleNumber = "SHIP-" + tag, title = "Shipping", Taxable = false, productType = ProductType.Equipment };
+                    uow.CommitChanges();
+                    var settings = new SettingsCoordinator(Session).system;
+                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiUrl, cloud.Server.BaseUrl);
+                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiKey, CloudStandIn.ApiKey);
+                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiInventoryLocationId, location.id.ToString());
+                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteShippingProductId, shipping.id.ToString());
+                    sequence = CharmSysCloudExtSiteApiStatus.GetRecord(uow).Result.LastSalesDownloadSequence + 1;
+                }
+                cloud.Write("siteorders.json", new[] { new { Gid = Guid.NewGuid(), Sequence = sequence, SiteOrderNumber = "W-" + tag, OrderType = 1, Total = 10m } });
+
+                var download = ServiceLocator.Resolve<CharmSysCloudExtSiteSalesDownloadService>().RunDownloadSalesJob();
+                Assert.True(download.Wait(TimeSpan.FromSeconds(60)), "the sales download did not end");
+
+                Assert.Contains(download.Result.Details, d => d.Message.Contains("Order has no customer"));
+                using (var uow = Session.BeginUnitOfWork())
+                    Assert.Equal(sequence, CharmSysCloudExtSiteApiStatus.GetRecord(uow).Result.LastSalesDownloadSequence);
+            }
+        }
+
+        [Fact]
         public void ASavedJobRunKeepsItsResultAndEndTimeOnceCompleted()
         {
             int jobId;

@@ -266,9 +266,9 @@
 
                           // An invoice that already has a fiscal document is never rebuilt. Only
                           // the fiscal document or the receipt is pushed again to the store when
-                          // the store lacks it. Exceptions from here are caught by the outer
-                          // handler only in the sense that the finally still runs. They escape
-                          // ProcessSale, because this block sits outside the inner try.
+                          // the store lacks it. This block sits outside the inner try, so an
+                          // exception from here is recorded on the job by the outer handler and
+                          // the store's order status is left as it is.
                           if (i.FiscalDocumentGenerated)
                           {
                               job.Info("Fiscal doc already generated so order will not be re-imported.");
@@ -1166,6 +1166,11 @@
 
                           retVal = false;
                       }
+                  }
+                  catch (Exception ex)
+                  {
+                      job.Error("Unexpected Exception " + ex.Message);
+                      retVal = false;
                   }
                   finally
                   {
