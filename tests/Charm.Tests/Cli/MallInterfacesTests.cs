@@ -50,6 +50,31 @@ namespace Charm.Tests.Cli
             Assert.Contains("Renci.SshNet", result.Output);
         }
 
+        /// <summary>On a store in a comma-decimal culture a sale's row keeps the header's columns.</summary>
+        [Fact]
+        public void ClutchWritesATransactionRowWithTheHeadersColumnsOnACommaDecimalStore()
+        {
+            using (var uow = _charmc.Open())
+            {
+                Settings(uow, SettingKeys.skSystemInternationalStoreId, "UY-TIENDA1", SettingKeys.skLanguage, "es-UY");
+                new ClutchInterfaceSettings(uow) { Enabled = true, RunFrequencyDays = 1, SftpSite = "127.0.0.1", SftpUser = "clutch", SftpPassword = "clave" };
+                var sale = new Invoice(uow) { invoiceNumber = "C-1", invoiceType = Invoice.InvoiceType.Sale, state = Invoice.InvoiceState.Fulfilled, fulfilledDate = DateTime.Now.AddHours(-1), total = 10.5m };
+                uow.CommitChanges();
+                uow.Query<InvoicePayment>().Any();
+                uow.ExecuteNonQuery("INSERT INTO InvoicePayment (gid, InvoiceId, amount, posted, method) VALUES (@p0, @p1, @p2, 1, 1)",
+                    new[] { "p0", "p1", "p2" }, new object[] { Guid.NewGuid().ToString(), sale.id, sale.total });
+            }
+            var folder = Path.Combine(_charmc.WorkFolder, "C:", "charm", "interfaces", "clutch");
+            Directory.CreateDirectory(folder);
+
+            var result = _charmc.Run(null, "clutch");
+
+            var lines = File.ReadAllLines(Directory.GetFiles(folder, "transaction-*").Single());
+            Assert.True(lines.Length == 2, result.ToString());
+            Assert.Equal(lines[0].Split(',').Length, lines[1].Split(',').Length);
+            Assert.EndsWith(",0.00,UY,,,,,Cash;10.50,", lines[1]);
+        }
+
         /// <summary>A supplier whose name holds a slash still gets its BIG sales and inventory files.</summary>
         [Fact]
         public void BigWritesTheFilesOfASupplierWhoseNameHoldsASlash()

@@ -341,8 +341,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
                     var orderItems = this.GetInvoiceItems(invoice);
                     var discountTotal = invoice.GetTotalDiscount().ToString("F2", CultureInfo.InvariantCulture);
                     var taxTotal = (invoice.tax + invoice.SecondaryTaxTotal).ToString("F2", CultureInfo.InvariantCulture);
-                    // Uses the current culture, unlike the other amounts.
-                    var shippingTotal = decimal.Zero.ToString("F2");
+                    var shippingTotal = decimal.Zero.ToString("F2", CultureInfo.InvariantCulture);
                     // The country is taken as the first two characters of the store id; the length
                     // check above makes this substring safe.
                     var country = _storeInternationalId.Substring(0,2);
@@ -433,7 +432,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
                                  select grouped;
 
             var methodAmounts = from ip in paymentStrings
-                                select ip.Key + ";" + ip.Sum(p => p.amount).ToString("F2");
+                                select ip.Key + ";" + ip.Sum(p => p.amount).ToString("F2", CultureInfo.InvariantCulture);
 
             var results = from s in methodAmounts
                           orderby s
