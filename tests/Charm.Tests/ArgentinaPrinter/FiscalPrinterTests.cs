@@ -153,5 +153,20 @@ namespace Charm.Tests.ArgentinaPrinter
             Assert.Contains("Cantidad: Valor fuera de rango (ImprimirItem)", e.getMessage());
             Assert.True(printer.ObtenerUltimoEstadoFiscal().getErrorParametro());
         }
+
+        [Fact]
+        public void ArPrinter_connects_again_on_the_next_call_after_a_failed_connect()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int closed = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var ar = new Galtefen.Charm.PrinterInterface.Argentina.ArPrinter { IpAddress = "127.0.0.1", Port = closed };
+            Assert.Throws<DalralorException>(() => ar.GetStatus());
+
+            ar.Port = server.Port;
+
+            Assert.Equal("0", ar.GetStatus()["cantidadEmitidos"]);
+        }
     }
 }

@@ -16,24 +16,25 @@ namespace Galtefen.Charm.PrinterInterface.Argentina
 
         public void Connect()
         {
-            // Connect runs once per instance; later calls return at once, even if the earlier
-            // connection has since dropped.
+            // The handle is kept only once a connect succeeds; later calls then return at once,
+            // even if that connection has since dropped.
             if (_p is not null)
                 return;
 
-            _p = new solrorix.argentina.DalralorImpresoraFiscalRG3561();
+            var p = new solrorix.argentina.DalralorImpresoraFiscalRG3561();
             if (Port is not null)
-                _p.conectar(IpAddress, Port.Value);
+                p.conectar(IpAddress, Port.Value);
             else
-                _p.conectar(IpAddress);
+                p.conectar(IpAddress);
 
             // Timeouts are in milliseconds: 20 s for the device to answer, 35 s for socket read
             // and write.
-            _p.establecerTiempoDeEspera(20000);
-            _p.establecerTiempoDeEsperaLecturaEscritura(35000);
-            _p.archivoRegistro(@"C:\charm\logs\arprint.log");
+            p.establecerTiempoDeEspera(20000);
+            p.establecerTiempoDeEsperaLecturaEscritura(35000);
+            p.archivoRegistro(@"C:\charm\logs\arprint.log");
             // Version query makes a command round-trip to the printer right after connecting.
-            _p.ConsultarVersion();
+            p.ConsultarVersion();
+            _p = p;
         }
 
         public Dictionary<string, string> GetStatus()
