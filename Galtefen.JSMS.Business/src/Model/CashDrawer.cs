@@ -43,12 +43,12 @@ namespace Galtefen.JSMS.Business.Model
 
         public void DisableBeep()
         {
-            SendCommand("enablebuzz");
+            SendCommand("killbuzz");
         }
 
         public void EnableBeep()
         {
-            SendCommand("killbuzz");
+            SendCommand("enablebuzz");
         }
     }
 }

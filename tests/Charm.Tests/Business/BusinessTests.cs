@@ -123,6 +123,25 @@ namespace Charm.Tests.Business
         }
 
         [Fact]
+        public void ACashDrawerAskedToDisableItsBeepSendsKillbuzz()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 30998);
+            listener.Start();
+            try
+            {
+                using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+                    new Galtefen.JSMS.Business.Model.CashDrawer(uow) { Ip = "127.0.0.1" }.DisableBeep();
+                using (var client = listener.AcceptTcpClient())
+                using (var reader = new StreamReader(client.GetStream()))
+                    Assert.Equal("killbuzz", reader.ReadLine());
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
         public void AUserLogsInWithItsPasswordAndIsRefusedWithAnother()
         {
             using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
