@@ -73,11 +73,14 @@ namespace Galtefen.JSMS.Business.ExportImport.Model
         public string largeImageMD5 { get; set; }
 
         /// <summary>
-        /// Public fields, not properties, so XmlSerializer writes them too; they are filled only
+        /// Left out of the XML (XmlSerializer cannot take the abstract Image); they are filled only
         /// during MapToProduct from the byte arrays.
         /// </summary>
+        [XmlIgnore]
         public Image mainImage;
+        [XmlIgnore]
         public Image smallImage;
+        [XmlIgnore]
         public Image largeImage;
         /// <summary>
         /// Header flags decide which optional fields are written; fields left out keep their
