@@ -1,5 +1,7 @@
 using System.Linq;
+using Galtefen.JSMS.Business.Interfaces.DTO.v11;
 using Galtefen.JSMS.Business.Model;
+using Galtefen.JSMS.Services;
 using Charm.Tests.Business;
 using Xunit;
 
@@ -121,6 +123,28 @@ namespace Charm.Tests.Customers
                 var address = new CustomerAddress(uow) { city = new City(uow) { name = "Miami" }, zipCode = "33101" };
                 Assert.Equal("Miami 33101", address.CityStateZip);
             }
+        }
+
+        [Fact]
+        public void ACustomerUpdatedFromItsDtoTakesTheAddressTypeOfItsAddress()
+        {
+            int typeId;
+            using (var uow = _fixture.AppState.systemSession.BeginUnitOfWork())
+            {
+                var type = new AddressType(uow) { description = "Billing" };
+                uow.CommitChanges();
+                typeId = type.id;
+            }
+            var dto = new CustomerDTO { firstName = "Olga", lastName = "Rey", email = "olga.rey@example.com" };
+            dto.addresses.Add(new CustomerAddressDTO { addressType = typeId, address1 = "Calle 1", cityName = "Lima", international = true });
+
+            // as CustomerImport does for a customer it does not have yet
+            var manager = new CustomerManager(_fixture.AppState.systemSession);
+            manager.createNew();
+            manager.updateCustomerByDTO(dto);
+            manager.commitChangesAndReload();
+
+            Assert.Equal(typeId, Assert.Single(manager.customer.addresses).addressType?.id);
         }
     }
 }

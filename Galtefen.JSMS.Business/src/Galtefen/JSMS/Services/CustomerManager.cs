@@ -868,6 +868,7 @@ namespace Galtefen.JSMS.Services
             address.addressDescription = dto.addressDescription;
 
             AddressType x = this.storage<AddressType>().FirstOrDefault(at => at.id == dto.addressType);
+            address.addressType = x;
             // Only null is rejected here. An empty or blank city name passes and is looked up or
             // created as a city with that name.
             if (dto.cityName == null) ValidationFailedException.throwSingle("UCA0002", "City is required for addresses");
