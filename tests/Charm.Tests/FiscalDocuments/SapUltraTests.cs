@@ -84,6 +84,37 @@ namespace Charm.Tests.FiscalDocuments
         }
 
         /// <summary>
+        /// A layaway fulfilled at noon of the day, paid with a payment the global invoice of an
+        /// earlier day already stamped, with Ultra Genesis pointed at the stand-in.
+        /// </summary>
+        private void LayawayStampedBefore(DateTime day, int genesisPort)
+        {
+            GenesisTestAddress("http://127.0.0.1:" + genesisPort + "/genesis/");
+            UltraGenesisSettings();
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                if (!uow.Query<InvoiceClass>().Any(c => c.Code == "A16"))
+                    new InvoiceClass(uow) { Code = "A16", Name = "Apartado", TaxTable = new TaxTable(uow) { Description = "IVA 16", rate = 0.16m, Active = true } };
+                uow.CommitChanges();
+            }
+            var layaway = PaidSale("A16", 100m);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var invoice = Load(uow, layaway);
+                invoice.invoiceType = Invoice.InvoiceType.Layaway;
+                invoice.fulfilledDate = day.AddHours(12);
+                foreach (var p in invoice.payments)
+                {
+                    p.TenderType.SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.Cash;
+                    p.FiscalIdLayaway = Guid.NewGuid().ToString().ToUpperInvariant();
+                    p.FiscalDocumentNumberLayaway = "A-0";
+                    p.FiscalIdLayawayGenDate = day.AddDays(-7);
+                }
+                uow.CommitChanges();
+            }
+        }
+
+        /// <summary>
         /// The closing screen's global invoice: a layaway fulfilled that day, paid with a payment
         /// the global invoice of its day already stamped, is stamped once on a credit note.
         /// </summary>
@@ -92,35 +123,29 @@ namespace Charm.Tests.FiscalDocuments
         {
             using (var genesis = FiscalServices())
             {
-                GenesisTestAddress("http://127.0.0.1:" + genesis.Port + "/genesis/");
-                UltraGenesisSettings();
-                using (var uow = Session.BeginUnitOfWork())
-                {
-                    if (!uow.Query<InvoiceClass>().Any(c => c.Code == "A16"))
-                        new InvoiceClass(uow) { Code = "A16", Name = "Apartado", TaxTable = new TaxTable(uow) { Description = "IVA 16", rate = 0.16m, Active = true } };
-                    uow.CommitChanges();
-                }
-                var layaway = PaidSale("A16", 100m);
                 // a day of its own, so that the other tests' sales in the shared database are not in its closing
                 var day = new DateTime(2019, 3, 5);
-                using (var uow = Session.BeginUnitOfWork())
-                {
-                    var invoice = Load(uow, layaway);
-                    invoice.invoiceType = Invoice.InvoiceType.Layaway;
-                    invoice.fulfilledDate = day.AddHours(12);
-                    foreach (var p in invoice.payments)
-                    {
-                        p.TenderType.SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.Cash;
-                        p.FiscalIdLayaway = Guid.NewGuid().ToString().ToUpperInvariant();
-                        p.FiscalDocumentNumberLayaway = "A-0";
-                        p.FiscalIdLayawayGenDate = day.AddDays(-7);
-                    }
-                    uow.CommitChanges();
-                }
+                LayawayStampedBefore(day, genesis.Port);
                 var global = new FacturaGlobal(Session);
 
                 Assert.Contains("Factura de Notas de Crédito generada correctamente.", global.RunInterface(day.ToString()));
                 Assert.Contains("No hay Notas de Crédito por procesar.", global.RunInterface(day.ToString()));
+            }
+        }
+
+        /// <summary>Run as a job (Quartz's Execute), the global invoice closes yesterday.</summary>
+        [Fact]
+        public void MexicoGlobalInvoiceJobStampsYesterdaysCreditNote()
+        {
+            using (var genesis = FiscalServices())
+            {
+                var yesterday = DateTime.Today.AddDays(-1);
+                LayawayStampedBefore(yesterday, genesis.Port);
+                var global = new FacturaGlobal(Session);
+
+                global.Execute(null).Wait();
+
+                Assert.Contains("No hay Notas de Crédito por procesar.", global.RunInterface(yesterday.ToString()));
             }
         }
     }

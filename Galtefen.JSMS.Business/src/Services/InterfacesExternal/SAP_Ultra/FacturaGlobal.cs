@@ -1311,9 +1311,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
             try
             {
                 _logger.Info("Job Triggered");
-                // RunInterface is given an empty date, so Convert.ToDateTime("") throws inside
-                // each method's query.
-                RunInterface("");
+                // The scheduled run closes yesterday, the closing day (an empty date does not parse).
+                RunInterface(DateTime.Today.AddDays(-1).ToString());
                 _logger.Info("Job Done");
             }
 
