@@ -257,6 +257,32 @@ namespace Charm.Tests.FiscalDocuments
             }
         }
 
+        [Fact]
+        public void PeruFaceleRetriesAFacturaReturnOnItsReservedNumberAsACreditNote()
+        {
+            using (var facele = FiscalServices())
+            {
+                PeruFaceleSettings(facele.Port);
+                var sale = PaidSale("FC", 100m, "45678912");
+                CompleteSale(sale, "1", "");
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    // a return of another store's factura, whose first attempt already reserved its number
+                    var invoice = Load(uow, sale);
+                    invoice.invoiceType = Invoice.InvoiceType.Return;
+                    invoice.isOtherStoreReturn = true;
+                    invoice.refOtherStoreInvoiceNumber = "F001-5";
+                    invoice.tempFiscalDocumentNumber = "FC017";
+                    uow.CommitChanges();
+                }
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
+                using (var uow = Session.BeginUnitOfWork())
+                    Assert.Equal("FC01-7", Load(uow, sale).FiscalDocumentNumber);
+            }
+        }
+
         private void ColombiaClarisaSettings(int port, string password)
         {
             var s = Settings.system;

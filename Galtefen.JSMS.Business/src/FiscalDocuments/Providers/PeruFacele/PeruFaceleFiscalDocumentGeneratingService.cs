@@ -654,7 +654,6 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
                             break;
                         case "06":
                             invoice.tempFiscalDocumentNumber = _numberingService.GetNextInvoiceNumber("NCF");
-                            tipoDoc = "07";
                             break;
                         case "07":
                             invoice.tempFiscalDocumentNumber = _numberingService.GetNextInvoiceNumber("NCB");
@@ -662,6 +661,11 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
                     }
 
                     uow.CommitChanges();
+                }
+                // FC returns take their number from NCF but go out as credit notes, retries too.
+                if (tipoDoc == "06")
+                {
+                    tipoDoc = "07";
                 }
 
 
