@@ -637,12 +637,12 @@ namespace GarneTix
                         Y_Descuento -= lineasItem * 8;
                     }
                 }
-                // The shipping block is printed only for type 52 with transfer indicator 8 or 9.
-                // Because of the short-circuit, the indicator is converted only when the type is
-                // 52. Positions are fixed at x 145, starting at y 354 and stepping down 7 points,
+                // The shipping block is printed only for type 52 with transfer indicator 8 or 9;
+                // an indicator missing from the guide (or left unread) is empty and prints none.
+                // Positions are fixed at x 145, starting at y 354 and stepping down 7 points,
                 // except 6 for the last row. The weight and package lines use the "DECIMAL"
                 // format; the rest use "LETRA".
-                if ((Operators.CompareString(TipoDTE, "52", false) == 0) && ((Conversions.ToDouble(indicadorTraslado.Trim()) == 8.0) || (Conversions.ToDouble(indicadorTraslado.Trim()) == 9.0)))
+                if ((Operators.CompareString(TipoDTE, "52", false) == 0) && ((Operators.CompareString(indicadorTraslado.Trim(), "8", false) == 0) || (Operators.CompareString(indicadorTraslado.Trim(), "9", false) == 0)))
                 {
                     SetFont(ref directContent, ReturnFont("FUENTE_DETALLE"));
                     directContent.ShowTextAligned(Alineacion("IZQUIERDA"), FormatText("Cliente: " + numCliente, "LETRA"), 145f, 354f, 0f);

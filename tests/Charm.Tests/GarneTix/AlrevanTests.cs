@@ -127,6 +127,17 @@ namespace Charm.Tests.GarneTix
         }
 
         [Fact]
+        public void WritesThePdfOfADispatchGuideWithoutATransferIndicator()
+        {
+            WriteCaf("52");
+
+            XmlDocument reply = Reply(new Alrevan(root).procesaXML(Rut, "52", Dte("52", 5)));
+
+            Assert.Equal("0", reply.SelectSingleNode("/ProcesaXML/Codigo").InnerText);
+            Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(reply.SelectSingleNode("/ProcesaXML/PDF").InnerText), 0, 4));
+        }
+
+        [Fact]
         public void CedibleCopyIsWrittenWhenTheArticleHasAWordWiderThanItsLine()
         {
             WriteCaf("33");
