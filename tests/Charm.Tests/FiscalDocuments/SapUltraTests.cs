@@ -148,5 +148,61 @@ namespace Charm.Tests.FiscalDocuments
                 Assert.Contains("No hay Notas de Crédito por procesar.", global.RunInterface(yesterday.ToString()));
             }
         }
+
+        /// <summary>
+        /// A sale of yesterday that SAP takes (an article number, a seller), with the SAP interface
+        /// on and pointed at the stand-in.
+        /// </summary>
+        private Guid YesterdaysSapSale(int sapPort)
+        {
+            SapAddress("Galtefen_JSMS_Business_Ventas_SI_VENTA_CREACION_OSService",
+                "http://127.0.0.1:" + sapPort + "/sap/ventas?senderService=CHARM_PRO&interface=SI_VENTA_CREACION_OS");
+            var s = Settings.system;
+            s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraEnabled, "true");
+            s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraAmbiente, "SAPUFP");
+            s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPOSpro, "T001");
+            s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraUserpro, User);
+            s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraPasspro, Password);
+            var sale = PaidSale("T", 100m);
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var invoice = Load(uow, sale);
+                invoice.fulfilledDate = DateTime.Today.AddDays(-1).AddHours(12);
+                invoice.soldBy = uow.Query<Galtefen.JSMS.Business.Model.Admin.Security.User>().First(u => u.UserName == "admin");
+                foreach (var d in invoice.details)
+                    d.product.ExternalItemNumber = "58800";
+                uow.CommitChanges();
+            }
+            return sale;
+        }
+
+        /// <summary>Run as a job (Quartz's Execute), the sales interface sends yesterday's sale.</summary>
+        [Fact]
+        public void MexicoSapSalesJobSendsYesterdaysSale()
+        {
+            using (var sap = FiscalServices())
+            {
+                try
+                {
+                    var sale = YesterdaysSapSale(sap.Port);
+                    using (var uow = Session.BeginUnitOfWork())
+                    {
+                        // the database is shared: the other tests' sales of yesterday count as sent
+                        foreach (var other in uow.Query<Invoice>().Where(i => i.fulfilledDate >= DateTime.Today.AddDays(-1) && i.fulfilledDate < DateTime.Today && i.gid != sale))
+                            other.IsReportedToMall = true;
+                        uow.CommitChanges();
+                    }
+
+                    new VentasInterface(Session).Execute(null).Wait();
+
+                    using (var uow = Session.BeginUnitOfWork())
+                        Assert.True(Load(uow, sale).IsReportedToMall);
+                }
+                finally
+                {
+                    Settings.system.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraEnabled, "false");
+                }
+            }
+        }
     }
 }

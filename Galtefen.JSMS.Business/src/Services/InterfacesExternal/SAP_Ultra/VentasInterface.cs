@@ -784,7 +784,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
         }
 
         /// <summary>
-        /// Runs with an empty closing date. An exception from RunInterface is logged and swallowed
+        /// Runs for yesterday, the closing day. An exception from RunInterface is logged and swallowed
         /// so the scheduler sees the job as completed.
         /// </summary>
         public Task Execute(IJobExecutionContext context)
@@ -792,7 +792,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
             try
             {
                 _logger.Info("Job Triggered");
-                RunInterface("");
+                RunInterface(DateTime.Today.AddDays(-1).ToString());
                 _logger.Info("Job Done");
             }
             catch (Exception ex)
