@@ -150,13 +150,15 @@ namespace Charm.Tests.FiscalDocuments
         }
 
         /// <summary>
-        /// A sale of yesterday that SAP takes (an article number, a seller), with the SAP interface
-        /// on and pointed at the stand-in.
+        /// A sale of yesterday that SAP takes (an article number, a seller, paid that day in pesos with
+        /// a tender of SAP's cash group), with the SAP interface on and pointed at the stand-in.
         /// </summary>
         private Guid YesterdaysSapSale(int sapPort)
         {
             SapAddress("Galtefen_JSMS_Business_Ventas_SI_VENTA_CREACION_OSService",
                 "http://127.0.0.1:" + sapPort + "/sap/ventas?senderService=CHARM_PRO&interface=SI_VENTA_CREACION_OS");
+            SapAddress("Galtefen_JSMS_Business_CorteCaja_SI_CAJA_CREACION_OSService",
+                "http://127.0.0.1:" + sapPort + "/sap/cortecaja?senderService=CHARM_PRO&interface=SI_CAJA_CREACION_OS");
             var s = Settings.system;
             s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraEnabled, "true");
             s.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraAmbiente, "SAPUFP");
@@ -167,10 +169,18 @@ namespace Charm.Tests.FiscalDocuments
             using (var uow = Session.BeginUnitOfWork())
             {
                 var invoice = Load(uow, sale);
-                invoice.fulfilledDate = DateTime.Today.AddDays(-1).AddHours(12);
+                var noon = DateTime.Today.AddDays(-1).AddHours(12);
+                invoice.fulfilledDate = noon;
                 invoice.soldBy = uow.Query<Galtefen.JSMS.Business.Model.Admin.Security.User>().First(u => u.UserName == "admin");
                 foreach (var d in invoice.details)
                     d.product.ExternalItemNumber = "58800";
+                var cash = uow.Query<TenderType>().FirstOrDefault(t => t.Code == "801")
+                    ?? new TenderType(uow) { Code = "801", Title = "Efectivo MXN", FiscalCode = "Z000", Active = true };
+                foreach (var p in invoice.payments)
+                {
+                    p.postedDate = noon;
+                    p.TenderType = cash;
+                }
                 uow.CommitChanges();
             }
             return sale;
@@ -197,6 +207,28 @@ namespace Charm.Tests.FiscalDocuments
 
                     using (var uow = Session.BeginUnitOfWork())
                         Assert.True(Load(uow, sale).IsReportedToMall);
+                }
+                finally
+                {
+                    Settings.system.setSetting(SettingKeys.skSystemMallInterfaceSAPUltraEnabled, "false");
+                }
+            }
+        }
+
+        /// <summary>Run as a job (Quartz's Execute), the day closing sends yesterday's tenders.</summary>
+        [Fact]
+        public void MexicoDayClosingJobSendsYesterdaysTenders()
+        {
+            using (var sap = FiscalServices())
+            {
+                try
+                {
+                    var sale = YesterdaysSapSale(sap.Port);
+
+                    new CorteCajaInterface(Session).Execute(null).Wait();
+
+                    using (var uow = Session.BeginUnitOfWork())
+                        Assert.NotNull(Load(uow, sale).AuthorizationNumber);
                 }
                 finally
                 {

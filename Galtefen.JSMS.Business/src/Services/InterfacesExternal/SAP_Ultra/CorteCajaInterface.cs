@@ -833,9 +833,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.SAP_Ultra
             try
             {
                 _logger.Info("Job Triggered");
-                // An empty FechaCierre reaches Convert.ToDateTime in the queries. The day window
-                // comes only from that parsed value.
-                RunInterface("");
+                // The scheduled run closes yesterday, the closing day (an empty date does not parse).
+                RunInterface(DateTime.Today.AddDays(-1).ToString());
 
                 _logger.Info("Job Done");
             }
