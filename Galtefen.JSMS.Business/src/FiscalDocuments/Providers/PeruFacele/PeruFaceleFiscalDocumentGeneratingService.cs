@@ -662,11 +662,6 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
 
                     uow.CommitChanges();
                 }
-                // FC returns take their number from NCF but go out as credit notes, retries too.
-                if (tipoDoc == "06")
-                {
-                    tipoDoc = "07";
-                }
 
 
                 // The stored number must be four serie characters followed by digits. For example,
@@ -679,16 +674,17 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
             else
             {
                 // Get the fiscal document number from us.
-                if (tipoDoc == "06")
-                {
-                    tipoDoc = "07";
-                }
-
                 // Without fiscal numbering, the store invoice number must look like serie-number,
                 // for example "B001-57". Without a '-' the code throws.
                 var folio = invoice.invoiceNumber.Split('-');
                 strInvoiceNumber = folio[0];
                 intInvoiceNumber = Convert.ToInt32(folio[1]);
+            }
+
+            // FC returns take their number from NCF but go out as credit notes, retries too.
+            if (tipoDoc == "06")
+            {
+                tipoDoc = "07";
             }
 
 
