@@ -67,10 +67,9 @@ namespace Charm.Tests.Desktop.MyTab
                 id = rate.id;
             }
 
-            var shown = new List<string>();
+            List<string> shown;
             using (var form = new Form())
             using (var list = new TaxRatesGridView(Session) { Dock = DockStyle.Fill })
-            using (var timer = new Timer { Interval = 100 })
             {
                 form.Controls.Add(list);
                 form.Show();
@@ -84,18 +83,8 @@ namespace Charm.Tests.Desktop.MyTab
                     uow.CommitChanges();
                 }
 
-                // the message boxes are modal, so the timer answers Yes (or OK) from inside their loop
-                timer.Tick += (sender, e) =>
-                {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
-                    if (box == null)
-                        return;
-                    shown.Add(box.Text);
-                    box.DialogResult = DialogResult.Yes;
-                };
-                timer.Start();
-                ((SimpleButton)list.Controls.Find("sbDeleteTax", true).Single()).PerformClick();
-                timer.Stop();
+                // Yes to the question, and the same closes the error box
+                shown = ModalBoxes.Answer(form, DialogResult.Yes, () => ((SimpleButton)list.Controls.Find("sbDeleteTax", true).Single()).PerformClick());
                 form.Close();
             }
 

@@ -216,24 +216,12 @@ namespace Charm.Tests.Desktop.Payments
                 }
             }
             var invoiceId = NewSale();
-            string shown = null;
+            string shown;
             using (var uow = Session.BeginUnitOfWork())
             using (var form = new ReceiptPrintEmail(Session, new InvoiceTransaction(uow) { invoice = uow.GetObjectByKey<Invoice>(invoiceId) }))
-            using (var timer = new Timer { Interval = 100 })
             {
-                // the message box is modal, so the timer closes it from inside its loop
-                timer.Tick += (sender, e) =>
-                {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
-                    if (box == null)
-                        return;
-                    shown = box.Text;
-                    box.Close();
-                };
                 form.Show();
-                timer.Start();
-                ((SimpleButton)form.Controls.Find("sbEmailReceipt", true).Single()).PerformClick();
-                timer.Stop();
+                shown = ModalBoxes.Answer(form, DialogResult.Cancel, () => ((SimpleButton)form.Controls.Find("sbEmailReceipt", true).Single()).PerformClick()).LastOrDefault();
                 form.Close();
             }
             Assert.Equal("Cannot Send Email", shown);

@@ -29,25 +29,14 @@ namespace Charm.Tests.Desktop.Sales
         [Fact]
         public void ApplyingAnEmptyPaymentAmountAsksForAValidAmount()
         {
-            string shown = null;
+            string shown;
             using (var form = new InvoiceForm(Session))
-            using (var timer = new Timer { Interval = 100 })
             {
-                // the message box is modal, so the timer closes it from inside its loop
-                timer.Tick += (sender, e) =>
-                {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
-                    if (box == null)
-                        return;
-                    shown = box.Text;
-                    box.Close();
-                };
                 // the new sale as createNew starts it, without showing the screen
                 ((InvoiceManager)typeof(InvoiceForm).GetField("_mgr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).createNew();
                 ((TextEdit)typeof(InvoiceForm).GetField("txtPaymentAmount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).EditValue = null;
-                timer.Start();
-                typeof(InvoiceForm).GetMethod("btnApplyPayment_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
-                timer.Stop();
+                shown = ModalBoxes.Answer(form, DialogResult.Cancel,
+                    () => typeof(InvoiceForm).GetMethod("btnApplyPayment_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null })).LastOrDefault();
             }
             Assert.Equal("Payment Invalid", shown);
         }
