@@ -58,7 +58,7 @@ namespace Charm.Tests.Cli
             {
                 Settings(uow, SettingKeys.skSystemInternationalStoreId, "UY-TIENDA1", SettingKeys.skLanguage, "es-UY");
                 new ClutchInterfaceSettings(uow) { Enabled = true, RunFrequencyDays = 1, SftpSite = "127.0.0.1", SftpUser = "clutch", SftpPassword = "clave" };
-                var sale = new Invoice(uow) { invoiceNumber = "C-1", invoiceType = Invoice.InvoiceType.Sale, state = Invoice.InvoiceState.Fulfilled, fulfilledDate = DateTime.Now.AddHours(-1), total = 10.5m };
+                var sale = new Invoice(uow) { invoiceNumber = "C-1", invoiceType = Invoice.InvoiceType.Sale, state = Invoice.InvoiceState.Fulfilled, fulfilledDate = DateTime.Today.AddDays(-1).AddHours(12), total = 10.5m };
                 uow.CommitChanges();
                 uow.Query<InvoicePayment>().Any();
                 uow.ExecuteNonQuery("INSERT INTO InvoicePayment (gid, InvoiceId, amount, posted, method) VALUES (@p0, @p1, @p2, 1, 1)",
