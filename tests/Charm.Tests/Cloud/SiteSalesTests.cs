@@ -112,6 +112,61 @@ namespace Charm.Tests.Cloud
             }
         }
 
+        /// <summary>The store's products, tender and site settings for one test; gives the next sequence.</summary>
+        private int SiteStore(CloudStandIn cloud, string tag)
+        {
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var location = new ProductLocation(uow) { description = "Web " + tag, isSellable = true };
+                new Product(uow) { styleNumber = "RING-" + tag, ean = "779" + tag, title = "Ring", price = 100m, cost = 40m, Taxable = false, productType = ProductType.StandardProduct };
+                var shipping = new Product(uow) { styleNumber = "SHIP-" + tag, title = "Shipping", Taxable = false, productType = ProductType.Equipment };
+                new TenderType(uow) { Code = "WEB" + tag, Title = "Web card " + tag, Active = true, SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.creditCard };
+                uow.CommitChanges();
+                var settings = new SettingsCoordinator(Session).system;
+                settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiUrl, cloud.Server.BaseUrl);
+                settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiKey, CloudStandIn.ApiKey);
+                settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiInventoryLocationId, location.id.ToString());
+                settings.setSetting(SettingKeys.skCharmSysCloudExtSiteShippingProductId, shipping.id.ToString());
+                return CharmSysCloudExtSiteApiStatus.GetRecord(uow).Result.LastSalesDownloadSequence + 1;
+            }
+        }
+
+        [Fact]
+        public void AReturnOfAProductTheOriginalInvoiceLacksIsImportedWithNoLineReference()
+        {
+            using (var cloud = new CloudStandIn())
+            {
+                var tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+                var sequence = SiteStore(cloud, tag);
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    new Invoice(uow) { invoiceNumber = "W-" + tag, FinalNumberAssigned = true, invoiceType = Invoice.InvoiceType.Sale, state = Invoice.InvoiceState.Fulfilled };
+                    uow.CommitChanges();
+                }
+                cloud.Write("siteorders.json", new[]
+                {
+                    new
+                    {
+                        Gid = Guid.NewGuid(), Sequence = sequence, OrderDate = new DateTime(2026, 12, 17, 15, 30, 0, DateTimeKind.Utc), SiteOrderNumber = "NC-" + tag,
+                        AffectedSiteOrderNumber = "W-" + tag, OrderType = 2, Total = 100m,
+                        Details = new[] { new { StyleNumber = "RING-" + tag, Gid = Guid.NewGuid(), Ean = "779" + tag, UnitsSold = 1, UnitListPrice = 100m, UnitSalePrice = 100m } },
+                        Payments = new[] { new { Gid = Guid.NewGuid(), SitePaymentNumber = "P1", PaymentTypeCode = "WEB" + tag, PaymentAmount = 100m } },
+                        Customer = new { SiteCustomerNumber = "C-" + tag, FullName = "Ana Lopez" },
+                    }
+                });
+
+                var download = ServiceLocator.Resolve<CharmSysCloudExtSiteSalesDownloadService>().RunDownloadSalesJob();
+                Assert.True(download.Wait(TimeSpan.FromSeconds(60)), "the sales download did not end");
+
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var credit = uow.Query<Invoice>().SingleOrDefault(i => i.invoiceNumber == "NC-" + tag);
+                    Assert.True(credit != null, string.Join("\n", download.Result.Details.Select(d => d.Message)));
+                    Assert.Null(credit.details.Single(d => d.product.styleNumber == "RING-" + tag).refInvoiceDetail);
+                }
+            }
+        }
+
         [Fact]
         public void ASavedJobRunKeepsItsResultAndEndTimeOnceCompleted()
         {

@@ -758,13 +758,12 @@
                                   {
                                       // The referenced line is matched by product only, so the
                                       // first line for that product on the original invoice is
-                                      // used. This assumes one exists: refInv is used without a
-                                      // null check when the original invoice has no line for the
-                                      // product.
+                                      // used. When the original invoice has no line for the
+                                      // product, the credit line is saved with no reference.
                                       var refInv = ncRefInvoice.details.FirstOrDefault(rid =>
                                           rid.product.id == id.product.id);
                                       id.refInvoiceDetail = refInv;
-                                      if (Math.Abs(refInv.price) != Math.Abs(id.price))
+                                      if (refInv != null && Math.Abs(refInv.price) != Math.Abs(id.price))
                                       {
                                           job.Warn($"NC {i.invoiceNumber}: Line Item {dtoDetail.StyleNumber} Nota De Credito Price = {dtoDetail.UnitSalePrice}/{id.price}  Original Invoice Price = {refInv.price}");
                                       }
@@ -772,7 +771,7 @@
                                       // When a retail product on a return has no list price, the
                                       // list price and discount are copied from the original sale
                                       // line.
-                                      if (id.listPrice == 0m && refInv.product.productType == Model.ProductType.Product)
+                                      if (refInv != null && id.listPrice == 0m && refInv.product.productType == Model.ProductType.Product)
                                       {
                                           id.listPrice = refInv.listPrice;
                                           id.discountAmount = refInv.discountAmount;
