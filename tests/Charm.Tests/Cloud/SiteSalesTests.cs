@@ -132,6 +132,32 @@ namespace Charm.Tests.Cloud
         }
 
         [Fact]
+        public void AnOrderWithNoGidIsImportedAndTheSiteToldItIsFulfilled()
+        {
+            using (var cloud = new CloudStandIn())
+            {
+                var tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+                var sequence = SiteStore(cloud, tag);
+                cloud.Write("siteorders.json", new[]
+                {
+                    new
+                    {
+                        Sequence = sequence, OrderDate = new DateTime(2026, 12, 17, 15, 30, 0, DateTimeKind.Utc), SiteOrderNumber = "W-" + tag, OrderType = 1, Total = 100m,
+                        Details = new[] { new { StyleNumber = "RING-" + tag, Gid = Guid.NewGuid(), Ean = "779" + tag, UnitsSold = 1, UnitListPrice = 100m, UnitSalePrice = 100m } },
+                        Payments = new[] { new { Gid = Guid.NewGuid(), SitePaymentNumber = "P1", PaymentTypeCode = "WEB" + tag, PaymentAmount = 100m } },
+                        Customer = new { SiteCustomerNumber = "C-" + tag, FullName = "Ana Lopez" },
+                    }
+                });
+
+                var download = ServiceLocator.Resolve<CharmSysCloudExtSiteSalesDownloadService>().RunDownloadSalesJob();
+                Assert.True(download.Wait(TimeSpan.FromSeconds(60)), "the sales download did not end");
+
+                var order = JArray.Parse(File.ReadAllText(Path.Combine(cloud.StoreFolder, "siteorders.json")))[0];
+                Assert.True((int?)order["CharmStatus"] == (int)CharmOrderStatus.Fulfilled, string.Join("\n", download.Result.Details.Select(d => d.Message)));
+            }
+        }
+
+        [Fact]
         public void AReturnOfAProductTheOriginalInvoiceLacksIsImportedWithNoLineReference()
         {
             using (var cloud = new CloudStandIn())

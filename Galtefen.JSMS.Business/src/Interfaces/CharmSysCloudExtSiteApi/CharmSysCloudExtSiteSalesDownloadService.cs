@@ -1117,12 +1117,11 @@
                                   throw new Exception("Receipt send fails");
                               }
 
-                              // This assumes the store sent a gid, because Gid.Value is read here.
-                              // An order with no gid would fail even though its invoice got a
-                              // generated gid.
+                              // An order the store sent with no gid is named by the gid its
+                              // invoice was given.
                               await _client.UpdateOrderStatus(new CharmOrderStatusUpdateDto()
                               {
-                                  SiteOrderGid = dto.Gid.Value,
+                                  SiteOrderGid = dto.Gid ?? i.gid,
                                   SiteOrderNumber = dto.SiteOrderNumber,
                                   Message = "Processing Completed",
                                   Status = CharmOrderStatus.Fulfilled
@@ -1132,7 +1131,7 @@
                           {
                               await _client.UpdateOrderStatus(new CharmOrderStatusUpdateDto()
                               {
-                                  SiteOrderGid = dto.Gid.Value,
+                                  SiteOrderGid = dto.Gid ?? i.gid,
                                   SiteOrderNumber = dto.SiteOrderNumber,
                                   Message = "Has Errors in Charm (importLocked)",
                                   Status = CharmOrderStatus.Erroring
@@ -1157,7 +1156,7 @@
 
                           await _client.UpdateOrderStatus(new CharmOrderStatusUpdateDto()
                           {
-                              SiteOrderGid = dto.Gid.Value,
+                              SiteOrderGid = dto.Gid ?? i.gid,
                               SiteOrderNumber = dto.SiteOrderNumber,
                               Message = "Has Errors in Charm " + ex.Message,
                               Status = CharmOrderStatus.Erroring
