@@ -94,6 +94,34 @@ namespace Charm.Tests.Cli
             Assert.True(files.Any(f => f.StartsWith("BIG-Sales-Smith-Jones-")) && files.Any(f => f.StartsWith("BIG-Inventory-Smith-Jones-")), result.ToString());
         }
 
+        /// <summary>The first BIG run reports the closed days up to yesterday: a sale fulfilled today waits for the next run.</summary>
+        [Fact]
+        public void BigSendsOnlyTheSalesOfTheDaysItReports()
+        {
+            using (var uow = _charmc.Open())
+            {
+                new BigInterfaceSettings(uow) { Enabled = true, RunFrequencyDays = 1, SftpSite = "127.0.0.1", SftpUser = "big", SftpPassword = "clave" };
+                var gems = new ProductVendor(uow) { name = "Gems", SendDataToBig = true };
+                var yesterday = new Invoice(uow) { invoiceNumber = "B-1", invoiceType = Invoice.InvoiceType.Sale, state = Invoice.InvoiceState.Fulfilled, fulfilledDate = DateTime.Today.AddDays(-1).AddHours(12) };
+                var today = new Invoice(uow) { invoiceNumber = "B-2", invoiceType = Invoice.InvoiceType.Sale, state = Invoice.InvoiceState.Fulfilled, fulfilledDate = DateTime.Today };
+                uow.CommitChanges();
+                // the product and lines as the screens leave them (saved here they want the tax calculator)
+                uow.Query<Product>().Any();
+                uow.Query<InvoiceDetail>().Any();
+                uow.ExecuteNonQuery("INSERT INTO Product (styleNumber, Active, vendor) VALUES ('RING-1', 1, @p0)", new[] { "p0" }, new object[] { gems.id });
+                foreach (var sale in new[] { yesterday, today })
+                    uow.ExecuteNonQuery("INSERT INTO InvoiceDetail (gid, qty, listPrice, productId, invoiceId) VALUES (@p0, 1, 100, (SELECT MAX(id) FROM Product), @p1)",
+                        new[] { "p0", "p1" }, new object[] { Guid.NewGuid().ToString(), sale.id });
+            }
+            var folder = Path.Combine(_charmc.WorkFolder, "C:", "charm", "interfaces", "big");
+            Directory.CreateDirectory(folder);
+
+            var result = _charmc.Run(null, "big");
+
+            var sales = File.ReadAllText(Directory.GetFiles(folder, "BIG-Sales-Gems-*").Single());
+            Assert.True(sales.Contains("\"B-1\"") && !sales.Contains("\"B-2\""), sales + result);
+        }
+
         /// <summary>Two posted e-tickets declared to the mall stand-in: each gets its answer logged and the sale marked reported.</summary>
         [Fact]
         public void UyuSalesSendDeclaresThePostedSalesToThePuntaCarretasService()

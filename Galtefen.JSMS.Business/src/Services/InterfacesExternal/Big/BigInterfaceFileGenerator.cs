@@ -76,8 +76,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Big
             // earlier than that.
             if (fromReport.Year < 1990) fromReport = new DateTime(1990, 1, 1);
             if (toreport.Year < 1990) toreport = new DateTime(1990, 1, 1);
-            // The range is only reported back in the results; the invoice and inventory queries
-            // below do not filter on it.
+            // The sales below are those fulfilled on the range's days; the inventory is the
+            // current stock, whatever the range.
             results.FromReportDate = fromReport;
             results.ToReportDate = toreport;
             _logger.Info($"Generating For startDate: {fromReport}, endDate: {toreport}");
@@ -97,11 +97,12 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Big
                     // matching rows still gets two files holding an empty JSON array.
                     using (var swINVENTORY = GetStreamWriterOfType("BIG-Inventory", SafeFileNamePart(vendor.name), s => results.FileName = s))
                     {
-                    // Only invoice lines on fulfilled invoices are exported, for products whose
-                    // vendor is this supplier.
+                    // Only invoice lines on invoices fulfilled within the range are exported, for
+                    // products whose vendor is this supplier.
                     var invoiceList = uow.Query<InvoiceDetail>()
                         .Where(d => d.product.vendor.id == vendor.id
-                                    && d.Invoice.state == Invoice.InvoiceState.Fulfilled);
+                                    && d.Invoice.state == Invoice.InvoiceState.Fulfilled
+                                    && d.Invoice.fulfilledDate.Date >= fromReport && d.Invoice.fulfilledDate.Date <= toreport);
                     var artifactList = invoiceList.Select(d => new
                     {
                         CustomerInvoiceNumber = d.Invoice.invoiceNumber,
