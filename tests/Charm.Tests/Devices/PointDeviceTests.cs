@@ -138,5 +138,42 @@ namespace Charm.Tests.Devices
                 Assert.Equal("************1111", record.AcctNum);
             }
         }
+
+        /// <summary>A portal that answers 202 Accepted: each call fails, and none waits for a connection an earlier reply still holds.</summary>
+        [Fact]
+        public void PortalCallsAnsweredWithANonOkStatusEachFailAndKeepNoConnection()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            var port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var ctx = listener.GetContext();
+                        ctx.Request.InputStream.CopyTo(System.IO.Stream.Null);
+                        ctx.Response.StatusCode = 202;
+                        var body = System.Text.Encoding.UTF8.GetBytes("<RESPONSE/>");
+                        ctx.Response.OutputStream.Write(body, 0, body.Length);
+                        ctx.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            var portal = new Galtefen.Verifone.PortalInterface.Network.PortalNetworkInterface { Settings = new PortalInterfaceSettings { PortalUrl = "http://127.0.0.1:" + port + "/" } };
+            for (int n = 0; n < 4; n++)
+            {
+                var call = portal.SendXml(new System.Xml.Linq.XDocument(new System.Xml.Linq.XElement("REQUEST")));
+                Assert.True(((IAsyncResult)call).AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(10)), "call " + n + " did not end");
+                Assert.Contains("Accepted", call.Exception.InnerException.Message);
+            }
+            listener.Stop();
+        }
     }
 }

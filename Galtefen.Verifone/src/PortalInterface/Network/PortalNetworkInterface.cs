@@ -75,7 +75,9 @@ namespace Galtefen.Verifone.PortalInterface.Network
                 requestDoc.WriteTo(writer);
             }
 
-            var response = (HttpWebResponse)await request.GetResponseAsync();
+            // Disposed on every return or throw, so the connection is freed also when the body
+            // is left unread.
+            using var response = (HttpWebResponse)await request.GetResponseAsync();
 
             if (response.StatusCode == HttpStatusCode.OK)
             {
