@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +13,7 @@ using Galtefen.JSMS.Application.Inventory.BookDesigner.ViewModel;
 using Galtefen.JSMS.Application.Inventory.ReceiveOrder;
 using Galtefen.JSMS.Application.Inventory.StoreTransfer;
 using Galtefen.JSMS.Business;
+using Galtefen.JSMS.Business.ExportImport.Model;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Framework.Services.Settings;
@@ -24,7 +26,8 @@ namespace Charm.Tests.Inventory
 {
     /// <summary>
     /// The desktop client's inventory jobs through the view models and model calls its screens make
-    /// (ReceiveOrderForm, AddStoreTransferScreen, InventoryTaskList), on the business test database.
+    /// (ReceiveOrderForm, AddStoreTransferScreen, InventoryTaskList, ProductExportForm, ProductXmlImportForm), on the
+    /// business test database.
     /// </summary>
     [Collection("Business")]
     public class InventoryTests
@@ -280,6 +283,20 @@ namespace Charm.Tests.Inventory
                 audit.Tasks.Add(new InventoryTask(uow) { Title = "Back", Status = InventoryTaskStatus.InProgress });
                 audit.CalculateTotals();
                 Assert.Equal(50m, audit.PercentCompleted);
+            }
+        }
+
+        [Fact]
+        public void AnImportedProductWhoseVendorIsNotStoredKeepsItsVendor()
+        {
+            var ids = Seed("IMP");
+            using (var uow = _session.BeginUnitOfWork())
+            {
+                // as ProductXmlImportForm maps a product of the file onto the stored one
+                var shirt = uow.GetObjectByKey<Product>(ids.shirt);
+                var imported = new ProductExportDTO { styleNumber = shirt.styleNumber, gid = shirt.Gid, vendor = "Vendor elsewhere", oldStyleNumbers = new List<string>() };
+                imported.MapToProduct(shirt, uow, false, false, false, false, false);
+                Assert.Equal(ids.vendor, shirt.vendor?.id);
             }
         }
     }

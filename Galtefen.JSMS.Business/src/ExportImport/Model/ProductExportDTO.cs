@@ -192,15 +192,13 @@ namespace Galtefen.JSMS.Business.ExportImport.Model
             p.bin = this.bin;
 
             // Department and vendor are matched by name only; the first match wins when names
-            // repeat.
+            // repeat, and a name that matches none leaves the product's own.
             ProductDepartment productDepartment = uow.Query<ProductDepartment>().FirstOrDefault(d => d.name == this.department);
             ProductVendor productVendor = uow.Query<ProductVendor>().FirstOrDefault(v => v.name == this.vendor);
 
             if (productDepartment != null)
                 p.department = productDepartment;
-            // The test is on the name, not the lookup, so an unknown vendor name sets the vendor
-            // to null.
-            if (this.vendor != null)
+            if (productVendor != null)
                 p.vendor = productVendor;
 
             // Mirrors the Convert.ToInt32 in MapFromProduct; any number other than 1, 2 or 3
