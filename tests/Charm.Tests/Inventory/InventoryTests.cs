@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Charm.Tests.Business;
 using DevExpress.Xpo;
 using Galtefen.Charm.Objects.DTO.Inventory;
@@ -284,6 +286,30 @@ namespace Charm.Tests.Inventory
                 audit.CalculateTotals();
                 Assert.Equal(50m, audit.PercentCompleted);
             }
+        }
+
+        [Fact]
+        public void AProductWithoutAVendorIsExported()
+        {
+            int productId;
+            using (var uow = _session.BeginUnitOfWork())
+            {
+                var belt = new Product(uow) { styleNumber = "BELT-EX", title = "Belt", price = 8m, Active = true };
+                uow.CommitChanges();
+                productId = belt.id;
+            }
+
+            // as ProductExportForm writes the products ticked in its list
+            var file = Path.GetTempFileName();
+            var export = new ProductExportCollection(_session) { IncludeTitle = true };
+            export.BeginExport(file);
+            export.ExportProduct(productId);
+            export.EndExport();
+
+            var exported = ProductExportDTO.FromXElement(XDocument.Load(file).Root.Element("Products").Element("ProductExportDTO"));
+            File.Delete(file);
+            Assert.Equal("BELT-EX", exported.styleNumber);
+            Assert.Null(exported.vendor);
         }
 
         [Fact]

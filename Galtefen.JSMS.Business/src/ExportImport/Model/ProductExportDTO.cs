@@ -111,9 +111,8 @@ namespace Galtefen.JSMS.Business.ExportImport.Model
             if(p.department != null)
                 this.department = p.department.name;
 
-            // Unlike department, vendor is not null-checked, so a product without a vendor throws
-            // here.
-            this.vendor = p.vendor.name;
+            if (p.vendor != null)
+                this.vendor = p.vendor.name;
 
             this.productType = Convert.ToInt32(p.productType);
 
