@@ -11,8 +11,7 @@ using System.Collections.Generic;
 namespace Galtefen.JSMS.Business.Data
 {
     /// <summary>
-    /// Each constructor sets only one field; after the AppSession constructor _session stays null,
-    /// and every query below runs on _session.
+    /// Every query below runs on _session; the AppSession constructor begins a new one for it.
     /// </summary>
     public class WebData
     {
@@ -22,6 +21,7 @@ namespace Galtefen.JSMS.Business.Data
         public WebData(AppSession s)
         {
             _appSession = s;
+            _session = _appSession.BeginNewSession();
         }
 
         public WebData(Session s)

@@ -203,6 +203,20 @@ namespace Charm.Tests.Business
             new SystemSettingsRepository(session).SetSetting("test.system.repository", "kept");
             Assert.Equal("kept", new SystemSettingsRepository(session).GetSettingAsString("test.system.repository"));
         }
+
+        [Fact]
+        public void AWebCategoryIsDescribedByItsNameAndCode()
+        {
+            var session = _fixture.AppState.systemSession;
+            int id;
+            using (var uow = session.BeginUnitOfWork())
+            {
+                var category = new Galtefen.JSMS.Business.Model.WebCategory(uow) { name = "Shoes", code = "SH" };
+                uow.CommitChanges();
+                id = category.id;
+            }
+            Assert.Equal("Shoes (SH)", new Galtefen.JSMS.Business.Services.WebCategoryManager(session).getCategoryDescription(id));
+        }
     }
 
     /// <summary>017's migrations on a new SQLite file, applied in order until SQLite refuses one.</summary>
