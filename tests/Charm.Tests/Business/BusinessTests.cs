@@ -217,6 +217,19 @@ namespace Charm.Tests.Business
             }
             Assert.Equal("Shoes (SH)", new Galtefen.JSMS.Business.Services.WebCategoryManager(session).getCategoryDescription(id));
         }
+
+        [Fact]
+        public void AManagerMergedIntoTheCallersUnitOfWorkLoadsTheCallersObject()
+        {
+            var session = _fixture.AppState.systemSession;
+            using (var uow = session.BeginUnitOfWork())
+            {
+                var customer = new Galtefen.JSMS.Business.Model.Customer(uow) { firstName = "Eva", lastName = "Ruiz" };
+                var manager = new Galtefen.JSMS.Business.Services.Framework.Services.Base.TransactionalDetailManager<Galtefen.JSMS.Business.Model.Customer>(session, uow, false);
+                manager.load(customer);
+                Assert.Same(customer, manager.bo);
+            }
+        }
     }
 
     /// <summary>017's migrations on a new SQLite file, applied in order until SQLite refuses one.</summary>

@@ -122,7 +122,7 @@ namespace Galtefen.JSMS.Business.Services.Framework.Services.Base
       if (_parentSession != null)
       {
         _parentBO = cbo;
-        bo = _nuow.GetNestedObject<BOType>(cbo);
+        bo = _isMerged ? cbo : _nuow.GetNestedObject<BOType>(cbo);
       }
       else
       {
