@@ -188,12 +188,11 @@ namespace Galtefen.Charm.Configuration
         public object Query(string jsonPath)
         {
             // This reads the stored text directly, so unsaved changes to Config are not seen. An
-            // empty or missing file makes Parse throw, and a path that matches nothing makes
-            // ToString throw on null.
+            // empty or missing file makes Parse throw, and a path that matches nothing gives null.
             var parsed = _provider.GetConfigData();
             var configJson = JObject.Parse(parsed);
             var selected = configJson.SelectToken(jsonPath);
-            return selected.ToString();
+            return selected?.ToString();
         }
 
         /// <summary>

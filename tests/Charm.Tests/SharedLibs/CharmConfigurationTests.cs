@@ -90,6 +90,14 @@ namespace Charm.Tests.SharedLibs
         }
 
         [Fact]
+        public void AQueryForASettingTheConfigDoesNotHaveFindsNothing()
+        {
+            var service = OpenService();
+
+            Assert.Null(service.Query("$.connection.noSuchSetting"));
+        }
+
+        [Fact]
         public void HalfWrittenConfigFileKeepsThePreviousConfig()
         {
             var computerGuid = Guid.NewGuid();
