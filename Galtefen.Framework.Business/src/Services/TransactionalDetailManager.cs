@@ -189,8 +189,8 @@ namespace Galtefen.Framework.Business.Services
             {
                 _parentBO = cbo;
                 // The nested copy keeps pending changes from the parent session, which a lookup by
-                // key would miss.
-                bo = _nuow.GetNestedObject<BOType>(cbo);   // will throw exception if incorrect object passed or is a acompletely differnt object
+                // key would miss; merged into the parent session, the object is used as it is.
+                bo = _isMerged ? cbo : _nuow.GetNestedObject<BOType>(cbo);   // will throw exception if incorrect object passed or is a acompletely differnt object
             }
             else            
             {

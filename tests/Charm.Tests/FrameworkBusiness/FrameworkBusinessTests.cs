@@ -141,6 +141,19 @@ namespace Charm.Tests.FrameworkBusiness
         }
 
         [Fact]
+        public void AManagerMergedIntoTheCallersUnitOfWorkLoadsTheCallersObject()
+        {
+            var appSession = NewAppSession();
+            using (var uow = new UnitOfWork(dataLayer))
+            {
+                var group = new Group(uow) { Name = "Cashiers" };
+                var manager = new TransactionalDetailManager<Group>(appSession, uow, false);
+                manager.load(group);
+                Assert.Same(group, manager.bo);
+            }
+        }
+
+        [Fact]
         public void ManagerCollectionFiltersWithALikeParameter()
         {
             using (var uow = new UnitOfWork(dataLayer))
