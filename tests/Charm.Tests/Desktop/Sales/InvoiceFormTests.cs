@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Charm.Tests.Business;
 using DevExpress.XtraEditors;
 using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail;
+using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Services.Framework.Services.Security;
 using Galtefen.JSMS.Business.Services.Store;
 using Xunit;
@@ -12,7 +13,7 @@ namespace Charm.Tests.Desktop.Sales
 {
     /// <summary>
     /// The sale screen (InvoiceForm) on a new sale: its Pay On Account popup, where a payment on the
-    /// customer's store credit is typed and applied.
+    /// customer's store credit is typed and applied, and the customer box's phone lines.
     /// </summary>
     [Collection("Business")]
     public class InvoiceFormTests
@@ -39,6 +40,34 @@ namespace Charm.Tests.Desktop.Sales
                     () => typeof(InvoiceForm).GetMethod("btnApplyPayment_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null })).LastOrDefault();
             }
             Assert.Equal("Payment Invalid", shown);
+        }
+
+        [Fact]
+        public void ASpanishSaleShowsTheMainPhoneLabelAndLeavesThePhoneTypeAsItIs()
+        {
+            int customerId;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                // the main phone type is the one with id 1
+                var main = uow.GetObjectByKey<PhoneType>(1) ?? new PhoneType(uow) { description = "Home" };
+                var customer = new Customer(uow) { firstName = "Ana", lastName = "Lopez" };
+                customer.phoneNumbers.Add(new CustomerPhoneNumber(uow) { number = "555-0101", phoneType = main });
+                uow.CommitChanges();
+                customerId = customer.id;
+            }
+            using (var form = new InvoiceForm(Session))
+            {
+                var mgr = (InvoiceManager)typeof(InvoiceForm).GetField("_mgr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                mgr.createNew();
+                // as LoadSystemSettings leaves it for a Spanish system.language
+                typeof(InvoiceForm).GetField("m_Language", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "es");
+                mgr.assignCustomerToInvoice(customerId);
+                var phoneType = mgr.invoice.customer.phoneNumbers[0].phoneType;
+                var description = phoneType.description;
+                typeof(InvoiceForm).GetMethod("UpdateInvoiceCustomerInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Assert.Equal("Main Phone:: 555-0101", ((LabelControl)typeof(InvoiceForm).GetField("lbHomePhone", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text);
+                Assert.Equal(description, phoneType.description);
+            }
         }
     }
 }

@@ -115,6 +115,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                     lblCustEmail.Text = _mgr.invoice.customer.email;
                 }
                 lbHomePhone.Text = "";
+                string mainNumberLabel = null;
 
                 if (_mgr.invoice.customer.phoneNumbers.Count > 0)
                 {
@@ -124,10 +125,10 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                         {
                             if (pn.phoneType != null && pn.phoneType.id == 1)
                             {
-                                // This writes the Spanish label into the phone type object itself
-                                // rather than into a display copy, so the replacement text stays
-                                // on that object for as long as it is held.
-                                pn.phoneType.description = Resources.InvoiceViewMainNumber;
+                                // The Spanish label is kept for display only: the phone type is
+                                // shared and saved with the invoice's session, so its own
+                                // description stays as it is.
+                                mainNumberLabel = Resources.InvoiceViewMainNumber;
                             }
                         }
                     }
@@ -140,7 +141,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                         var phone = _mgr.invoice.customer.phoneNumbers.ElementAt(phoneCount);
                         // A phone with no type is labelled "main". The second-number line below
                         // skips a phone with no type instead of labelling it.
-                        var type = phone.phoneType?.description ?? "main";
+                        var type = (phone.phoneType?.id == 1 ? mainNumberLabel : null) ?? phone.phoneType?.description ?? "main";
 
                         lbHomePhone.Text = type + ": " + phone.number;
                         phoneCount = _mgr.invoice.customer.phoneNumbers.Count;
@@ -153,7 +154,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
                 {
                     var cpn = _mgr.invoice.customer.phoneNumbers[1];
                     if (cpn.phoneType != null && cpn.number != null)
-                        lbWorkPhone.Text = _mgr.invoice.customer.phoneNumbers[1].phoneType.description + ": " + _mgr.invoice.customer.phoneNumbers[1].number.ToString();
+                        lbWorkPhone.Text = ((cpn.phoneType.id == 1 ? mainNumberLabel : null) ?? _mgr.invoice.customer.phoneNumbers[1].phoneType.description) + ": " + _mgr.invoice.customer.phoneNumbers[1].number.ToString();
                 }
             }
             else
