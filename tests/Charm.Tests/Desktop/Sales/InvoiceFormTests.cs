@@ -13,7 +13,8 @@ namespace Charm.Tests.Desktop.Sales
 {
     /// <summary>
     /// The sale screen (InvoiceForm) on a new sale: its Pay On Account popup, where a payment on the
-    /// customer's store credit is typed and applied, and the customer box's phone lines.
+    /// customer's store credit is typed and applied, a style number typed into the product box, and the
+    /// customer box's phone lines.
     /// </summary>
     [Collection("Business")]
     public class InvoiceFormTests
@@ -40,6 +41,25 @@ namespace Charm.Tests.Desktop.Sales
                     () => typeof(InvoiceForm).GetMethod("btnApplyPayment_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null })).LastOrDefault();
             }
             Assert.Equal("Payment Invalid", shown);
+        }
+
+        [Fact]
+        public void AStyleNumberTypedOnAStoreWithoutTheActiveOnlySettingAddsItsProduct()
+        {
+            // adding the line recalculates the invoice, which reads the tax rate
+            Session.settings.system.setSetting("system.tax.percent", "0.10");
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                new Product(uow) { styleNumber = "TYPED-CAP", title = "Cap", price = 12m, cost = 4m, Taxable = false };
+                uow.CommitChanges();
+            }
+            using (var form = new InvoiceForm(Session))
+            {
+                var mgr = (InvoiceManager)typeof(InvoiceForm).GetField("_mgr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                mgr.createNew();
+                typeof(InvoiceForm).GetMethod("AddProductToInvoice", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(form, new object[] { "TYPED-CAP" });
+                Assert.Equal("TYPED-CAP", mgr.invoice.details.Single().product.styleNumber);
+            }
         }
 
         [Fact]

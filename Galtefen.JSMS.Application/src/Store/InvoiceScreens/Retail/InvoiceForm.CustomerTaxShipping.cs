@@ -243,9 +243,8 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
 
         void AddProductToInvoice(string styleNumber)
         {
-            // The setting is stored as a string. Convert.ToBoolean returns false for null and
-            // throws a FormatException for any text other than "True" or "False".
-            var doInventory = Convert.ToBoolean(_was.settings.system.getSettingAsString("inventory.products.showonlyactive"));
+            // A store without the setting looks up inactive products too.
+            var doInventory = _was.settings.system.getSettingAsBool("inventory.products.showonlyactive", false);
 
             Product p;
             var pd = new ProductData(_mgr.invoice.Session);
