@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using Charm.Tests.Business;
 using DevExpress.XtraEditors;
 using Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail;
@@ -14,7 +15,8 @@ namespace Charm.Tests.Desktop.Sales
     /// <summary>
     /// The sale line detail's discount type list, as its InitializeComponent reads it from the view's resources:
     /// each entry's value is the DiscountType the view compares and stores (Backout Tax opens the back-out dialog).
-    /// And the view's form2obj, as its Update button runs it, on a line of the business test database.
+    /// And the view's form2obj, as its Update button runs it, on a line of the business test database, also after
+    /// the discount amount box is emptied.
     /// </summary>
     [Collection("Business")]
     public class LineDetailDiscountTypeTests
@@ -64,6 +66,34 @@ namespace Charm.Tests.Desktop.Sales
                 view.form2obj();
             }
             Assert.Equal(locationId, line.location.id);
+        }
+
+        [Fact]
+        public void ClearingTheDiscountAmountLeavesTheLineWithoutOne()
+        {
+            Session.settings.system.setSetting("system.tax.percent", "0.10");
+            int productId;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var product = new Product(uow) { styleNumber = "CLEAR-CAP", title = "Cap", price = 20m, cost = 5m, Taxable = false };
+                uow.CommitChanges();
+                productId = product.id;
+            }
+
+            var im = new InvoiceManager(Session);
+            im.createNew();
+            var line = im.invoice.AddSale(im.getProdById(productId));
+            line.discountType = InvoiceDetail.DiscountType.Fixed;
+            using (var view = new InvoiceLineItemDetailView { was = Session, manager = im.getInvoiceDetailManager(line) })
+            {
+                var amount = (TextEdit)view.Controls.Find("edtAmount", true).Single();
+                amount.EditValue = 5m;
+                // the user empties the box, leaves it and presses Update
+                amount.EditValue = null;
+                typeof(InvoiceLineItemDetailView).GetMethod("edtAmount_Validating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { amount, new CancelEventArgs() });
+                view.form2obj();
+            }
+            Assert.Equal(0m, line.discountAmount);
         }
     }
 }
