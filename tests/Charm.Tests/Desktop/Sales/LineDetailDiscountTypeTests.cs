@@ -15,8 +15,8 @@ namespace Charm.Tests.Desktop.Sales
     /// <summary>
     /// The sale line detail's discount type list, as its InitializeComponent reads it from the view's resources:
     /// each entry's value is the DiscountType the view compares and stores (Backout Tax opens the back-out dialog).
-    /// And the view's form2obj, as its Update button runs it, on a line of the business test database, also after
-    /// the discount amount box is emptied.
+    /// And the view's form2obj, as its Update button runs it, on a line of the business test database, and its
+    /// discount boxes when the user empties them.
     /// </summary>
     [Collection("Business")]
     public class LineDetailDiscountTypeTests
@@ -94,6 +94,32 @@ namespace Charm.Tests.Desktop.Sales
                 view.form2obj();
             }
             Assert.Equal(0m, line.discountAmount);
+        }
+
+        [Fact]
+        public void LeavingAnEmptiedDiscountPercentBoxIsAccepted()
+        {
+            Session.settings.system.setSetting("system.tax.percent", "0.10");
+            int productId;
+            using (var uow = Session.BeginUnitOfWork())
+            {
+                var product = new Product(uow) { styleNumber = "CLEAR-PCT", title = "Cap", price = 20m, cost = 5m, Taxable = false };
+                uow.CommitChanges();
+                productId = product.id;
+            }
+
+            var im = new InvoiceManager(Session);
+            im.createNew();
+            var line = im.invoice.AddSale(im.getProdById(productId));
+            line.discountType = InvoiceDetail.DiscountType.Percent;
+            var leaving = new CancelEventArgs();
+            using (var view = new InvoiceLineItemDetailView { was = Session, manager = im.getInvoiceDetailManager(line) })
+            {
+                var percent = (SpinEdit)view.Controls.Find("edtPercent", true).Single();
+                percent.EditValue = null;
+                typeof(InvoiceLineItemDetailView).GetMethod("edtPercent_Validating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { percent, leaving });
+            }
+            Assert.False(leaving.Cancel);
         }
     }
 }

@@ -432,7 +432,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
         {
             bool allowNegative = _settingsManager.getSettingAsBool("system.invoice.allownegativediscounts", false);
 
-            decimal wkPct = decimal.Parse(edtPercent.EditValue.ToString());
+            decimal wkPct = edtPercent.Value;
             if (!allowNegative)
             {
                 if (wkPct < 0)
