@@ -13,8 +13,8 @@ namespace Charm.Tests.Desktop.Sales
 {
     /// <summary>
     /// The sale screen (InvoiceForm) on a new sale: its Pay On Account popup, where a payment on the
-    /// customer's store credit is typed and applied, a style number typed into the product box, and the
-    /// customer box's phone lines.
+    /// customer's store credit is typed and applied, its Shipping Amount popup, a style number typed into
+    /// the product box, and the customer box's phone lines.
     /// </summary>
     [Collection("Business")]
     public class InvoiceFormTests
@@ -41,6 +41,22 @@ namespace Charm.Tests.Desktop.Sales
                     () => typeof(InvoiceForm).GetMethod("btnApplyPayment_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null })).LastOrDefault();
             }
             Assert.Equal("Payment Invalid", shown);
+        }
+
+        [Fact]
+        public void AShippingAmountTypedIntoTheEmptiedBoxIsApplied()
+        {
+            // applying it recalculates the invoice, which reads the tax rate
+            Session.settings.system.setSetting("system.tax.percent", "0.10");
+            using (var form = new InvoiceForm(Session))
+            {
+                var mgr = (InvoiceManager)typeof(InvoiceForm).GetField("_mgr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                mgr.createNew();
+                // the text box's value once the 0 was deleted and 5 typed
+                ((TextEdit)typeof(InvoiceForm).GetField("txtShippingAmount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).EditValue = "5";
+                typeof(InvoiceForm).GetMethod("btnShippingAmountApply_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                Assert.Equal(5m, mgr.invoice.shippingAmount);
+            }
         }
 
         [Fact]

@@ -680,11 +680,11 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail
 
         private void btnShippingAmountApply_Click(object sender, EventArgs e)
         {
-            if (txtShippingAmount.EditValue != null)
+            // Text typed into the box can come back as a string rather than a decimal, so the
+            // value is parsed; an empty box applies nothing.
+            if (decimal.TryParse(Convert.ToString(txtShippingAmount.EditValue), out decimal amount))
             {
-                // The cast works only when the editor holds a boxed decimal. A value of any other
-                // type throws here.
-                _mgr.invoice.shippingAmount = (decimal)txtShippingAmount.EditValue;
+                _mgr.invoice.shippingAmount = amount;
                 _mgr.invoice.isShipping = true;
                 RecalculateInvoice();
 
