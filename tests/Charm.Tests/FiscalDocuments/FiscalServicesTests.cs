@@ -1,5 +1,8 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Constants;
 using Galtefen.JSMS.Business.Model;
@@ -280,6 +283,52 @@ namespace Charm.Tests.FiscalDocuments
                 Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
                 using (var uow = Session.BeginUnitOfWork())
                     Assert.Equal("FC01-7", Load(uow, sale).FiscalDocumentNumber);
+            }
+        }
+
+        /// <summary>
+        /// A Facele at 127.0.0.1:port whose query finds the document accepted (estadoSUNAT 3, with the
+        /// description if one is given) and whose file fetch answers an empty body; declarations are
+        /// refused and counted in declared[0].
+        /// </summary>
+        private static HttpListener FaceleWithoutFiles(int port, string descripcion, int[] declared)
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/facele/");
+            listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext c;
+                    try { c = listener.GetContext(); } catch (Exception) { return; }
+                    var path = c.Request.Url.AbsolutePath;
+                    var body = path.EndsWith("consultar")
+                        ? "{\"return\":{\"respuesta\":{\"estado\":\"2\"},\"registros\":[{\"estadoSUNAT\":\"3\"" + (descripcion == null ? "" : ",\"descripcionSUNAT\":\"" + descripcion + "\"") + "}]}}"
+                        : path.EndsWith("declarar") ? "{\"return\":{\"respuesta\":{\"estado\":\"1\",\"descripcion\":\"ya fue informado\"}}}" : "";
+                    if (path.EndsWith("declarar")) declared[0]++;
+                    var bytes = Encoding.UTF8.GetBytes(body);
+                    c.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    c.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            return listener;
+        }
+
+        [Fact]
+        public void PeruFaceleDoesNotDeclareAgainAnAcceptedDocumentWhoseFilesDidNotComeBack()
+        {
+            var port = FreePort();
+            var declared = new int[1];
+            using (FaceleWithoutFiles(port, "El comprobante ha sido aceptado", declared))
+            {
+                PeruFaceleSettings(port);
+                var sale = PaidSale("B", 20m, "45678912");
+                CompleteSale(sale, "1", "");
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.Equal(0, declared[0]);
+                Assert.Contains("ha sido aceptado", result.ErrorMessage);
             }
         }
 

@@ -461,12 +461,13 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
                     var sendFirstTime = oRespuesta.Item2;
                     oConsulta.Formato = oRespuesta.Item1;
 
-                    // Both flags are decided from sendFirstTime. Because a negated flag guards the
-                    // else branch, IsSendFirstTime is set only when sendFirstTime is false and no
-                    // files came back. When sendFirstTime is true, neither flag is set.
+                    // IsOk when the files came back. IsSendFirstTime when the status asks for a
+                    // (re)send, or when the provider does not hold the document (respuesta other
+                    // than "2"). An accepted document whose files did not come back gets neither,
+                    // so it is not declared again.
                     if (oConsulta.Formato != null && !sendFirstTime)
                         oConsulta.IsOk = true;
-                    else if(!sendFirstTime)
+                    else if(sendFirstTime || oConsulta.Return.respuesta.estado != "2")
                         oConsulta.IsSendFirstTime = true;
                 }
 
