@@ -332,6 +332,21 @@ namespace Charm.Tests.FiscalDocuments
             }
         }
 
+        [Fact]
+        public void PeruFaceleReportsAnErrorWhenTheProviderNeitherConfirmsTheDocumentNorSaysWhy()
+        {
+            var port = FreePort();
+            using (FaceleWithoutFiles(port, null, new int[1]))
+            {
+                PeruFaceleSettings(port);
+                var sale = PaidSale("B", 20m, "45678912");
+                CompleteSale(sale, "1", "");
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.False(result.DocumentGenerated);
+            }
+        }
+
         private void ColombiaClarisaSettings(int port, string password)
         {
             var s = Settings.system;

@@ -201,7 +201,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
                                     // Blocks the job thread for 25 seconds so the provider has
                                     // time to report a status before the second query. A shorter
                                     // wait can leave the status still pending, and
-                                    // ActualizaFiscalInvoice then either does nothing or throws.
+                                    // ActualizaFiscalInvoice then throws.
                                     System.Threading.Thread.Sleep(25000);
 
                                     oConsulta = ConsultaDocumento(strTipoDoc, faceleInvoice.f.serie, faceleInvoice.f.correlativo.ToString());
@@ -380,7 +380,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
 
         /// <summary>
         /// Applies a query result to the invoice. When the provider holds the document, it stores
-        /// the number, date, hash, XML and PDF and posts the invoice. Otherwise it throws with the
+        /// the number, date, hash, XML and PDF and posts the invoice. Otherwise it throws, with the
         /// provider's descripcionSUNAT whenever one is present.
         /// </summary>
         protected void ActualizaFiscalInvoice(Galtefen.JSMS.Business.Model.Invoice invoice, consultaRegistro sunat, FaceleFactura faceleInvoice, CharmInvoiceFiscalDocument charmFactura)
@@ -427,11 +427,11 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
                 }
             }
 
-            // If the provider did not reject the document but gave no description, this returns
-            // without error and nothing is posted. The caller then commits and reports success.
-            if (!string.IsNullOrEmpty(msgQrySunat))
+            // A document the provider does not confirm (still pending, or no files) is an error,
+            // with the provider's description when it gave one.
+            if (!sunat.IsOk)
             {
-                throw new Exception(msgQrySunat);
+                throw new Exception(string.IsNullOrEmpty(msgQrySunat) ? "El proveedor no confirmó el documento fiscal." : msgQrySunat);
             }
         }
 
