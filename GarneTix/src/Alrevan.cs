@@ -360,14 +360,15 @@ public partial class Alrevan
             ProjectData.ClearProjectError();
             return "<ProcesaXML><Codigo>1</Codigo><Glosa>Error al generar el PDF del DTE</Glosa></ProcesaXML>";
         }
-        // Any failure while queuing or cleaning up is swallowed, and the call still reports code
-        // 0.
+        // A failure while queuing or cleaning up (e.g. no queue folder) is reported with code 1.
         try
         {
             string text4 = "";
             text4 = getFolioDTE(archivoDTE);
             // The queued name is <rutEmisor>_<tipo>_<folio>.xml. If the folio cannot be read, it
-            // ends in "_.xml".
+            // ends in "_.xml". File.Move throws if the target already exists, so an earlier copy
+            // of this folio in the queue is deleted first.
+            File.Delete(My.MySettingsProperty.Settings.rutaQueue + "/" + rutEmisor + "_" + tipoDTE + "_" + text4 + ".xml");
             File.Move(archivoDTE, My.MySettingsProperty.Settings.rutaQueue + "/" + rutEmisor + "_" + tipoDTE + "_" + text4 + ".xml");
             File.Delete(My.MySettingsProperty.Settings.rutaProcesados + "/" + rutEmisor + "_" + tipoDTE + "_" + text4 + "_ted.xml");
             File.Delete(My.MySettingsProperty.Settings.rutaProcesados + "/" + rutEmisor + "_" + tipoDTE + "_" + text4 + "_sign.xml");
@@ -376,7 +377,12 @@ public partial class Alrevan
         {
             ProjectData.SetProjectError(ex11);
             Exception ex12 = ex11;
+            WriteLog("Source: " + ex12.Source);
+            WriteLog("Message: " + ex12.Message);
+            WriteLog("StackTrace: " + ex12.StackTrace);
+            WriteLog("<ProcesaXML><Codigo>1</Codigo><Glosa>Error al encolar el DTE</Glosa></ProcesaXML>");
             ProjectData.ClearProjectError();
+            return "<ProcesaXML><Codigo>1</Codigo><Glosa>Error al encolar el DTE</Glosa></ProcesaXML>";
         }
         try
         {

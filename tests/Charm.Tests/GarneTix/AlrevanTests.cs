@@ -194,6 +194,29 @@ namespace Charm.Tests.GarneTix
             Assert.Empty(Directory.GetFiles(Path.Combine(root, "pdf")));
         }
 
+        [Fact]
+        public void QueuesTheDocumentStampedAgainInPlaceOfItsEarlierCopy()
+        {
+            WriteCaf("33");
+            new Alrevan(root).procesaXML(Rut, "33", Dte("33", 7));
+
+            XmlDocument reply = Reply(new Alrevan(root).procesaXML(Rut, "33", Dte("33", 7).Replace("JUAN PEREZ", "ANA SOTO")));
+
+            Assert.Equal("0", reply.SelectSingleNode("/ProcesaXML/Codigo").InnerText);
+            Assert.Contains("ANA SOTO", File.ReadAllText(Path.Combine(root, "xml", "procesados", "queue", Rut + "_33_7.xml")));
+        }
+
+        [Fact]
+        public void ReportsAnErrorWhenTheStampedDocumentCannotBeQueued()
+        {
+            WriteCaf("33");
+            Directory.Delete(Path.Combine(root, "xml", "procesados", "queue"));
+
+            XmlDocument reply = Reply(new Alrevan(root).procesaXML(Rut, "33", Dte("33", 5)));
+
+            Assert.Equal("1", reply.SelectSingleNode("/ProcesaXML/Codigo").InnerText);
+        }
+
         private static byte[] Concat(params byte[][] parts)
         {
             var stream = new MemoryStream();
