@@ -5,6 +5,8 @@ using System.Text;
 using System.Threading;
 using Galtefen.JSMS.Business;
 using Galtefen.JSMS.Business.Constants;
+using Galtefen.JSMS.Business.FiscalDocuments.GeneratingServices;
+using Galtefen.JSMS.Business.FiscalDocuments.Model;
 using Galtefen.JSMS.Business.Model;
 using Galtefen.JSMS.Business.Model.FiscalDocuments;
 using Galtefen.JSMS.Business.Model.Lookups;
@@ -283,6 +285,34 @@ namespace Charm.Tests.FiscalDocuments
                 Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
                 using (var uow = Session.BeginUnitOfWork())
                     Assert.Equal("FC01-7", Load(uow, sale).FiscalDocumentNumber);
+            }
+        }
+
+        [Fact]
+        public void PeruFaceleDeclaresASaleWithItsDiscountAfterAReturnOnTheSameService()
+        {
+            using (var facele = FiscalServices())
+            {
+                PeruFaceleSettings(facele.Port);
+                var manualReturn = PaidSale("MC", 10m, "45678912");
+                var sale = PaidSale("B", 100m, "45678912");
+                CompleteSale(sale, "1", "");
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    Load(uow, manualReturn).invoiceType = Invoice.InvoiceType.Return;
+                    var line = Load(uow, sale).details.Single();
+                    line.discountType = InvoiceDetail.DiscountType.Fixed;
+                    line.discountAmount = 10m;
+                    uow.CommitChanges();
+                }
+
+                // one service for both, as the web-site sales download keeps it for its batch
+                var service = ServiceLocator.Resolve<IFiscalDocumentGeneratingService>();
+                Assert.True(service.GenerateFiscalDocumentForInvoice(new FiscalDocumentGenerationRequestParameters { InvoiceGid = manualReturn }, new FiscalDocumentGenerationStatus()).DocumentGenerated);
+                var result = service.GenerateFiscalDocumentForInvoice(new FiscalDocumentGenerationRequestParameters { InvoiceGid = sale }, new FiscalDocumentGenerationStatus());
+                Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
+                using (var uow = Session.BeginUnitOfWork())
+                    Assert.Contains("<descuento codigo=", uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.InvoiceGid == sale).DataSent);
             }
         }
 

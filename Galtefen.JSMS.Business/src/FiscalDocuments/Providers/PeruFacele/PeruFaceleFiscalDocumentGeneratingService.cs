@@ -40,8 +40,8 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
         private IFiscalDocumentNumberingService _numberingService;
         private XDocument xmlInvoice;
         /// <summary>
-        /// Set to true once a return is seen and never reset to false, so on a reused instance a
-        /// later sale is built as a credit note.
+        /// True while the document being built is a return's credit note; set again for each
+        /// document, so a reused instance builds a later sale as a sale.
         /// </summary>
         private bool _isNc;
         private string _jsonResponse;
@@ -117,6 +117,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
                         // generic exception.
                         int intResult = 0;
                         string strTipoDoc = "";
+                        _isNc = false;
 
                         // Types and classes map to document codes as follows. Sale and layaway
                         // give F to "01" and B to "03". Return gives FC to "06" and BC to "07".
