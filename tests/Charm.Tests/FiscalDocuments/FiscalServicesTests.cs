@@ -377,6 +377,30 @@ namespace Charm.Tests.FiscalDocuments
             }
         }
 
+        [Fact]
+        public void PeruFaceleDeclaresTheCustomersAccentedNameUnchanged()
+        {
+            using (var facele = FiscalServices())
+            {
+                PeruFaceleSettings(facele.Port);
+                var sale = PaidSale("B", 100m, "45678912");
+                CompleteSale(sale, "1", "");
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    Load(uow, sale).customer.lastName = "Núñez";
+                    uow.CommitChanges();
+                }
+
+                // it went out as "N??ez" where the system code page is not UTF-8 (Windows, Mono without a UTF-8 locale)
+                Assert.True(Generate(sale, Guid.Empty).DocumentGenerated);
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var xml = uow.Query<CharmInvoiceFiscalDocument>().Single(d => d.InvoiceGid == sale).Xml;
+                    Assert.Contains("<nombre>Ana Núñez</nombre>", Encoding.UTF8.GetString(Convert.FromBase64String(Encoding.ASCII.GetString(xml))));
+                }
+            }
+        }
+
         private void ColombiaClarisaSettings(int port, string password)
         {
             var s = Settings.system;

@@ -353,7 +353,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
         /// <summary>
         /// Returns the response body even for HTTP error statuses, so the provider's error JSON
         /// reaches the parser. A WebException with no response (for example a connection failure)
-        /// throws a NullReferenceException here.
+        /// is rethrown.
         /// </summary>
         private static string SendingJson(string ruta, string json)
         {
@@ -364,6 +364,9 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
                 using (var client = new WebClient())
                 {
                     client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
+                    // The body is written in the UTF-8 its content type names (WebClient's own
+                    // default is the system's ANSI code page).
+                    client.Encoding = Encoding.UTF8;
                     respuestaServidor = client.UploadString(ruta, "POST", json);
                 }
             }
@@ -617,9 +620,8 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
 
             var respuestaJson = JsonConvert.SerializeObject(enviarJson, Newtonsoft.Json.Formatting.Indented);
             Console.WriteLine(respuestaJson);
-            // Round-trips through the system ANSI code page and UTF-8. Any character outside ASCII
-            // may come out changed.
-            var bytes = Encoding.Default.GetBytes(respuestaJson);
+            // Round-trips through UTF-8 both ways, so accented characters come out unchanged.
+            var bytes = Encoding.UTF8.GetBytes(respuestaJson);
             return Encoding.UTF8.GetString(bytes);
         }
 
