@@ -25,6 +25,7 @@ namespace Charm.Tests.FiscalDocuments
             AlrevanTests.WriteCaf(root, key, "33");
             var s = Settings.system;
             s.setSetting(SettingKeys.skSystemFiscalInterfaceSettingsGenerator, "ChileAlreVanFiscalDocumentGeneratingService");
+            s.setSetting(SettingKeys.skSystemFiscalInterfaceUseFiscalNumbering, "false");
             s.setSetting(SettingKeys.skSystemFiscalInterfaceChileAlreVanRUTEmisor, AlrevanTests.Rut);
             s.setSetting(SettingKeys.skSystemFiscalInterfaceChileAlreVanRznSoc, "COMERCIAL DE PRUEBA SPA");
             s.setSetting(SettingKeys.skSystemFiscalInterfaceChileAlreVanGiroEmis, "VENTA AL POR MENOR DE VESTUARIO");
