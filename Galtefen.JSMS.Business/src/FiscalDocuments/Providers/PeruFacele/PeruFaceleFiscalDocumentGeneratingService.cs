@@ -466,12 +466,13 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
                     oConsulta.Formato = oRespuesta.Item1;
 
                     // IsOk when the files came back. IsSendFirstTime when the status asks for a
-                    // (re)send, or when the provider does not hold the document (respuesta other
-                    // than "2"). An accepted document whose files did not come back gets neither,
-                    // so it is not declared again.
+                    // (re)send, or when the document is not accepted (SUNAT status 3 or 4). An
+                    // accepted document whose files did not come back gets neither, so it is not
+                    // declared again.
+                    var estadoSUNAT = oConsulta.Return.respuesta.estado == "2" ? oConsulta.Return.registros?[0]?.estadoSUNAT : null;
                     if (oConsulta.Formato != null && !sendFirstTime)
                         oConsulta.IsOk = true;
-                    else if(sendFirstTime || oConsulta.Return.respuesta.estado != "2")
+                    else if(sendFirstTime || (estadoSUNAT != "3" && estadoSUNAT != "4"))
                         oConsulta.IsSendFirstTime = true;
                 }
 
