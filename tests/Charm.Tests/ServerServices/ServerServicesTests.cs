@@ -77,6 +77,8 @@ namespace Charm.Tests.ServerServices
             host.Start();
             try
             {
+                // the host binds its port on its own thread; a request sent before that is lost
+                System.Threading.Thread.Sleep(1000);
                 // as `charmc findservers` asks, sent to this machine rather than broadcast
                 var client = ServiceLocator.Resolve<ServiceDiscoveryClientService>();
                 client.DiscoveryAddress = IPAddress.Loopback;
