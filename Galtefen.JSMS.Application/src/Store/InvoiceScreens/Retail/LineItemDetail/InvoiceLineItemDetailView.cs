@@ -188,7 +188,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
         {
             _idm.invoiceDetail.listPrice = decimal.Parse(txtListPrice.EditValue.ToString());
             _idm.invoiceDetail.discountType = (Galtefen.JSMS.Business.Model.InvoiceDetail.DiscountType)imageComboBoxEdit1.EditValue;
-            _idm.invoiceDetail.discountAmount = decimal.TryParse(Convert.ToString(edtAmount.EditValue), out decimal amount) ? amount : 0;
+            _idm.invoiceDetail.discountAmount = enteredDiscountAmount();
             _idm.invoiceDetail.discountPercent = _idm.invoiceDetail.discountType == Galtefen.JSMS.Business.Model.InvoiceDetail.DiscountType.Percent ? edtPercent.Value : 0;
             // Any fraction is dropped, so 2.9 becomes 2.
             _idm.invoiceDetail.qty = Convert.ToInt32(Math.Truncate(seQTY.Value));
@@ -299,10 +299,17 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
             updateVisiblilty();
         }
 
+        /// <summary>
+        /// The amount box's value; a cleared box (null or empty) is no discount amount.
+        /// </summary>
+        private decimal enteredDiscountAmount()
+        {
+            return decimal.TryParse(Convert.ToString(edtAmount.EditValue), out decimal amount) ? amount : 0;
+        }
+
         private void edtAmount_EditValueChanged(object sender, EventArgs e)
         {
-            // A cleared box (null or empty) is no discount amount.
-            _idm.invoiceDetail.discountAmount = decimal.TryParse(Convert.ToString(edtAmount.EditValue), out decimal amount) ? amount : 0;
+            _idm.invoiceDetail.discountAmount = enteredDiscountAmount();
             _idm.updateTotals();
             updateVisiblilty();
         }
@@ -412,7 +419,7 @@ namespace Galtefen.JSMS.Application.Store.InvoiceScreens.Retail.LineItemDetail
         {
             // The setting is read on every validation and defaults to false.
             bool allowNegative = _settingsManager.getSettingAsBool("system.invoice.allownegativediscounts", false);
-            decimal wkAmt = decimal.TryParse(Convert.ToString(edtAmount.EditValue), out decimal amount) ? amount : 0;
+            decimal wkAmt = enteredDiscountAmount();
             if (!allowNegative)
             {
                 if (wkAmt < 0)
