@@ -34,21 +34,7 @@ namespace Charm.Tests.Cloud
             using (var cloud = new CloudStandIn())
             {
                 var tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-                int sequence;
-                using (var uow = Session.BeginUnitOfWork())
-                {
-                    var location = new ProductLocation(uow) { description = "Web " + tag, isSellable = true };
-                    var ring = new Product(uow) { styleNumber = "RING-" + tag, ean = "779" + tag, title = "Ring", price = 100m, cost = 40m, Taxable = false, productType = ProductType.StandardProduct };
-                    var shipping = new Product(uow) { styleNumber = "SHIP-" + tag, title = "Shipping", Taxable = false, productType = ProductType.Equipment };
-                    new TenderType(uow) { Code = "WEB" + tag, Title = "Web card " + tag, Active = true, SystemPaymentType = Galtefen.Charm.Objects.Invoices.InvoicePayment.InvoicePaymentMethodType.creditCard };
-                    uow.CommitChanges();
-                    var settings = new SettingsCoordinator(Session).system;
-                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiUrl, cloud.Server.BaseUrl);
-                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiKey, CloudStandIn.ApiKey);
-                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiInventoryLocationId, location.id.ToString());
-                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteShippingProductId, shipping.id.ToString());
-                    sequence = CharmSysCloudExtSiteApiStatus.GetRecord(uow).Result.LastSalesDownloadSequence + 1;
-                }
+                var sequence = SiteStore(cloud, tag);
                 var number = "W-" + tag;
                 cloud.Write("siteorders.json", new[]
                 {
@@ -88,19 +74,7 @@ namespace Charm.Tests.Cloud
             using (var cloud = new CloudStandIn())
             {
                 var tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-                int sequence;
-                using (var uow = Session.BeginUnitOfWork())
-                {
-                    var location = new ProductLocation(uow) { description = "Web " + tag, isSellable = true };
-                    var shipping = new Product(uow) { styleNumber = "SHIP-" + tag, title = "Shipping", Taxable = false, productType = ProductType.Equipment };
-                    uow.CommitChanges();
-                    var settings = new SettingsCoordinator(Session).system;
-                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiUrl, cloud.Server.BaseUrl);
-                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiKey, CloudStandIn.ApiKey);
-                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteApiInventoryLocationId, location.id.ToString());
-                    settings.setSetting(SettingKeys.skCharmSysCloudExtSiteShippingProductId, shipping.id.ToString());
-                    sequence = CharmSysCloudExtSiteApiStatus.GetRecord(uow).Result.LastSalesDownloadSequence + 1;
-                }
+                var sequence = SiteStore(cloud, tag);
                 cloud.Write("siteorders.json", new[] { new { Gid = Guid.NewGuid(), Sequence = sequence, SiteOrderNumber = "W-" + tag, OrderType = 1, Total = 10m } });
 
                 var download = ServiceLocator.Resolve<CharmSysCloudExtSiteSalesDownloadService>().RunDownloadSalesJob();

@@ -68,21 +68,28 @@ namespace Charm.Tests.Desktop.Sales
             Assert.Equal(locationId, line.location.id);
         }
 
-        [Fact]
-        public void ClearingTheDiscountAmountLeavesTheLineWithoutOne()
+        /// <summary>A new sale holding one line of a new product, as the sale screen opens the line's detail.</summary>
+        private (InvoiceManager, InvoiceDetail) NewSaleLine(string styleNumber)
         {
+            // the view's discount editors recalculate the line's totals, which read the tax rate
             Session.settings.system.setSetting("system.tax.percent", "0.10");
             int productId;
             using (var uow = Session.BeginUnitOfWork())
             {
-                var product = new Product(uow) { styleNumber = "CLEAR-CAP", title = "Cap", price = 20m, cost = 5m, Taxable = false };
+                var product = new Product(uow) { styleNumber = styleNumber, title = "Cap", price = 20m, cost = 5m, Taxable = false };
                 uow.CommitChanges();
                 productId = product.id;
             }
 
             var im = new InvoiceManager(Session);
             im.createNew();
-            var line = im.invoice.AddSale(im.getProdById(productId));
+            return (im, im.invoice.AddSale(im.getProdById(productId)));
+        }
+
+        [Fact]
+        public void ClearingTheDiscountAmountLeavesTheLineWithoutOne()
+        {
+            var (im, line) = NewSaleLine("CLEAR-CAP");
             line.discountType = InvoiceDetail.DiscountType.Fixed;
             using (var view = new InvoiceLineItemDetailView { was = Session, manager = im.getInvoiceDetailManager(line) })
             {
@@ -99,18 +106,7 @@ namespace Charm.Tests.Desktop.Sales
         [Fact]
         public void LeavingAnEmptiedDiscountPercentBoxIsAccepted()
         {
-            Session.settings.system.setSetting("system.tax.percent", "0.10");
-            int productId;
-            using (var uow = Session.BeginUnitOfWork())
-            {
-                var product = new Product(uow) { styleNumber = "CLEAR-PCT", title = "Cap", price = 20m, cost = 5m, Taxable = false };
-                uow.CommitChanges();
-                productId = product.id;
-            }
-
-            var im = new InvoiceManager(Session);
-            im.createNew();
-            var line = im.invoice.AddSale(im.getProdById(productId));
+            var (im, line) = NewSaleLine("CLEAR-PCT");
             line.discountType = InvoiceDetail.DiscountType.Percent;
             var leaving = new CancelEventArgs();
             using (var view = new InvoiceLineItemDetailView { was = Session, manager = im.getInvoiceDetailManager(line) })
