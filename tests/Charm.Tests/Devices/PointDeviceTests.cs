@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using Charm.StandIns.VerifonePoint;
 using Galtefen.Verifone;
 using Galtefen.Verifone.DeviceInterface;
@@ -108,10 +107,7 @@ namespace Charm.Tests.Devices
         [Fact]
         public void PortalRegistersTheDeviceAndItsTransactionSearchListsAnApprovedAuth()
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            var port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            var port = Charm.Tests.Cloud.CloudTests.FreePort();
             using (var device = new VerifonePointStandIn { ClientId = "1000010000" })
             using (var kernel = new StandardKernel(new Module()))
             {
@@ -143,10 +139,7 @@ namespace Charm.Tests.Devices
         [Fact]
         public void PortalCallsAnsweredWithANonOkStatusEachFailAndKeepNoConnection()
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            var port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            var port = Charm.Tests.Cloud.CloudTests.FreePort();
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
