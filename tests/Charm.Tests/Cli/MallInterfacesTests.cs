@@ -75,6 +75,29 @@ namespace Charm.Tests.Cli
             Assert.EndsWith(",0.00,UY,,,,,Cash;10.50,", lines[1]);
         }
 
+        /// <summary>A customer whose last name holds a comma gets it as one quoted field of the customer file.</summary>
+        [Fact]
+        public void ClutchQuotesACustomerNameThatHoldsAComma()
+        {
+            using (var uow = _charmc.Open())
+            {
+                Settings(uow, SettingKeys.skSystemInternationalStoreId, "UY-TIENDA1");
+                new ClutchInterfaceSettings(uow) { Enabled = true, RunFrequencyDays = 1, SftpSite = "127.0.0.1", SftpUser = "clutch", SftpPassword = "clave" };
+                var customer = new Customer(uow) { firstName = "John", lastName = "Smith, Jr.", email = "john@example.com" };
+                uow.CommitChanges();
+                // changed yesterday, a day the run reports
+                uow.ExecuteNonQuery("UPDATE Customer SET modifiedTime = @p0 WHERE id = @p1", new[] { "p0", "p1" }, new object[] { DateTime.Today.AddDays(-1).AddHours(12), customer.id });
+            }
+            var folder = Path.Combine(_charmc.WorkFolder, "C:", "charm", "interfaces", "clutch");
+            Directory.CreateDirectory(folder);
+
+            var result = _charmc.Run(null, "clutch");
+
+            var lines = File.ReadAllLines(Directory.GetFiles(folder, "user-*").Single());
+            Assert.True(lines.Length == 2, result.ToString());
+            Assert.Contains(",John,\"Smith, Jr.\",,,,,,,,john@example.com,", lines[1]);
+        }
+
         /// <summary>A supplier whose name holds a slash still gets its BIG sales and inventory files.</summary>
         [Fact]
         public void BigWritesTheFilesOfASupplierWhoseNameHoldsASlash()

@@ -122,10 +122,10 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
                     string customerCardNumber = $"{this._storeInternationalId}-{customer.id}";
 
                     // firstName - leave empty if missing
-                    string firstName = (customer.firstName ?? "");
+                    string firstName = ClutchInterfaceFileGenerator.CsvField(customer.firstName ?? "");
 
                     // lastName - leave empty if missing
-                    string lastName = (customer.lastName ?? "");
+                    string lastName = ClutchInterfaceFileGenerator.CsvField(customer.lastName ?? "");
 
                     // address1 - Leave empty for now
                     string address1 = "";
@@ -149,7 +149,7 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
                     string phone = "";
 
                     // email - The customer's email as stored
-                    string email = customer.email;
+                    string email = ClutchInterfaceFileGenerator.CsvField(customer.email);
 
                     // gender - Leave empty for now
                     string gender = "";
@@ -187,9 +187,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
                     // childCustomCardNumber - Leave empty for now
                     string childCustomCardNumber = "";
 
-                    // Fields are joined with commas and are not quoted or escaped, so a comma or
-                    // line break in a name or email shifts the columns. A null email gives an
-                    // empty field.
+                    // Fields are joined with commas; names and email are quoted where they hold a
+                    // comma, quote or line break. A null email gives an empty field.
                     tw.WriteLine($"{cardNumber},{pin},{forcePinValidation},{customerCardNumber},{firstName},{lastName},{address1},{address2}," +
                         $"{city},{state},{postal},{country},{phone},{email},{gender}," +
                         $"{birthday},{anniversary},{emailOptIn},{phoneOptIn},{modifiedDate},{signupStore},{signupDate},{signupTime}," +

@@ -73,6 +73,16 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
             return File.CreateText(filename);
         }
 
+        /// <summary>
+        /// Quotes a field that holds a comma, a double quote or a line break, doubling its quotes.
+        /// </summary>
+        internal static string CsvField(string value)
+        {
+            if (value == null || value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
+                return value;
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
+        }
+
         public FileGenerationResults GenerateCustomerFileFor(DateTime?startDate = null, DateTime?endDate = null)
         {
             FileGenerationResults results = new FileGenerationResults() { FileGenerated = true, FileType = "user" };
@@ -162,8 +172,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
                     // Same "storeId-customerId" form as customCardNumber in the transaction file,
                     // which links a sale to its customer row.
                     var loyaltyCardNumber = $"{_storeInternationalId}-{cust.id}";
-                    var firstName = cust.firstName ?? "";
-                    var lastName = cust.lastName ??  "";
+                    var firstName = CsvField(cust.firstName ?? "");
+                    var lastName = CsvField(cust.lastName ??  "");
                     var address1 = "";
                     var address2 = "";
                     var city = "";
@@ -171,9 +181,8 @@ namespace Galtefen.JSMS.Business.Services.InterfacesExternal.Clutch
                     var postal = "";
                     var country = "";
                     var phone = "";
-                    // Field values are written unquoted, so a comma in a name or email shifts the
-                    // following columns.
-                    var email = cust.email;
+                    // Names and email are quoted where they hold a comma, quote or line break.
+                    var email = CsvField(cust.email);
                     var gender = "";
                     var birthday = "";
                     var anniversary = "";
