@@ -470,6 +470,30 @@ namespace Charm.Tests.FiscalDocuments
             }
         }
 
+        /// <summary>A taxed line after a gift card line is sent with the invoice's VAT, which its amounts include.</summary>
+        [Fact]
+        public void ColombiaClarisaFilesATaxedLineThatFollowsAGiftCardLine()
+        {
+            using (var clarisa = FiscalServices())
+            using (WindowsTimeZones())
+            {
+                ColombiaClarisaSettings(clarisa.Port, Password);
+                var sale = PaidSale("FE", 100m, "1020304050");
+                CompleteSale(sale, "13", "");
+                using (var uow = Session.BeginUnitOfWork())
+                {
+                    var invoice = Load(uow, sale);
+                    var line = invoice.details.Single();
+                    new InvoiceDetail(uow) { Invoice = invoice, product = line.product, location = line.location, qty = 1, listPrice = line.listPrice, price = line.price, total = line.total };
+                    line.GiftCertificateNumber = "GC-1";
+                    uow.CommitChanges();
+                }
+
+                var result = Generate(sale, Guid.Empty);
+                Assert.True(result.DocumentGenerated, result.ErrorMessage ?? "(no message)");
+            }
+        }
+
         [Fact]
         public void ColombiaClarisaRefusingTheLoginLeavesTheInvoiceWithoutANumberAndTheErrorLogged()
         {

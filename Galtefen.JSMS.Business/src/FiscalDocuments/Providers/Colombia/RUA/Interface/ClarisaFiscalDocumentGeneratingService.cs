@@ -745,8 +745,8 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
                 fact.porcentajeDescuentoGeneral = 0;
             }
 
-            // One tax code comes from the invoice-wide rate and is used for every line; once a
-            // gift card line sets it to "EXCENTO" every later line keeps that value.
+            // One tax code comes from the invoice-wide rate and is used for every line but gift
+            // card lines, which are sent as "EXCENTO".
             string codImpuesto = getImpuesto(invoice.GetTaxRate());
 
             IList<Objects.FacturaClarisa.Items> items = new List<Objects.FacturaClarisa.Items>();
@@ -780,6 +780,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
                 #endregion
                 else
                 {
+                    codImpuesto = getImpuesto(invoice.GetTaxRate());
                     descripcionItem = ip.description ?? "";
                     if (descripcionItem == "")
                         descripcionItem = ip.product?.title ?? "";
@@ -1003,6 +1004,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.Colombia.RUA.Interfac
                 }
                 else
                 {
+                    codImpuesto = getImpuesto(invoice.GetTaxRate());
                     descripcionItem = ip.description ?? "";
                     if (descripcionItem == "")
                         descripcionItem = ip.product?.title ?? "";
