@@ -368,8 +368,9 @@ public partial class Alrevan
             // The queued name is <rutEmisor>_<tipo>_<folio>.xml. If the folio cannot be read, it
             // ends in "_.xml". File.Move throws if the target already exists, so an earlier copy
             // of this folio in the queue is deleted first.
-            File.Delete(My.MySettingsProperty.Settings.rutaQueue + "/" + rutEmisor + "_" + tipoDTE + "_" + text4 + ".xml");
-            File.Move(archivoDTE, My.MySettingsProperty.Settings.rutaQueue + "/" + rutEmisor + "_" + tipoDTE + "_" + text4 + ".xml");
+            string queued = My.MySettingsProperty.Settings.rutaQueue + "/" + rutEmisor + "_" + tipoDTE + "_" + text4 + ".xml";
+            File.Delete(queued);
+            File.Move(archivoDTE, queued);
             File.Delete(My.MySettingsProperty.Settings.rutaProcesados + "/" + rutEmisor + "_" + tipoDTE + "_" + text4 + "_ted.xml");
             File.Delete(My.MySettingsProperty.Settings.rutaProcesados + "/" + rutEmisor + "_" + tipoDTE + "_" + text4 + "_sign.xml");
         }

@@ -621,9 +621,7 @@ namespace Galtefen.JSMS.Business.FiscalDocuments.Providers.PeruFacele
 
             var respuestaJson = JsonConvert.SerializeObject(enviarJson, Newtonsoft.Json.Formatting.Indented);
             Console.WriteLine(respuestaJson);
-            // Round-trips through UTF-8 both ways, so accented characters come out unchanged.
-            var bytes = Encoding.UTF8.GetBytes(respuestaJson);
-            return Encoding.UTF8.GetString(bytes);
+            return respuestaJson;
         }
 
 
